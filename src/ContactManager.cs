@@ -1,0 +1,3168 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using JALBETIX.PO.UIText;
+
+public sealed class ContactManager
+{
+	private readonly ModelCatalog catalog = new ModelCatalog();
+
+	/// <summary>사용되지 않은 연락처 ID 검색
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeContactId(RadioDataStore contact)
+	{
+		var @int = ((ushort) 0);
+		var obj = false;
+		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetDigitalContacts())
+			{
+				if (item.usContactId != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <summary>사용되지 않은 콜 ID 검색
+	/// </summary>
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public int FindFreeCallerId(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Scans call ids from 1 up to 16777214 (the 24-bit range) and returns the first one no
+		// contact uses. It returns 0 when all are used.
+		int i;
+		bool flag;
+		var num = 0;
+		flag = false;
+		int callID;
+		int callerID = 0;
+		callID = 0;
+		var isContactVer = contact.GetRadioModel().ContactVer;
+		for (i = 1; i < 16777215; i++)
+		{
+			flag = false;
+			foreach (var item in contact.GetDigitalContacts())
+			{
+				DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, contact.GetDmrBasic().ucCallMode);
+				// A call type of 0 counts an id as used whatever type holds it. Any other call
+				// type only counts clashes with contacts of that same type.
+				if ((int) callType == 0)
+				{
+					if (callID != i)
+					{
+						continue;
+					}
+					flag = true;
+					break;
+				}
+				if (callerID == (int) callType && callID == i)
+				{
+					flag = true;
+					break;
+				}
+			}
+			if (!flag)
+			{
+				num = i;
+				break;
+			}
+		}
+		return num;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public int NextCallerIdForType(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Every call type other than Group uses the individual-number search on the digital
+		// contact list.
+		if (callType != RadioEnums.ContactAction.Call_Type_Group)
+		{
+			return FindNextAnalogCallerId(contact);
+		}
+		return FindNextAnalogGroupCallerId(contact);
+	}
+
+	/// <param name="unCallerId">전체 사용자 Id</param>
+	/// <param name="n1">사용자 Id 이름</param>
+	/// <param name="n2">사용자 Id</param>
+	/// <param name="isCallerVer1">기존 isContactVer 1~15bit</param>
+	/// <param name="mode">표준 모드, MNIS모드 구분</param>
+	public void DecodeCallId(uint unCallerId, ref int n1, ref int n2, bool isCallerVer1, byte mode)
+	{
+		// Mode 3 ignores isCallerVer1 and always uses the 4-bit type with a 24-bit id. Bits 24 to
+		// 27 are dropped in this mode, so a value encoded with the 28-bit id layout can decode to
+		// a different id here.
+		if (mode == 3)
+		{//M.NIS 모드
+			DecodeCallIdFields(unCallerId, ref n1, ref n2);
+			return;
+		}
+		if (!isCallerVer1)
+		{
+			// The shift is unsigned, so the type comes out in 0..255 and is never negative, even
+			// when the top bit is set.
+			n1 = (int)(unCallerId >> 24);
+			n2 = (int)(unCallerId & 0xFFFFFF);
+		}
+		else
+		{
+			// The type is 0..15. The 28-bit id can reach 268435455, which still fits in an int.
+			n1 = (int)(unCallerId >> 28);
+			n2 = (int)(unCallerId & 0xFFFFFFF);
+		}
+
+	}
+
+	/// <param name="unCallerId">전체 Id</param>
+	/// <param name="n1">id</param>
+	/// <param name="n2">id이름</param>
+	/// <param name="isCallerVer1">버전 1</param>
+	/// <param name="mode">모드</param>
+	public void DecodeCallIdBitwise(uint unCallerId, ref int n1, ref int n2, bool isCallerVer1, byte mode)
+	{
+		// Reads the same 4-bit type and 28-bit id as the isCallerVer1 layout of DecodeCallId, bit
+		// by bit. The isCallerVer1 and mode arguments are not used. The bit indexes assume the
+		// little-endian order that BitConverter gives on the usual Windows hosts.
+		var array = new byte[4];
+		Array.Copy(BitConverter.GetBytes(unCallerId), 0, array, 0, 4);
+		var bitArray2 = new BitArray(array);
+		var bitArray3 = new BitArray(4);
+		bitArray3[3] = bitArray2[31];
+		bitArray3[2] = bitArray2[30];
+		bitArray3[1] = bitArray2[29];
+		bitArray3[0] = bitArray2[28];
+		var array2 = new byte[1];
+		// The four copied bits land in the low nibble of one byte, so n1 is 0..15.
+		bitArray3.CopyTo(array2, 0);
+		n1 = array2[0];
+		var bitArray4 = new BitArray(array);
+		// Clearing bits 28 to 31 before converting back leaves the 28-bit id. Bit 31 is cleared,
+		// so the result is never negative.
+		bitArray4[31] = false;
+		bitArray4[30] = false;
+		bitArray4[29] = false;
+		bitArray4[28] = false;
+		var array3 = new byte[4];
+		bitArray4.CopyTo(array3, 0);
+		n2 = BitConverter.ToInt32(array3, 0);
+
+	}
+
+	/// <summary>Contact ID 생성
+	/// </summary>
+	/// <param name="n1">Id</param>
+	/// <param name="n2">Id 이름</param>
+	/// <param name="isContactVer1">기존 1~15번 비트</param>
+	public uint EncodeCallId(int n1, int n2, bool isContactVer1)
+	{
+		// Inverse of the non-mode-3 branches of DecodeCallId. n2 is masked to its field width, so
+		// an id that is too large loses its high bits instead of spilling into the type. n1 is not
+		// masked: a type above 15 (28-bit layout) or above 255 (24-bit layout) overflows the top
+		// of the word. Example: n1=2, n2=100, isContactVer1 true gives 0x20000064.
+		if (!isContactVer1)
+		{
+			return (uint)((n1 << 24) + (n2 & 0xFFFFFF));
+		}
+		return (uint)((n1 << 28) + (n2 & 0xFFFFFFF));
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public int FindFreeCallerSlot(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Collects the ids of contacts of the given type in ascending order, then walks up from 1
+		// past every consecutive taken id. Example: taken ids [1, 2, 4] give 3. Each step goes
+		// through ClampPhoneNumber, so running past a numbering limit pins the result instead of
+		// growing it.
+		var num = 1;
+		var list = new List<int>();
+		var callerType = (int)callType;
+		var num2 = 0;
+		var callID = 0;
+		foreach (var item in contact.GetDigitalContacts())
+		{
+			DecodeCallIdFields(item.ulCallerId, ref num2, ref callID);
+			if (num2.Equals(callerType))
+			{
+				list.Add(callID);
+			}
+		}
+		list.Sort();
+		list.IndexOf(num);
+		for (var i = 0; i < list.Count; i++)
+		{
+			if (num != list[i])
+			{
+				continue;
+			}
+			num = ClampPhoneNumber(num + 1);
+		}
+		return num;
+	}
+
+	/// <param name="unCallerId">전체 Id</param>
+	/// <param name="n1">id</param>
+	/// <param name="n2">id 이름</param>
+	public void DecodeCallIdFields(uint unCallerId, ref int n1, ref int n2)
+	{
+		// Always uses the 4-bit type and 24-bit id split, whatever the radio model's ContactVer
+		// setting. This is the same split DecodeCallId uses in mode 3.
+		n1 = (int)((unCallerId & 0xF0000000) >> 28);
+		n2 = (int)(unCallerId & 0xFFFFFF);
+	}
+
+	/// <param name="n1">id</param>
+	/// <param name="n2">id 이름</param>
+	public uint PackCallId(int n1, int n2)
+	{
+		// Unlike EncodeCallId, n2 is not masked here. An id wider than 28 bits therefore
+		// overwrites the type bits.
+		return (uint)((n1 << 28) + n2);
+	}
+
+	/// <param name="n">사용자 ID</param>
+	public int ClampPhoneNumber(int n)
+	{
+		// Splits n into a prefix (n / 1000000) and a 6-digit remainder. Prefixes 0 to 9 allow a
+		// remainder of 1..999999. Prefixes 10 to 14 allow only 0..9999. Any other prefix collapses
+		// to 14009999. Examples: 5000000 gives 5999999, 12012345 gives 12009999, and 20000000
+		// gives 14009999.
+		var n1 = n / 1000000;
+		var n2 = n % 1000000;
+		// A negative n gives a negative prefix, so it fails this test and ends up as 14009999
+		// through the next branch.
+		if (n1 >= 0 && n1 <= 9)
+		{
+			// A zero remainder with a low prefix is not allowed. It is raised to 999999 rather
+			// than to 1.
+			if (n2 < 1 || n2 > 999999)
+			{
+				n2 = 999999;
+			}
+		}
+		else if (n1 < 10 || n1 > 14)
+		{
+			n1 = 14;
+			n2 = 9999;
+		}
+		else if (n2 < 0 || n2 > 9999)
+		{
+			n2 = 9999;
+		}
+		return n1 * 1000000 + n2;
+	}
+
+	/// <param name="n">디지털 ID</param>
+	public int ClampFrequency(int n)
+	{
+		// Treats n as eight decimal digits AAA BB CCC. AAA must be 328..806, BB must be 20..89,
+		// and CCC must be 200..899 when BB is 20..41, or 200..549 when BB is 42..89. Example:
+		// 32819100 has BB below 20, so it becomes 32820200. Example: 32850600 has CCC above 549,
+		// so it becomes 32850549.
+		var n1 = n / 100000;
+		var n2 = n % 100000 / 1000;
+		var n3 = n % 100000 % 1000;
+		int n4;
+		int n5;
+		int n6;
+		// When AAA is out of range, the whole value snaps to the nearest end of the range:
+		// 32820200 at the low end, 80689549 at the high end. BB and CCC are not looked at.
+		if (n1 < 328)
+		{
+			n4 = 328;
+			n5 = 20;
+			n6 = 200;
+		}
+		else if (n1 > 806)
+		{
+			n4 = 806;
+			n5 = 89;
+			n6 = 549;
+		}
+		else
+		{
+			n4 = n1;
+			if (n2 < 20)
+			{
+				n5 = 20;
+				n6 = 200;
+			}
+			else if (n2 > 89)
+			{
+				n5 = 89;
+				n6 = 549;
+			}
+			else
+			{
+				n5 = n2;
+				// BB 20..41 has the wider CCC upper limit of 899. BB 42..89 stops at 549.
+				if (n2 >= 20 && n2 <= 41)
+				{
+					if (n3 < 200)
+					{
+						n6 = 200;
+					}
+					else if (n3 > 899)
+					{
+						n6 = 899;
+					}
+					else
+					{
+						n6 = n3;
+					}
+				}
+				else if (n3 < 200)
+				{
+					n6 = 200;
+				}
+				else if (n3 > 549)
+				{
+					n6 = 549;
+				}
+				else
+				{
+					n6 = n3;
+				}
+			}
+		}
+		return n4 * 100000 + n5 * 1000 + n6;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public string GenerateDefaultContactName(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		FindFreeCallerId(callType, contact);
+		var text = string.Empty;
+		if (callType == RadioEnums.ContactAction.Call_Type_AllCall)
+		{
+			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200218)];
+		}
+		else if (callType == RadioEnums.ContactAction.Call_Type_Group)
+		{
+			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200240)];
+		}
+		else if (callType == RadioEnums.ContactAction.Call_Type_Private)
+		{
+			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200239)];
+		}
+		var text2 = string.Empty;
+		var num = 0;
+		while (num < contact.GetRadioModel().ContactMaxCount)
+		{
+			text2 = text + (num + 1);
+			// 65535 is passed as the "own" contact id so that no existing contact is excluded from
+			// the name check.
+			if (!ContactNameExists(text2, 65535, contact))
+			{
+				break;
+			}
+			num++;
+		}
+		return text2;
+	}
+
+	/// <summary>명칭 중복 체크
+	/// </summary>
+	/// <param name="name">명칭</param>
+	/// <param name="currContactID">현재 연락처 ID</param>
+	/// <param name="contact">컨텍트</param>
+	public bool ContactNameExists(string name, ushort currContactID, RadioDataStore contact)
+	{
+		var result = false;
+		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		{
+			// Stored names go through catalog.StripInvalidChars before they are compared. The name
+			// being tested does not, so it must already be in stripped form to match. The
+			// comparison is case-sensitive.
+			if (contact.GetDigitalContacts()[i].usContactId != currContactID &&
+			    catalog.StripInvalidChars(contact.GetDigitalContacts()[i].strName) == name)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindFirstAnalogContactId(RadioDataStore contact)
+	{
+		// Returns the usContactId of the first digital contact whose decoded type is 1. Returns -1
+		// when there is none.
+		int result;
+		var n = -1;
+		var n2 = 0;
+		bool isContactVer;
+		var n3 = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		for (result = 0; result < contact.GetDigitalContacts().Count; result++)
+		{
+			DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref n2, ref n3, isContactVer,
+			    contact.GetDmrBasic().ucCallMode);
+			if (n2 == 1)
+			{
+				n = contact.GetDigitalContacts()[result].usContactId;
+				break;
+			}
+		}
+		return n;
+	}
+
+	/// <param name="contactID">컨텍트 ID</param>
+	/// <param name="contact">컨텍트</param>
+	public DM037_V2.Model.DBT_DCONTACT FindContactById(ushort contactID, RadioDataStore contact)
+	{
+		// When no contact has the id, a new default DBT_DCONTACT is returned instead of null.
+		// Callers cannot tell "not found" apart from a default entry.
+		var item = new DM037_V2.Model.DBT_DCONTACT();
+		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		{
+			if (contact.GetDigitalContacts()[i].usContactId == contactID)
+			{
+				item = contact.GetDigitalContacts()[i];
+				break;
+			}
+		}
+		return item;
+	}
+
+	/// <summary>입력받은 ID에 해당하는 CS_DBT_DMRCONTACT_LIST 구조체 값
+	/// </summary>
+	/// <param name="contactID">콘텍트 id</param>
+	/// <param name="contact">컨텍트</param>
+	/// <param name="flag">검색 여부</param>
+	/// <returns>검색 후 아이템이 있으면 구조체 값 아니면 null 리턴</returns>
+	public DM037_V2.Model.CS_DBT_DMRCONTACT_LIST FindDmrContactById(ushort contactID, RadioDataStore contact, ref bool flag)
+	{
+		// flag is only ever set to true here. The caller must reset it to false before the call
+		// for it to report a miss. The return value is null on a miss.
+		DM037_V2.Model.CS_DBT_DMRCONTACT_LIST cSDBT_DMRCONTACT_LIST = null;
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			if (contact.GetCsDmrContactLists()[i].ucContactID != contactID)
+			{
+				continue;
+			}
+			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[i];
+			flag = true;
+			break;
+		}
+		return cSDBT_DMRCONTACT_LIST;
+	}
+
+	/// <summary> 해당 연락처 삭제
+	/// </summary>
+	/// <param name="usContactId">컨텍트 id</param>
+	/// <param name="cnew">컨텍트 전체</param>
+	public void RemoveContactReferences(ushort usContactId, RadioDataStore cnew)
+	{
+		// 65535 marks an empty link throughout this store. One-touch entries that pointed at the
+		// contact also have their SMS preset and call type cleared, to 255.
+		for (var i = 0; i < cnew.GetNsOneCalls().Count; i++)
+		{
+			var cSDBT_ONECALL = cnew.GetNsOneCalls()[i];
+			if (cSDBT_ONECALL.usDstDContackId == usContactId)
+			{
+				cSDBT_ONECALL.usDstDContackId = 65535;
+				cSDBT_ONECALL.ucPresetSmsId = 255;
+				cSDBT_ONECALL.ucCallType = 255;
+				cnew.GetNsOneCalls()[i] = cSDBT_ONECALL;
+			}
+		}
+
+		for (var i = 0; i < cnew.GetRxGroupLists().Count; i++)
+		{
+			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[i];
+			for (var j = 0; j < cs_DBT_RX_GROUP_LIST.usnGroupArray.Length; j++)
+			{
+				if (cs_DBT_RX_GROUP_LIST.usnGroupArray[j] != usContactId)
+				{
+					continue;
+				}
+				// The slot is blanked and the count lowered before the array is compacted. This
+				// keeps ucGroupNum in step with the entries that are not 65535, and lets
+				// CompactUShorts close the gap.
+				cs_DBT_RX_GROUP_LIST.usnGroupArray[j] = 65535;
+				cs_DBT_RX_GROUP_LIST.ucGroupNum -= 1;
+				cs_DBT_RX_GROUP_LIST.usnGroupArray = catalog.CompactUShorts(cs_DBT_RX_GROUP_LIST.usnGroupArray);
+				cnew.GetRxGroupLists()[i] = cs_DBT_RX_GROUP_LIST;
+			}
+		}
+
+		// References are cleared before the contact itself is taken out of the list.
+		for (var i = 0; i < cnew.GetDigitalContacts().Count; i++)
+		{
+			if (cnew.GetDigitalContacts()[i].usContactId == usContactId)
+			{
+				cnew.GetDigitalContacts().RemoveAt(i);
+			}
+		}
+
+		for (var i = 0; i < cnew.GetChannels().Count; i++)
+		{
+			var dBT_CHANNEL = cnew.GetChannels()[i];
+			// Channels of type 1 keep their default contact untouched. Only other channel types
+			// have tDigital.usDefContactId reset.
+			if (dBT_CHANNEL.ucChType == 1)
+			{
+				continue;
+			}
+			var dBT_CHANNEL_DIGITAL = dBT_CHANNEL.tDigital;
+			if (dBT_CHANNEL_DIGITAL.usDefContactId == usContactId)
+			{
+				dBT_CHANNEL_DIGITAL.usDefContactId = 65535;
+				dBT_CHANNEL.tDigital = dBT_CHANNEL_DIGITAL;
+				// The changed channel is pushed through catalog.ReplaceChannel, and then also
+				// written back into the list at its own index.
+				catalog.ReplaceChannel(dBT_CHANNEL, cnew);
+			}
+			cnew.GetChannels()[i] = dBT_CHANNEL;
+		}
+	}
+
+	/// <param name="contact">연락처</param>
+	public void ReassignContactSortIds(RadioDataStore contact)
+	{
+		// Renumbers usSortId to match list position, 0..Count-1. It must run after any reorder or
+		// removal so that sort ids stay dense and unique.
+		var num = 0;
+		while (num < contact.GetDigitalContacts().Count)
+		{
+			var dBT_DCONTACT = contact.GetDigitalContacts()[num];
+			dBT_DCONTACT.usSortId = (ushort) num;
+			contact.GetDigitalContacts()[num] = dBT_DCONTACT;
+			num++;
+		}
+	}
+
+	/// <param name="contactSorts">연락처 정보</param>
+	/// <param name="cnew">컨텍트</param>
+	public void ReassignDmrNameSortIds(List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> contactSorts, RadioDataStore cnew)
+	{
+		// Renumbers the given subset 0..Count-1 and copies each entry back into the store by
+		// ucContactID. The name sort ids of entries outside the subset are left as they were, so
+		// two subsets can share values.
+		var num = 0;
+		while (num < contactSorts.Count)
+		{
+			var item = contactSorts[num];
+			item.ucNameSortID = (ushort) num;
+			contactSorts[num] = item;
+			ReplaceDmrContact(cnew, item);
+			num++;
+		}
+	}
+
+	/// <param name="contact">컨텍트</param>
+	/// <param name="contactSort">연락처 정보</param>
+	public void ReplaceDmrContact(RadioDataStore contact, DM037_V2.Model.CS_DBT_DMRCONTACT_LIST contactSort)
+	{
+		// Every stored entry with a matching ucContactID is overwritten, not just the first one.
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			if (contact.GetCsDmrContactLists()[i].ucContactID == contactSort.ucContactID)
+			{
+				contact.GetCsDmrContactLists()[i] = contactSort;
+			}
+		}
+	}
+
+	/// <param name="cnew">컨텍트</param>
+	public bool HasSpecialCaller(RadioDataStore cnew)
+	{
+		var result = false;
+		var n = 0;
+		// Any call mode other than 0 counts as special straight away. In mode 0, the answer is
+		// whether any contact decodes to type 3.
+		if (cnew.GetDmrBasic().ucCallMode != 0)
+		{
+			return true;
+		}
+		bool isContactVer;
+		var n2 = 0;
+		isContactVer = cnew.GetRadioModel().ContactVer;
+		foreach (var item in cnew.GetDigitalContacts())
+		{
+			DecodeCallId(item.ulCallerId, ref n, ref n2, isContactVer, cnew.GetDmrBasic().ucCallMode);
+			if (n != 3)
+			{
+				continue;
+			}
+			result = true;
+			break;
+		}
+		return result;
+	}
+
+	/// <param name="usContactId">컨텍트Id</param>
+	/// <param name="callId">Id</param>
+	/// <param name="callType">콜 타입</param>
+	/// <param name="cnew">컨텍트</param>
+	public bool HasDuplicateCallerForContact(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore cnew)
+	{
+		var result = false;
+		var callerID = 0;
+		int callID;
+		callID = 0;
+		var isContactVer = cnew.GetRadioModel().ContactVer;
+		foreach (var item in cnew.GetDigitalContacts())
+		{
+			DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, cnew.GetDmrBasic().ucCallMode);
+			// Same type rule as FindFreeCallerId: type 0 clashes with any contact type. The
+			// contact being edited (usContactId) is always skipped, so keeping its own number is
+			// not reported as a duplicate.
+			if ((int) callType == 0)
+			{
+				if (callID != callId || item.usContactId == usContactId)
+				{
+					continue;
+				}
+				result = true;
+				break;
+			}
+			if (callerID == (int) callType && callID == callId && item.usContactId != usContactId)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <param name="contactId">연락처</param>
+	/// <param name="callId">id</param>
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public bool HasDuplicateDmrCaller(ushort contactId, int callId, RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		var result = false;
+		var callerID = 0;
+		int callID;
+		callID = 0;
+		var isContactVer = contact.GetRadioModel().ContactVer;
+		foreach (var item in contact.GetCsDmrContactLists())
+		{
+			// The DMR list is decoded with the call mode from the general settings, not the DMR
+			// basic block used for digital contacts.
+			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			if ((int) callType == 0)
+			{
+				if (callID != callId || item.ucContactID == contactId)
+				{
+					continue;
+				}
+				result = true;
+				break;
+			}
+			if (callerID == (int) callType && callID == callId && item.ucContactID != contactId)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <param name="usContactId">연락처</param>
+	/// <param name="callId">id</param>
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public bool HasConflictingDmrCaller(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		var result = false;
+		var callerID = 0;
+		int callID;
+		callID = 0;
+		var isContactVer = contact.GetRadioModel().ContactVer;
+		foreach (var item in contact.GetCsDmrContactLists())
+		{
+			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			if ((int) callType == 0)
+			{
+				if (callID != callId || item.ucContactID == usContactId)
+				{
+					continue;
+				}
+				result = true;
+				break;
+			}
+			if (callerID == (int) callType && callID == callId && item.ucContactID != usContactId)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>명칭이 중복되는지 체크
+	/// </summary>
+	/// <param name="name">명칭</param>
+	/// <param name="currContactID">현재 컨텍트 Id</param>
+	/// <param name="contact">컨텍트</param>
+	public bool DmrNameExists(string name, ushort currContactID, RadioDataStore contact)
+	{
+		var result = false;
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			// The name match is exact and case-sensitive. Passing 65535 as currContactID checks
+			// against every entry.
+			if (contact.GetCsDmrContactLists()[i].ucContactID != currContactID &&
+			    contact.GetCsDmrContactLists()[i].strDMRName == name)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>명칭이 중복되는지 체크
+	/// </summary>
+	/// <param name="name">명칭</param>
+	/// <param name="currContactID">현재 컨텍트 Id</param>
+	/// <param name="contact">컨텍트</param>
+	public bool DmrNameTaken(string name, ushort currContactID, RadioDataStore contact)
+	{
+		var result = false;
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			if (contact.GetCsDmrContactLists()[i].ucContactID != currContactID &&
+			    contact.GetCsDmrContactLists()[i].strDMRName == name)
+			{
+				result = true;
+				break;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>사용되지 않은 DMR 연락처 ID 검색
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeDmrContactId(RadioDataStore contact)
+	{
+		// Lowest ucContactID in 0..Limits.bjj-1 that is not used by a DMR entry. Returns 0 both
+		// when 0 is free and when all ids are taken.
+		var @int = ((ushort) 0);
+		var obj = false;
+		for (var i = 0; i < Limits.bjj; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetCsDmrContactLists())
+			{
+				if (item.ucContactID != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <summary>사용되지 않은 DMR 연락처 ID 검색
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeDmrId(RadioDataStore contact)
+	{
+		var @int = ((ushort) 0);
+		var obj = false;
+		for (var i = 0; i < Limits.bjj; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetCsDmrContactLists())
+			{
+				if (item.ucContactID != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <summary>
+	/// 사용 가능한 아이디 가져오기
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeContactSortId(RadioDataStore contact)
+	{
+		var @int = ((ushort) 0);
+		var obj = false;
+		// Same search as FindFreeContactId, but over usSortId.
+		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetDigitalContacts())
+			{
+				if (item.usSortId != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <summary>
+	/// 사용 가능한 아이디 가져오기
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeDmrNameSortId(RadioDataStore contact)
+	{
+		var @int = ((ushort) 0);
+		var obj = false;
+		// Searches ucNameSortID, not ucContactID.
+		for (var i = 0; i < Limits.bjj; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetCsDmrContactLists())
+			{
+				if (item.ucNameSortID != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <summary>
+	/// 사용 가능한 아이디 가져오기
+	/// </summary>
+	/// <param name="contact">연락처</param>
+	public ushort FindFreeDmrNameOrder(RadioDataStore contact)
+	{
+		var @int = ((ushort) 0);
+		var obj = false;
+		for (var i = 0; i < Limits.bjj; i++)
+		{
+			obj = false;
+			foreach (var item in contact.GetCsDmrContactLists())
+			{
+				if (item.ucNameSortID != i)
+				{
+					continue;
+				}
+				obj = true;
+				break;
+			}
+			if (!obj)
+			{
+				@int = (ushort) i;
+				break;
+			}
+		}
+		return @int;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void ReassignDmrContactSortIds(RadioDataStore contact)
+	{
+		// Renumbers every DMR entry's name sort id to its list position.
+		var num = 0;
+		while (num < contact.GetCsDmrContactLists().Count)
+		{
+			var item = contact.GetCsDmrContactLists()[num];
+			item.ucNameSortID = (ushort) num;
+			contact.GetCsDmrContactLists()[num] = item;
+			num++;
+		}
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void ReassignDmrNameOrder(RadioDataStore contact)
+	{
+		var num = 0;
+		while (num < contact.GetCsDmrContactLists().Count)
+		{
+			var item = contact.GetCsDmrContactLists()[num];
+			item.ucNameSortID = (ushort) num;
+			contact.GetCsDmrContactLists()[num] = item;
+			num++;
+		}
+	}
+
+	/// <param name="dmrUsContactId">연락처</param>
+	/// <param name="contact">컨택트</param>
+	public void RemoveDmrContact(ushort dmrUsContactId, RadioDataStore contact)
+	{
+		// The loop removes while moving forward, so two matching entries next to each other can
+		// skip one. Contact ids are expected to be unique. References are cleared after the entry
+		// is gone.
+		var mVar = new ContactListBuilder();
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			var item = contact.GetCsDmrContactLists()[i];
+			if (item.ucContactID == dmrUsContactId)
+			{
+				contact.GetCsDmrContactLists().Remove(item);
+			}
+		}
+		mVar.ClearContactReference(dmrUsContactId, contact);
+	}
+
+	/// <param name="usContactId">컨텍ID</param>
+	/// <param name="contact">컨택트</param>
+	public void DeleteDmrContact(ushort usContactId, RadioDataStore contact)
+	{
+		var mVar = new ContactListBuilder();
+		var bbVar = new ContactReindexer();
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			var item = contact.GetCsDmrContactLists()[i];
+			if (item.ucContactID == usContactId)
+			{
+				contact.GetCsDmrContactLists().Remove(item);
+			}
+		}
+		// Reindexing runs before the references are cleared.
+		bbVar.ans(usContactId, contact);
+		mVar.ClearContactReference(usContactId, contact);
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public int FindFreeContactNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Candidates are compared against ucContactID + 1, so the result is a 1-based number that
+		// lines up with 0-based contact ids. Private numbers stop below Limits.bjj, group numbers
+		// below 16777215. Any other type, or no free number, gives 0.
+		var num = 0;
+		int num3;
+		var num4 = 0;
+		num3 = 0;
+		if (callType == RadioEnums.ContactAction.Call_Type_Private)
+		{
+			for (var i = 1; i < Limits.bjj; i++)
+			{
+				num = 0;
+				foreach (var item in contact.GetCsDmrContactLists())
+				{
+					num3 = item.ucContactID + 1;
+					if (num3 == i)
+					{
+						num = 1;
+						break;
+					}
+				}
+				if (num == 0)
+				{
+					num4 = i;
+					break;
+				}
+			}
+		}
+		if (callType == RadioEnums.ContactAction.Call_Type_Group)
+		{
+			for (var j = 1; j < 16777215; j++)
+			{
+				num = 0;
+				foreach (var item in contact.GetCsDmrContactLists())
+				{
+					num3 = item.ucContactID + 1;
+					if (num3 == j)
+					{
+						num = 1;
+						break;
+					}
+				}
+				if (num == 0)
+				{
+					num4 = j;
+					break;
+				}
+			}
+		}
+		return num4;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindNextDmrCallerId(RadioDataStore contact)
+	{
+		// Finds the next free individual (type 2) number in the AAA BB CCC layout. The search
+		// starts from the last type-2 entry in the list, but only when the list has at least two
+		// entries, and otherwise from 32820200.
+		var num2 = 328;
+		var num3 = 20;
+		var n2 = 200;
+		var num4 = num2 * 100000 + num3 * 1000 + n2;
+		int num5;
+		int n3;
+		bool isContactVer;
+		int result;
+		int n4;
+		int n5;
+		int n6;
+		int n7;
+		int n8;
+		int n9;
+		num5 = 0;
+		n3 = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		if (contact.GetCsDmrContactLists().Count >= 2)
+		{
+			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
+			{
+				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				// The list is scanned from the end, so the newest type-2 entry sets the starting
+				// point, not the largest one.
+				if (num5 == 2)
+				{
+					num4 = n3;
+					num2 = num4 / 100000;
+					num3 = num4 % 100000 / 1000;
+					n2 = num4 % 1000;
+					break;
+				}
+			}
+		}
+		if (contact.GetCsGeneralSettings().ucCallMode == 2)
+		{
+			// In call mode 2 the valid range is BB 20..65 and CCC 200..899. A starting point
+			// outside 32820200..80665898 resets the search to the start.
+			if (num4 >= 80665899 || num4 < 32820200)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 200;
+			}
+			for (result = num2; result <= 806; result++)
+			{
+				for (n6 = num3; n6 <= 65; n6++)
+				{
+					for (n7 = n2; n7 <= 899; n7++)
+					{
+						num4 = result * 100000 + n6 * 1000 + n7;
+						var flag = false;
+						foreach (var item in contact.GetCsDmrContactLists())
+						{
+							DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							if (num5 != 2 || n3 != num4)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num4;
+						}
+						// Once a CCC run is exhausted, the start is set back so the next BB row
+						// begins at 200 instead of the seeded value. The BB reset below does the
+						// same thing for the next AAA.
+						if (n7 >= 899)
+						{
+							n2 = 200;
+						}
+					}
+					if (n6 >= 65)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		else
+		{
+			// In other modes BB 20..41 allows CCC up to 899, and BB 42..89 up to 549. The upper
+			// bound 80689549 is the last valid number.
+			if (num4 >= 80689549 || num4 < 32820201)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 200;
+			}
+			for (n4 = num2; n4 <= 806; n4++)
+			{
+				for (n5 = num3; n5 <= 89; n5++)
+				{
+					if (n5 < 42)
+					{
+						for (n8 = n2; n8 <= 899; n8++)
+						{
+							num4 = n4 * 100000 + n5 * 1000 + n8;
+							var flag = false;
+							foreach (var item in contact.GetCsDmrContactLists())
+							{
+								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (num5 != 2 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n8 >= 899)
+							{
+								n2 = 200;
+							}
+						}
+					}
+					else
+					{
+						for (n9 = n2; n9 <= 549; n9++)
+						{
+							num4 = n4 * 100000 + n5 * 1000 + n9;
+							var flag = false;
+							foreach (var item in contact.GetCsDmrContactLists())
+							{
+								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (num5 != 2 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n9 >= 549)
+							{
+								n2 = 200;
+							}
+						}
+					}
+					if (n5 >= 89)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		// When every number is taken, the last candidate tried is returned, and it is already in
+		// use.
+		return num4;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindNextAnalogCallerId(RadioDataStore contact)
+	{
+		// Same search as FindNextDmrCallerId, run over the digital contacts using the DMR basic
+		// call mode.
+		var num2 = 328;
+		var num3 = 20;
+		var n2 = 200;
+		var num4 = num2 * 100000 + num3 * 1000 + n2;
+		int num5;
+		int n3;
+		bool isContactVer;
+		int result;
+		int n4;
+		int n5;
+		int n6;
+		int n7;
+		int n8;
+		int n9;
+		num5 = 0;
+		n3 = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		if (contact.GetDigitalContacts().Count >= 2)
+		{
+			for (result = contact.GetDigitalContacts().Count - 1; result >= 0; result--)
+			{
+				DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				if (num5 == 2)
+				{
+					num4 = n3;
+					num2 = num4 / 100000;
+					num3 = num4 % 100000 / 1000;
+					n2 = num4 % 1000;
+					break;
+				}
+			}
+		}
+		if (contact.GetDmrBasic().ucCallMode == 2)
+		{
+			if (num4 >= 80665899 || num4 < 32820200)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 200;
+			}
+			for (result = num2; result <= 806; result++)
+			{
+				for (n6 = num3; n6 <= 65; n6++)
+				{
+					for (n7 = n2; n7 <= 899; n7++)
+					{
+						num4 = result * 100000 + n6 * 1000 + n7;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							if (num5 != 2 || n3 != num4)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num4;
+						}
+						if (n7 >= 899)
+						{
+							n2 = 200;
+						}
+					}
+					if (n6 >= 65)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		else
+		{
+			// The lower reset bound here is 32820200, while the DMR variant uses 32820201.
+			if (num4 >= 80689549 || num4 < 32820200)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 200;
+			}
+			for (n4 = num2; n4 <= 806; n4++)
+			{
+				for (n5 = num3; n5 <= 89; n5++)
+				{
+					if (n5 < 42)
+					{
+						for (n8 = n2; n8 <= 899; n8++)
+						{
+							num4 = n4 * 100000 + n5 * 1000 + n8;
+							var flag = false;
+							foreach (var item in contact.GetDigitalContacts())
+							{
+								DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								if (num5 != 2 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n8 >= 899)
+							{
+								n2 = 200;
+							}
+						}
+					}
+					else
+					{
+						for (n9 = n2; n9 <= 549; n9++)
+						{
+							num4 = n4 * 100000 + n5 * 1000 + n9;
+							var flag = false;
+							foreach (var item in contact.GetDigitalContacts())
+							{
+								DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								if (num5 != 2 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n9 >= 549)
+							{
+								n2 = 200;
+							}
+						}
+					}
+					if (n5 >= 89)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		return num4;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindNextDmrGroupCallerId(RadioDataStore contact)
+	{
+		// Finds the next free group (type 1) number. Group numbers use CCC 900..999 instead of the
+		// individual range.
+		var num2 = 328;
+		var num3 = 20;
+		var n2 = 900;
+		var num4 = num2 * 100000 + num3 * 1000 + n2;
+		int num5;
+		int n3;
+		bool isContactVer;
+		int result;
+		int n4;
+		int n5;
+		int n6;
+		int n7;
+		int n8;
+		int n9;
+		num5 = 0;
+		n3 = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		if (contact.GetCsDmrContactLists().Count >= 2)
+		{
+			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
+			{
+				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				if (num5 == 1)
+				{
+					num4 = n3;
+					num2 = num4 / 100000;
+					num3 = num4 % 100000 / 1000;
+					n2 = num4 % 1000;
+					break;
+				}
+			}
+		}
+		if (contact.GetCsGeneralSettings().ucCallMode == 2)
+		{
+			// Call mode 2 allows BB 20..99 with CCC 900..999.
+			if (num4 >= 80699999 || num4 <= 32820900)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 900;
+			}
+			for (result = num2; result <= 806; result++)
+			{
+				for (n6 = num3; n6 <= 99; n6++)
+				{
+					for (n7 = n2; n7 <= 999; n7++)
+					{
+						num4 = result * 100000 + n6 * 1000 + n7;
+						var flag = false;
+						foreach (var item in contact.GetCsDmrContactLists())
+						{
+							DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							if (num5 != 1 || n3 != num4)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num4;
+						}
+						if (n7 >= 999)
+						{
+							n2 = 900;
+						}
+					}
+					if (n6 >= 99)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		else if (contact.GetCsGeneralSettings().ucCallMode == 1)
+		{
+			// Group queue 0 or 2 uses BB 20..89 with CCC 900..999. Any other queue value uses BB
+			// 90 or 97..99 with CCC 0..999.
+			if (contact.GetCsGeneralSettings().ucGroupQueue == 2 || contact.GetCsGeneralSettings().ucGroupQueue == 0)
+			{
+				if (num4 >= 80689999 || num4 <= 32820900)
+				{
+					num2 = 328;
+					num3 = 20;
+					n2 = 900;
+				}
+				for (result = num2; result <= 806; result++)
+				{
+					for (n4 = num3; n4 <= 89; n4++)
+					{
+						for (n8 = n2; n8 <= 999; n8++)
+						{
+							num4 = result * 100000 + n4 * 1000 + n8;
+							var flag = false;
+							foreach (var item in contact.GetCsDmrContactLists())
+							{
+								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (num5 != 1 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n8 >= 999)
+							{
+								n2 = 900;
+							}
+						}
+						if (n4 >= 89)
+						{
+							num3 = 20;
+						}
+					}
+				}
+			}
+			else
+			{
+				if (num4 >= 80699999 || num4 <= 32890000)
+				{
+					num2 = 328;
+					num3 = 90;
+					n2 = 0;
+				}
+				for (result = num2; result <= 806; result++)
+				{
+					for (n5 = num3; n5 <= 99; n5++)
+					{
+						// Skips BB 91 to 96, which are not valid for this queue scheme.
+						if (n5 != 90 && n5 < 97)
+						{
+							continue;
+						}
+						for (n9 = n2; n9 <= 999; n9++)
+						{
+							num4 = result * 100000 + n5 * 1000 + n9;
+							var flag = false;
+							foreach (var item in contact.GetCsDmrContactLists())
+							{
+								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (num5 != 1 || n3 != num4)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num4;
+							}
+							if (n9 >= 999)
+							{
+								n2 = 0;
+							}
+						}
+						if (n5 >= 99)
+						{
+							num3 = 90;
+						}
+					}
+				}
+			}
+		}
+		return num4;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">연락처</param>
+	public int FindFreeDmrCallerNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Same walk as FindFreeCallerSlot, over the DMR list: the first number at or above 1 that
+		// is not taken by an entry of this type, clamped by ClampPhoneNumber.
+		var num = 1;
+		var list = new List<int>();
+		var callerType = (int) callType;
+		var num2 = 0;
+		var callID = 0;
+		foreach (var item in contact.GetCsDmrContactLists())
+		{
+			DecodeCallIdFields(item.ucCallID, ref num2, ref callID);
+			if (num2.Equals(callerType))
+			{
+				list.Add(callID);
+			}
+		}
+		list.Sort();
+		for (var i = 0; i < list.Count; i++)
+		{
+			if (num != list[i])
+			{
+				continue;
+			}
+			num = ClampPhoneNumber(num + 1);
+		}
+		return num;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindNextAnalogGroupCallerId(RadioDataStore contact)
+	{
+		var num2 = 328;
+		var num3 = 20;
+		var n2 = 900;
+		var num4 = num2 * 100000 + num3 * 1000 + n2;
+		int num5;
+		int n3 = 0;
+		var isContactVer = contact.GetRadioModel().ContactVer;
+		var n4 = 0;
+		int n5;
+		int n6;
+		int n7;
+		int n8;
+		if (contact.GetDigitalContacts().Count >= 2)
+		{
+			for (num5 = contact.GetDigitalContacts().Count - 1; num5 >= 0; num5--)
+			{
+				DecodeCallId(contact.GetDigitalContacts()[num5].ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				if (n4 == 1)
+				{
+					num4 = n3;
+					num2 = num4 / 100000;
+					num3 = num4 % 100000 / 1000;
+					n2 = num4 % 1000;
+					break;
+				}
+			}
+		}
+		// Group queue 0 or 2 uses BB 20..89 and CCC 900..999. Other queue values use BB 90 or
+		// 97..99 with CCC 0..999, as in the DMR group search.
+		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
+		{
+			if (num4 >= 80689999 || num4 <= 32820900)
+			{
+				num2 = 328;
+				num3 = 20;
+				n2 = 900;
+			}
+			for (num5 = num2; num5 <= 806; num5++)
+			{
+				for (n6 = num3; n6 <= 89; n6++)
+				{
+					for (n7 = n2; n7 <= 999; n7++)
+					{
+						num4 = num5 * 100000 + n6 * 1000 + n7;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							if (n4 != 1 || n3 != num4)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num4;
+						}
+						if (n7 >= 999)
+						{
+							n2 = 900;
+						}
+					}
+					if (n6 >= 89)
+					{
+						num3 = 20;
+					}
+				}
+			}
+		}
+		else
+		{
+			if (num4 >= 80699999 || num4 <= 32890000)
+			{
+				num2 = 328;
+				num3 = 90;
+				n2 = 0;
+			}
+			for (num5 = num2; num5 <= 806; num5++)
+			{
+				for (n5 = num3; n5 <= 99; n5++)
+				{
+					if (n5 != 90 && n5 < 97)
+					{
+						continue;
+					}
+					for (n8 = n2; n8 <= 999; n8++)
+					{
+						num4 = num5 * 100000 + n5 * 1000 + n8;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							if (n4 != 1 || n3 != num4)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num4;
+						}
+						if (n8 >= 999)
+						{
+							n2 = 0;
+						}
+					}
+					if (n5 >= 99)
+					{
+						num3 = 90;
+					}
+				}
+			}
+		}
+		return num4;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public string GenerateUniqueContactName(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		// Group names are checked with DmrNameTaken and private names with DmrNameExists; the two
+		// checks are identical. Other call types return an empty string.
+		FindFreeContactNumber(callType, contact);
+		var text = string.Empty;
+		var text2 = string.Empty;
+		if (callType == RadioEnums.ContactAction.Call_Type_Group)
+		{
+			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200240)];
+			var num = 0;
+			while (num < Limits.bjj)
+			{
+				text2 = text + (num + 1);
+				if (!DmrNameTaken(text2, 65535, contact))
+				{
+					break;
+				}
+				num++;
+			}
+		}
+		else if (callType == RadioEnums.ContactAction.Call_Type_Private)
+		{
+			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200239)];
+			var i = 0;
+			while (i < Limits.bjj)
+			{
+				text2 = text + (i + 1);
+				if (!DmrNameExists(text2, 65535, contact))
+				{
+					break;
+				}
+				i++;
+			}
+		}
+		return text2;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void MarkContactsInUse(RadioDataStore contact)
+	{
+		var flag = false;
+		// All flags are cleared first, so a contact that is no longer referenced drops its in-use
+		// mark.
+		ClearInUseFlags(contact);
+		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		{
+			flag = false;
+			for (var j = 0; j < contact.GetChannels().Count; j++)
+			{
+				// A digital contact is in use if a channel whose type is not 1 has it as its
+				// default contact, or if a one-touch call targets it. 65535 slots are ignored.
+				if (contact.GetChannels()[j].ucChType == 1 ||
+				    contact.GetChannels()[j].tDigital.usDefContactId == 65535 ||
+				    contact.GetChannels()[j].tDigital.usDefContactId != contact.GetDigitalContacts()[i].usContactId)
+				{
+					continue;
+				}
+				var value = contact.GetDigitalContacts()[i];
+				value.ubInUse = 1;
+				contact.GetDigitalContacts()[i] = value;
+				flag = true;
+				break;
+			}
+			if (flag)
+			{
+				continue;
+			}
+			foreach (var item in contact.GetNsOneCalls())
+			{
+				if (item.usDstDContackId == 65535 ||
+				    item.usDstDContackId != contact.GetDigitalContacts()[i].usContactId)
+				{
+					continue;
+				}
+				var value = contact.GetDigitalContacts()[i];
+				value.ubInUse = 1;
+				contact.GetDigitalContacts()[i] = value;
+				break;
+			}
+		}
+		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		{
+			flag = false;
+			foreach (var item in contact.GetCsGroups())
+			{
+				// A DMR entry is in use if any group's contact array or any one-call entry refers
+				// to it.
+				foreach (var usContactId in item.usnContactArray)
+				{
+					if (usContactId == 65535 ||
+					    usContactId != contact.GetCsDmrContactLists()[i].ucContactID)
+					{
+						continue;
+					}
+					var value = contact.GetCsDmrContactLists()[i];
+					value.ubInUse = 1;
+					contact.GetCsDmrContactLists()[i] = value;
+					flag = true;
+					break;
+				}
+			}
+			if (flag)
+			{
+				continue;
+			}
+			foreach (var item in contact.GetCsOneCalls())
+			{
+				if (item.usDstDContackId == 65535 ||
+				    item.usDstDContackId != contact.GetCsDmrContactLists()[i].ucContactID)
+				{
+					continue;
+				}
+				var value = contact.GetCsDmrContactLists()[i];
+				value.ubInUse = 1;
+				contact.GetCsDmrContactLists()[i] = value;
+				break;
+			}
+		}
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void ClearInUseFlags(RadioDataStore contact)
+	{
+		var num = 0;
+		while (num < contact.GetDigitalContacts().Count)
+		{
+			var value = contact.GetDigitalContacts()[num];
+			value.ubInUse = 0;
+			contact.GetDigitalContacts()[num] = value;
+			num++;
+		}
+		for (var num2 = 0; num2 < contact.GetCsDmrContactLists().Count; num2++)
+		{
+			var value = contact.GetCsDmrContactLists()[num2];
+			value.ubInUse = 0;
+			contact.GetCsDmrContactLists()[num2] = value;
+		}
+	}
+
+	/// <param name="contactSort">연락처</param>
+	/// <param name="iToolType">무전기 모델</param>
+	public string GetCallTypeName(DM037_V2.Model.CS_DBT_DMRCONTACT_LIST contactSort, int iToolType)
+	{
+		var text = string.Empty;
+		// Tool type 1 looks up all three labels through LocalizedStrings. Tool type 2 uses the raw
+		// lookup strings for call types 1 and 2. Other tool types or call types give an empty
+		// string.
+		if (iToolType == 1)
+		{
+			switch (contactSort.ucCallType)
+			{
+			case 0:
+				text = ModelCatalog.LocalizedStrings[StringLookup.fix(778208270)];
+				break;
+			case 1:
+				text = ModelCatalog.LocalizedStrings[StringLookup.fix(778208261)];
+				break;
+			case 2:
+				text = ModelCatalog.LocalizedStrings[StringLookup.fix(778208752)];
+				break;
+			}
+		}
+		else if (iToolType == 2)
+		{
+			switch (contactSort.ucCallType)
+			{
+			case 0:
+				text = ModelCatalog.LocalizedStrings[StringLookup.fix(778219688)];
+				break;
+			case 1:
+				text = StringLookup.fix(778212556);
+				break;
+			case 2:
+				text = StringLookup.fix(778212415);
+				break;
+			}
+		}
+		return text;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void ResetDmrCallTypes(RadioDataStore contact)
+	{
+		int num2;
+		DM037_V2.Model.CS_DBT_DMRCONTACT_LIST cSDBT_DMRCONTACT_LIST;
+		var n = 0;
+		bool isContactVer;
+		var n2 = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		for (num2 = 0; num2 < contact.GetCsDmrContactLists().Count; num2++)
+		{
+			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[num2];
+			DecodeCallId(cSDBT_DMRCONTACT_LIST.ucCallID, ref n, ref n2, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			// Every DMR entry that decodes to type 1 has its ucCallType forced to 0.
+			if (n != 1)
+			{
+				continue;
+			}
+			cSDBT_DMRCONTACT_LIST.ucCallType = 0;
+			contact.GetCsDmrContactLists()[num2] = cSDBT_DMRCONTACT_LIST;
+		}
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="ctrlText">컨트롤 텍스트</param>
+	/// <param name="contact">컨텍트</param>
+	public bool IsValidCallerNumber(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore contact)
+	{
+		// Call mode 3 accepts any text. Otherwise the text must be exactly 8 characters in the
+		// form AAA BB CCC. int.Parse throws on characters that are not digits.
+		var flag = contact.GetCsGeneralSettings().ucCallMode == 3;
+		if (flag)
+		{
+			return true;
+		}
+		var result = false;
+		if (ctrlText.Length != 8)
+		{
+			return false;
+		}
+		if (callType == RadioEnums.ContactAction.Call_Type_Private)
+		{
+			var num2 = int.Parse(ctrlText.Substring(0, 3));
+			var num3 = int.Parse(ctrlText.Substring(3, 2));
+			var num4 = int.Parse(ctrlText.Substring(5, 3));
+			if (contact.GetCsGeneralSettings().ucCallMode == 2)
+			{
+				// Private numbers in mode 2 follow BB 20..65 and CCC 200..899. In other modes they
+				// use the same split ranges as ClampFrequency.
+				if (num2 >= 328 && num2 <= 806 && num3 >= 20 && num3 <= 65 && num4 >= 200 && num4 <= 899)
+				{
+					result = true;
+				}
+			}
+			else if (num2 >= 328 && num2 <= 806)
+			{
+				if (num3 >= 20 && num3 <= 41 && num4 >= 200 && num4 <= 899)
+				{
+					result = true;
+				}
+				else if (num3 >= 42 && num3 <= 89 && num4 >= 200 && num4 <= 549)
+				{
+					result = true;
+				}
+			}
+		}
+		else
+		{
+			var num5 = int.Parse(ctrlText.Substring(0, 3));
+			var num6 = int.Parse(ctrlText.Substring(3, 2));
+			var num7 = int.Parse(ctrlText.Substring(5, 3));
+			if (contact.GetCsGeneralSettings().ucCallMode == 2)
+			{
+				if (num5 >= 328 && num5 <= 806 && num6 >= 20 && num6 <= 99 && num7 >= 900 &&
+				    num7 <= 999)
+				{
+					result = true;
+				}
+			}
+			else
+			{
+				// Queue value 2 accepts both group schemes: BB 20..89 with CCC 900..999, and BB 90
+				// or 97..99 with CCC 0..999.
+				if ((contact.GetCsGeneralSettings().ucGroupQueue == 0 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
+				    num5 >= 328 && num5 <= 806 &&
+				    num6 >= 20 && num6 <= 89 && num7 >= 900 && num7 <= 999)
+				{
+					result = true;
+				}
+				if ((contact.GetCsGeneralSettings().ucGroupQueue == 1 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
+				    num5 >= 328 && num5 <= 806 && num6 >= 90 && num6 <= 99 &&
+				    (num6 == 90 || num6 >= 97) && num7 >= 0 && num7 <= 999)
+				{
+					result = true;
+				}
+			}
+		}
+		return result;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="ctrlText">컨트롤 텍스트</param>
+	/// <param name="contact">컨텍트</param>
+	public bool IsValidCallerNumberForMode(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore contact)
+	{
+		var result = false;
+		if (ctrlText.Length != 8)
+		{
+			return false;
+		}
+		// Only the digital call mode is validated. Every other mode accepts any 8-character text.
+		var contactType = (RadioEnums.CallMode2) contact.GetDmrBasic().ucCallMode;
+		if (callType == RadioEnums.ContactAction.Call_Type_Group)
+		{
+			var num2 = int.Parse(ctrlText.Substring(0, 3));
+			var num3 = int.Parse(ctrlText.Substring(3, 2));
+			var num4 = int.Parse(ctrlText.Substring(5, 3));
+			if (contactType == RadioEnums.CallMode2.Dmr_Contact_Digital)
+			{
+				if ((contact.GetDmrBasic().ucGroupQueue == 0 ||
+				     contact.GetDmrBasic().ucGroupQueue == 2) && num2 >= 328 &&
+				    num2 <= 806 && num3 >= 20 && num3 <= 89 && num4 >= 900 &&
+				    num4 <= 999)
+				{
+					result = true;
+				}
+				if ((contact.GetDmrBasic().ucGroupQueue == 1 || contact.GetDmrBasic().ucGroupQueue == 2) &&
+				    num2 >= 328 && num2 <= 806 && num3 >= 90 && num3 <= 99 &&
+				    (num3 == 90 || num3 >= 97) && num4 >= 0 && num4 <= 999)
+				{
+					result = true;
+				}
+			}
+			else
+			{
+				return true;
+			}
+		}
+		else
+		{
+			var num5 = int.Parse(ctrlText.Substring(0, 3));
+			var num6 = int.Parse(ctrlText.Substring(3, 2));
+			var num7 = int.Parse(ctrlText.Substring(5, 3));
+			if (contactType == RadioEnums.CallMode2.Dmr_Contact_Digital)
+			{
+				if (num5 >= 328 && num5 <= 806)
+				{
+					if (num6 >= 20 && num6 <= 41)
+					{
+						if (num7 >= 200 && num7 <= 899)
+						{
+							result = true;
+						}
+					}
+					else if (num6 >= 42 && num6 <= 89 && num7 >= 200 && num7 <= 549)
+					{
+						result = true;
+					}
+				}
+			}
+			else
+			{
+				return true;
+			}
+		}
+		return result;
+	}
+
+	/// <param name="ctrlText">컨트롤 텍스트</param>
+	/// <param name="aReflectionMode">모드</param>
+	public int GetCallerCategory(string ctrlText, RadioEnums.CallMode aReflectionMode)
+	{
+		// Returns 2 for an individual-range number, 1 for a group-range number, and 0 when it is
+		// neither or the text is not 8 characters long.
+		var result = 0;
+		if (ctrlText.Length != 8)
+		{
+			return 0;
+		}
+		var num = int.Parse(ctrlText.Substring(0, 3));
+		var num2 = int.Parse(ctrlText.Substring(3, 2));
+		var num3 = int.Parse(ctrlText.Substring(5, 3));
+		if (aReflectionMode == RadioEnums.CallMode.Call_Type_Group)
+		{
+			if (num >= 328 && num <= 806 && num2 >= 20 && num2 <= 99)
+			{
+				if (num3 >= 200 && num3 <= 899)
+				{
+					if (num2 <= 65)
+					{
+						result = 2;
+					}
+				}
+				else if (num3 >= 900 && num3 <= 999)
+				{
+					result = 1;
+				}
+			}
+		}
+		else if (num >= 328 && num <= 806)
+		{
+			if (num2 >= 20 && num2 <= 89)
+			{
+				if (num3 >= 200 && num3 <= 899)
+				{
+					if (num2 > 41)
+					{
+						if (num3 >= 200 && num3 <= 549)
+						{
+							result = 2;
+						}
+					}
+					else
+					{
+						result = 2;
+					}
+				}
+				else if (num3 >= 900 && num3 <= 999)
+				{
+					result = 1;
+				}
+			}
+			else if (num2 >= 90 && num2 <= 99 && (num2 == 90 || num2 >= 97))
+			{
+				result = 1;
+			}
+		}
+		return result;
+	}
+
+	/// <param name="ctrlText">컨트롤 텍스트</param>
+	/// <param name="aReflectionMode">모드</param>
+	public int GetCallerCategoryStrict(string ctrlText, RadioEnums.CallMode aReflectionMode)
+	{
+		if (aReflectionMode == RadioEnums.CallMode.Call_Type_All)
+		{
+			// For AllCall the result is the clamped number itself, not a category code.
+			return ClampPhoneNumber(Convert.ToInt32(ctrlText));
+		}
+		var result = 0;
+		if (ctrlText.Length != 8)
+		{
+			return 0;
+		}
+		var num = int.Parse(ctrlText.Substring(0, 3));
+		var num2 = int.Parse(ctrlText.Substring(3, 2));
+		var num3 = int.Parse(ctrlText.Substring(5, 3));
+		if (aReflectionMode == RadioEnums.CallMode.Call_Type_Group)
+		{
+			if (num >= 328 && num <= 806 && num2 >= 20 && num2 <= 65 && num3 >= 200 &&
+			    num3 <= 899)
+			{
+				result = 2;
+			}
+		}
+		else if (num >= 328 && num <= 806)
+		{
+			if (num2 >= 20 && num2 <= 41)
+			{
+				if (num3 >= 200 && num3 <= 899)
+				{
+					result = 2;
+				}
+			}
+			else if (num2 >= 42 && num2 <= 89)
+			{
+				if (num3 >= 200 && num3 <= 549)
+				{
+					result = 2;
+				}
+				else
+				{
+					result = 1;
+				}
+			}
+		}
+		return result;
+	}
+
+	/// <param name="ctrlText">컨트롤 텍스트</param>
+	/// <param name="contact">컨텍트</param>
+	public void UpdateAlarmId(string ctrlText, RadioDataStore contact)
+	{
+		// The id is replaced only when the current alarm id has exactly six digits. uint.Parse
+		// throws on text that is not a valid number.
+		if (contact.GetCsAlarms().ucAlarmId.ToString().Length == 6)
+		{
+			var cs_DBT_ALARM = contact.GetCsAlarms();
+			cs_DBT_ALARM.ucAlarmId = uint.Parse(ctrlText);
+			contact.SetCsAlarms(cs_DBT_ALARM);
+		}
+	}
+
+	/// <param name="contact">연락처</param>
+	public void SortContacts(RadioDataStore contact)
+	{
+		// Lists with fewer than two entries are already in order, so nothing is reordered or
+		// renumbered.
+		if (contact.GetDigitalContacts().Count <= 1)
+		{
+			return;
+		}
+		var list =
+			new ListSorter<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778224922)).gsk();
+		contact.SetAnalogAlarms(list);
+		// The sorted list is stored first, and the sort ids are then renumbered to match the new
+		// order.
+		ReassignContactSortIds(contact);
+	}
+
+	/// <param name="contact">연락처</param>
+	/// <param name="callType">콜 타입</param>
+	public List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> GetSortedDmrContacts(RadioDataStore contact,
+	                                                       RadioEnums.ContactAction callType)
+	{
+		List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> list;
+		var @int = 0;
+		bool isContactVer;
+		byte callMode;
+		Comparison<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> comparison;
+		var n = 0;
+		isContactVer = contact.GetRadioModel().ContactVer;
+		callMode = contact.GetCsGeneralSettings().ucCallMode;
+		list = new List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>();
+		foreach (var item in contact.GetCsDmrContactLists())
+		{
+			DecodeCallId(item.ucCallID, ref @int, ref n, isContactVer, callMode);
+			if (callType == RadioEnums.ContactAction.Call_Type_Group)
+			{
+				if (@int == 1)
+				{
+					list.Add(item);
+				}
+				continue;
+			}
+			if (@int == 2)
+			{
+				list.Add(item);
+			}
+		}
+		// Only the filtered subset is sorted and renumbered. Its entries' sort ids are written
+		// back into the store.
+		if (list.Count > 1)
+		{
+			comparison = CompareDmrNames;
+			list.Sort(comparison);
+			ReassignDmrNameSortIds(list, contact);
+		}
+
+		return list;
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public void SortContactsByName(RadioDataStore contact)
+	{
+		if (contact.GetDigitalContacts().Count <= 1)
+		{
+			return;
+		}
+		var list = new ListSorter<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778262273)).gsk();
+		contact.SetAnalogAlarms(list);
+		ReassignContactSortIds(contact);
+	}
+
+	/// <param name="contactSort">연락처</param>
+	public string NextDmrPhoneId(List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> contactSort)
+	{
+		// With one entry or none, the default lookup value is returned unchanged. Otherwise the
+		// last phone id that differs from the skip value is incremented. Each collision then adds
+		// 1 plus the attempt number, for example +1, then +2, then +3. The result must parse as a
+		// long.
+		var phoneId = StringLookup.fix(778260726);
+		int num;
+		int num3;
+		int num4;
+		if (contactSort.Count > 1)
+		{
+			for (num = contactSort.Count - 1; num >= 0; num--)
+			{
+				if (contactSort[num].strPhoneId != StringLookup.fix(778195395))
+				{
+					phoneId = contactSort[num].strPhoneId;
+					break;
+				}
+			}
+
+			phoneId = (long.Parse(phoneId) + 1L).ToString();
+			for (num4 = 1; num4 <= Limits.bjj; num4++)
+			{
+				IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
+					enumerable = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
+					             where p.strPhoneId.Equals(phoneId)
+					             select p;
+				if (enumerable.Count() <= 0)
+				{
+					break;
+				}
+				phoneId = (long.Parse(phoneId) + 1L + num4).ToString();
+			}
+
+			// An id longer than 16 digits is pulled back by 10000 and then searched again for a
+			// free value.
+			if (phoneId.Length > 16)
+			{
+				phoneId = (long.Parse(phoneId) - 10000L).ToString();
+
+				for (num3 = 1; num3 <= Limits.bjj; num3++)
+				{
+					IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
+						enumerable2 = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
+						              where p.strPhoneId.Equals(phoneId)
+						              select p;
+					if (enumerable2.Count() <= 0)
+					{
+						break;
+					}
+					phoneId = (long.Parse(phoneId) + 1L + num3).ToString();
+				}
+			}
+		}
+		return phoneId;
+	}
+
+	/// <param name="id">ID</param>
+	/// <param name="phoneId">폰 ID</param>
+	/// <param name="contact">컨텍트</param>
+	public bool DmrNameUsedByOtherContact(ushort id, string phoneId, RadioDataStore contact)
+	{
+		var list = contact.GetCsDmrContactLists().Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>().Where(p =>
+			p.ucContactID != id && p.strPhoneId.Equals(phoneId));
+		return list.Count() > 0;
+	}
+
+	/// <param name="x">DMR 연락처 리스트</param>
+	/// <param name="y">DMR 연락처 리스트</param>
+	public int CompareDmrNames(DM037_V2.Model.CS_DBT_DMRCONTACT_LIST x,
+	               DM037_V2.Model.CS_DBT_DMRCONTACT_LIST y)
+	{
+		// Throws when either name is null, so every entry sorted must have a name.
+		if (x.strDMRName == null || y.strDMRName == null)
+		{
+			throw new ArgumentException(StringLookup.fix(778264100));
+		}
+		var text1 = x.strDMRName;
+		var text2 = y.strDMRName;
+		var array = text1.ToCharArray();
+		var array2 = text2.ToCharArray();
+		var i = 0;
+		var j = 0;
+		// Natural order: runs of digits compare by numeric value, so "G2" sorts before "G10".
+		// Other characters compare by their char code. When one name is a prefix of the other, the
+		// longer name sorts after.
+		while (i < array.Length && j < array2.Length)
+		{
+			if (char.IsDigit(array[i]) && char.IsDigit(array2[j]))
+			{
+				var text3 = string.Empty;
+				var text4 = string.Empty;
+				while (i < array.Length && char.IsDigit(array[i]))
+				{
+					text3 = text3 + array[i];
+					i++;
+				}
+				while (j < array2.Length && char.IsDigit(array2[j]))
+				{
+					text4 = text4 + array2[j];
+					j++;
+				}
+				// A run of more than 18 or 19 digits overflows long.Parse and throws.
+				if (long.Parse(text3) > long.Parse(text4))
+				{
+					return 1;
+				}
+				if (long.Parse(text3) < long.Parse(text4))
+				{
+					return -1;
+				}
+			}
+			else
+			{
+				if (array[i] > array2[j])
+				{
+					return 1;
+				}
+				if (array[i] < array2[j])
+				{
+					return -1;
+				}
+				i++;
+				j++;
+			}
+		}
+
+		if (array.Length == array2.Length)
+		{
+			return 0;
+		}
+		if (array.Length > array2.Length)
+		{
+			return 1;
+		}
+		return -1;
+	}
+
+	/// <param name="contactSort">연락처</param>
+	/// <param name="contactSorts">연락처 정렬 리스트</param>
+	/// <param name="bVer">연락처 버전</param>
+	/// <param name="nCallMode">호출 모드</param>
+	public bool HasFreeCallSlot(DM037_V2.Model.CS_DBT_DMRCONTACT_LIST contactSort,
+	                IList<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> contactSorts, bool bVer,
+	                byte nCallMode)
+	{
+		var result = false;
+		var n = 0;
+		var n2 = 0;
+		bool isContactVer;
+		int num2;
+		var num = 0;
+		num2 = 0;
+		isContactVer = bVer;
+		// Counts the group (type 1) and individual (type 2) entries. The candidate is allowed only
+		// when its own type is still under Limits.bjk. An entry of any other type is checked
+		// against the individual count.
+		foreach (var item in contactSorts)
+		{
+			DecodeCallId(item.ucCallID, ref n, ref n2, isContactVer, nCallMode);
+			if (n == 1)
+			{
+				num2++;
+			}
+			if (n == 2)
+			{
+				num++;
+			}
+		}
+		DecodeCallId(contactSort.ucCallID, ref n, ref n2, isContactVer, nCallMode);
+		if (n == 1)
+		{
+			if (num2 < Limits.bjk)
+			{
+				result = true;
+			}
+		}
+		else if (num < Limits.bjk)
+		{
+			result = true;
+		}
+		return result;
+	}
+
+	/// <param name="cnew">컨텍트</param>
+	/// <param name="bIsExternalModel">
+	/// 외부 모델 여부
+	/// </param>
+	public void ResetContactLinks(RadioDataStore cnew, bool bIsExternalModel)
+	{
+		int num2;
+		int num3;
+		int index;
+		int num5;
+		int num6;
+		bool isContactVer;
+		List<ushort> list;
+		int callerID;
+		int num7;
+		bool flag;
+		List<DM037_V2.Model.DBT_DCONTACT> list2;
+		var cCreate = new RadioConfigBuilder();
+		// External models, and group queue 2, drop all digital contacts and clear every one-touch
+		// and channel link. Otherwise only group (type 1) contacts and the links to them are
+		// removed.
+		if (bIsExternalModel)
+		{
+			flag = true;
+		}
+		else
+		{
+			flag = cnew.GetDmrBasic().ucGroupQueue == 2;
+		}
+		if (flag)
+		{
+			cnew.GetDigitalContacts().Clear();
+			for (num2 = 0; num2 < cnew.GetButtonSettings().tnOneTouch.Length; num2++)
+			{
+				var item = cnew.GetButtonSettings().tnOneTouch[num2];
+				if (item.usDstDContackId != 65535)
+				{
+					item.usDstDContackId = 65535;
+					item.ucCallType = 0;
+					item.ucPresetSmsId = 255;
+					cnew.GetButtonSettings().tnOneTouch[num2] = item;
+				}
+			}
+
+			for (num3 = 0; num3 < cnew.GetChannels().Count; num3++)
+			{
+				var item = cnew.GetChannels()[num3];
+				if (item.tDigital.usDefContactId != 65535)
+				{
+					item.tDigital.usDefContactId = 65535;
+					cnew.GetChannels()[num3] = item;
+				}
+			}
+
+			for (index = 0; index < cnew.GetDcgs().Count; index++)
+			{
+				var item = cnew.GetDcgs()[index];
+				Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, 128));
+			}
+		}
+		else
+		{
+			var rContent = new ContactManager();
+			list = new List<ushort>();
+			list2 = new List<DM037_V2.Model.DBT_DCONTACT>();
+			// Always decodes with the 28-bit id layout here, whatever the model's ContactVer
+			// setting.
+			isContactVer = true;
+			for (num5 = 0; num5 < cnew.GetDigitalContacts().Count; num5++)
+			{
+				var dBT_DCONTACT = cnew.GetDigitalContacts()[num5];
+				callerID = 0;
+				num7 = 0;
+				rContent.DecodeCallId(dBT_DCONTACT.ulCallerId, ref callerID, ref num7, isContactVer,
+				             cnew.GetDmrBasic().ucCallMode);
+				if (callerID != 1)
+				{
+					continue;
+				}
+				list.Add((ushort) num7);
+				list2.Add(dBT_DCONTACT);
+			}
+			// Removal happens after the scan so that the list being enumerated does not change
+			// during it.
+			foreach (var item in list2)
+			{
+				cnew.GetDigitalContacts().Remove(item);
+			}
+			for (num3 = 0; num3 < cnew.GetButtonSettings().tnOneTouch.Length; num3++)
+			{
+				var dB_ONE_TOUCH_ACCESS_NUM = cnew.GetButtonSettings().tnOneTouch[num3];
+				foreach (var num8 in list)
+				{
+					if (dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId != num8)
+					{
+						continue;
+					}
+					dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId = 65535;
+					dB_ONE_TOUCH_ACCESS_NUM.ucCallType = 0;
+					dB_ONE_TOUCH_ACCESS_NUM.ucPresetSmsId = 255;
+					cnew.GetButtonSettings().tnOneTouch[num3] = dB_ONE_TOUCH_ACCESS_NUM;
+				}
+			}
+			for (num6 = 0; num6 < cnew.GetChannels().Count; num6++)
+			{
+				var item = cnew.GetChannels()[num6];
+				foreach (var num9 in list)
+				{
+					if (item.tDigital.usDefContactId != num9)
+					{
+						continue;
+					}
+					item.tDigital.usDefContactId = 65535;
+					cnew.GetChannels()[num6] = item;
+				}
+			}
+
+			for (index = 0; index < cnew.GetDcgs().Count; index++)
+			{
+				var dBT_DCG2 = cnew.GetDcgs()[index];
+				foreach (var num10 in list)
+				{
+					for (num5 = 0; num5 < dBT_DCG2.usnContactArray.Length; num5++)
+					{
+						if (num10.Equals(dBT_DCG2.usnContactArray[num5]))
+						{
+							dBT_DCG2.usnContactArray[num5] = ushort.MaxValue;
+						}
+					}
+				}
+			}
+		}
+		// Every path ends by adding one fresh group contact, so the list is never left without a
+		// group.
+		cnew.GetDigitalContacts().Add(cCreate.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, cnew));
+		for (num7 = 0; num7 < cnew.GetRxGroupLists().Count; num7++)
+		{
+			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[num7];
+			Enumerable.ToArray(Enumerable.Repeat((ushort) ushort.MaxValue, 16));
+		}
+	}
+
+	/// <param name="contact">연락처</param>
+	public void RebuildContactList(RadioDataStore contact)
+	{
+		int num;
+		int num2;
+		int index;
+		IList<DM037_V2.Model.DBT_DCONTACT> list;
+		var eContent = new ContactManager();
+		var contactInPlus = new RadioConfigBuilder();
+		var num4 = 0;
+		var flag = true;
+		DM037_V2.Model.DBT_DCONTACT dBT_DCONTACT2;
+		DM037_V2.Model.DBT_DCG cs_DBT_GROUP;
+		var num5 = 0;
+		list = new List<DM037_V2.Model.DBT_DCONTACT>();
+		// Decodes with the 28-bit layout. Every group contact is unlinked and removed through
+		// RemoveContactReferences before the new group contact is added.
+		foreach (var item in contact.GetDigitalContacts())
+		{
+			eContent.DecodeCallId(item.ulCallerId, ref num4, ref num5, flag, contact.GetDmrBasic().ucCallMode);
+			if (num4 == 1)
+			{
+				list.Add(item);
+			}
+		}
+		for (num = 0; num < list.Count; num++)
+		{
+			var dBT_DCONTACT = list[num];
+			eContent.RemoveContactReferences(dBT_DCONTACT.usContactId, contact);
+		}
+		dBT_DCONTACT2 = contactInPlus.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, contact);
+		contact.GetDigitalContacts().Add(dBT_DCONTACT2);
+		for (num2 = 0; num2 < contact.GetDcgs().Count; num2++)
+		{
+			cs_DBT_GROUP = contact.GetDcgs()[num2];
+			// Each group is rebuilt with 16 slots. Slot 0 is the new group contact and the rest
+			// are 65535.
+			cs_DBT_GROUP.usnContactArray = new ushort[16];
+			cs_DBT_GROUP.usnContactArray[0] = dBT_DCONTACT2.usContactId;
+			for (index = 1; index < 16; index++)
+			{
+				cs_DBT_GROUP.usnContactArray[index] = ushort.MaxValue;
+			}
+			contact.GetDcgs()[num2] = cs_DBT_GROUP;
+		}
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">컨텍트</param>
+	public int FindNextCallerNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		if (callType != RadioEnums.ContactAction.Call_Type_Group)
+		{
+			return FindNextDefaultCallerId(contact);
+		}
+		return FindNextGroupCallerId(contact);
+	}
+
+	/// <param name="contact">컨텍트</param>
+	public int FindNextGroupCallerId(RadioDataStore contact)
+	{
+		// Same as FindNextAnalogGroupCallerId, except the decoding always uses the 28-bit layout.
+		int num;
+		var num5 = 0;
+		var num6 = 0;
+		var num7 = 328;
+		var num8 = 20;
+		var num9 = 900;
+		num = num7 * 100000 + num8 * 1000 + num9;
+		var isContactVer = true;
+		int num10;
+		int num12;
+		int num14;
+		int num15;
+		int num17;
+		int num19;
+		int num20;
+		if (contact.GetDigitalContacts().Count >= 2)
+		{
+			for (num10 = contact.GetDigitalContacts().Count - 1; num10 >= 0; num10--)
+			{
+				DecodeCallId(contact.GetDigitalContacts()[num10].ulCallerId, ref num5, ref num6, isContactVer,
+				    contact.GetDmrBasic().ucCallMode);
+				if (num5 == 1)
+				{
+					num = num6;
+					num7 = num / 100000;
+					num8 = num % 100000 / 1000;
+					num9 = num % 1000;
+					break;
+				}
+			}
+		}
+		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
+		{
+			if (num >= 80689999 || num <= 32820900)
+			{
+				num7 = 328;
+				num8 = 20;
+				num9 = 900;
+			}
+			for (num19 = num7; num19 <= 806; num19++)
+			{
+				for (num12 = num8; num12 <= 89; num12++)
+				{
+					for (num14 = num9; num14 <= 999; num14++)
+					{
+						num = num19 * 100000 + num12 * 1000 + num14;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							    contact.GetDmrBasic().ucCallMode);
+							if (num5 != 1 || num6 != num)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num;
+						}
+						if (num14 >= 999)
+						{
+							num9 = 900;
+						}
+					}
+					if (num12 >= 89)
+					{
+						num8 = 20;
+					}
+				}
+			}
+		}
+		else
+		{
+			if (num >= 80699999 || num <= 32890000)
+			{
+				num7 = 328;
+				num8 = 90;
+				num9 = 0;
+			}
+
+			for (num20 = num7; num20 <= 806; num20++)
+			{
+				for (num15 = num8; num15 <= 99; num15++)
+				{
+					if (num15 != 90 && num15 < 97)
+					{
+						continue;
+					}
+					for (num17 = num9; num17 <= 999; num17++)
+					{
+						num = num20 * 100000 + num15 * 1000 + num17;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							    contact.GetDmrBasic().ucCallMode);
+							if (num5 != 1 || num6 != num)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num;
+						}
+						if (num17 >= 999)
+						{
+							num9 = 0;
+						}
+					}
+					if (num15 >= 99)
+					{
+						num8 = 90;
+					}
+				}
+			}
+		}
+		return num;
+	}
+
+	/// <param name="contact">대상</param>
+	public int FindNextDefaultCallerId(RadioDataStore contact)
+	{
+		// Individual search starting at 32820201. Call mode 1 uses the split BB ranges. Every
+		// other mode uses BB 20..65 with CCC 200..899.
+		int num;
+		var num5 = 0;
+		var num6 = 0;
+		var num7 = 328;
+		var num8 = 20;
+		var num9 = 201;
+		num = num7 * 100000 + num8 * 1000 + num9;
+		var isContactVer = true;
+		int num10;
+		int num12;
+		int num14;
+		int num15;
+		int num17;
+		int num18;
+		int num19;
+		int num20;
+		if (contact.GetDigitalContacts().Count >= 2)
+		{
+			for (num10 = contact.GetDigitalContacts().Count - 1; num10 >= 0; num10--)
+			{
+				DecodeCallId(contact.GetDigitalContacts()[num10].ulCallerId, ref num5, ref num6, isContactVer,
+				    contact.GetDmrBasic().ucCallMode);
+				if (num5 == 2)
+				{
+					num = num6;
+					num7 = num / 100000;
+					num8 = num % 100000 / 1000;
+					num9 = num % 1000;
+					break;
+				}
+			}
+		}
+		if (contact.GetDmrBasic().ucCallMode != 1)
+		{
+			if (num >= 80665899 || num < 32820200)
+			{
+				num7 = 328;
+				num8 = 20;
+				num9 = 200;
+			}
+			for (num19 = num7; num19 <= 806; num19++)
+			{
+				for (num12 = num8; num12 <= 65; num12++)
+				{
+					for (num14 = num9; num14 <= 899; num14++)
+					{
+						num = num19 * 100000 + num12 * 1000 + num14;
+						var flag = false;
+						foreach (var item in contact.GetDigitalContacts())
+						{
+							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							    contact.GetDmrBasic().ucCallMode);
+							if (num5 != 2 || num6 != num)
+							{
+								continue;
+							}
+							flag = true;
+							break;
+						}
+						if (!flag)
+						{
+							return num;
+						}
+						if (num14 >= 899)
+						{
+							num9 = 200;
+						}
+					}
+					if (num12 >= 65)
+					{
+						num8 = 20;
+					}
+				}
+			}
+		}
+		else
+		{
+			if (num >= 80689549 || num < 32820201)
+			{
+				num7 = 328;
+				num8 = 20;
+				num9 = 201;
+			}
+			for (num20 = num7; num20 <= 806; num20++)
+			{
+				for (num15 = num8; num15 <= 89; num15++)
+				{
+					if (num15 < 42)
+					{
+						for (num17 = num9; num17 <= 899; num17++)
+						{
+							num = num20 * 100000 + num15 * 1000 + num17;
+							var flag = false;
+							foreach (var item in contact.GetDigitalContacts())
+							{
+								DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+								    contact.GetDmrBasic().ucCallMode);
+								if (num5 != 2 || num6 != num)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num;
+							}
+							if (num17 >= 899)
+							{
+								num9 = 200;
+							}
+						}
+					}
+					else
+					{
+						for (num18 = num9; num18 <= 549; num18++)
+						{
+							num = num20 * 100000 + num15 * 1000 + num18;
+							var flag = false;
+							foreach (var item in contact.GetDigitalContacts())
+							{
+								DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+								    contact.GetDmrBasic().ucCallMode);
+								if (num5 != 2 || num6 != num)
+								{
+									continue;
+								}
+								flag = true;
+								break;
+							}
+							if (!flag)
+							{
+								return num;
+							}
+							if (num18 >= 549)
+							{
+								num9 = 200;
+							}
+						}
+					}
+					if (num15 >= 89)
+					{
+						num8 = 20;
+					}
+				}
+			}
+		}
+		return num;
+	}
+
+	/// <param name="usID">usID</param>
+	/// <param name="isContactVer">연락처 버전</param>
+	/// <param name="drawinMode">모드</param>
+	public int AdjustCallerId(int usID, bool isContactVer, byte drawinMode)
+	{
+		int num2;
+		int num3;
+		int num4;
+		int num5;
+		// Breaks usID into AAA, BB and CCC. With isContactVer true it is clamped as an individual
+		// number, where a CCC out of range becomes 200 instead of the nearest end. Otherwise
+		// drawinMode picks the scheme: 0 for group, 1 for queue, anything else for mixed.
+		var num = usID / 100000;
+		num2 = usID % 100000 / 1000;
+		num3 = usID % 1000;
+		if (isContactVer)
+		{
+			var num6 = ClampPrefix(num);
+			num5 = 20;
+			num4 = 200;
+			if (num2 < 20)
+			{
+				num5 = 20;
+				num4 = 200;
+			}
+			else if (num2 > 89)
+			{
+				num5 = 89;
+				num4 = 549;
+			}
+			else if (num2 >= 20 && num2 <= 41)
+			{
+				num5 = num2;
+				num4 = num3 < 200 || num3 > 899 ? 200 : num3;
+			}
+			else if (num2 >= 42 && num2 <= 89)
+			{
+				num5 = num2;
+				num4 = num3 < 200 || num3 > 549 ? 200 : num3;
+			}
+			return num6 * 100000 + num5 * 1000 + num4;
+		}
+		if (drawinMode == 0)
+		{
+			return BuildGroupCallerId(num, num2, num3);
+		}
+		if (drawinMode == 1)
+		{
+			return BuildQueueCallerId(num, num2, num3);
+		}
+		return BuildMixedCallerId(num, num2, num3);
+	}
+
+	private int BuildGroupCallerId(int callerIDFirstBit, int callerIDSecondBit, int callerIDThirdBit)
+	{
+		var num = ClampPrefix(callerIDFirstBit);
+		int num3;
+		if (callerIDSecondBit < 20)
+		{
+			num3 = 20;
+		}
+		else if (callerIDSecondBit > 89)
+		{
+			num3 = 89;
+		}
+		else
+		{
+			num3 = callerIDSecondBit;
+		}
+		int num4;
+		if (callerIDThirdBit < 900)
+		{
+			num4 = 900;
+		}
+		else if (callerIDThirdBit > 999)
+		{
+			num4 = 999;
+		}
+		else
+		{
+			num4 = callerIDThirdBit;
+		}
+		return num * 100000 + num3 * 1000 + num4;
+	}
+
+	private int BuildQueueCallerId(int callerIDFirstBit, int callerIDSecondBit, int callerIDThirdBit)
+	{
+		var num = ClampPrefix(callerIDFirstBit);
+		int num3;
+		// Only BB values 90, 97, 98 and 99 are kept. Anything else becomes 90, while CCC keeps its
+		// value within 0..999.
+		if (callerIDSecondBit == 90 || callerIDSecondBit == 97 || callerIDSecondBit == 98 ||
+		    callerIDSecondBit == 99)
+		{
+			num3 = callerIDSecondBit;
+		}
+		else
+		{
+			num3 = 90;
+		}
+		int num4;
+		if (callerIDThirdBit < 0)
+		{
+			num4 = 0;
+		}
+		else if (callerIDThirdBit > 999)
+		{
+			num4 = 999;
+		}
+		else
+		{
+			num4 = callerIDThirdBit;
+		}
+		return num * 100000 + num3 * 1000 + num4;
+	}
+
+	private int BuildMixedCallerId(int nCallerIDFirstBit, int nCallerIDSecondBit, int nCallerIDThirdBit)
+	{
+		var num = ClampPrefix(nCallerIDFirstBit);
+		int num3;
+		int num4;
+		if (nCallerIDSecondBit == 90 || nCallerIDSecondBit == 97 || nCallerIDSecondBit == 98 ||
+		    nCallerIDSecondBit == 99)
+		{
+			num3 = nCallerIDSecondBit;
+			if (nCallerIDThirdBit < 0)
+			{
+				num4 = 0;
+			}
+			else if (nCallerIDThirdBit > 999)
+			{
+				num4 = 999;
+			}
+			else
+			{
+				num4 = nCallerIDThirdBit;
+			}
+		}
+		else if (nCallerIDSecondBit >= 20 && nCallerIDSecondBit <= 89)
+		{
+			num3 = nCallerIDSecondBit;
+			if (nCallerIDThirdBit < 900)
+			{
+				num4 = 900;
+			}
+			else if (nCallerIDThirdBit > 999)
+			{
+				num4 = 999;
+			}
+			else
+			{
+				num4 = nCallerIDThirdBit;
+			}
+		}
+		else
+		{
+			num3 = 20;
+			num4 = 900;
+		}
+		return num * 100000 + num3 * 1000 + num4;
+	}
+
+	private int ClampPrefix(int nCallerIDFirstBit)
+	{
+		int result;
+		if (nCallerIDFirstBit < 328)
+		{
+			result = 328;
+		}
+		else if (nCallerIDFirstBit > 806)
+		{
+			result = 806;
+		}
+		else
+		{
+			result = nCallerIDFirstBit;
+		}
+		return result;
+	}
+
+	/// <param name="callType">콜 타입</param>
+	/// <param name="contact">연락처</param>
+	public int FindNextCallerIdFromList(RadioEnums.ContactAction callType, RadioDataStore contact)
+	{
+		return FindUnusedCallerNumber(contact, callType);
+	}
+
+	/// <param name="contact">컨텍트</param>
+	/// <param name="callType">콜 타입</param>
+	public int FindUnusedCallerNumber(RadioDataStore contact, RadioEnums.ContactAction callType)
+	{
+		// Counts up from 1 until no contact of this type holds the number. Each step passes
+		// through ExpandCallerNumber, which clamps only in call mode 2. An empty list returns 1
+		// straight away.
+		int num;
+		int num2;
+		int num3;
+		int num4;
+		var n = 0;
+		var callId = 0;
+		num2 = 1;
+		var isContactVer = true;
+		num3 = 1;
+		if (contact.GetDigitalContacts().Count == 0)
+		{
+			return 1;
+		}
+		do
+		{
+			num4 = 0;
+			for (num = contact.GetDigitalContacts().Count - 1; num >= 0; num--)
+			{
+				DecodeCallId(contact.GetDigitalContacts()[num].ulCallerId, ref n, ref callId, isContactVer,
+				    contact.GetDmrBasic().ucCallMode);
+				if (n != (int) callType || callId != num3)
+				{
+					continue;
+				}
+				num4 = 1;
+				num2 = callId + 1;
+				num3 = ExpandCallerNumber(num2, contact.GetDmrBasic().ucCallMode == 2);
+				break;
+			}
+		} while (num4 != 0);
+		return num3;
+	}
+
+	/// <param name="Id">연락처 ID</param>
+	/// <param name="isContactVer">연락처 버전</param>
+	public int ExpandCallerNumber(int Id, bool isContactVer)
+	{
+		int result;
+		if (isContactVer)
+		{
+			// Prefixes outside 0..14 become 14. Prefixes 0..9 keep a 6-digit remainder of
+			// 1..999999. Prefixes 10..14 keep a remainder of 0..9999. Example: 15000000 gives
+			// prefix 14 with remainder 0, so 14000000.
+			var num2 = ClampWidePrefix(Id / 1000000);
+			var num3 = ClampWideSuffix(num2, Id % 1000000);
+			result = num2 * 1000000 + num3;
+		}
+		else
+		{
+			result = Id;
+		}
+		return result;
+	}
+
+	private int ClampWidePrefix(int nWide_CPS_ID_First_Bit)
+	{
+		if (nWide_CPS_ID_First_Bit < 0 || nWide_CPS_ID_First_Bit > 14)
+		{
+			return 14;
+		}
+		return nWide_CPS_ID_First_Bit;
+	}
+
+	private int ClampWideSuffix(int nWide_CPS_ID_First_Bit, int nWide_CPS_ID_Engough_Bits)
+	{
+		if (nWide_CPS_ID_First_Bit >= 0 && nWide_CPS_ID_First_Bit <= 9)
+		{
+			if (nWide_CPS_ID_Engough_Bits < 1 || nWide_CPS_ID_Engough_Bits > 999999)
+			{
+				nWide_CPS_ID_Engough_Bits = 999999;
+			}
+		}
+		else if (nWide_CPS_ID_First_Bit >= 10 && nWide_CPS_ID_First_Bit <= 14)
+		{
+			if (nWide_CPS_ID_Engough_Bits < 0 || nWide_CPS_ID_Engough_Bits > 9999)
+			{
+				nWide_CPS_ID_Engough_Bits = 9999;
+			}
+		}
+		return nWide_CPS_ID_Engough_Bits;
+	}
+}
