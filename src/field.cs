@@ -20,7 +20,7 @@ internal sealed class field : StateBase
     /// </summary>
     public override ValueHolder CopyFrom(ValueHolder context)
     {
-        ow(context.ow());
+        SetTag(context.GetTag());
         switch (context.GetKind())
         {
             case StateKind.Field:
@@ -41,7 +41,7 @@ internal sealed class field : StateBase
         field wrapper = new field();
         wrapper.SetValue(val);
         wrapper.SetField(field1);
-        wrapper.ow(ow());
+        wrapper.SetTag(GetTag());
         return wrapper;
     }
 }
