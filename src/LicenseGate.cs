@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using BFDX_Common;
-using BFDX.Register;
 using System.IO;
 
 /// <summary>

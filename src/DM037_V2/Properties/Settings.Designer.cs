@@ -35,7 +35,7 @@ namespace DM037_V2.Properties
             }
         }
 
-        [DefaultSettingValue("zh-CN"), UserScopedSetting, DebuggerNonUserCode]
+        [DefaultSettingValue("English"), UserScopedSetting, DebuggerNonUserCode]
         public string Language
         {
             get =>

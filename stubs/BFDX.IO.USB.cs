@@ -1,0 +1,35 @@
+// Stand-in for the maker's USB library, namespace BFDX.IO.USB (also named JALBETIX.IO.USB): the
+// link to the radio over USB, and the identity of the USB device. No radio is attached here: a
+// frame sent goes nowhere and no reply comes back. Only the members the program calls are here.
+
+using System;
+
+namespace BFDX.IO.USB
+{
+    /// <summary>
+    /// The USB link to the radio: Transmit sends one frame, Receive gives back the reply frame,
+    /// or leaves the buffer as it is (null) when nothing answers.
+    /// </summary>
+    public class ProUSB
+    {
+        public void Transmit(byte[] frame)
+        {
+        }
+
+        public void Receive(ref byte[] buffer)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Which USB device the link opens: its device class, interface class and device id.
+    /// </summary>
+    public class DeviceInfo
+    {
+        public Guid ClassGuid { get; set; }
+
+        public Guid InterfaceClassGuid { get; set; }
+
+        public string DeviceID { get; set; }
+    }
+}
