@@ -1,5 +1,5 @@
 using System;
-using System.IO;
+using System.Windows.Forms;
 
 /// <summary>
 /// 标识应用程序类。
@@ -12,10 +12,9 @@ internal static class AppLauncher
     [STAThread]
     internal static void Start()
     {
-        AppRunner po = ResourceLoader.GetMyInstance();
-        Stream stream = ResourceLoader.GetUITextResource();
-
-        // Loads the interface text from the embedded stream using the given key string.
-        po.LoadTextResources(stream, "XIe/#gtgiE", null);
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        TranslationLoader.LoadLanguage();
+        Application.Run(new MainForm());
     }
 }

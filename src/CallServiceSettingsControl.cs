@@ -122,7 +122,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
         this.isLoading = true;
         this.supportsAuthType = true;
         this.InitAuthTypeList();
-        DM037_V2.Model.CS_DBT_GS settings = ((MainForm2)this.ParentForm).Device.iqi();
+        DM037_V2.Model.CS_DBT_GS settings = ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings();
         this.checkBoxWhileCall.Checked = settings.Part1.ucWhileCall;
         this.checkBoxAreaCall.Checked = settings.Part1.ucAreaCall;
         this.checkBoxBaseAllCall.Checked = settings.Part1.ucBaseAllCall;
@@ -188,7 +188,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
     /// </summary>
     private void SaveSettings()
     {
-        DM037_V2.Model.CS_DBT_GS dbtCfgGrp = ((MainForm2)this.ParentForm).Device.iqi();
+        DM037_V2.Model.CS_DBT_GS dbtCfgGrp = ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings();
         dbtCfgGrp.Part1.ucWhileCall = this.checkBoxWhileCall.Checked;
         dbtCfgGrp.Part1.ucAreaCall = this.checkBoxAreaCall.Checked;
         dbtCfgGrp.Part1.ucBaseAllCall = this.checkBoxBaseAllCall.Checked;
@@ -226,7 +226,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
             // byte values.
             dbtCfgGrp.Part5.ueAuthType = (byte)this.comboBoxAuthType.SelectedValue;
         }
-        ((MainForm2)this.ParentForm).Device.aeu(dbtCfgGrp);
+        ((MainForm2)this.ParentForm).Device.SetCsGeneralSettings(dbtCfgGrp);
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ public sealed class CallSettingsPanel : UserControl
     decimal _ucCallerID;
     ModelCatalog _data = new ModelCatalog();
     ContactManager _bll = new ContactManager();
-    ContactReindexer _reindexer = new ContactReindexer();
+    ContactGroupEditor _reindexer = new ContactGroupEditor();
 
     /// <summary>
     ///实例化主叫号码设置控件
@@ -149,7 +149,7 @@ public sealed class CallSettingsPanel : UserControl
         ucEncryptKeyID.ValueMember = StringLookup.fix(778196278);
         // ParentForm must be a MainForm2; otherwise this cast throws. The same holds in every
         // method here that reaches the device.
-        ucEncryptKeyID.DataSource = _reindexer.GetEncryptKeyItems(((MainForm2)(ParentForm)).Device, keyType);
+        ucEncryptKeyID.DataSource = _reindexer.BuildEncryptKeyList(((MainForm2)(ParentForm)).Device, keyType);
     }
     #region Control States
     /// <summary>
@@ -210,8 +210,8 @@ public sealed class CallSettingsPanel : UserControl
     /// </summary>
     public void LoadSettings()
     {
-        CS_DBT_GS param = ((MainForm2)(ParentForm)).Device.GetCS_DBT_GS_TM8250();
-        bool _MPTFlag = ((MainForm2)(ParentForm)).Device.GetCS_DBT_PSA_TM8250().MPowerFunction;
+        CS_DBT_GS param = ((MainForm2)(ParentForm)).Device.GetCsGeneralSettings();
+        bool _MPTFlag = ((MainForm2)(ParentForm)).Device.GetOptionalFeatures().MPowerFunction;
         _flag = true;
         // The power list depends on the MPower flag. With it off, only two entries exist, and a
         // stored level that matches no item leaves the selection as SelectComboItem decides.
@@ -242,7 +242,7 @@ public sealed class CallSettingsPanel : UserControl
         cbAES.Checked = param.Part5.ubEncrypt;
         // When the encryption block is disabled for the whole device, AES is forced off here and
         // cannot be turned on, whatever Part5.ubEncrypt holds.
-        if (((MainForm2)(ParentForm)).Device.GetCS_DBT_EC_TM8250().ubEncryptEnable == 0)
+        if (((MainForm2)(ParentForm)).Device.GetCsDmrEncryptKey().ubEncryptEnable == 0)
         {
             cbAES.Checked = false;
             cbAES.Enabled = false;
@@ -311,7 +311,7 @@ public sealed class CallSettingsPanel : UserControl
     {
         // Reads the current block, overwrites every field this panel owns, and writes it back, so
         // fields this panel does not touch keep their stored values.
-        CS_DBT_GS param = ((MainForm2)(ParentForm)).Device.GetCS_DBT_GS_TM8250();
+        CS_DBT_GS param = ((MainForm2)(ParentForm)).Device.GetCsGeneralSettings();
         param.ucPowerLev = byte.Parse(ucPowerLev.SelectedValue.ToString());
         param.ucPriority = byte.Parse(ucPriority.SelectedValue.ToString());
         param.ucTimingMethod = byte.Parse(ucTimingMethod.SelectedValue.ToString());
@@ -337,7 +337,7 @@ public sealed class CallSettingsPanel : UserControl
         param.ucEncryptKeyId = (byte)int.Parse(ucEncryptKeyID.SelectedValue.ToString());
         param.Part5.ueMultikey = cbbRandomkey.Checked;
         param.Part5.ueRandomkey = cbbTestkey.Checked;
-        ((MainForm2)(ParentForm)).Device.SetCS_DBT_GS_TM8250(param);
+        ((MainForm2)(ParentForm)).Device.SetCsGeneralSettings(param);
     }
     #endregion
     /// <summary>
@@ -367,9 +367,9 @@ public sealed class CallSettingsPanel : UserControl
             _ucCallMode = Convert.ToByte(ucCallMode.SelectedValue);
             SaveData();
             // Changing call mode saves first, then lets the reindexer rework device data for the
-            // new mode. The order matters because ApplyCallModeChange reads the saved
+            // new mode. The order matters because ResetGroupsAndCalls reads the saved
             // configuration.
-            _reindexer.ApplyCallModeChange(((MainForm2)(ParentForm)).Device);
+            _reindexer.ResetGroupsAndCalls(((MainForm2)(ParentForm)).Device);
         }
         else
         {
@@ -441,7 +441,7 @@ public sealed class CallSettingsPanel : UserControl
             {
                 _old_ucTeamMode = (byte)ucGroupQueue.SelectedIndex;
                 SaveData();
-                _reindexer.ApplyGroupQueueChange(((MainForm2)(ParentForm)).Device);
+                _reindexer.RebuildDmrContacts(((MainForm2)(ParentForm)).Device);
             }
             else
             {
@@ -485,7 +485,7 @@ public sealed class CallSettingsPanel : UserControl
             RadioProgrammer.ShowWarning(ParentForm, ModelCatalog.LocalizedStrings[StringLookup.fix(778225344)]);
             // A rejected ID reverts to the value stored in the device, not the last accepted value
             // on screen.
-            ucDispatchingStationID.Value = ((MainForm2)(ParentForm)).Device.GetCS_DBT_GS_TM8250().ucDispatchingStationID;
+            ucDispatchingStationID.Value = ((MainForm2)(ParentForm)).Device.GetCsGeneralSettings().ucDispatchingStationID;
         }
     }
     /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JALBETIX_Common;
+using BFDX_Common;
 using DM037_V2.Model;
 
 /// <summary>

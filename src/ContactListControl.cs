@@ -73,9 +73,9 @@ public sealed class ContactListControl : UserControl
     private void LoadContacts()
     {
         m_contactList = new List<CS_DBT_DMRCONTACT_LIST>();
-        bool contactVer = ((MainForm2)this.ParentForm).Device.ioi().ContactVer;
-        byte callMode = ((MainForm2)this.ParentForm).Device.iqi().ucCallMode;
-        foreach (CS_DBT_DMRCONTACT_LIST contact in ((MainForm2)this.ParentForm).Device.iqo())
+        bool contactVer = ((MainForm2)this.ParentForm).Device.GetRadioModel().ContactVer;
+        byte callMode = ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings().ucCallMode;
+        foreach (CS_DBT_DMRCONTACT_LIST contact in ((MainForm2)this.ParentForm).Device.GetCsDmrContactLists())
         {
             // Only contacts that decode to call type 1 are kept; their order comes from
             // ucNameSortID, not from the device's stored order.
@@ -96,9 +96,9 @@ public sealed class ContactListControl : UserControl
     {
         // The version flag and call mode are cached here for the row painter, which decodes each
         // row again while it draws.
-        m_contactVer = ((MainForm2)this.ParentForm).Device.ioi().ContactVer;
-        m_callMode = ((MainForm2)this.ParentForm).Device.iqi().ucCallMode;
-        if (((MainForm2)this.ParentForm).Device.iqo().Count > 0)
+        m_contactVer = ((MainForm2)this.ParentForm).Device.GetRadioModel().ContactVer;
+        m_callMode = ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings().ucCallMode;
+        if (((MainForm2)this.ParentForm).Device.GetCsDmrContactLists().Count > 0)
         {
             LoadContacts();
             // DataSource is cleared first so that binding the newly built list of the same type

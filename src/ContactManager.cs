@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using JALBETIX.PO.UIText;
+using BFDX.PO.UIText;
 
 public sealed class ContactManager
 {
@@ -952,7 +952,7 @@ public sealed class ContactManager
 	public void DeleteDmrContact(ushort usContactId, RadioDataStore contact)
 	{
 		var mVar = new ContactListBuilder();
-		var bbVar = new ContactReindexer();
+		var bbVar = new ContactGroupEditor();
 		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
 		{
 			var item = contact.GetCsDmrContactLists()[i];
@@ -962,7 +962,7 @@ public sealed class ContactManager
 			}
 		}
 		// Reindexing runs before the references are cleared.
-		bbVar.ans(usContactId, contact);
+		bbVar.RemoveContactFromGroups(usContactId, contact);
 		mVar.ClearContactReference(usContactId, contact);
 	}
 
@@ -2158,8 +2158,8 @@ public sealed class ContactManager
 			return;
 		}
 		var list =
-			new ListSorter<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778224922)).gsk();
-		contact.SetAnalogAlarms(list);
+			new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778224922)).Sort();
+		contact.SetDigitalContacts(list);
 		// The sorted list is stored first, and the sort ids are then renumbered to match the new
 		// order.
 		ReassignContactSortIds(contact);
@@ -2214,8 +2214,8 @@ public sealed class ContactManager
 		{
 			return;
 		}
-		var list = new ListSorter<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778262273)).gsk();
-		contact.SetAnalogAlarms(list);
+		var list = new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778262273)).Sort();
+		contact.SetDigitalContacts(list);
 		ReassignContactSortIds(contact);
 	}
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using BfUt = BFDX.Common.Utils;
-using BfIO = BFDX.IO.Utils;
-using BfData = BFDX.Common.Data;
 using DM037_V2.Class;
 using DM037_V2.Model;
 

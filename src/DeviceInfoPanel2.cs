@@ -85,18 +85,18 @@ public sealed class DeviceInfoPanel2 : UserControl
 		// Overwrites the placeholder captions set in InitializeComponents. It runs from the Load
 		// event, so ModelCatalog.LocalizedStrings must already be filled before the panel is first
 		// shown.
-		this.labelProductInfo.Text = ModelCatalog.LocalizedStrings[778199384];
-		this.labelProductName.Text = ModelCatalog.LocalizedStrings[778199383];
-		this.labelFreq.Text = ModelCatalog.LocalizedStrings[778199362];
-		this.labelFirmRevision.Text = ModelCatalog.LocalizedStrings[778196237];
-		this.labelSerialNumber.Text = ModelCatalog.LocalizedStrings[778199353];
-		this.labelUiVer.Text = ModelCatalog.LocalizedStrings[778199348];
-		this.labelSystemInfoSyaryo.Text = ModelCatalog.LocalizedStrings[778199353];
-		this.labelSsnPartNo.Text = ModelCatalog.LocalizedStrings[778216345];
-		this.labelManagementId.Text = ModelCatalog.LocalizedStrings[778216340];
-		this.labelFuncProd.Text = ModelCatalog.LocalizedStrings[778196727];
-		this.checkBoxBt.Text = ModelCatalog.LocalizedStrings[778216323];
-		this.checkBoxGps.Text = ModelCatalog.LocalizedStrings[778196706];
+		this.labelProductInfo.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199384)];
+		this.labelProductName.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199383)];
+		this.labelFreq.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199362)];
+		this.labelFirmRevision.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778196237)];
+		this.labelSerialNumber.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199353)];
+		this.labelUiVer.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199348)];
+		this.labelSystemInfoSyaryo.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199353)];
+		this.labelSsnPartNo.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778216345)];
+		this.labelManagementId.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778216340)];
+		this.labelFuncProd.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778196727)];
+		this.checkBoxBt.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778216323)];
+		this.checkBoxGps.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778196706)];
 	}
 
 	private void InitializeComponents()
@@ -449,7 +449,7 @@ public sealed class DeviceInfoPanel2 : UserControl
 			strPDTTEMP = "CT Only :";
 		}
 
-		this.labelSystemInfo.Text = strPDTTEMP + ModelCatalog.LocalizedStrings[778199801];
+		this.labelSystemInfo.Text = strPDTTEMP + ModelCatalog.LocalizedStrings[StringLookup.fix(778199801)];
 
 
 		// The option label and both check boxes are shown or hidden together. Only the GPS state
@@ -506,7 +506,7 @@ public sealed class DeviceInfoPanel2 : UserControl
 			this.textBoxManagementId.Text = this.textBoxSsnPartNo.Text = this.textBoxSystemInfoSyaryo.Text = string.Empty;
 		}
 		string strResourceVer = string.Empty;
-		labelResourceData.Text = ModelCatalog.LocalizedStrings[778199331];
+		labelResourceData.Text = ModelCatalog.LocalizedStrings[StringLookup.fix(778199331)];
 		if (!string.IsNullOrEmpty(data.GetProductInfo().ResourceVer))
 		{
 			string[] sSp = new string[] { "*PDT-" };

@@ -102,41 +102,41 @@ public sealed class DmrSettingsPanel : UserControl
         {
             radioIdPattern = "ID";
         }
-        this.titleLabel.Text = radioIdPattern + ModelCatalog.LocalizedStrings[171];
+        this.titleLabel.Text = radioIdPattern + ModelCatalog.LocalizedStrings[171.ToString()];
         this.callModeLabel.Visible = this.callModeComboBox.Visible = this.groupQueueLabel.Visible = this.groupQueueComboBox.Visible = this.callMatchCheckBox.Visible = modelFunction.DMRSetting.DialMode;
     }
     private void ApplyLocalizedText()
     {
-        this.authenticationHeaderLabel.Text = ModelCatalog.LocalizedStrings[170];
-        this.radioIdLabel.Text = ModelCatalog.LocalizedStrings[171];//radioid
-        this.repeaterIdLabel.Text = ModelCatalog.LocalizedStrings[152];//中继ID
-        this.txPreambleDurationLabel.Text = ModelCatalog.LocalizedStrings[153];//前同步时长
-        this.groupCallHangTimeLabel.Text = ModelCatalog.LocalizedStrings[154];
-        this.privateCallHangTimeLabel.Text = ModelCatalog.LocalizedStrings[155];
-        this.refuseStrangerCallCheckBox.Text = ModelCatalog.LocalizedStrings[156];//陌生人拒绝
-        this.talkAroundModeCheckBox.Text = ModelCatalog.LocalizedStrings[157];
-        this.remoteMonitorDurationLabel.Text = ModelCatalog.LocalizedStrings[158];//监听时长
-        this.smsPriorCheckBox.Text = ModelCatalog.LocalizedStrings[159];//短信优先
-        this.remoteKillPriorCheckBox.Text = ModelCatalog.LocalizedStrings[160];//遥晕优先
-        this.allCallPriorCheckBox.Text = ModelCatalog.LocalizedStrings[161];//全呼优先
-        this.callPriorLevelNumeric.MinimumText = ModelCatalog.LocalizedStrings[163];
-        this.callPriorLevelLabel.Text = ModelCatalog.LocalizedStrings[162];//呼叫优先
-        this.decodeHeaderLabel.Text = ModelCatalog.LocalizedStrings[164];
-        this.remoteControlDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[165];//遥控解码开关
-        this.remoteMonitorDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[166];//监听解码开关
-        this.emergencyRemoteMonitorDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[167];//应急监听解码开关
-        this.callAlertDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[168];//呼叫提示解码开关
-        this.deviceCheckDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[169];//信道自检解码开关
-        this.remoteControlAuthenticationCheckBox.Text = ModelCatalog.LocalizedStrings[172];//遥控认证
-        this.remoteMonitorAuthenticationCheckBox.Text = ModelCatalog.LocalizedStrings[173];//监听认证
-        this.authenticationKeyLabel.Text = ModelCatalog.LocalizedStrings[174];//秘钥
-        this.callModeLabel.Text = ModelCatalog.LocalizedStrings[175];//呼叫模式
-        this.groupQueueLabel.Text = ModelCatalog.LocalizedStrings[176];//组呼排队
-        this.callMatchCheckBox.Text = ModelCatalog.LocalizedStrings[179];//DMR呼叫匹配开关
+        this.authenticationHeaderLabel.Text = ModelCatalog.LocalizedStrings[170.ToString()];
+        this.radioIdLabel.Text = ModelCatalog.LocalizedStrings[171.ToString()];//radioid
+        this.repeaterIdLabel.Text = ModelCatalog.LocalizedStrings[152.ToString()];//中继ID
+        this.txPreambleDurationLabel.Text = ModelCatalog.LocalizedStrings[153.ToString()];//前同步时长
+        this.groupCallHangTimeLabel.Text = ModelCatalog.LocalizedStrings[154.ToString()];
+        this.privateCallHangTimeLabel.Text = ModelCatalog.LocalizedStrings[155.ToString()];
+        this.refuseStrangerCallCheckBox.Text = ModelCatalog.LocalizedStrings[156.ToString()];//陌生人拒绝
+        this.talkAroundModeCheckBox.Text = ModelCatalog.LocalizedStrings[157.ToString()];
+        this.remoteMonitorDurationLabel.Text = ModelCatalog.LocalizedStrings[158.ToString()];//监听时长
+        this.smsPriorCheckBox.Text = ModelCatalog.LocalizedStrings[159.ToString()];//短信优先
+        this.remoteKillPriorCheckBox.Text = ModelCatalog.LocalizedStrings[160.ToString()];//遥晕优先
+        this.allCallPriorCheckBox.Text = ModelCatalog.LocalizedStrings[161.ToString()];//全呼优先
+        this.callPriorLevelNumeric.MinimumText = ModelCatalog.LocalizedStrings[163.ToString()];
+        this.callPriorLevelLabel.Text = ModelCatalog.LocalizedStrings[162.ToString()];//呼叫优先
+        this.decodeHeaderLabel.Text = ModelCatalog.LocalizedStrings[164.ToString()];
+        this.remoteControlDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[165.ToString()];//遥控解码开关
+        this.remoteMonitorDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[166.ToString()];//监听解码开关
+        this.emergencyRemoteMonitorDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[167.ToString()];//应急监听解码开关
+        this.callAlertDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[168.ToString()];//呼叫提示解码开关
+        this.deviceCheckDecodeCheckBox.Text = ModelCatalog.LocalizedStrings[169.ToString()];//信道自检解码开关
+        this.remoteControlAuthenticationCheckBox.Text = ModelCatalog.LocalizedStrings[172.ToString()];//遥控认证
+        this.remoteMonitorAuthenticationCheckBox.Text = ModelCatalog.LocalizedStrings[173.ToString()];//监听认证
+        this.authenticationKeyLabel.Text = ModelCatalog.LocalizedStrings[174.ToString()];//秘钥
+        this.callModeLabel.Text = ModelCatalog.LocalizedStrings[175.ToString()];//呼叫模式
+        this.groupQueueLabel.Text = ModelCatalog.LocalizedStrings[176.ToString()];//组呼排队
+        this.callMatchCheckBox.Text = ModelCatalog.LocalizedStrings[179.ToString()];//DMR呼叫匹配开关
 
         // Keys 0 to 2 are the stored call mode values and must stay equal to their list positions.
         System.Collections.Generic.List<KeyValuePair<byte, string>> callModelList = new List<KeyValuePair<byte, string>>();
-        callModelList.Add(new KeyValuePair<byte, string>(0, ModelCatalog.LocalizedStrings[167 + 6]));//仅无线电
+        callModelList.Add(new KeyValuePair<byte, string>(0, ModelCatalog.LocalizedStrings[(167 + 6).ToString()]));//仅无线电
         callModelList.Add(new KeyValuePair<byte, string>(1, "DMR/RSI"));//DMR+RSI
         callModelList.Add(new KeyValuePair<byte, string>(2, "RSI"));//RSI
         this.callModeComboBox.DataSource = callModelList;
@@ -146,9 +146,9 @@ public sealed class DmrSettingsPanel : UserControl
         // Keys 0 to 2 are the stored group queue values. Index 2 is the one choice that skips the
         // contact reset prompt.
         System.Collections.Generic.List<KeyValuePair<byte, string>> callQueueList = new List<KeyValuePair<byte, string>>();
-        callQueueList.Add(new KeyValuePair<byte, string>(0, ModelCatalog.LocalizedStrings[167]));//自动
-        callQueueList.Add(new KeyValuePair<byte, string>(1, ModelCatalog.LocalizedStrings[167 + 1]));//手动
-        callQueueList.Add(new KeyValuePair<byte, string>(2, ModelCatalog.LocalizedStrings[167 + 2]));//强插
+        callQueueList.Add(new KeyValuePair<byte, string>(0, ModelCatalog.LocalizedStrings[167.ToString()]));//自动
+        callQueueList.Add(new KeyValuePair<byte, string>(1, ModelCatalog.LocalizedStrings[(167 + 1).ToString()]));//手动
+        callQueueList.Add(new KeyValuePair<byte, string>(2, ModelCatalog.LocalizedStrings[(167 + 2).ToString()]));//强插
 
         this.groupQueueComboBox.DataSource = callQueueList;
         this.groupQueueComboBox.ValueMember = "Key";
@@ -457,7 +457,7 @@ public sealed class DmrSettingsPanel : UserControl
             this.isReverting = false;
             return;
         }
-        if (RadioProgrammer.AskOkCancel(this.ParentForm, ModelCatalog.LocalizedStrings[180]) == DialogResult.OK)
+        if (RadioProgrammer.AskOkCancel(this.ParentForm, ModelCatalog.LocalizedStrings[180.ToString()]) == DialogResult.OK)
         {   
             // Storing SelectedIndex as the mode works only because the call mode list keys 0, 1
             // and 2 sit at indices 0, 1 and 2. Reordering that list would break this.
@@ -510,7 +510,7 @@ public sealed class DmrSettingsPanel : UserControl
         }
         if (this.groupQueueComboBox.SelectedIndex == 0 || this.groupQueueComboBox.SelectedIndex == 1)
         {
-            if (RadioProgrammer.AskOkCancel(this.ParentForm, ModelCatalog.LocalizedStrings[181]) == DialogResult.OK)
+            if (RadioProgrammer.AskOkCancel(this.ParentForm, ModelCatalog.LocalizedStrings[181.ToString()]) == DialogResult.OK)
             {
                 this.lastGroupQueue = (byte)this.groupQueueComboBox.SelectedIndex;
                 this.SaveSettings();

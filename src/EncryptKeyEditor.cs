@@ -155,8 +155,8 @@ public sealed class EncryptKeyEditor : UserControl
       {
         deleteButton.Enabled = true;
       }
-      ((MainForm2)parentForm).Device.SetEncryptKey(encryptKey);
-      ((MainForm2)parentForm).Device.SetEncryptKeyList(keyList);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKey(encryptKey);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKeyAlternates(keyList);
       bool canAddMore = keyList.Count < Limits.MaxEncryptKeys;
       insertButton.Enabled = (addButton.Enabled = canAddMore);
     }
@@ -199,8 +199,8 @@ public sealed class EncryptKeyEditor : UserControl
       {
         deleteButton.Enabled = true;
       }
-      ((MainForm2)parentForm).Device.SetEncryptKey(encryptKey);
-      ((MainForm2)parentForm).Device.SetEncryptKeyList(keyList);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKey(encryptKey);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKeyAlternates(keyList);
       bool canAddMore = keyList.Count < Limits.MaxEncryptKeys;
       insertButton.Enabled = (addButton.Enabled = canAddMore);
     }
@@ -233,7 +233,7 @@ public sealed class EncryptKeyEditor : UserControl
         encryptionManager.RemoveKeySecondary(mainForm.Device, key.ucKeyId);
         // Removal happens on the device, so the local list is replaced with the device's copy
         // before it is rebound.
-        keyList = mainForm.Device.GetEncryptKeyList();
+        keyList = mainForm.Device.GetDmrEncryptKeyAlternates();
         encryptionManager.ReassignType5KeyId(mainForm.Device, key.ucKeyId, keyList[0].ucKeyId);
       }
       else
@@ -244,7 +244,7 @@ public sealed class EncryptKeyEditor : UserControl
     else
     {
       encryptionManager.RemoveKeySecondary(mainForm.Device, key.ucKeyId);
-      keyList = mainForm.Device.GetEncryptKeyList();
+      keyList = mainForm.Device.GetDmrEncryptKeyAlternates();
     }
     keyGrid.DataSource = null;
     keyGrid.DataSource = keyList;
@@ -262,7 +262,7 @@ public sealed class EncryptKeyEditor : UserControl
     {
       deleteButton.Enabled = true;
     }
-    mainForm.Device.SetEncryptKey(encryptKey);
+    mainForm.Device.SetDmrEncryptKey(encryptKey);
   }
 
   private void RegenerateButton_Click(object reg, EventArgs args)
@@ -274,13 +274,13 @@ public sealed class EncryptKeyEditor : UserControl
     // Regeneration also happens on the device; the grid is refreshed from the reloaded list.
     DBT_DMR_ENCRYPT_KEY_T key = (DBT_DMR_ENCRYPT_KEY_T)keyGrid.CurrentRow.DataBoundItem;
     encryptionManager.RegenerateKeyValueSecondary(((MainForm2)ParentForm).Device, key.ucKeyId);
-    keyList = ((MainForm2)ParentForm).Device.GetEncryptKeyList();
+    keyList = ((MainForm2)ParentForm).Device.GetDmrEncryptKeyAlternates();
     if (keyList != null)
     {
       keyGrid.DataSource = null;
       keyGrid.DataSource = keyList;
       keyGrid.AutoGenerateColumns = false;
-      ((MainForm2)ParentForm).Device.SetEncryptKey(encryptKey);
+      ((MainForm2)ParentForm).Device.SetDmrEncryptKey(encryptKey);
     }
   }
 
@@ -457,8 +457,8 @@ public sealed class EncryptKeyEditor : UserControl
     if (parentForm != null)
     {
       encryptKey.ubEncryptEnable = (byte)(encryptEnableCheckBox.Checked ? 1 : 0);
-      ((MainForm2)parentForm).Device.SetEncryptKey(encryptKey);
-      ((MainForm2)parentForm).Device.SetEncryptKeyList(keyList);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKey(encryptKey);
+      ((MainForm2)parentForm).Device.SetDmrEncryptKeyAlternates(keyList);
     }
   }
 

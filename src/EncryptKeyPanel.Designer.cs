@@ -124,7 +124,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         }
 
         ((MainForm2)parent).Device.SetDmrEncryptKey(encryptKeySettings);
-        ((MainForm2)parent).Device.SetAnalogAlarms(keys);
+        ((MainForm2)parent).Device.SetDmrEncryptKeyEntries(keys);
         canAdd = keys.Count < Limits.bjp ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
     }
@@ -166,7 +166,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         }
 
         ((MainForm2)parent).Device.SetDmrEncryptKey(encryptKeySettings);
-        ((MainForm2)parent).Device.SetAnalogAlarms(keys);
+        ((MainForm2)parent).Device.SetDmrEncryptKeyEntries(keys);
         canAdd = keys.Count < Limits.bjp ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
     }
@@ -376,7 +376,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         }
         encryptKeySettings.ubEncryptEnable = (byte)(enableCheckBox.Checked ? 1 : 0);
         ((MainForm2)parent).Device.SetDmrEncryptKey(encryptKeySettings);
-        ((MainForm2)parent).Device.SetAnalogAlarms(keys);
+        ((MainForm2)parent).Device.SetDmrEncryptKeyEntries(keys);
     }
     #endregion
 

@@ -206,9 +206,9 @@ public sealed class EncryptKeyPanel2 : UserControl
             this.deleteButton.Enabled = true;
         }
 
-        ((MainForm2)parentForm).Device.SetEncryptKey(this.encryptKey);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKey(this.encryptKey);
 
-        ((MainForm2)parentForm).Device.SetEncryptKeys(this.keyList);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKeyExtras(this.keyList);
 
         bool flag2 = this.keyList.Count < Limits.MaxKeyCount;
 
@@ -269,9 +269,9 @@ public sealed class EncryptKeyPanel2 : UserControl
             this.deleteButton.Enabled = true;
         }
 
-        ((MainForm2)parentForm).Device.SetEncryptKey(this.encryptKey);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKey(this.encryptKey);
 
-        ((MainForm2)parentForm).Device.SetEncryptKeys(this.keyList);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKeyExtras(this.keyList);
 
         bool flag2 = this.keyList.Count < Limits.MaxKeyCount;
 
@@ -312,7 +312,7 @@ public sealed class EncryptKeyPanel2 : UserControl
 
             // After removal the list is re-read from the device, so keyList then refers to the
             // device's list, not the one passed to BindKeys.
-            this.keyList = ((MainForm2)parentForm).Device.GetEncryptKeys();
+            this.keyList = ((MainForm2)parentForm).Device.GetDmrEncryptKeyExtras();
 
             this.encryptionManager.ReassignType6KeyId(((MainForm2)parentForm).Device, key.ucKeyId, this.keyList[0].ucKeyId);
         }
@@ -320,7 +320,7 @@ public sealed class EncryptKeyPanel2 : UserControl
         {
             this.encryptionManager.RemoveKeyTertiary(((MainForm2)parentForm).Device, key.ucKeyId);
 
-            this.keyList = ((MainForm2)parentForm).Device.GetEncryptKeys();
+            this.keyList = ((MainForm2)parentForm).Device.GetDmrEncryptKeyExtras();
         }
 
         this.keyGrid.DataSource = null;
@@ -344,7 +344,7 @@ public sealed class EncryptKeyPanel2 : UserControl
             this.deleteButton.Enabled = true;
         }
 
-        ((MainForm2)parentForm).Device.SetEncryptKey(this.encryptKey);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKey(this.encryptKey);
     }
 
     private void regenerateButton_Click(object sender, EventArgs e)
@@ -361,7 +361,7 @@ public sealed class EncryptKeyPanel2 : UserControl
         // without a null check, unlike the other handlers.
         this.encryptionManager.RegenerateKeyValueTertiary(((MainForm2)this.ParentForm).Device, key.ucKeyId);
 
-        this.keyList = ((MainForm2)this.ParentForm).Device.GetEncryptKeys();
+        this.keyList = ((MainForm2)this.ParentForm).Device.GetDmrEncryptKeyExtras();
 
         if (this.keyList == null)
         {
@@ -374,7 +374,7 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         this.keyGrid.AutoGenerateColumns = false;
 
-        ((MainForm2)this.ParentForm).Device.SetEncryptKey(this.encryptKey);
+        ((MainForm2)this.ParentForm).Device.SetDmrEncryptKey(this.encryptKey);
     }
 
     /// <summary>
@@ -593,9 +593,9 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         this.encryptKey.ubEncryptEnable = (byte)(this.encryptEnableCheckBox.Checked ? 1 : 0);
 
-        ((MainForm2)parentForm).Device.SetEncryptKey(this.encryptKey);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKey(this.encryptKey);
 
-        ((MainForm2)parentForm).Device.SetEncryptKeys(this.keyList);
+        ((MainForm2)parentForm).Device.SetDmrEncryptKeyExtras(this.keyList);
     }
 
     /// <summary>

@@ -243,12 +243,12 @@ public sealed class GroupFileStore
                 }
                 for (int i = 0; i < DevInfo.GetZones().Count; i++)
                 {
-                    ChannelBuilder Laction = new ChannelBuilder();
+                    ZoneManager Laction = new ZoneManager();
                     DBT_ZONE DT = DevInfo.GetZones()[i];
                     DT.LstChannel = new List<DBT_CHANNEL>();
                     // Channel lists are not stored in the file. They are rebuilt from each zone's
                     // channel id array, and the element is written back to the list afterwards.
-                    DT.LstChannel = Laction.GetChannels(DevInfo,DT.usnChArray);
+                    DT.LstChannel = Laction.GetChannelsById(DevInfo,DT.usnChArray);
                     DevInfo.GetZones()[i] = DT;
                 }
                 for (int i = DevInfo.GetCsSms().Count; i < 10; i++)

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BFDX.Common;
 using DM037_V2.Model;
-using BFDX.Register;
 using BFDX.TcpUdpCommunication;
 using BFDX.IO;
 

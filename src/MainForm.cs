@@ -1,4 +1,4 @@
-using JALBETIX.IO.USB;
+using BFDX.IO.USB;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -73,75 +73,598 @@ public sealed class MainForm : Form
         InitializeFields(ref this.modelCatalog, ref this.radioProgrammer);
         this.InitializeComponent();
     }
-    private void RefreshView() => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "fT\"V>gtgiE", (object) this);
-    private void RefreshStatus() => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "R_7A/gtgiE", (object) this);
     /// <summary>
-    /// Each handler forwards the form, the sender and the event args to the runner under its own
-    /// key. Keep the argument order unchanged, because the runner receives them positionally.
+    /// Shows the active code plug and its file in the status bar, then sets the menus for it.
     /// </summary>
-    private void OnCommand1(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "QIX^DgtgiE", (object) this, sender, (object) e);
-    private void OnCommand2(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "bf/;jgtgiE", (object) this, sender, (object) e);
-    private void OnCommand3(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "8b:ZjgtgiE", (object) this, sender, (object) e);
-    private void OnCommand4(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), ",59gGgtgiE", (object) this, sender, (object) e);
-    private void OnCommand5(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "!pnXqgtgiE", (object) this, sender, (object) e);
-    private void OnCommand6(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "/E,=;gtgiE", (object) this, sender, (object) e);
-    private void UpdateMenus() => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "e?dl`gtgiE", (object) this);
-    private void OnCommand7(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "4Q>)LgtgiE", (object) this, sender, (object) e);
-    private void OnCommand8(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "?fg\"rgtgiE", (object) this, sender, (object) e);
-    private void OnCommand9(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "hWNVIgtgiE", (object) this, sender, (object) e);
-    private void OnCommand10(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "rL)BogtgiE", (object) this, sender, (object) e);
-    private void OnCommand11(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "][,<dgtgiE", (object) this, sender, (object) e);
-    private void OnCommand12(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "%f4o6gtgiE", (object) this, sender, (object) e);
-    private void OnCommand13(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "hY#UWgtgiE", (object) this, sender, (object) e);
-    private void OnCommand14(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), ",3[b8gtgiE", (object) this, sender, (object) e);
-    private void OnCommand15(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), ")XlD7gtgiE", (object) this, sender, (object) e);
-    private void OnCommand16(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "I,N`5gtgiE", (object) this, sender, (object) e);
-    private void OnCommand17(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "qrQPdgtgiE", (object) this, sender, (object) e);
-    private void OnCommand18(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "?KBhpgtgiE", (object) this, sender, (object) e);
-    private void OnCommand19(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "lK?mUgtgiE", (object) this, sender, (object) e);
-    private void OnCommand20(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "Kp^TKgtgiE", (object) this, sender, (object) e);
-    private void OnCommand21(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "'>W>VgtgiE", (object) this, sender, (object) e);
-    private void OnCommand22(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "r:/LqgtgiE", (object) this, sender, (object) e);
-    private void OnCommand23(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "&bXl4gtgiE", (object) this, sender, (object) e);
-    private void OnCommand24(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "<p\\PpgtgiE", (object) this, sender, (object) e);
-    private void OnCommand25(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "#k$F$gtgiE", (object) this, sender, (object) e);
-    private void OnCommand26(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "'][p%gtgiE", (object) this, sender, (object) e);
-    private void OnCommand27(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "KB:hAgtgiE", (object) this, sender, (object) e);
-    private void OnCommand28(object sender, EventArgs e) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "!p&(igtgiE", (object) this, sender, (object) e);
+    private void RefreshView()
+    {
+        MainForm2 editor = this.ActiveMdiChild as MainForm2;
+        if (editor != null)
+        {
+            this.statusLabel1.Text = editor.Device.GetRadioModel().ProductName;
+            this.statusLabel2.Text = editor.GetFileName();
+        }
+        else
+        {
+            this.statusLabel1.Text = string.Empty;
+            this.statusLabel2.Text = string.Empty;
+        }
+        this.UpdateMenus();
+    }
+
     /// <summary>
-    /// Disposal is also handed to the runner, so releasing components and the USB handle happens
-    /// there, not in this class.
+    /// Shows which link the radio is reached by: USB, or UDP with the radio's address and port.
     /// </summary>
-    protected override void Dispose(bool disposing) => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "lK6gTgtgiE", (object) this, (object) disposing);
-    private void ApplyTexts() => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "dTkM\\gtgiE", (object) this);
+    private void RefreshStatus()
+    {
+        bool isUsb = this.radioProgrammer.IsUsbMode();
+        this.menuItem24.Checked = isUsb;
+        this.menuItem25.Checked = !isUsb;
+        this.statusLabel3.Text = isUsb
+            ? ModelCatalog.LocalizedStrings["MainForm_Usb"]
+            : ModelCatalog.LocalizedStrings["MainForm_Udp"] + " " + ModelCatalog.AnyAddress + ":" + ModelCatalog.DefaultPort;
+    }
+
     /// <summary>
-    /// Runs the packaged step that fills the catalog and programmer. A readonly field can be passed
-    /// by ref only from a constructor, which is why this is static and called before
-    /// InitializeComponent.
+    /// New: the model, frequency range and options are chosen in a ModelSelectorPanel; the default
+    /// code plug for them opens in a new editor under the next free file name.
+    /// </summary>
+    private void OnCommand1(object sender, EventArgs e)
+    {
+        ModelSelectorPanel selector = new ModelSelectorPanel();
+        selector.Dock = DockStyle.Fill;
+        if (this.ShowDialogWith(selector, ModelCatalog.LocalizedStrings["MainForm_New"]) != DialogResult.OK || selector.GetSelectedModel() == null)
+        {
+            return;
+        }
+        DM037_V2.Model.Model model = selector.GetSelectedModel();
+        RadioDataStore store = this.modelCatalog.BuildCodePlug(model, selector.GetOptionalFunction());
+        this.OpenEditor(store, this.modelCatalog.NextAvailableFilePath(this, model.ProductName));
+    }
+
+    /// <summary>
+    /// Open: a code-plug file into a new editor.
+    /// </summary>
+    private void OnCommand2(object sender, EventArgs e)
+    {
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            dialog.InitialDirectory = ModelCatalog.GetDataFolder();
+            dialog.Filter = this.FileFilter();
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            System.Collections.Generic.IList<DM037_V2.Model.DBT_COMMData> rfList;
+            System.Collections.Generic.IList<DM037_V2.Model.DBT_RF_DATA_DT> dtList;
+            RadioDataStore store = GroupFileStore.Load(dialog.FileName, out rfList, out dtList, false);
+            if (store != null)
+            {
+                this.OpenEditor(store, dialog.FileName);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Save: the active code plug to its file.
+    /// </summary>
+    private void OnCommand3(object sender, EventArgs e)
+    {
+        MainForm2 editor = this.ActiveMdiChild as MainForm2;
+        if (editor != null)
+        {
+            this.SaveEditor(editor, editor.GetFileName());
+        }
+    }
+
+    /// <summary>
+    /// Save As: the active code plug to a file the user names.
+    /// </summary>
+    private void OnCommand4(object sender, EventArgs e)
+    {
+        MainForm2 editor = this.ActiveMdiChild as MainForm2;
+        if (editor == null)
+        {
+            return;
+        }
+        using (SaveFileDialog dialog = new SaveFileDialog())
+        {
+            dialog.InitialDirectory = System.IO.Path.GetDirectoryName(editor.GetFileName());
+            dialog.FileName = System.IO.Path.GetFileName(editor.GetFileName());
+            dialog.Filter = this.FileFilter();
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                this.SaveEditor(editor, dialog.FileName);
+                editor.SetFileName(dialog.FileName);
+                this.RefreshView();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Close: the active editor, which asks about unsaved changes itself.
+    /// </summary>
+    private void OnCommand5(object sender, EventArgs e)
+    {
+        if (this.ActiveMdiChild != null)
+        {
+            this.ActiveMdiChild.Close();
+        }
+    }
+
+    /// <summary>
+    /// Read: the radio's code plug into a new editor.
+    /// </summary>
+    private void OnCommand6(object sender, EventArgs e)
+    {
+        RadioDataStore store = null;
+        if (this.radioProgrammer.ReadConfiguration(this, this.CreateWorker(), ref store, string.Empty) && store != null)
+        {
+            this.OpenEditor(store, this.modelCatalog.NextAvailableFilePath(this, store.GetRadioModel().ProductName));
+        }
+        this.statusLabel2.Text = string.Empty;
+    }
+
+    /// <summary>
+    /// Write: the active code plug to the radio.
+    /// </summary>
+    private void OnCommand7(object sender, EventArgs e)
+    {
+        MainForm2 editor = this.ActiveMdiChild as MainForm2;
+        if (editor != null)
+        {
+            this.radioProgrammer.ProgramDevice(this, this.CreateWorker(), default(RadioEnums.ProgramMode), editor.Device, string.Empty, 2, false);
+            this.RefreshView();
+        }
+    }
+
+    /// <summary>
+    /// Identify: asks the radio for its signature and model.
+    /// </summary>
+    private void OnCommand8(object sender, EventArgs e)
+    {
+        bool isHighVersion = false;
+        DM037_V2.Model.Model model = null;
+        if (this.radioProgrammer.TryIdentifyDevice(this, ref isHighVersion, ref model))
+        {
+            RadioProgrammer.ShowInfo(this, model.ProductName);
+        }
+    }
+
+    /// <summary>
+    /// Back up: the radio's tables and RF data to a file; the radio is identified first.
+    /// </summary>
+    private void OnCommand9(object sender, EventArgs e)
+    {
+        bool isHighVersion = false;
+        DM037_V2.Model.Model model = null;
+        string path = this.AskSavePath(this.FileFilter());
+        if (path != null && this.radioProgrammer.TryIdentifyDevice(this, ref isHighVersion, ref model))
+        {
+            this.radioProgrammer.BackupCpsToFile(this, this.CreateWorker(), string.Empty, path, true);
+            this.RefreshView();
+        }
+    }
+
+    /// <summary>
+    /// Restore: the radio from a backup or code-plug file.
+    /// </summary>
+    private void OnCommand10(object sender, EventArgs e)
+    {
+        string path = this.AskOpenPath(this.FileFilter());
+        if (path != null)
+        {
+            this.radioProgrammer.ProgramFromFile(this, this.CreateWorker(), string.Empty, path, 2, false, false, true);
+            this.RefreshView();
+        }
+    }
+
+    /// <summary>
+    /// Back up RF data: the radio's RF calibration to a file.
+    /// </summary>
+    private void OnCommand11(object sender, EventArgs e)
+    {
+        string path = this.AskSavePath(this.FileFilter());
+        if (path != null)
+        {
+            this.radioProgrammer.BackupRfData(this, path);
+        }
+    }
+
+    /// <summary>
+    /// Restore RF data: the radio's RF calibration from its own saved copy.
+    /// </summary>
+    private void OnCommand12(object sender, EventArgs e)
+    {
+        this.radioProgrammer.RestoreRfData(this, 0);
+    }
+
+    /// <summary>
+    /// Read file: a file of the radio (by its number) to disk.
+    /// </summary>
+    private void OnCommand13(object sender, EventArgs e)
+    {
+        string path = this.AskSavePath(string.Empty);
+        if (path != null)
+        {
+            this.radioProgrammer.ReadFileFromDevice(this, this.CreateWorker(), 0, string.Empty, path);
+            this.RefreshView();
+        }
+    }
+
+    /// <summary>
+    /// Write files: files from disk to the radio.
+    /// </summary>
+    private void OnCommand14(object sender, EventArgs e)
+    {
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            dialog.Multiselect = true;
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            System.IO.FileInfo[] files = new System.IO.FileInfo[dialog.FileNames.Length];
+            for (int i = 0; i < files.Length; i++)
+            {
+                files[i] = new System.IO.FileInfo(dialog.FileNames[i]);
+            }
+            this.radioProgrammer.WriteFilesToDevice(this, this.CreateWorker(), files, string.Empty, true);
+            this.RefreshView();
+        }
+    }
+
+    private void OnCommand15(object sender, EventArgs e)
+    {
+        this.radioProgrammer.RebootDevice(this);
+    }
+
+    private void OnCommand16(object sender, EventArgs e)
+    {
+        this.radioProgrammer.RestoreFactoryData(this, string.Empty);
+    }
+
+    /// <summary>
+    /// USB: the radio is reached over USB; the choice is kept in the IfUSB setting.
+    /// </summary>
+    private void OnCommand17(object sender, EventArgs e)
+    {
+        this.SelectLink(true);
+    }
+
+    /// <summary>
+    /// UDP: the radio is reached over UDP at the address and port of the UDPIP and UDPPORT
+    /// settings.
+    /// </summary>
+    private void OnCommand18(object sender, EventArgs e)
+    {
+        this.SelectLink(false);
+    }
+
+    private void OnCommand19(object sender, EventArgs e)
+    {
+        this.SelectLanguage("English");
+    }
+
+    private void OnCommand20(object sender, EventArgs e)
+    {
+        this.SelectLanguage("日本語");
+    }
+
+    private void OnCommand21(object sender, EventArgs e)
+    {
+        this.LayoutMdi(MdiLayout.Cascade);
+    }
+
+    private void OnCommand22(object sender, EventArgs e)
+    {
+        this.LayoutMdi(MdiLayout.TileHorizontal);
+    }
+
+    private void OnCommand23(object sender, EventArgs e)
+    {
+        this.LayoutMdi(MdiLayout.TileVertical);
+    }
+
+    private void OnCommand24(object sender, EventArgs e)
+    {
+        this.LayoutMdi(MdiLayout.ArrangeIcons);
+    }
+
+    private void OnCommand25(object sender, EventArgs e)
+    {
+        this.Close();
+    }
+
+    /// <summary>
+    /// Another editor became active: the status bar and the menus follow it.
+    /// </summary>
+    private void OnCommand26(object sender, EventArgs e)
+    {
+        this.RefreshView();
+    }
+
+    private void OnCommand27(object sender, EventArgs e)
+    {
+    }
+
+    private void OnCommand28(object sender, EventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// What needs an open code plug is enabled only while an editor is active.
+    /// </summary>
+    private void UpdateMenus()
+    {
+        bool hasEditor = this.ActiveMdiChild is MainForm2;
+        this.menuItem4.Enabled = hasEditor;
+        this.menuItem5.Enabled = hasEditor;
+        this.menuItem6.Enabled = hasEditor;
+        this.menuItem10.Enabled = hasEditor;
+        this.toolStripButton3.Enabled = hasEditor;
+        this.toolStripButton5.Enabled = hasEditor;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            if (this.components != null)
+            {
+                this.components.Dispose();
+            }
+        }
+        base.Dispose(disposing);
+    }
+
+    /// <summary>
+    /// The captions of the menus, tool buttons and status bar, from the loaded catalog.
+    /// </summary>
+    private void ApplyTexts()
+    {
+        ToolStripItem[] items = new ToolStripItem[]
+        {
+            this.menuItem1, this.menuItem2, this.menuItem3, this.menuItem4, this.menuItem5, this.menuItem6, this.menuItem7,
+            this.menuItem8, this.menuItem9, this.menuItem10, this.menuItem11, this.menuItem12, this.menuItem13,
+            this.menuItem14, this.menuItem15, this.menuItem16, this.menuItem17, this.menuItem18, this.menuItem19,
+            this.menuItem20, this.menuItem21, this.menuItem22, this.menuItem23, this.menuItem24, this.menuItem25,
+            this.menuItem26, this.menuItem27, this.menuItem28, this.menuItem29, this.menuItem30, this.menuItem31
+        };
+        foreach (ToolStripItem item in items)
+        {
+            item.Text = ModelCatalog.LocalizedStrings["MainForm_" + item.Name];
+        }
+        this.toolStripButton1.Text = this.menuItem2.Text;
+        this.toolStripButton2.Text = this.menuItem3.Text;
+        this.toolStripButton3.Text = this.menuItem4.Text;
+        this.toolStripButton4.Text = this.menuItem9.Text;
+        this.toolStripButton5.Text = this.menuItem10.Text;
+        this.toolStripButton6.Text = this.menuItem11.Text;
+        this.Text = Application.ProductName;
+        this.RefreshStatus();
+    }
+
+    /// <summary>
+    /// Creates the catalog and the programmer, and sets up the programmer's link: its cipher, and
+    /// the UDP link to the radio at the UDPIP and UDPPORT settings when IfUSB is off.
     /// </summary>
     private static void InitializeFields(ref ModelCatalog catalog, ref RadioProgrammer programmer)
     {
-        // The runner receives the values boxed in an array. Whatever it stores back into slots 0
-        // and 1 becomes the new field value.
-        object[] objArray = new object[2]
+        catalog = new ModelCatalog();
+        programmer = new RadioProgrammer();
+        programmer.InitializeAes();
+        ModelCatalog.AnyAddress = System.Net.IPAddress.Parse(DM037_V2.Properties.Settings.Default.UDPIP);
+        ModelCatalog.DefaultPort = DM037_V2.Properties.Settings.Default.UDPPORT;
+        if (!programmer.IsUsbMode())
         {
-      (object) catalog,
-      (object) programmer
-        };
-        // The copy-back sits in finally, so the refs are reassigned even when the run throws. They
-        // then hold whatever the array contained at that point, which may be the values passed in.
-        // Slot contents other than the expected types throw InvalidCastException here.
-        try
-        {
-            ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "JX>*FgtgiE", objArray);
-        }
-        finally
-        {
-            catalog = (ModelCatalog)objArray[0];
-            programmer = (RadioProgrammer)objArray[1];
+            programmer.InitializeUdp();
         }
     }
-    private void InitializeComponent() => ResourceLoader.GetRunner().Run(ResourceLoader.GetStream(), "BpRK-gtgiE", (object) this);
+
+    private void SelectLink(bool isUsb)
+    {
+        this.radioProgrammer.SetUsbMode(isUsb);
+        if (!isUsb && this.radioProgrammer.UdpLink == null)
+        {
+            this.radioProgrammer.InitializeUdp();
+        }
+        DM037_V2.Properties.Settings.Default.IfUSB = isUsb;
+        DM037_V2.Properties.Settings.Default.Save();
+        this.RefreshStatus();
+    }
+
+    /// <summary>
+    /// Keeps the language in the Language setting, loads its catalog and sets the captions again.
+    /// </summary>
+    private void SelectLanguage(string language)
+    {
+        DM037_V2.Properties.Settings.Default.Language = language;
+        DM037_V2.Properties.Settings.Default.Save();
+        TranslationLoader.LoadLanguage();
+        this.ApplyTexts();
+    }
+
+    private void OpenEditor(RadioDataStore store, string fileName)
+    {
+        MainForm2 editor = new MainForm2(store, fileName);
+        editor.MdiParent = this;
+        editor.Show();
+        this.RefreshView();
+    }
+
+    private void SaveEditor(MainForm2 editor, string fileName)
+    {
+        GroupFileStore.Save(fileName, editor.Device, null, null);
+        editor.SaveCurrentState();
+    }
+
+    /// <summary>
+    /// The flows report their progress through a worker; they run here, on the window's thread,
+    /// and the progress shows in the status bar.
+    /// </summary>
+    private BackgroundWorker CreateWorker()
+    {
+        BackgroundWorker worker = new BackgroundWorker();
+        worker.WorkerReportsProgress = true;
+        worker.ProgressChanged += delegate (object sender, ProgressChangedEventArgs e)
+        {
+            this.statusLabel2.Text = e.ProgressPercentage + "%";
+            this.statusStrip.Refresh();
+        };
+        return worker;
+    }
+
+    private DialogResult ShowDialogWith(Control content, string caption)
+    {
+        using (Form dialog = new Form())
+        {
+            Button ok = new Button();
+            ok.Text = ModelCatalog.LocalizedStrings["MainForm_OK"];
+            ok.DialogResult = DialogResult.OK;
+            ok.Dock = DockStyle.Bottom;
+            dialog.Text = caption;
+            dialog.ClientSize = new System.Drawing.Size(640, 360);
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.Controls.Add(content);
+            dialog.Controls.Add(ok);
+            dialog.AcceptButton = ok;
+            return dialog.ShowDialog(this);
+        }
+    }
+
+    private string FileFilter()
+    {
+        return "*" + StringLookup.fix(778268870) + "|*" + StringLookup.fix(778268870);
+    }
+
+    private string AskSavePath(string filter)
+    {
+        using (SaveFileDialog dialog = new SaveFileDialog())
+        {
+            dialog.InitialDirectory = ModelCatalog.GetDataFolder();
+            dialog.Filter = filter;
+            return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : null;
+        }
+    }
+
+    private string AskOpenPath(string filter)
+    {
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            dialog.InitialDirectory = ModelCatalog.GetDataFolder();
+            dialog.Filter = filter;
+            return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : null;
+        }
+    }
+
+    private void InitializeComponent()
+    {
+        this.components = new Container();
+        this.usb = new ProUSB();
+        this.radioProgrammer.SetUsbDevice(this.usb);
+        this.imageList = new ImageList(this.components);
+        this.menuStrip = new MenuStrip();
+        this.toolStrip = new ToolStrip();
+        this.statusStrip = new StatusStrip();
+        this.toolStripSeparator1 = new ToolStripSeparator();
+        this.toolStripSeparator2 = new ToolStripSeparator();
+        this.toolStripSeparator3 = new ToolStripSeparator();
+        this.toolStripSeparator4 = new ToolStripSeparator();
+        this.statusLabel1 = new ToolStripStatusLabel();
+        this.statusLabel2 = new ToolStripStatusLabel();
+        this.statusLabel3 = new ToolStripStatusLabel();
+        this.menuItem1 = this.CreateMenuItem(1, null);
+        this.menuItem2 = this.CreateMenuItem(2, this.OnCommand1);
+        this.menuItem3 = this.CreateMenuItem(3, this.OnCommand2);
+        this.menuItem4 = this.CreateMenuItem(4, this.OnCommand3);
+        this.menuItem5 = this.CreateMenuItem(5, this.OnCommand4);
+        this.menuItem6 = this.CreateMenuItem(6, this.OnCommand5);
+        this.menuItem7 = this.CreateMenuItem(7, this.OnCommand25);
+        this.menuItem8 = this.CreateMenuItem(8, null);
+        this.menuItem9 = this.CreateMenuItem(9, this.OnCommand6);
+        this.menuItem10 = this.CreateMenuItem(10, this.OnCommand7);
+        this.menuItem11 = this.CreateMenuItem(11, this.OnCommand8);
+        this.menuItem12 = this.CreateMenuItem(12, this.OnCommand9);
+        this.menuItem13 = this.CreateMenuItem(13, this.OnCommand10);
+        this.menuItem14 = this.CreateMenuItem(14, this.OnCommand11);
+        this.menuItem15 = this.CreateMenuItem(15, this.OnCommand12);
+        this.menuItem16 = this.CreateMenuItem(16, this.OnCommand13);
+        this.menuItem17 = this.CreateMenuItem(17, this.OnCommand14);
+        this.menuItem18 = this.CreateMenuItem(18, this.OnCommand15);
+        this.menuItem19 = this.CreateMenuItem(19, this.OnCommand16);
+        this.menuItem20 = this.CreateMenuItem(20, null);
+        this.menuItem21 = this.CreateMenuItem(21, null);
+        this.menuItem22 = this.CreateMenuItem(22, this.OnCommand19);
+        this.menuItem23 = this.CreateMenuItem(23, this.OnCommand20);
+        this.menuItem24 = this.CreateMenuItem(24, this.OnCommand17);
+        this.menuItem25 = this.CreateMenuItem(25, this.OnCommand18);
+        this.menuItem26 = this.CreateMenuItem(26, null);
+        this.menuItem27 = this.CreateMenuItem(27, this.OnCommand21);
+        this.menuItem28 = this.CreateMenuItem(28, this.OnCommand22);
+        this.menuItem29 = this.CreateMenuItem(29, this.OnCommand23);
+        this.menuItem30 = this.CreateMenuItem(30, this.OnCommand24);
+        this.menuItem31 = this.CreateMenuItem(31, null);
+        this.toolStripButton1 = new ToolStripButton(null, null, this.OnCommand1, "toolStripButton1");
+        this.toolStripButton2 = new ToolStripButton(null, null, this.OnCommand2, "toolStripButton2");
+        this.toolStripButton3 = new ToolStripButton(null, null, this.OnCommand3, "toolStripButton3");
+        this.toolStripButton4 = new ToolStripButton(null, null, this.OnCommand6, "toolStripButton4");
+        this.toolStripButton5 = new ToolStripButton(null, null, this.OnCommand7, "toolStripButton5");
+        this.toolStripButton6 = new ToolStripButton(null, null, this.OnCommand8, "toolStripButton6");
+        this.menuStrip.SuspendLayout();
+        this.toolStrip.SuspendLayout();
+        this.statusStrip.SuspendLayout();
+        this.SuspendLayout();
+        // File
+        this.menuItem1.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem2, this.menuItem3, this.menuItem4, this.menuItem5, this.toolStripSeparator2, this.menuItem6, this.menuItem7 });
+        // Radio: read, write, identify; backup and restore; files; service; the link
+        this.menuItem8.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem9, this.menuItem10, this.menuItem11, this.menuItem31, this.menuItem16, this.menuItem17, this.menuItem18, this.menuItem19, this.toolStripSeparator3, this.menuItem21 });
+        this.menuItem31.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem12, this.menuItem13, this.menuItem14, this.menuItem15 });
+        this.menuItem21.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem24, this.menuItem25 });
+        // Settings: language
+        this.menuItem20.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem22, this.menuItem23 });
+        // Window
+        this.menuItem26.DropDownItems.AddRange(new ToolStripItem[] { this.menuItem27, this.menuItem28, this.menuItem29, this.toolStripSeparator4, this.menuItem30 });
+        this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuItem1, this.menuItem8, this.menuItem20, this.menuItem26 });
+        this.menuStrip.MdiWindowListItem = this.menuItem26;
+        this.menuStrip.Name = "menuStrip";
+        this.toolStrip.Items.AddRange(new ToolStripItem[] { this.toolStripButton1, this.toolStripButton2, this.toolStripButton3, this.toolStripSeparator1, this.toolStripButton4, this.toolStripButton5, this.toolStripButton6 });
+        this.toolStrip.ImageList = this.imageList;
+        this.toolStrip.Name = "toolStrip";
+        this.statusLabel2.Spring = true;
+        this.statusStrip.Items.AddRange(new ToolStripItem[] { this.statusLabel1, this.statusLabel2, this.statusLabel3 });
+        this.statusStrip.Name = "statusStrip";
+        this.Controls.Add(this.toolStrip);
+        this.Controls.Add(this.menuStrip);
+        this.Controls.Add(this.statusStrip);
+        this.IsMdiContainer = true;
+        this.MainMenuStrip = this.menuStrip;
+        this.ClientSize = new System.Drawing.Size(1024, 720);
+        this.Name = "MainForm";
+        this.StartPosition = FormStartPosition.CenterScreen;
+        this.MdiChildActivate += this.OnCommand26;
+        this.menuStrip.ResumeLayout(false);
+        this.menuStrip.PerformLayout();
+        this.toolStrip.ResumeLayout(false);
+        this.toolStrip.PerformLayout();
+        this.statusStrip.ResumeLayout(false);
+        this.statusStrip.PerformLayout();
+        this.ResumeLayout(false);
+        this.PerformLayout();
+        this.ApplyTexts();
+        this.RefreshView();
+    }
+
+    private ToolStripMenuItem CreateMenuItem(int number, EventHandler onClick)
+    {
+        ToolStripMenuItem item = new ToolStripMenuItem();
+        item.Name = "menuItem" + number;
+        if (onClick != null)
+        {
+            item.Click += onClick;
+        }
+        return item;
+    }
 }
 /// <summary>
 /// Holds a single int and converts other numeric kinds into it. Narrowing casts here are unchecked,

@@ -39,8 +39,8 @@ public sealed class MainForm2 : Form
     private RadioConfigBuilder configBuilder = new RadioConfigBuilder();
     private ModelCatalog modelCatalog = new ModelCatalog();
     private ContactManager contactManager = new ContactManager();
-    private ChannelFactory channelFactory = new ChannelFactory();
-    private ChannelBuilder zoneBuilder = new ChannelBuilder();
+    private ChannelListBuilder channelFactory = new ChannelListBuilder();
+    private ZoneManager zoneBuilder = new ZoneManager();
     private DcgHelper dcgHelper = new DcgHelper();
 
     /// <summary>
@@ -1417,7 +1417,7 @@ public sealed class MainForm2 : Form
         }
         else if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264185)])
         {
-            if (ModelCatalog.GetSessionState().epm() != CallbackHandler.Zone || Device.GetZones().Count >= Device.GetRadioModel().ZoneMaxCount)
+            if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.Zone || Device.GetZones().Count >= Device.GetRadioModel().ZoneMaxCount)
             {
                 result = false;
             }
@@ -1451,7 +1451,7 @@ public sealed class MainForm2 : Form
         }
         else if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264185)])
         {
-            if (ModelCatalog.GetSessionState().epm() != CallbackHandler.Channel || zone.LstChannel.Count >= Device.GetRadioModel().CHPerZoneMaxCount || Device.GetChannels().Count >= Device.GetRadioModel().CHMaxCount)
+            if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.Channel || zone.LstChannel.Count >= Device.GetRadioModel().CHPerZoneMaxCount || Device.GetChannels().Count >= Device.GetRadioModel().CHMaxCount)
             {
                 result = false;
             }
@@ -1850,7 +1850,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
         {
             int available = MAX_ARC4_KEY - Device.GetRxGroupLists().Count;
-            cq batchDialog = new cq(available, Device, RadioEnums.ChannelType.New, RadioEnums.ImportMode.RxGroup);
+            ContactImportForm batchDialog = new ContactImportForm(available, Device, RadioEnums.ChannelType.New, RadioEnums.ImportMode.RxGroup);
             if (batchDialog.ShowDialog() == DialogResult.OK)
             {
                 if (ModelCatalog.RxGroupList.Count > 0)
@@ -1907,19 +1907,19 @@ public sealed class MainForm2 : Form
         }
         else if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264185)])
         {
-            if (ModelCatalog.GetSessionState().epm() != CallbackHandler.Zone)
+            if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.Zone)
             {
                 return;
             }
-            ChannelBuilder builder = new ChannelBuilder();
-            DBT_ZONE zone = builder.ena((DBT_ZONE)ModelCatalog.GetSessionState().jah());
-            zone.ucZoneId = builder.ena(Device);
+            ZoneManager builder = new ZoneManager();
+            DBT_ZONE zone = builder.CloneZone((DBT_ZONE)ModelCatalog.GetSessionState().GetState(), false);
+            zone.ucZoneId = builder.FindFreeZoneId(Device);
             // Tries suffixes 1, 2, 3 and so on until a name is not yet in use. For a zone named
             // "A", the first free name is "A" plus the separator and "1".
             for (int i = 1; i < Device.GetRadioModel().ZoneMaxCount; i++)
             {
                 string name = zone.strZoneName + StringLookup.fix(778264122) + i;
-                if (!builder.ena(name, zone.ucZoneId, Device))
+                if (!builder.HasDuplicateZoneName(name, zone.ucZoneId, Device))
                 {
                     zone.strZoneName = name;
                     break;
@@ -1941,12 +1941,12 @@ public sealed class MainForm2 : Form
             }
             else
             {
-                ChannelFactory factory = new ChannelFactory();
+                ChannelListBuilder factory = new ChannelListBuilder();
                 int count = zone.LstChannel.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    DBT_CHANNEL channel = factory.cmr(zone.LstChannel[i]);
-                    channel.usChId = factory.cmr(Device);
+                    DBT_CHANNEL channel = factory.CloneChannel(zone.LstChannel[i]);
+                    channel.usChId = factory.FindFreeChannelId(Device);
                     if (Device.GetChannels().Count >= Device.GetRadioModel().CHMaxCount)
                     {
                         break;
@@ -1954,7 +1954,7 @@ public sealed class MainForm2 : Form
                     for (int j = 1; j < Device.GetRadioModel().CHPerZoneMaxCount; j++)
                     {
                         string name = channel.strChName + StringLookup.fix(778264122) + j;
-                        if (!factory.cmr(name, channel.usChId, Device))
+                        if (!factory.IsChannelNameTaken(name, channel.usChId, Device))
                         {
                             if (name.Length > 16)
                             {
@@ -1982,14 +1982,14 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264180)])
         {
-            Device.SetAnalogAlarms(Device.GetZones().OrderBy<DBT_ZONE, string>(GetZoneName).ToList());
+            Device.SetZones(Device.GetZones().OrderBy<DBT_ZONE, string>(GetZoneName).ToList());
             node.Nodes.Clear();
             AddZoneNodes(node);
             UpdateSortMenuChecks(node, true);
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264163)])
         {
-            Device.SetAnalogAlarms(Device.GetZones().OrderBy<DBT_ZONE, int>(GetZonePosition).ToList());
+            Device.SetZones(Device.GetZones().OrderBy<DBT_ZONE, int>(GetZonePosition).ToList());
             node.Nodes.Clear();
             AddZoneNodes(node);
             UpdateSortMenuChecks(node, false);
@@ -2019,7 +2019,7 @@ public sealed class MainForm2 : Form
 
     private void EditZone(TreeNode node, string text, DBT_ZONE zone)
     {
-        ChannelBuilder builder = new ChannelBuilder();
+        ZoneManager builder = new ZoneManager();
         TreeNode treeNode = node.NextNode;
         if (treeNode == null)
         {
@@ -2027,7 +2027,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            builder.jaf(zone, Device);
+            builder.DeleteZone(zone.ucZoneId, Device);
             tvwMenu.Nodes.Remove(node);
             tvwMenu.SelectedNode = treeNode;
             return;
@@ -2054,12 +2054,12 @@ public sealed class MainForm2 : Form
             {
                 available = zoneRemaining;
             }
-            cq batchDialog = new cq(available, Device, RadioEnums.ChannelType.New, RadioEnums.ImportMode.ZoneChannel);
+            ContactImportForm batchDialog = new ContactImportForm(available, Device, RadioEnums.ChannelType.New, RadioEnums.ImportMode.ZoneChannel);
             if (batchDialog.ShowDialog() == DialogResult.OK && ModelCatalog.ChannelList.Count > 0)
             {
                 this.AddChannelBatch(node, ModelCatalog.ChannelList, zone);
                 ModelCatalog.ChannelList.Clear();
-                builder.enb(zone, Device);
+                builder.UpdateZone(zone, Device);
                 node.Tag = zone;
                 tvwMenu.SelectedNode = node.Parent;
                 tvwMenu.SelectedNode = node;
@@ -2070,17 +2070,17 @@ public sealed class MainForm2 : Form
         {
             // Paste works only when the session clipboard holds a channel. The copy gets a new id
             // and the first free suffixed name.
-            if (ModelCatalog.GetSessionState().epm() != CallbackHandler.Channel)
+            if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.Channel)
             {
                 return;
             }
-            ChannelFactory factory = new ChannelFactory();
-            DBT_CHANNEL channel = factory.cmr((DBT_CHANNEL)ModelCatalog.GetSessionState().jah());
-            channel.usChId = factory.cmr(Device);
+            ChannelListBuilder factory = new ChannelListBuilder();
+            DBT_CHANNEL channel = factory.CloneChannel((DBT_CHANNEL)ModelCatalog.GetSessionState().GetState());
+            channel.usChId = factory.FindFreeChannelId(Device);
             for (int i = 1; i < Device.GetRadioModel().CHMaxCount; i++)
             {
                 string name = channel.strChName + StringLookup.fix(778264122) + i;
-                if (!factory.cmr(name, channel.usChId, Device))
+                if (!factory.IsChannelNameTaken(name, channel.usChId, Device))
                 {
                     channel.strChName = name;
                     break;
@@ -2110,10 +2110,10 @@ public sealed class MainForm2 : Form
         }
         else if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264216)])
         {
-            ChannelBuilder copyBuilder = new ChannelBuilder();
+            ZoneManager copyBuilder = new ZoneManager();
             // The copy leaves out channels whose names are 15 characters or longer, so a later
             // paste can add a suffix within the 16-character limit.
-            DBT_ZONE copy = copyBuilder.ena(zone);
+            DBT_ZONE copy = copyBuilder.CloneZone(zone, false);
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
                 if (zone.LstChannel[i].strChName.Length >= 15)
@@ -2127,7 +2127,7 @@ public sealed class MainForm2 : Form
                 return;
             }
             // Stores the filtered copy as the zone clipboard that paste reads back.
-            ModelCatalog.GetSessionState().epm(CallbackHandler.Zone, copy);
+            ModelCatalog.GetSessionState().SetCallback(CallbackHandler.Zone, copy);
         }
     }
 
@@ -2142,11 +2142,11 @@ public sealed class MainForm2 : Form
         {
             // The channel is removed from Device first. Then it is taken out of the zone's list,
             // and the zone is written back to the parent Tag.
-            channelFactory.cmr(node.Parent, channel.usChId, Device, true);
-            ChannelBuilder builder = new ChannelBuilder();
+            channelFactory.RemoveChannelFromRadio(node.Parent, channel.usChId, Device, true);
+            ZoneManager builder = new ZoneManager();
             DBT_ZONE zone = (DBT_ZONE)node.Parent.Tag;
             zone.LstChannel.Remove(channel);
-            builder.enb(zone, Device);
+            builder.UpdateZone(zone, Device);
             node.Parent.Tag = zone;
             tvwMenu.Nodes.Remove(node);
             tvwMenu.SelectedNode = treeNode;
@@ -2163,9 +2163,9 @@ public sealed class MainForm2 : Form
         }
         else if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264216)])
         {
-            ChannelFactory factory = new ChannelFactory();
-            DBT_CHANNEL copy = factory.cmr(channel);
-            ModelCatalog.GetSessionState().epm(CallbackHandler.Channel, copy);
+            ChannelListBuilder factory = new ChannelListBuilder();
+            DBT_CHANNEL copy = factory.CloneChannel(channel);
+            ModelCatalog.GetSessionState().SetCallback(CallbackHandler.Channel, copy);
         }
     }
 
@@ -2353,15 +2353,15 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                ak sectionPanel = new ak();
+                StatusBanner sectionPanel = new StatusBanner();
                 sectionPanel.Name = StringLookup.fix(778264536);
                 panContent.Panel2.Controls.Add(sectionPanel);
                 sectionPanel.Dock = DockStyle.Fill;
-                sectionPanel.aez(args.Node.Text);
+                sectionPanel.SetMessage(args.Node.Text);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ak)curCtrl).aez(args.Node.Text);
+            ((StatusBanner)curCtrl).SetMessage(args.Node.Text);
         }
         else if (key == StringLookup.fix(778181702))
         {
@@ -2416,7 +2416,7 @@ public sealed class MainForm2 : Form
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((MenuSettingsPanel2)curCtrl).efl(Device.GetMenuSettings());
+            ((MenuSettingsPanel2)curCtrl).LoadMenuSettings(Device.GetMenuSettings());
         }
         else if (key == StringLookup.fix(778185179))
         {
@@ -2693,7 +2693,7 @@ public sealed class MainForm2 : Form
         else if (key == StringLookup.fix(778215196))
         {
             // The zone is fetched from Device by id, so the panel sees the channel list as stored.
-            DBT_ZONE zone = zoneBuilder.ena(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
+            DBT_ZONE zone = zoneBuilder.FindZone(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
             if (curCtrl == null)
             {
                 eh zonePanel = new eh();
@@ -3051,19 +3051,22 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                r zoneListPanel = new r();
-                zoneListPanel.ut(new EventHandler<ZoneNodeEventArgs>(this.OnZoneSelected));
+                ZoneGridControl zoneListPanel = new ZoneGridControl();
+                zoneListPanel.AddZoneSelected(new EventHandler<ZoneNodeEventArgs>(this.OnZoneSelected));
                 panContent.Panel2.Controls.Add(zoneListPanel);
                 zoneListPanel.Dock = DockStyle.Fill;
-                zoneListPanel.ut(args.Node, Device);
+                // The grid names itself after the channel tree's zone root, so it is renamed to
+                // this root's key for FindPanelForNode.
+                zoneListPanel.Name = StringLookup.fix(778217192);
+                zoneListPanel.BindZones(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((r)curCtrl).ut(args.Node, Device);
+            ((ZoneGridControl)curCtrl).BindZones(args.Node, Device);
         }
         else if (key == StringLookup.fix(778215659))
         {
-            DBT_ZONE zone = zoneBuilder.ena(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
+            DBT_ZONE zone = zoneBuilder.FindZone(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
             if (curCtrl == null)
             {
                 v zonePanel = new v();
@@ -3498,7 +3501,7 @@ public sealed class MainForm2 : Form
             }
             DBT_CHANNEL channel = Device.GetChannels()[channelIndex];
             // A name already taken by another channel is refused.
-            if (channelFactory.cmr(label, channel.usChId, Device))
+            if (channelFactory.IsChannelNameTaken(label, channel.usChId, Device))
             {
                 e.CancelEdit = true;
                 return;
@@ -3527,7 +3530,7 @@ public sealed class MainForm2 : Form
                 return;
             }
             DBT_ZONE zone = Device.GetZones()[zoneIndex];
-            if (zoneBuilder.ena(label, zone.ucZoneId, Device))
+            if (zoneBuilder.HasDuplicateZoneName(label, zone.ucZoneId, Device))
             {
                 e.CancelEdit = true;
                 return;
@@ -3591,8 +3594,8 @@ public sealed class MainForm2 : Form
                 zone.LstChannel[i] = channel;
             }
         }
-        ChannelBuilder builder = new ChannelBuilder();
-        builder.enb(zone, Device);
+        ZoneManager builder = new ZoneManager();
+        builder.UpdateZone(zone, Device);
         zoneNode.Tag = zone;
         tvwMenu.SelectedNode = zoneNode;
         tvwMenu.SelectedNode = channelNode;

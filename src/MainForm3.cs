@@ -918,7 +918,7 @@ public sealed class MainForm3 : Form
 			{
 				// Paste is enabled only when the clipboard state holds a zone and both the zone
 				// and channel limits have room.
-				if (ModelCatalog.GetSessionState().epm() != CallbackHandler.ZoneCopied || Project.GetZones().Count >= Limits.biz || Project.GetChannels().Count >= Limits.bjd)
+				if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ZoneCopied || Project.GetZones().Count >= Limits.biz || Project.GetChannels().Count >= Limits.bjd)
 				{
 					result = false;
 				}
@@ -956,7 +956,7 @@ public sealed class MainForm3 : Form
 				{
 					// Paste into a zone needs a copied channel, room in the zone (under 32) and
 					// room in the project.
-					if (ModelCatalog.GetSessionState().epm() != CallbackHandler.ChannelCopied || dBT_ZONE.LstChannel.Count >= 32 || Project.GetChannels().Count >= Limits.bjd)
+					if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ChannelCopied || dBT_ZONE.LstChannel.Count >= 32 || Project.GetChannels().Count >= Limits.bjd)
 					{
 						result = false;
 					}
@@ -1288,17 +1288,17 @@ public sealed class MainForm3 : Form
 		{
 			if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264185)])
 			{
-				if (ModelCatalog.GetSessionState().epm() != CallbackHandler.ZoneCopied)
+				if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ZoneCopied)
 				{
 					return;
 				}
-				ChannelBuilder channelBuilder = new ChannelBuilder();
-				DBT_ZONE dBT_ZONE2 = channelBuilder.ena((DBT_ZONE)ModelCatalog.GetSessionState().jah());
-				dBT_ZONE2.ucZoneId = channelBuilder.ena(Project);
+				ZoneManager channelBuilder = new ZoneManager();
+				DBT_ZONE dBT_ZONE2 = channelBuilder.CloneZone((DBT_ZONE)ModelCatalog.GetSessionState().GetState(), true);
+				dBT_ZONE2.ucZoneId = channelBuilder.FindFreeZoneId(Project);
 				for (int i = 1; i < Limits.biz; i++)
 				{
 					string text = dBT_ZONE2.strZoneName + StringLookup.fix(778264122) + i;
-					if (!channelBuilder.ena(text, dBT_ZONE2.ucZoneId, Project))
+					if (!channelBuilder.HasDuplicateZoneName(text, dBT_ZONE2.ucZoneId, Project))
 					{
 						dBT_ZONE2.strZoneName = text;
 						break;
@@ -1312,7 +1312,7 @@ public sealed class MainForm3 : Form
 					RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264114)]);
 					return;
 				}
-				ChannelFactory channelFactory = new ChannelFactory();
+				ChannelListBuilder channelFactory = new ChannelListBuilder();
 				int count = dBT_ZONE2.LstChannel.Count;
 				IList<DBT_CHANNEL> list = new List<DBT_CHANNEL>();
 				// Each copied channel is cloned with a fresh id and a unique suffixed name.
@@ -1324,12 +1324,12 @@ public sealed class MainForm3 : Form
 					{
 						break;
 					}
-					DBT_CHANNEL dBT_CHANNEL2 = channelFactory.cmr(dBT_ZONE2.LstChannel[j]);
-					dBT_CHANNEL2.usChId = channelFactory.cmr(Project);
+					DBT_CHANNEL dBT_CHANNEL2 = channelFactory.CloneChannel(dBT_ZONE2.LstChannel[j]);
+					dBT_CHANNEL2.usChId = channelFactory.FindFreeChannelId(Project);
 					for (int k = 1; k < Limits.bjd; k++)
 					{
 						string text2 = dBT_CHANNEL2.strChName + StringLookup.fix(778264122) + k;
-						if (!channelFactory.cmr(text2, dBT_CHANNEL2.usChId, Project))
+						if (!channelFactory.IsChannelNameTaken(text2, dBT_CHANNEL2.usChId, Project))
 						{
 							// A suffixed name over 16 characters aborts the whole paste. Channels
 							// already added to Project in this loop stay there, but no zone node
@@ -1362,14 +1362,14 @@ public sealed class MainForm3 : Form
 		}
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264180)])
 		{
-			Project.SetAnalogAlarms(Project.GetZones().OrderBy<DBT_ZONE, string>(ZoneNameKey).ToList());
+			Project.SetZones(Project.GetZones().OrderBy<DBT_ZONE, string>(ZoneNameKey).ToList());
 			node.Nodes.Clear();
 			AddZoneNodes(node);
 			UpdateSortChecks(node, true);
 		}
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264163)])
 		{
-			Project.SetAnalogAlarms(Project.GetZones().OrderBy<DBT_ZONE, byte>(ZoneIdKey).ToList());
+			Project.SetZones(Project.GetZones().OrderBy<DBT_ZONE, byte>(ZoneIdKey).ToList());
 			node.Nodes.Clear();
 			AddZoneNodes(node);
 			UpdateSortChecks(node, false);
@@ -1495,7 +1495,7 @@ public sealed class MainForm3 : Form
 
 	private void HandleZoneMenu(TreeNode node, string command, DBT_ZONE zone)
 	{
-		ChannelBuilder channelBuilder = new ChannelBuilder();
+		ZoneManager channelBuilder = new ZoneManager();
 		TreeNode treeNode = node.NextNode;
 		if (treeNode == null)
 		{
@@ -1526,7 +1526,7 @@ public sealed class MainForm3 : Form
 		// PrevNode are no longer valid afterwards.
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
 		{
-			channelBuilder.jaf(zone, Project);
+			channelBuilder.DeleteZone(zone.ucZoneId, Project);
 			treeView.Nodes.Remove(node);
 			treeView.SelectedNode = treeNode;
 			return;
@@ -1557,7 +1557,7 @@ public sealed class MainForm3 : Form
 			{
 				AddImportedChannels(node, ModelCatalog.ChannelList, zone);
 				ModelCatalog.ChannelList.Clear();
-				channelBuilder.enb(zone, Project);
+				channelBuilder.UpdateZone(zone, Project);
 				node.Tag = zone;
 				// Same parent-then-node selection as above, so the zone editor redraws with the
 				// new channels.
@@ -1570,20 +1570,20 @@ public sealed class MainForm3 : Form
 		{
 			if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264185)])
 			{
-				if (ModelCatalog.GetSessionState().epm() != CallbackHandler.ChannelCopied)
+				if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ChannelCopied)
 				{
 					return;
 				}
-				ChannelFactory channelFactory = new ChannelFactory();
-				DBT_CHANNEL dBT_CHANNEL2 = channelFactory.cmr((DBT_CHANNEL)ModelCatalog.GetSessionState().jah());
-				dBT_CHANNEL2.usChId = channelFactory.cmr(Project);
+				ChannelListBuilder channelFactory = new ChannelListBuilder();
+				DBT_CHANNEL dBT_CHANNEL2 = channelFactory.CloneChannel((DBT_CHANNEL)ModelCatalog.GetSessionState().GetState());
+				dBT_CHANNEL2.usChId = channelFactory.FindFreeChannelId(Project);
 				for (int i = 1; i < Limits.bjd; i++)
 				{
 					// Pasted channel: the same first-free-suffix naming as zone paste. If no free
 					// name is found within the limit, the name stays as copied and the length
 					// check below still applies.
 					string text = dBT_CHANNEL2.strChName + StringLookup.fix(778264122) + i;
-					if (!channelFactory.cmr(text, dBT_CHANNEL2.usChId, Project))
+					if (!channelFactory.IsChannelNameTaken(text, dBT_CHANNEL2.usChId, Project))
 					{
 						dBT_CHANNEL2.strChName = text;
 						break;
@@ -1620,10 +1620,10 @@ public sealed class MainForm3 : Form
 				// left, nothing is copied.
 				if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264216)])
 				{
-					ChannelBuilder channelBuilder2 = new ChannelBuilder();
+					ZoneManager channelBuilder2 = new ZoneManager();
 					// The copy is made from a clone, so removing channels here leaves the live
 					// zone untouched.
-					DBT_ZONE dBT_ZONE = channelBuilder2.ena(zone);
+					DBT_ZONE dBT_ZONE = channelBuilder2.CloneZone(zone, true);
 					for (int j = 0; j < zone.LstChannel.Count; j++)
 					{
 						if (zone.LstChannel[j].strChName.Length >= 15)
@@ -1636,7 +1636,7 @@ public sealed class MainForm3 : Form
 						RadioProgrammer.ShowWarning(this, StringLookup.fix(778264071));
 						return;
 					}
-					ModelCatalog.GetSessionState().epm(CallbackHandler.ZoneCopied, dBT_ZONE);
+					ModelCatalog.GetSessionState().SetCallback(CallbackHandler.ZoneCopied, dBT_ZONE);
 				}
 			}
 		}
@@ -1652,12 +1652,12 @@ public sealed class MainForm3 : Form
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
 		{
 			// The channel's references are removed before it leaves the zone list, and the zone
-			// data is refreshed through enb afterwards.
+			// data is refreshed through UpdateZone afterwards.
 			channelListBuilder.RemoveChannelFromRadio(node.Parent, channel.usChId, Project, true);
-			ChannelBuilder channelBuilder = new ChannelBuilder();
+			ZoneManager channelBuilder = new ZoneManager();
 			DBT_ZONE dBT_ZONE = (DBT_ZONE)node.Parent.Tag;
 			dBT_ZONE.LstChannel.Remove(channel);
-			channelBuilder.enb(dBT_ZONE, Project);
+			channelBuilder.UpdateZone(dBT_ZONE, Project);
 			node.Parent.Tag = dBT_ZONE;
 			treeView.Nodes.Remove(node);
 			treeView.SelectedNode = treeNode;
@@ -1678,9 +1678,9 @@ public sealed class MainForm3 : Form
 			{
 				// A clone is placed on the clipboard, so later edits to the original do not change
 				// what is pasted.
-				ChannelFactory channelFactory = new ChannelFactory();
-				DBT_CHANNEL dBT_CHANNEL = channelFactory.cmr(channel);
-				ModelCatalog.GetSessionState().epm(CallbackHandler.ChannelCopied, dBT_CHANNEL);
+				ChannelListBuilder channelFactory = new ChannelListBuilder();
+				DBT_CHANNEL dBT_CHANNEL = channelFactory.CloneChannel(channel);
+				ModelCatalog.GetSessionState().SetCallback(CallbackHandler.ChannelCopied, dBT_CHANNEL);
 			}
 		}
 	}
@@ -1698,7 +1698,7 @@ public sealed class MainForm3 : Form
 
 	private void HandleGroupMenu(TreeNode node, string command, CS_DBT_GROUP group)
 	{
-		GroupRemover groupRemover = new GroupRemover();
+		GroupManager groupRemover = new GroupManager();
 		TreeNode treeNode = node.NextNode;
 		if (treeNode == null)
 		{
@@ -1706,7 +1706,7 @@ public sealed class MainForm3 : Form
 		}
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
 		{
-			groupRemover.hpm(group.ucGroupID, Project);
+			groupRemover.RemoveGroup(group.ucGroupID, Project);
 			treeView.Nodes.Remove(node);
 			treeView.SelectedNode = treeNode;
 		}
@@ -2351,16 +2351,19 @@ public sealed class MainForm3 : Form
 				case 47:
 					if (control == null)
 					{
-						r zoneListPanel = new r();
-						zoneListPanel.ut(new EventHandler<ZoneNodeEventArgs>(OnZoneSelected));
+						ZoneGridControl zoneListPanel = new ZoneGridControl();
+						zoneListPanel.AddZoneSelected(new EventHandler<ZoneNodeEventArgs>(OnZoneSelected));
 						splitContainer.Panel2.Controls.Add(zoneListPanel);
 						zoneListPanel.Dock = DockStyle.Fill;
-						zoneListPanel.ut(args.Node, Project);
+						// The grid names itself after the channel tree's zone root, so it is renamed
+						// to this root's key for FindPanel.
+						zoneListPanel.Name = StringLookup.fix(778217192);
+						zoneListPanel.BindZones(args.Node, Project);
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((r)control).ut(args.Node, Project);
+						((ZoneGridControl)control).BindZones(args.Node, Project);
 					}
 					break;
 				case 48:
@@ -2898,8 +2901,8 @@ public sealed class MainForm3 : Form
 				dBT_ZONE.LstChannel[i] = dBT_CHANNEL;
 			}
 		}
-		ChannelBuilder channelBuilder = new ChannelBuilder();
-		channelBuilder.enb(dBT_ZONE, Project);
+		ZoneManager channelBuilder = new ZoneManager();
+		channelBuilder.UpdateZone(dBT_ZONE, Project);
 		parent.Tag = dBT_ZONE;
 		// Same parent-then-channel selection, so the channel's editor reloads even though the same
 		// node ends up selected.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DM037_V2.Model;
 using BFDX.IO;
-using BFDX.Register;
 using System.Runtime.CompilerServices;
 using System.CodeDom.Compiler;
 

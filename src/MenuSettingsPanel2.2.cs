@@ -24,68 +24,68 @@ public sealed partial class MenuSettingsPanel2 : UserControl
         {
             // Layout is suspended on both the inner panel and the control so that dozens of
             // Visible changes cause one relayout instead of one per checkbox.
-            this.mainPanel.SuspendLayout();
+            this.tlpMain.SuspendLayout();
             this.SuspendLayout();
 
-            this.cbBroad.Visible = AppConfig.MenuSetting.Broad;
-            this.cbVox.Visible = AppConfig.MenuSetting.VOX;
-            this.cbDevicePower.Visible = AppConfig.MenuSetting.DevicePower;
-            this.cbDeviceRTC.Visible = AppConfig.MenuSetting.DeviceRTC;
-            this.cbChPower.Visible = AppConfig.MenuSetting.ChPower;
-            this.cbBackToBackR.Visible = AppConfig.MenuSetting.BackToBackR;
-            this.cbTransit.Visible = AppConfig.MenuSetting.Transit;
-            this.cbMCN.Visible = this.mcnSupported;
-            this.cbUIVer.Visible = AppConfig.MenuSetting.UIVer;
-            this.cbDevInfoRTC.Visible = AppConfig.MenuSetting.DevInfoRTC;
+            this.chkDeviceItem2.Visible = model.MenuSetting.Broad;
+            this.chkDeviceItem16.Visible = model.MenuSetting.VOX;
+            this.chkDeviceItem12.Visible = model.MenuSetting.DevicePower;
+            this.chkDeviceItem13.Visible = model.MenuSetting.DeviceRTC;
+            this.chkChannelItem2.Visible = model.MenuSetting.ChPower;
+            this.chkDeviceItem18.Visible = model.MenuSetting.BackToBackR;
+            this.chkChannelItem12.Visible = model.MenuSetting.Transit;
+            this.chkChannelItem13.Visible = this.mcnSupported;
+            this.chkUiItem7.Visible = model.MenuSetting.UIVer;
+            this.chkUiItem5.Visible = model.MenuSetting.DevInfoRTC;
 
             // The accessory header and its separator labels stay visible while any one of GPS,
             // Bluetooth or RFID patrol is available. They are hidden only when all three are
             // absent.
-            bool visible = this.gpsSupported || this.bluetoothSupported || AppConfig.MenuSetting.RFID;
-            this.cbAccessory.Visible = visible;
-            this.lblAccessoryLine2.Visible = visible;
-            this.lblAccessoryLine.Visible = visible;
+            bool visible = this.gpsSupported || this.bluetoothSupported || model.MenuSetting.RFID;
+            this.chkAccessory.Visible = visible;
+            this.lblSpacer2.Visible = visible;
+            this.lblSpacer1.Visible = visible;
             this.lblAccessory.Visible = visible;
 
             // All GPS items first follow gpsSupported. The upload item is then narrowed further by
             // the GPSReport flag, so it shows only when both are true.
             visible = this.gpsSupported;
-            this.cbGpsUpload.Visible = visible;
-            this.cbGpsLocation.Visible = visible;
-            this.cbGpsSwitch.Visible = visible;
-            this.cbGps.Visible = visible;
+            this.chkGpsItem3.Visible = visible;
+            this.chkGpsItem2.Visible = visible;
+            this.chkGpsItem1.Visible = visible;
+            this.chkGps.Visible = visible;
             this.lblGps.Visible = visible;
             // This override must come after the group assignment above, or the group assignment
             // would reset it.
             if (this.gpsSupported)
             {
-                this.cbGpsUpload.Visible = AppConfig.MenuSetting.GPSReport;
+                this.chkGpsItem3.Visible = model.MenuSetting.GPSReport;
             }
 
             visible = this.bluetoothSupported;
-            this.cbBluetoothConnect.Visible = visible;
+            this.chkBluetoothItem2.Visible = visible;
             // A chained assignment gives all four Bluetooth controls the same value as the connect
             // item above.
-            this.cbBluetoothInfo.Visible = this.lblBluetooth.Visible = this.cbBluetooth.Visible = this.cbBluetoothMode.Visible = visible;
+            this.chkUiItem8.Visible = this.lblBluetooth.Visible = this.chkBluetooth.Visible = this.chkBluetoothItem1.Visible = visible;
 
-            this.lblPatrol.Visible = this.cbPatrol.Visible = this.cbPatrolScan.Visible = this.cbPatrolRecord.Visible = AppConfig.MenuSetting.RFID;
-            this.cbContactAdd.Visible = AppConfig.MenuSetting.NewContact;
+            this.lblPatrol.Visible = this.chkPatrol.Visible = this.chkPatrolItem1.Visible = this.chkPatrolItem2.Visible = model.MenuSetting.RFID;
+            this.chkContactItem1.Visible = model.MenuSetting.NewContact;
             // The DMR contact items follow DMRContact. Frequent-contact is then narrowed further
             // by DMRFreqContact, in the same pattern as GPS upload.
-            this.lblDmrContact.Visible = this.cbContactAddDmr.Visible = this.cbFrequentContactDmr.Visible = this.lblDmrContactLine.Visible = AppConfig.MenuSetting.DMRContact;
-            if (AppConfig.MenuSetting.DMRContact)
+            this.lblContactSub.Visible = this.chkContactItem3.Visible = this.chkContactItem4.Visible = this.lblSpacer3.Visible = model.MenuSetting.DMRContact;
+            if (model.MenuSetting.DMRContact)
             {
-                this.cbFrequentContactDmr.Visible = AppConfig.MenuSetting.DMRFreqContact;
+                this.chkContactItem4.Visible = model.MenuSetting.DMRFreqContact;
             }
-            this.lblGroupContact.Visible = this.cbGroupContact.Visible = this.cbNewGroupContact.Visible = this.lblGroupContactLine.Visible = AppConfig.MenuSetting.ConatactGroup;
-            this.cbGpsRemoteSwitch.Visible = this.cbGpsRemoteQuery.Visible = AppConfig.MenuSetting.GPSRemote;
-            this.cbSysSMS.Visible = AppConfig.MenuSetting.SysSMS;
-            this.lblPhone.Visible = this.cbPhoneBook.Visible = this.cbCallNum.Visible = this.cbNewPhoneContact.Visible = this.lblPhoneLine.Visible = this.cbAllPhoneContact.Visible = this.cbCheckPhoneContact.Visible = this.cbEditPhoneContact.Visible = this.cbDeletePhoneContact.Visible = AppConfig.MenuSetting.Phone;
+            this.lblGroupContact.Visible = this.chkGroupContact.Visible = this.chkGroupContactItem1.Visible = this.lblSpacer4.Visible = model.MenuSetting.ConatactGroup;
+            this.chkGroupEItem7.Visible = this.chkGroupEItem8.Visible = model.MenuSetting.GPSRemote;
+            this.chkGroupFItem6.Visible = model.MenuSetting.SysSMS;
+            this.lblGroupG.Visible = this.chkGroupG.Visible = this.chkGroupGItem1.Visible = this.chkGroupGItem2.Visible = this.lblGroupH.Visible = this.chkGroupH.Visible = this.chkGroupHItem1.Visible = this.chkGroupHItem2.Visible = this.chkGroupHItem3.Visible = model.MenuSetting.Phone;
 
             // Resume and PerformLayout run inner panel first, then the control, the reverse of the
             // suspend order. This way the outer layout sees the panel's final size.
-            this.mainPanel.ResumeLayout(false);
-            this.mainPanel.PerformLayout();
+            this.tlpMain.ResumeLayout(false);
+            this.tlpMain.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -96,145 +96,145 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         // The numeric control's decimal value is cast straight to byte, so its Minimum and Maximum
         // must stay within 0..255.
-        this.menuData.usMenuHoldTime = (byte)this.numMenuHoldTime.Value;
+        this.menuData.usMenuHoldTime = (byte)this.numMenuTimeout.Value;
         // Top-level group flags are stored as whole bytes, 1 or 0. Sub-items are stored as bool
         // fields inside the menuPart structures.
-        this.menuData.ucSettingVisible = (byte)(this.cbSettings.Checked ? 1 : 0);
-        this.menuData.menuPart1.ubDeviceSetVisible = this.cbDevice.Checked;
-        this.menuData.menuPart1.ubLanguageSetVisible = this.cbLanguage.Checked;
-        this.menuData.menuPart2.ubVoiceSetVisible = this.cbBroad.Checked;
-        this.menuData.menuPart1.ubLedVisible = this.cbLight.Checked;
-        this.menuData.menuPart1.ubBackLightVisible = this.cbBackLight.Checked;
-        this.menuData.menuPart1.ubToneAlertVisible = this.cbTone.Checked;
-        this.menuData.menuPart1.ubKeypadLockVisible = this.cbTimeKey.Checked;
-        this.menuData.menuPart1.ubVoxLevelVisible = this.cbVox.Checked;
-        this.menuData.menuPart1.ubBackToBackVisible = this.cbBackToBackR.Checked;
-        this.menuData.menuPart2.ubUpendVisible = this.cbUpend.Checked;
-        this.menuData.menuPart2.ubCovertVisible = this.cbCovert.Checked;
-        this.menuData.menuPart2.ubWorkAloneVisible = this.cbWorkAlone.Checked;
-        this.menuData.menuPart2.ubPowerOnPwdVisible = this.cbPwdCall.Checked;
-        this.menuData.menuPart2.ubPowerOnUiVisible = this.cbPowerOnUi.Checked;
-        this.menuData.menuPart2.ubSetLocalTimeVisble = this.cbDeviceRTC.Checked;
-        this.menuData.menuPart3.ubChannelSetVisible = this.cbChSet.Checked;
-        this.menuData.menuPart3.ubChannelNameVisible = this.cbChName.Checked;
+        this.menuData.ucSettingVisible = (byte)(this.chkMain.Checked ? 1 : 0);
+        this.menuData.menuPart1.ubDeviceSetVisible = this.chkDevice.Checked;
+        this.menuData.menuPart1.ubLanguageSetVisible = this.chkDeviceItem1.Checked;
+        this.menuData.menuPart2.ubVoiceSetVisible = this.chkDeviceItem2.Checked;
+        this.menuData.menuPart1.ubLedVisible = this.chkDeviceItem3.Checked;
+        this.menuData.menuPart1.ubBackLightVisible = this.chkDeviceItem4.Checked;
+        this.menuData.menuPart1.ubToneAlertVisible = this.chkDeviceItem5.Checked;
+        this.menuData.menuPart1.ubKeypadLockVisible = this.chkDeviceItem6.Checked;
+        this.menuData.menuPart1.ubVoxLevelVisible = this.chkDeviceItem16.Checked;
+        this.menuData.menuPart1.ubBackToBackVisible = this.chkDeviceItem18.Checked;
+        this.menuData.menuPart2.ubUpendVisible = this.chkDeviceItem17.Checked;
+        this.menuData.menuPart2.ubCovertVisible = this.chkDeviceItem8.Checked;
+        this.menuData.menuPart2.ubWorkAloneVisible = this.chkDeviceItem9.Checked;
+        this.menuData.menuPart2.ubPowerOnPwdVisible = this.chkDeviceItem10.Checked;
+        this.menuData.menuPart2.ubPowerOnUiVisible = this.chkDeviceItem11.Checked;
+        this.menuData.menuPart2.ubSetLocalTimeVisble = this.chkDeviceItem13.Checked;
+        this.menuData.menuPart3.ubChannelSetVisible = this.chkChannel.Checked;
+        this.menuData.menuPart3.ubChannelNameVisible = this.chkChannelItem1.Checked;
         // Power level has a single slot in the radio data. It comes from the device-level checkbox
         // when the model puts power under device settings, otherwise from the per-channel
         // checkbox. The other checkbox's state is not saved.
-        if (AppConfig.MenuSetting.DevicePower)
+        if (model.MenuSetting.DevicePower)
         {
-            this.menuData.menuPart3.ubPowerLevelVisible = this.cbDevicePower.Checked;
+            this.menuData.menuPart3.ubPowerLevelVisible = this.chkDeviceItem12.Checked;
         }
         else
         {
-            this.menuData.menuPart3.ubPowerLevelVisible = this.cbChPower.Checked;
+            this.menuData.menuPart3.ubPowerLevelVisible = this.chkChannelItem2.Checked;
         }
-        this.menuData.menuPart3.ubTOTVisible = this.cbTOT.Checked;
-        this.menuData.menuPart3.ubSendFreVisible = this.cbSendFre.Checked;
-        this.menuData.menuPart3.ubRecvFreVisible = this.cbRecvFre.Checked;
-        this.menuData.menuPart3.ubTalkAroundVisible = this.cbTalkAround.Checked;
-        this.menuData.menuPart3.ubSquelchLevelVisible = this.cbSquelch.Checked;
-        this.menuData.menuPart4.ubScrambleVisible = this.cbScrambling.Checked;
-        this.menuData.menuPart4.ubSubaudioFreVisible = this.cbSubAudioFre.Checked;
-        this.menuData.menuPart4.ubColorCodeVisible = this.cbColorCode.Checked;
-        this.menuData.menuPart4.ubRepeatSlotVisible = this.cbRepeatSlot.Checked;
-        this.menuData.menuPart4.ubTxContactVisible = this.cbTxContact.Checked;
-        this.menuData.menuPart4.ubRxGroupListVisible = this.cbRxGroupList.Checked;
-        this.menuData.menuPart4.ubSignalTransitVisible = this.cbTransit.Checked;
-        this.menuData.menuPart4.ubMCN = this.cbMCN.Checked;
-        this.menuData.menuPart5.ubDeviceInfoVisible = this.cbDeviceInfo.Checked;
-        this.menuData.menuPart5.ubBatteryRemainVisible = this.cbBatteryRemain.Checked;
-        this.menuData.menuPart5.ubLocalIdVisible = this.cbLocalId.Checked;
-        this.menuData.menuPart5.ubLocalNameVisible = this.cbLocalName.Checked;
-        this.menuData.menuPart5.ubHwVersionVisible = this.cbHwVersion.Checked;
-        this.menuData.menuPart5.ubCpVersionVisible = this.cbCpVersion.Checked;
-        this.menuData.menuPart5.ubUiVersionVisible = this.cbUIVer.Checked;
-        this.menuData.menuPart5.ubLocalTimeVisible = this.cbDevInfoRTC.Checked;
-        this.menuData.menuPart5.ubBluetoothInfoVisible = this.cbBluetoothInfo.Checked;
-        this.menuData.ucZoneVisible = (byte)(this.cbZone.Checked ? 1 : 0);
-        this.menuData.menuPart6.ubScanVisible = this.cbScan.Checked;
-        this.menuData.menuPart6.ubScanSwitchVisible = this.cbScanSwitch.Checked;
-        this.menuData.menuPart6.ubScanEditVisible = this.cbScanEdit.Checked;
-        this.menuData.menuPart7.ubRoamVisible = this.cbRoam.Checked;
-        this.menuData.menuPart7.ubSiteLockVisible = this.cbSiteLock.Checked;
-        this.menuData.menuPart7.ubManualSiteRoamVisible = this.cbManualRoam.Checked;
-        this.menuData.ucAccessory = (byte)(this.cbAccessory.Checked ? 1 : 0);
-        this.menuData.menuPart8.ubGpsVisible = this.cbGps.Checked;
-        this.menuData.menuPart8.ubGpsSwitchVisible = this.cbGpsSwitch.Checked;
-        this.menuData.menuPart8.ubGpsLocationVisible = this.cbGpsLocation.Checked;
-        this.menuData.menuPart8.ubGpsUploadVisible = this.cbGpsUpload.Checked;
-        this.menuData.menuPart21.ubBluetoothVisible = this.cbBluetooth.Checked;
-        this.menuData.menuPart21.ubBluetoothModeVisible = this.cbBluetoothMode.Checked;
-        this.menuData.menuPart21.ubBluetoothConnectVisible = this.cbBluetoothConnect.Checked;
-        this.menuData.menuPart9.ubPatrolVisible = this.cbPatrol.Checked;
-        this.menuData.menuPart9.ubPatrolScanVisible = this.cbPatrolScan.Checked;
-        this.menuData.menuPart9.ubPatrolRecordVisible = this.cbPatrolRecord.Checked;
-        this.menuData.ucContactVisible = (byte)(this.cbContact.Checked ? 1 : 0);
+        this.menuData.menuPart3.ubTOTVisible = this.chkChannelItem3.Checked;
+        this.menuData.menuPart3.ubSendFreVisible = this.chkChannelItem4.Checked;
+        this.menuData.menuPart3.ubRecvFreVisible = this.chkChannelItem5.Checked;
+        this.menuData.menuPart3.ubTalkAroundVisible = this.chkDeviceItem14.Checked;
+        this.menuData.menuPart3.ubSquelchLevelVisible = this.chkDeviceItem15.Checked;
+        this.menuData.menuPart4.ubScrambleVisible = this.chkChannelItem11.Checked;
+        this.menuData.menuPart4.ubSubaudioFreVisible = this.chkChannelItem6.Checked;
+        this.menuData.menuPart4.ubColorCodeVisible = this.chkChannelItem7.Checked;
+        this.menuData.menuPart4.ubRepeatSlotVisible = this.chkChannelItem8.Checked;
+        this.menuData.menuPart4.ubTxContactVisible = this.chkChannelItem9.Checked;
+        this.menuData.menuPart4.ubRxGroupListVisible = this.chkChannelItem10.Checked;
+        this.menuData.menuPart4.ubSignalTransitVisible = this.chkChannelItem12.Checked;
+        this.menuData.menuPart4.ubMCN = this.chkChannelItem13.Checked;
+        this.menuData.menuPart5.ubDeviceInfoVisible = this.chkUi.Checked;
+        this.menuData.menuPart5.ubBatteryRemainVisible = this.chkUiItem6.Checked;
+        this.menuData.menuPart5.ubLocalIdVisible = this.chkUiItem1.Checked;
+        this.menuData.menuPart5.ubLocalNameVisible = this.chkUiItem2.Checked;
+        this.menuData.menuPart5.ubHwVersionVisible = this.chkUiItem3.Checked;
+        this.menuData.menuPart5.ubCpVersionVisible = this.chkUiItem4.Checked;
+        this.menuData.menuPart5.ubUiVersionVisible = this.chkUiItem7.Checked;
+        this.menuData.menuPart5.ubLocalTimeVisible = this.chkUiItem5.Checked;
+        this.menuData.menuPart5.ubBluetoothInfoVisible = this.chkUiItem8.Checked;
+        this.menuData.ucZoneVisible = (byte)(this.chkGroupB.Checked ? 1 : 0);
+        this.menuData.menuPart6.ubScanVisible = this.chkScan.Checked;
+        this.menuData.menuPart6.ubScanSwitchVisible = this.chkScanItem1.Checked;
+        this.menuData.menuPart6.ubScanEditVisible = this.chkScanItem2.Checked;
+        this.menuData.menuPart7.ubRoamVisible = this.chkRoam.Checked;
+        this.menuData.menuPart7.ubSiteLockVisible = this.chkRoamItem1.Checked;
+        this.menuData.menuPart7.ubManualSiteRoamVisible = this.chkRoamItem2.Checked;
+        this.menuData.ucAccessory = (byte)(this.chkAccessory.Checked ? 1 : 0);
+        this.menuData.menuPart8.ubGpsVisible = this.chkGps.Checked;
+        this.menuData.menuPart8.ubGpsSwitchVisible = this.chkGpsItem1.Checked;
+        this.menuData.menuPart8.ubGpsLocationVisible = this.chkGpsItem2.Checked;
+        this.menuData.menuPart8.ubGpsUploadVisible = this.chkGpsItem3.Checked;
+        this.menuData.menuPart21.ubBluetoothVisible = this.chkBluetooth.Checked;
+        this.menuData.menuPart21.ubBluetoothModeVisible = this.chkBluetoothItem1.Checked;
+        this.menuData.menuPart21.ubBluetoothConnectVisible = this.chkBluetoothItem2.Checked;
+        this.menuData.menuPart9.ubPatrolVisible = this.chkPatrol.Checked;
+        this.menuData.menuPart9.ubPatrolScanVisible = this.chkPatrolItem1.Checked;
+        this.menuData.menuPart9.ubPatrolRecordVisible = this.chkPatrolItem2.Checked;
+        this.menuData.ucContactVisible = (byte)(this.chkContact.Checked ? 1 : 0);
         // Frequent-contact and add-contact also share one slot each. The DMR checkboxes are used
         // when DMRContact is set, and the generic ones otherwise.
-        if (AppConfig.MenuSetting.DMRContact)
+        if (model.MenuSetting.DMRContact)
         {
-            this.menuData.ucFrequentContactVisible = Convert.ToByte(this.cbFrequentContactDmr.Checked ? 1 : 0);
-            this.menuData.ucContactAddVisible = Convert.ToByte(this.cbContactAddDmr.Checked ? 1 : 0);
+            this.menuData.ucFrequentContactVisible = Convert.ToByte(this.chkContactItem4.Checked ? 1 : 0);
+            this.menuData.ucContactAddVisible = Convert.ToByte(this.chkContactItem3.Checked ? 1 : 0);
         }
         else
         {
-            this.menuData.ucFrequentContactVisible = Convert.ToByte(this.cbFrequentContact.Checked ? 1 : 0);
-            this.menuData.ucContactAddVisible = Convert.ToByte(this.cbContactAdd.Checked ? 1 : 0);
+            this.menuData.ucFrequentContactVisible = Convert.ToByte(this.chkContactItem2.Checked ? 1 : 0);
+            this.menuData.ucContactAddVisible = Convert.ToByte(this.chkContactItem1.Checked ? 1 : 0);
         }
-        this.menuData.menuPart11.ubGroupContactVisible = this.cbGroupContact.Checked;
-        this.menuData.menuPart11.ubNewGroupContactVisible = this.cbNewGroupContact.Checked;
-        this.menuData.ucContactListVisible = (byte)(this.cbContactList.Checked ? 1 : 0);
-        this.menuData.menuPart12.ubPrivateContactVisible = this.cbPrivateContact.Checked;
-        this.menuData.menuPart12.ubGrpCallContactVisible = this.cbGroupCallContact.Checked;
-        this.menuData.menuPart12.ubAllContactVisible = this.cbAllContact.Checked;
-        this.menuData.menuPart12.ubContactViewVisible = this.cbContactView.Checked;
-        this.menuData.menuPart12.ubContactEditVisible = this.cbContactEdit.Checked;
-        this.menuData.menuPart12.ubContactDeleteVisible = this.cbContactDelete.Checked;
-        this.menuData.menuPart13.ubManualDialVisible = this.cbManualDial.Checked;
-        this.menuData.menuPart13.ubPrivateDialVisible = this.cbPrivateDial.Checked;
-        this.menuData.menuPart13.ubGroupDialVisible = this.cbGroupDial.Checked;
-        this.menuData.menuPart14.ubControlServiceVisible = this.cbControlService.Checked;
-        this.menuData.menuPart14.ubDeviceCheckVisible = this.cbDeviceCheck.Checked;
-        this.menuData.menuPart14.ubCallAlertVisible = this.cbCallAlert.Checked;
-        this.menuData.menuPart14.ubRemoteMonitorVisible = this.cbRemoteMonitor.Checked;
-        this.menuData.menuPart14.ubRemoteKillVisible = this.cbRemoteKill.Checked;
-        this.menuData.menuPart14.ubRemoteActivateVisible = this.cbRemoteActivate.Checked;
-        this.menuData.menuPart14.ubBoardModeVisible = this.cbBoardMode.Checked;
-        this.menuData.menuPart14.ubGPSRemoteSwitch = this.cbGpsRemoteSwitch.Checked;
-        this.menuData.menuPart14.ubGPSRemoteQuery = this.cbGpsRemoteQuery.Checked;
-        this.menuData.menuPart15.ubSmsVisible = this.cbSMS.Checked;
-        this.menuData.menuPart15.ubNewSmsVisible = this.cbNewSMS.Checked;
-        this.menuData.menuPart15.ubPresetSmsVisible = this.cbPreset.Checked;
-        this.menuData.menuPart15.ubInboxSmsVisible = this.cbInbox.Checked;
-        this.menuData.menuPart15.ubOutboxSmsVisible = this.cbOutbox.Checked;
-        this.menuData.menuPart15.ubDraftsSmsVisible = this.cbDrafts.Checked;
-        this.menuData.menuPart15.ubSysInfVisible = this.cbSysSMS.Checked;
-        this.menuData.menuPart16.ubCallLogVisible = this.cbCallLog.Checked;
-        this.menuData.menuPart16.ubCallLogOutgoingVisible = this.cbCallLogOutgoing.Checked;
-        this.menuData.menuPart16.ubCallLogAnsweredVisible = this.cbCallLogAnswered.Checked;
-        this.menuData.menuPart16.ubCallLogMissedVisible = this.cbCallLogMissed.Checked;
-        this.menuData.uc2ToneContactVisible = (byte)(this.cb2ToneContact.Checked ? 1 : 0);
-        this.menuData.menuPart17.ub2ToneContactListVisible = this.cb2ToneContactList.Checked;
-        this.menuData.uc5ToneContactVisible = (byte)(this.cb5ToneContact.Checked ? 1 : 0);
-        this.menuData.menuPart18.ub5ToneContactListVisible = this.cb5ToneContactList.Checked;
-        this.menuData.menuPart18.ub5ToneCallVisible = this.cb5ToneCall.Checked;
-        this.menuData.menuPart18.ub5ToneRemoteStunVisible = this.cb5ToneRemoteStun.Checked;
-        this.menuData.menuPart18.ub5ToneRemoteKillVisible = this.cb5ToneRemoteKill.Checked;
-        this.menuData.menuPart18.ub5ToneActivateVisible = this.cb5ToneActivate.Checked;
-        this.menuData.menuPart18.ub5ToneMonitorVisible = this.cb5ToneMonitor.Checked;
-        this.menuData.menuPart18.ub5ToneCallAlertVisible = this.cb5ToneCallAlert.Checked;
-        this.menuData.ubEncryptVisible = (byte)(this.cbEncrypt.Checked ? 1 : 0);
-        this.menuData.menuPart19.ubEncryptSwitchVisible = this.cbEncryptSwitch.Checked;
-        this.menuData.menuPart19.ubEncryptNewVisible = this.cbEncryptNew.Checked;
-        this.menuData.menuPart19.ubEncryptKeyListVisible = this.cbEncryptKeyList.Checked;
-        this.menuData.menuPart20.ubPhoneBookVisible = this.cbPhoneBook.Checked;
-        this.menuData.menuPart20.ubAllPhoneContactVisible = this.cbAllPhoneContact.Checked;
-        this.menuData.menuPart20.ubCheckContactVisible = this.cbCheckPhoneContact.Checked;
-        this.menuData.menuPart20.ubEditContactVisible = this.cbEditPhoneContact.Checked;
-        this.menuData.menuPart20.ubNewContactVisible = this.cbNewPhoneContact.Checked;
-        this.menuData.menuPart20.ubDeletContactVisible = this.cbDeletePhoneContact.Checked;
-        this.menuData.menuPart20.ubCallNumVisible = this.cbCallNum.Checked;
-        ((MainForm2)this.ParentForm).Device.SaveMenu(this.menuData);
+        this.menuData.menuPart11.ubGroupContactVisible = this.chkGroupContact.Checked;
+        this.menuData.menuPart11.ubNewGroupContactVisible = this.chkGroupContactItem1.Checked;
+        this.menuData.ucContactListVisible = (byte)(this.chkContactList.Checked ? 1 : 0);
+        this.menuData.menuPart12.ubPrivateContactVisible = this.chkContactListItem1.Checked;
+        this.menuData.menuPart12.ubGrpCallContactVisible = this.chkContactListItem2.Checked;
+        this.menuData.menuPart12.ubAllContactVisible = this.chkContactListItem3.Checked;
+        this.menuData.menuPart12.ubContactViewVisible = this.chkContactListItem4.Checked;
+        this.menuData.menuPart12.ubContactEditVisible = this.chkContactListItem5.Checked;
+        this.menuData.menuPart12.ubContactDeleteVisible = this.chkContactListItem6.Checked;
+        this.menuData.menuPart13.ubManualDialVisible = this.chkDial.Checked;
+        this.menuData.menuPart13.ubPrivateDialVisible = this.chkDialItem1.Checked;
+        this.menuData.menuPart13.ubGroupDialVisible = this.chkDialItem2.Checked;
+        this.menuData.menuPart14.ubControlServiceVisible = this.chkGroupE.Checked;
+        this.menuData.menuPart14.ubDeviceCheckVisible = this.chkGroupEItem1.Checked;
+        this.menuData.menuPart14.ubCallAlertVisible = this.chkGroupEItem2.Checked;
+        this.menuData.menuPart14.ubRemoteMonitorVisible = this.chkGroupEItem3.Checked;
+        this.menuData.menuPart14.ubRemoteKillVisible = this.chkGroupEItem4.Checked;
+        this.menuData.menuPart14.ubRemoteActivateVisible = this.chkGroupEItem5.Checked;
+        this.menuData.menuPart14.ubBoardModeVisible = this.chkGroupEItem6.Checked;
+        this.menuData.menuPart14.ubGPSRemoteSwitch = this.chkGroupEItem7.Checked;
+        this.menuData.menuPart14.ubGPSRemoteQuery = this.chkGroupEItem8.Checked;
+        this.menuData.menuPart15.ubSmsVisible = this.chkGroupF.Checked;
+        this.menuData.menuPart15.ubNewSmsVisible = this.chkGroupFItem1.Checked;
+        this.menuData.menuPart15.ubPresetSmsVisible = this.chkGroupFItem2.Checked;
+        this.menuData.menuPart15.ubInboxSmsVisible = this.chkGroupFItem3.Checked;
+        this.menuData.menuPart15.ubOutboxSmsVisible = this.chkGroupFItem4.Checked;
+        this.menuData.menuPart15.ubDraftsSmsVisible = this.chkGroupFItem5.Checked;
+        this.menuData.menuPart15.ubSysInfVisible = this.chkGroupFItem6.Checked;
+        this.menuData.menuPart16.ubCallLogVisible = this.chkGroupC.Checked;
+        this.menuData.menuPart16.ubCallLogOutgoingVisible = this.chkGroupCItem1.Checked;
+        this.menuData.menuPart16.ubCallLogAnsweredVisible = this.chkGroupCItem2.Checked;
+        this.menuData.menuPart16.ubCallLogMissedVisible = this.chkGroupCItem3.Checked;
+        this.menuData.uc2ToneContactVisible = (byte)(this.chkGroupI.Checked ? 1 : 0);
+        this.menuData.menuPart17.ub2ToneContactListVisible = this.chkGroupIItem1.Checked;
+        this.menuData.uc5ToneContactVisible = (byte)(this.chkGroupD.Checked ? 1 : 0);
+        this.menuData.menuPart18.ub5ToneContactListVisible = this.chkGroupDItem1.Checked;
+        this.menuData.menuPart18.ub5ToneCallVisible = this.chkGroupDItem2.Checked;
+        this.menuData.menuPart18.ub5ToneRemoteStunVisible = this.chkGroupDItem3.Checked;
+        this.menuData.menuPart18.ub5ToneRemoteKillVisible = this.chkGroupDItem4.Checked;
+        this.menuData.menuPart18.ub5ToneActivateVisible = this.chkGroupDItem5.Checked;
+        this.menuData.menuPart18.ub5ToneMonitorVisible = this.chkGroupDItem6.Checked;
+        this.menuData.menuPart18.ub5ToneCallAlertVisible = this.chkGroupDItem7.Checked;
+        this.menuData.ubEncryptVisible = (byte)(this.chkGroupA.Checked ? 1 : 0);
+        this.menuData.menuPart19.ubEncryptSwitchVisible = this.chkGroupAItem1.Checked;
+        this.menuData.menuPart19.ubEncryptNewVisible = this.chkGroupAItem2.Checked;
+        this.menuData.menuPart19.ubEncryptKeyListVisible = this.chkGroupAItem3.Checked;
+        this.menuData.menuPart20.ubPhoneBookVisible = this.chkGroupG.Checked;
+        this.menuData.menuPart20.ubAllPhoneContactVisible = this.chkGroupH.Checked;
+        this.menuData.menuPart20.ubCheckContactVisible = this.chkGroupHItem1.Checked;
+        this.menuData.menuPart20.ubEditContactVisible = this.chkGroupHItem2.Checked;
+        this.menuData.menuPart20.ubNewContactVisible = this.chkGroupGItem2.Checked;
+        this.menuData.menuPart20.ubDeletContactVisible = this.chkGroupHItem3.Checked;
+        this.menuData.menuPart20.ubCallNumVisible = this.chkGroupGItem1.Checked;
+        ((MainForm2)this.ParentForm).Device.SetMenuSettings(this.menuData);
     }
 
     private void HandleSaveClicked(object sender, EventArgs e)
@@ -248,7 +248,7 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleFocusMainPanel(object sender, EventArgs e)
     {
-        this.mainPanel.Select();
+        this.tlpMain.Select();
     }
 
     /// <summary>
@@ -257,31 +257,31 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleMainToggleChanged(object sender, EventArgs e)
     {
-        if (this.cbSettings.Checked == false)
+        if (this.chkMain.Checked == false)
         {
-            this.cbDevice.Enabled = false;
-            this.cbChSet.Enabled = false;
-            this.cbDeviceInfo.Enabled = false;
-            this.cbDevice.Checked = false;
-            this.cbChSet.Checked = false;
-            this.cbDeviceInfo.Checked = false;
+            this.chkDevice.Enabled = false;
+            this.chkChannel.Enabled = false;
+            this.chkUi.Enabled = false;
+            this.chkDevice.Checked = false;
+            this.chkChannel.Checked = false;
+            this.chkUi.Checked = false;
         }
         else
         {
-            this.cbDevice.Enabled = true;
-            this.cbChSet.Enabled = true;
-            this.cbDeviceInfo.Enabled = true;
-            this.cbDevice.Checked = true;
-            this.cbChSet.Checked = true;
-            this.cbDeviceInfo.Checked = true;
+            this.chkDevice.Enabled = true;
+            this.chkChannel.Enabled = true;
+            this.chkUi.Enabled = true;
+            this.chkDevice.Checked = true;
+            this.chkChannel.Checked = true;
+            this.chkUi.Checked = true;
         }
         // Before loading finishes, only the three group boxes are set. Their items keep the states
         // loaded from the radio instead of being forced all on or all off.
         if (this.isLoaded)
         {
-            HandleDeviceGroupToggled(this.cbDevice, null);
-            HandleChannelGroupToggled(this.cbChSet, null);
-            HandleUiGroupToggled(this.cbDeviceInfo, null);
+            HandleDeviceGroupToggled(this.chkDevice, null);
+            HandleChannelGroupToggled(this.chkChannel, null);
+            HandleUiGroupToggled(this.chkUi, null);
         }
     }
 
@@ -291,14 +291,14 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void UpdateSettingsToggle()
     {
-        if (this.cbDevice.Checked == false
+        if (this.chkDevice.Checked == false
             &&
-            this.cbChSet.Checked == false
+            this.chkChannel.Checked == false
             &&
-            this.cbDeviceInfo.Checked == false)
+            this.chkUi.Checked == false)
         {
-            this.cbSettings.Checked = false;
-            this.cbSettings.Select();
+            this.chkMain.Checked = false;
+            this.chkMain.Select();
         }
     }
 
@@ -309,90 +309,90 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     private void HandleDeviceGroupToggled(object sender, EventArgs e)
     {
         this.updatingMenu = true;
-        if (this.cbDevice.Checked == false)
+        if (this.chkDevice.Checked == false)
         {
-            this.cbLanguage.Enabled = false;
-            this.cbLight.Enabled = false;
-            this.cbBackLight.Enabled = false;
-            this.cbTone.Enabled = false;
-            this.cbTimeKey.Enabled = false;
-            this.cbCovert.Enabled = false;
-            this.cbWorkAlone.Enabled = false;
-            this.cbPwdCall.Enabled = false;
-            this.cbPowerOnUi.Enabled = false;
-            this.cbTalkAround.Enabled = false;
-            this.cbSquelch.Enabled = false;
-            this.cbBroad.Enabled = false;
-            this.cbVox.Enabled = false;
-            this.cbDevicePower.Enabled = false;
-            this.cbDeviceRTC.Enabled = false;
-            this.cbBackToBackR.Enabled = false;
+            this.chkDeviceItem1.Enabled = false;
+            this.chkDeviceItem3.Enabled = false;
+            this.chkDeviceItem4.Enabled = false;
+            this.chkDeviceItem5.Enabled = false;
+            this.chkDeviceItem6.Enabled = false;
+            this.chkDeviceItem8.Enabled = false;
+            this.chkDeviceItem9.Enabled = false;
+            this.chkDeviceItem10.Enabled = false;
+            this.chkDeviceItem11.Enabled = false;
+            this.chkDeviceItem14.Enabled = false;
+            this.chkDeviceItem15.Enabled = false;
+            this.chkDeviceItem2.Enabled = false;
+            this.chkDeviceItem16.Enabled = false;
+            this.chkDeviceItem12.Enabled = false;
+            this.chkDeviceItem13.Enabled = false;
+            this.chkDeviceItem18.Enabled = false;
 
-            this.cbLanguage.Checked = false;
-            this.cbLight.Checked = false;
-            this.cbBackLight.Checked = false;
-            this.cbTone.Checked = false;
-            this.cbTimeKey.Checked = false;
-            this.cbCovert.Checked = false;
-            this.cbWorkAlone.Checked = false;
-            this.cbPwdCall.Checked = false;
-            this.cbPowerOnUi.Checked = false;
-            this.cbTalkAround.Checked = false;
-            this.cbSquelch.Checked = false;
-            this.cbBroad.Checked = false;
-            this.cbVox.Checked = false;
-            this.cbDevicePower.Checked = false;
-            this.cbDeviceRTC.Checked = false;
-            this.cbBackToBackR.Checked = false;
+            this.chkDeviceItem1.Checked = false;
+            this.chkDeviceItem3.Checked = false;
+            this.chkDeviceItem4.Checked = false;
+            this.chkDeviceItem5.Checked = false;
+            this.chkDeviceItem6.Checked = false;
+            this.chkDeviceItem8.Checked = false;
+            this.chkDeviceItem9.Checked = false;
+            this.chkDeviceItem10.Checked = false;
+            this.chkDeviceItem11.Checked = false;
+            this.chkDeviceItem14.Checked = false;
+            this.chkDeviceItem15.Checked = false;
+            this.chkDeviceItem2.Checked = false;
+            this.chkDeviceItem16.Checked = false;
+            this.chkDeviceItem12.Checked = false;
+            this.chkDeviceItem13.Checked = false;
+            this.chkDeviceItem18.Checked = false;
         }
         else
         {
-            this.cbLanguage.Enabled = true;
-            this.cbLight.Enabled = true;
-            this.cbBackLight.Enabled = true;
-            this.cbTone.Enabled = true;
-            this.cbTimeKey.Enabled = true;
-            this.cbCovert.Enabled = true;
-            this.cbWorkAlone.Enabled = true;
-            this.cbPowerOnUi.Enabled = true;
+            this.chkDeviceItem1.Enabled = true;
+            this.chkDeviceItem3.Enabled = true;
+            this.chkDeviceItem4.Enabled = true;
+            this.chkDeviceItem5.Enabled = true;
+            this.chkDeviceItem6.Enabled = true;
+            this.chkDeviceItem8.Enabled = true;
+            this.chkDeviceItem9.Enabled = true;
+            this.chkDeviceItem11.Enabled = true;
 
             // The power-on password item is offered only when the radio has a power-on password
             // set. With an empty password it stays unchecked and disabled even when the group is
             // turned on.
-            if (PasswordHelper.GetPassword(((MainForm2)this.ParentForm).Device.GetParameters().ucPowerOnPwd) == string.Empty)
+            if (this.textResources.DecodeAsciiStringSafe(((MainForm2)this.ParentForm).Device.GetGeneralSettings().ucPowerOnPwd) == string.Empty)
             {
-                this.cbPwdCall.Checked = false;
-                this.cbPwdCall.Enabled = false;
+                this.chkDeviceItem10.Checked = false;
+                this.chkDeviceItem10.Enabled = false;
             }
             else
             {
-                this.cbPwdCall.Checked = true;
-                this.cbPwdCall.Enabled = true;
+                this.chkDeviceItem10.Checked = true;
+                this.chkDeviceItem10.Enabled = true;
             }
 
-            this.cbTalkAround.Enabled = true;
-            this.cbSquelch.Enabled = true;
-            this.cbBroad.Enabled = true;
-            this.cbVox.Enabled = true;
-            this.cbDeviceRTC.Enabled = true;
-            this.cbDevicePower.Enabled = true;
-            this.cbBackToBackR.Enabled = true;
+            this.chkDeviceItem14.Enabled = true;
+            this.chkDeviceItem15.Enabled = true;
+            this.chkDeviceItem2.Enabled = true;
+            this.chkDeviceItem16.Enabled = true;
+            this.chkDeviceItem13.Enabled = true;
+            this.chkDeviceItem12.Enabled = true;
+            this.chkDeviceItem18.Enabled = true;
 
-            this.cbLanguage.Checked = true;
-            this.cbLight.Checked = true;
-            this.cbBackLight.Checked = true;
-            this.cbTone.Checked = true;
-            this.cbTimeKey.Checked = true;
-            this.cbCovert.Checked = true;
-            this.cbWorkAlone.Checked = true;
-            this.cbPowerOnUi.Checked = true;
-            this.cbTalkAround.Checked = true;
-            this.cbSquelch.Checked = true;
-            this.cbBroad.Checked = true;
-            this.cbVox.Checked = true;
-            this.cbDevicePower.Checked = true;
-            this.cbDeviceRTC.Checked = true;
-            this.cbBackToBackR.Checked = true;
+            this.chkDeviceItem1.Checked = true;
+            this.chkDeviceItem3.Checked = true;
+            this.chkDeviceItem4.Checked = true;
+            this.chkDeviceItem5.Checked = true;
+            this.chkDeviceItem6.Checked = true;
+            this.chkDeviceItem8.Checked = true;
+            this.chkDeviceItem9.Checked = true;
+            this.chkDeviceItem11.Checked = true;
+            this.chkDeviceItem14.Checked = true;
+            this.chkDeviceItem15.Checked = true;
+            this.chkDeviceItem2.Checked = true;
+            this.chkDeviceItem16.Checked = true;
+            this.chkDeviceItem12.Checked = true;
+            this.chkDeviceItem13.Checked = true;
+            this.chkDeviceItem18.Checked = true;
         }
         // Runs while updatingMenu is still true, so the resulting change to the settings box
         // cannot start the item handlers.
@@ -408,132 +408,132 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         if (this.updatingMenu == true)
             return;
-        if (this.cbLanguage.Checked == false
+        if (this.chkDeviceItem1.Checked == false
             &&
-            this.cbLight.Checked == false
+            this.chkDeviceItem3.Checked == false
             &&
-            this.cbBackLight.Checked == false
+            this.chkDeviceItem4.Checked == false
             &&
-            this.cbTone.Checked == false
+            this.chkDeviceItem5.Checked == false
             &&
-            this.cbTimeKey.Checked == false
+            this.chkDeviceItem6.Checked == false
             &&
-            this.cbCovert.Checked == false
+            this.chkDeviceItem8.Checked == false
             &&
-            this.cbWorkAlone.Checked == false
+            this.chkDeviceItem9.Checked == false
             &&
-            this.cbPwdCall.Checked == false
+            this.chkDeviceItem10.Checked == false
             &&
-            this.cbPowerOnUi.Checked == false
+            this.chkDeviceItem11.Checked == false
             &&
-            this.cbTalkAround.Checked == false
+            this.chkDeviceItem14.Checked == false
             &&
-            this.cbSquelch.Checked == false
+            this.chkDeviceItem15.Checked == false
             )
         {
             bool check = false;
-            // Example: with VOX supported and cbVox still checked, check becomes true and the
+            // Example: with VOX supported and chkDeviceItem16 still checked, check becomes true and the
             // group stays on even though all fixed items are off.
-            if (AppConfig.MenuSetting.Broad)
+            if (model.MenuSetting.Broad)
             {
-                check |= this.cbBroad.Checked;
+                check |= this.chkDeviceItem2.Checked;
             }
-            if (AppConfig.MenuSetting.VOX)
+            if (model.MenuSetting.VOX)
             {
-                check |= this.cbVox.Checked;
+                check |= this.chkDeviceItem16.Checked;
             }
-            if (AppConfig.MenuSetting.DevicePower)
+            if (model.MenuSetting.DevicePower)
             {
-                check |= this.cbDevicePower.Checked;
+                check |= this.chkDeviceItem12.Checked;
             }
-            if (AppConfig.MenuSetting.DeviceRTC)
+            if (model.MenuSetting.DeviceRTC)
             {
-                check |= this.cbDeviceRTC.Checked;
+                check |= this.chkDeviceItem13.Checked;
             }
-            if (AppConfig.MenuSetting.BackToBackR)
+            if (model.MenuSetting.BackToBackR)
             {
-                check |= this.cbBackToBackR.Checked;
+                check |= this.chkDeviceItem18.Checked;
             }
             // Unlike the channel and info handlers, this sets the group to the computed value even
             // when it is true. That can re-check the group and run its handler, which turns every
             // item back on.
-            this.cbDevice.Checked = check;
-            this.cbDevice.Focus();
+            this.chkDevice.Checked = check;
+            this.chkDevice.Focus();
         }
     }
 
     /// <summary>
     /// Same pattern as the device group, plus the encryption box and its subtree.
-    /// HandleEncryptToggled is called directly so the encryption items follow the new state.
+    /// HandleGroupAToggled is called directly so the encryption items follow the new state.
     /// </summary>
     private void HandleChannelGroupToggled(object sender, EventArgs e)
     {
         this.updatingMenu = true;
-        if (this.cbChSet.Checked == false)
+        if (this.chkChannel.Checked == false)
         {
-            this.cbChName.Enabled = false;
-            this.cbTOT.Enabled = false;
-            this.cbSendFre.Enabled = false;
-            this.cbRecvFre.Enabled = false;
-            this.cbScrambling.Enabled = false;
-            this.cbSubAudioFre.Enabled = false;
-            this.cbColorCode.Enabled = false;
-            this.cbRepeatSlot.Enabled = false;
-            this.cbTxContact.Enabled = false;
-            this.cbRxGroupList.Enabled = false;
-            this.cbChPower.Enabled = false;
-            this.cbTransit.Enabled = false;
-            this.cbMCN.Enabled = false;
+            this.chkChannelItem1.Enabled = false;
+            this.chkChannelItem3.Enabled = false;
+            this.chkChannelItem4.Enabled = false;
+            this.chkChannelItem5.Enabled = false;
+            this.chkChannelItem11.Enabled = false;
+            this.chkChannelItem6.Enabled = false;
+            this.chkChannelItem7.Enabled = false;
+            this.chkChannelItem8.Enabled = false;
+            this.chkChannelItem9.Enabled = false;
+            this.chkChannelItem10.Enabled = false;
+            this.chkChannelItem2.Enabled = false;
+            this.chkChannelItem12.Enabled = false;
+            this.chkChannelItem13.Enabled = false;
 
-            this.cbChName.Checked = false;
-            this.cbTOT.Checked = false;
-            this.cbSendFre.Checked = false;
-            this.cbRecvFre.Checked = false;
-            this.cbScrambling.Checked = false;
-            this.cbSubAudioFre.Checked = false;
-            this.cbColorCode.Checked = false;
-            this.cbRepeatSlot.Checked = false;
-            this.cbEncrypt.Enabled = false;
-            this.cbEncrypt.Checked = false;
-            this.cbTxContact.Checked = false;
-            this.cbRxGroupList.Checked = false;
-            this.cbChPower.Checked = false;
-            this.cbTransit.Checked = false;
-            this.cbMCN.Checked = false;
-            HandleEncryptToggled(this.cbEncrypt, null);
+            this.chkChannelItem1.Checked = false;
+            this.chkChannelItem3.Checked = false;
+            this.chkChannelItem4.Checked = false;
+            this.chkChannelItem5.Checked = false;
+            this.chkChannelItem11.Checked = false;
+            this.chkChannelItem6.Checked = false;
+            this.chkChannelItem7.Checked = false;
+            this.chkChannelItem8.Checked = false;
+            this.chkGroupA.Enabled = false;
+            this.chkGroupA.Checked = false;
+            this.chkChannelItem9.Checked = false;
+            this.chkChannelItem10.Checked = false;
+            this.chkChannelItem2.Checked = false;
+            this.chkChannelItem12.Checked = false;
+            this.chkChannelItem13.Checked = false;
+            HandleGroupAToggled(this.chkGroupA, null);
         }
         else
         {
-            this.cbChName.Enabled = true;
-            this.cbTOT.Enabled = true;
-            this.cbSendFre.Enabled = true;
-            this.cbRecvFre.Enabled = true;
-            this.cbScrambling.Enabled = true;
-            this.cbSubAudioFre.Enabled = true;
-            this.cbColorCode.Enabled = true;
-            this.cbRepeatSlot.Enabled = true;
-            this.cbTxContact.Enabled = true;
-            this.cbRxGroupList.Enabled = true;
-            this.cbChPower.Enabled = true;
-            this.cbTransit.Enabled = true;
-            this.cbMCN.Enabled = true;
+            this.chkChannelItem1.Enabled = true;
+            this.chkChannelItem3.Enabled = true;
+            this.chkChannelItem4.Enabled = true;
+            this.chkChannelItem5.Enabled = true;
+            this.chkChannelItem11.Enabled = true;
+            this.chkChannelItem6.Enabled = true;
+            this.chkChannelItem7.Enabled = true;
+            this.chkChannelItem8.Enabled = true;
+            this.chkChannelItem9.Enabled = true;
+            this.chkChannelItem10.Enabled = true;
+            this.chkChannelItem2.Enabled = true;
+            this.chkChannelItem12.Enabled = true;
+            this.chkChannelItem13.Enabled = true;
 
-            this.cbChName.Checked = true;
-            this.cbTOT.Checked = true;
-            this.cbSendFre.Checked = true;
-            this.cbRecvFre.Checked = true;
-            this.cbScrambling.Checked = true;
-            this.cbSubAudioFre.Checked = true;
-            this.cbColorCode.Checked = true;
-            this.cbRepeatSlot.Checked = true;
-            this.cbEncrypt.Checked = true;
-            this.cbTxContact.Checked = true;
-            this.cbRxGroupList.Checked = true;
-            this.cbEncrypt.Enabled = true;
-            this.cbChPower.Checked = true;
-            this.cbTransit.Checked = true;
-            this.cbMCN.Checked = true;
-            HandleEncryptToggled(this.cbEncrypt, null);
+            this.chkChannelItem1.Checked = true;
+            this.chkChannelItem3.Checked = true;
+            this.chkChannelItem4.Checked = true;
+            this.chkChannelItem5.Checked = true;
+            this.chkChannelItem11.Checked = true;
+            this.chkChannelItem6.Checked = true;
+            this.chkChannelItem7.Checked = true;
+            this.chkChannelItem8.Checked = true;
+            this.chkGroupA.Checked = true;
+            this.chkChannelItem9.Checked = true;
+            this.chkChannelItem10.Checked = true;
+            this.chkGroupA.Enabled = true;
+            this.chkChannelItem2.Checked = true;
+            this.chkChannelItem12.Checked = true;
+            this.chkChannelItem13.Checked = true;
+            HandleGroupAToggled(this.chkGroupA, null);
         }
         UpdateSettingsToggle();
         this.updatingMenu = false;
@@ -547,47 +547,47 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         if (this.updatingMenu == true)
             return;
-        if (this.cbChName.Checked == false
+        if (this.chkChannelItem1.Checked == false
             &&
-            this.cbTOT.Checked == false
+            this.chkChannelItem3.Checked == false
             &&
-            this.cbSendFre.Checked == false
+            this.chkChannelItem4.Checked == false
             &&
-            this.cbRecvFre.Checked == false
+            this.chkChannelItem5.Checked == false
             &&
-            this.cbSubAudioFre.Checked == false
+            this.chkChannelItem6.Checked == false
             &&
-            this.cbColorCode.Checked == false
+            this.chkChannelItem7.Checked == false
             &&
-            this.cbRepeatSlot.Checked == false
+            this.chkChannelItem8.Checked == false
             &&
-            this.cbEncryptKeyList.Checked == false
+            this.chkGroupAItem3.Checked == false
             &&
-            this.cbTxContact.Checked == false
+            this.chkChannelItem9.Checked == false
             &&
-            this.cbRxGroupList.Checked == false
+            this.chkChannelItem10.Checked == false
             )
         {
             bool check = false;
-            if (AppConfig.MenuSetting.ChPower)
+            if (model.MenuSetting.ChPower)
             {
-                check |= this.cbChPower.Checked;
+                check |= this.chkChannelItem2.Checked;
             }
-            if (AppConfig.MenuSetting.Transit)
+            if (model.MenuSetting.Transit)
             {
-                check |= this.cbTransit.Checked;
+                check |= this.chkChannelItem12.Checked;
             }
             if (this.mcnSupported)
             {
-                check |= this.cbMCN.Checked;
+                check |= this.chkChannelItem13.Checked;
             }
-            check |= this.cbEncrypt.Checked;
+            check |= this.chkGroupA.Checked;
             // The group is only ever unchecked here, never re-checked. Focus is moved first, so
             // the focus change happens before the group handler disables this item.
             if (!check)
             {
-                this.cbChSet.Focus();
-                this.cbChSet.Checked = check;
+                this.chkChannel.Focus();
+                this.chkChannel.Checked = check;
             }
         }
     }
@@ -598,41 +598,41 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     private void HandleUiGroupToggled(object sender, EventArgs e)
     {
         this.updatingMenu = true;
-        if (this.cbDeviceInfo.Checked == false)
+        if (this.chkUi.Checked == false)
         {
-            this.cbLocalId.Enabled = false;
-            this.cbLocalName.Enabled = false;
-            this.cbHwVersion.Enabled = false;
-            this.cbCpVersion.Enabled = false;
-            this.cbDevInfoRTC.Enabled = false;
-            this.cbUIVer.Enabled = false;
-            this.cbBluetoothInfo.Enabled = false;
+            this.chkUiItem1.Enabled = false;
+            this.chkUiItem2.Enabled = false;
+            this.chkUiItem3.Enabled = false;
+            this.chkUiItem4.Enabled = false;
+            this.chkUiItem5.Enabled = false;
+            this.chkUiItem7.Enabled = false;
+            this.chkUiItem8.Enabled = false;
 
-            this.cbLocalId.Checked = false;
-            this.cbLocalName.Checked = false;
-            this.cbHwVersion.Checked = false;
-            this.cbCpVersion.Checked = false;
-            this.cbUIVer.Checked = false;
-            this.cbDevInfoRTC.Checked = false;
-            this.cbBluetoothInfo.Checked = false;
+            this.chkUiItem1.Checked = false;
+            this.chkUiItem2.Checked = false;
+            this.chkUiItem3.Checked = false;
+            this.chkUiItem4.Checked = false;
+            this.chkUiItem7.Checked = false;
+            this.chkUiItem5.Checked = false;
+            this.chkUiItem8.Checked = false;
         }
         else
         {
-            this.cbLocalId.Enabled = true;
-            this.cbLocalName.Enabled = true;
-            this.cbHwVersion.Enabled = true;
-            this.cbCpVersion.Enabled = true;
-            this.cbUIVer.Enabled = true;
-            this.cbDevInfoRTC.Enabled = true;
-            this.cbBluetoothInfo.Enabled = true;
+            this.chkUiItem1.Enabled = true;
+            this.chkUiItem2.Enabled = true;
+            this.chkUiItem3.Enabled = true;
+            this.chkUiItem4.Enabled = true;
+            this.chkUiItem7.Enabled = true;
+            this.chkUiItem5.Enabled = true;
+            this.chkUiItem8.Enabled = true;
 
-            this.cbLocalId.Checked = true;
-            this.cbLocalName.Checked = true;
-            this.cbHwVersion.Checked = true;
-            this.cbCpVersion.Checked = true;
-            this.cbUIVer.Checked = true;
-            this.cbDevInfoRTC.Checked = true;
-            this.cbBluetoothInfo.Checked = true;
+            this.chkUiItem1.Checked = true;
+            this.chkUiItem2.Checked = true;
+            this.chkUiItem3.Checked = true;
+            this.chkUiItem4.Checked = true;
+            this.chkUiItem7.Checked = true;
+            this.chkUiItem5.Checked = true;
+            this.chkUiItem8.Checked = true;
         }
         UpdateSettingsToggle();
         this.updatingMenu = false;
@@ -646,67 +646,67 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         if (this.updatingMenu == true)
             return;
-        if (this.cbLocalId.Checked == false
+        if (this.chkUiItem1.Checked == false
             &&
-            this.cbLocalName.Checked == false
+            this.chkUiItem2.Checked == false
             &&
-            this.cbHwVersion.Checked == false
+            this.chkUiItem3.Checked == false
             &&
-            this.cbCpVersion.Checked == false
+            this.chkUiItem4.Checked == false
             )
         {
             bool check = false;
-            if (AppConfig.MenuSetting.UIVer)
+            if (model.MenuSetting.UIVer)
             {
-                check |= this.cbUIVer.Checked;
+                check |= this.chkUiItem7.Checked;
             }
-            if (AppConfig.MenuSetting.DevInfoRTC)
+            if (model.MenuSetting.DevInfoRTC)
             {
-                check |= this.cbDevInfoRTC.Checked;
+                check |= this.chkUiItem5.Checked;
             }
             if (this.bluetoothSupported)
             {
-                check |= this.cbBluetoothInfo.Checked;
+                check |= this.chkUiItem8.Checked;
             }
-            this.cbDeviceInfo.Focus();
-            this.cbDeviceInfo.Checked = check;
+            this.chkUi.Focus();
+            this.chkUi.Checked = check;
         }
     }
 
     /// <summary>
-    /// The scan and roam boxes each drive two sub-items. Unlike the other groups, they have no
-    /// reverse handler here.
+    /// The scan and roam boxes each drive two sub-items. Their reverse handlers,
+    /// HandleScanItemChanged and HandleRoamItemChanged, are in MenuSettingsPanel2.Designer.cs.
     /// </summary>
     private void HandleScanToggled(object sender, EventArgs e)
     {
-        if (this.cbScan.Checked == false)
+        if (this.chkScan.Checked == false)
         {
-            this.cbScanSwitch.Enabled = false;
-            this.cbScanEdit.Enabled = false;
-            this.cbScanSwitch.Checked = false;
-            this.cbScanEdit.Checked = false;
+            this.chkScanItem1.Enabled = false;
+            this.chkScanItem2.Enabled = false;
+            this.chkScanItem1.Checked = false;
+            this.chkScanItem2.Checked = false;
             return;
         }
-        this.cbScanSwitch.Enabled = true;
-        this.cbScanEdit.Enabled = true;
-        this.cbScanSwitch.Checked = true;
-        this.cbScanEdit.Checked = true;
+        this.chkScanItem1.Enabled = true;
+        this.chkScanItem2.Enabled = true;
+        this.chkScanItem1.Checked = true;
+        this.chkScanItem2.Checked = true;
     }
 
     private void HandleRoamToggled(object sender, EventArgs e)
     {
-        if (this.cbRoam.Checked == false)
+        if (this.chkRoam.Checked == false)
         {
-            this.cbSiteLock.Enabled = false;
-            this.cbManualRoam.Enabled = false;
-            this.cbSiteLock.Checked = false;
-            this.cbManualRoam.Checked = false;
+            this.chkRoamItem1.Enabled = false;
+            this.chkRoamItem2.Enabled = false;
+            this.chkRoamItem1.Checked = false;
+            this.chkRoamItem2.Checked = false;
             return;
         }
-        this.cbSiteLock.Enabled = true;
-        this.cbManualRoam.Enabled = true;
-        this.cbSiteLock.Checked = true;
-        this.cbManualRoam.Checked = true;
+        this.chkRoamItem1.Enabled = true;
+        this.chkRoamItem2.Enabled = true;
+        this.chkRoamItem1.Checked = true;
+        this.chkRoamItem2.Checked = true;
     }
 
     /// <summary>
@@ -715,33 +715,33 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleAccessoryToggled(object sender, EventArgs e)
     {
-        if (!this.gpsSupported && !this.bluetoothSupported && !AppConfig.MenuSetting.RFID)
+        if (!this.gpsSupported && !this.bluetoothSupported && !model.MenuSetting.RFID)
             return;
-        if (this.cbAccessory.Checked == false)
+        if (this.chkAccessory.Checked == false)
         {
-            this.cbGps.Enabled = false;
-            this.cbBluetooth.Enabled = false;
-            this.cbPatrol.Enabled = false;
-            this.cbGps.Checked = false;
-            this.cbBluetooth.Checked = false;
-            this.cbPatrol.Checked = false;
+            this.chkGps.Enabled = false;
+            this.chkBluetooth.Enabled = false;
+            this.chkPatrol.Enabled = false;
+            this.chkGps.Checked = false;
+            this.chkBluetooth.Checked = false;
+            this.chkPatrol.Checked = false;
         }
         else
         {
-            this.cbGps.Enabled = true;
-            this.cbBluetooth.Enabled = true;
-            this.cbPatrol.Enabled = true;
-            this.cbGps.Checked = true;
-            this.cbBluetooth.Checked = true;
-            this.cbPatrol.Checked = true;
+            this.chkGps.Enabled = true;
+            this.chkBluetooth.Enabled = true;
+            this.chkPatrol.Enabled = true;
+            this.chkGps.Checked = true;
+            this.chkBluetooth.Checked = true;
+            this.chkPatrol.Checked = true;
         }
         // Child handlers cascade only after loading, as for the settings box, so loaded sub-item
         // states are not overwritten.
         if (this.isLoaded)
         {
-            HandleGpsToggled(this.cbGps, null);
-            HandleBluetoothToggled(this.cbBluetooth, null);
-            HandlePatrolToggled(this.cbPatrol, null);
+            HandleGpsToggled(this.chkGps, null);
+            HandleBluetoothToggled(this.chkBluetooth, null);
+            HandlePatrolToggled(this.chkPatrol, null);
         }
     }
 
@@ -754,22 +754,22 @@ public sealed partial class MenuSettingsPanel2 : UserControl
         bool check = false;
         if (this.gpsSupported)
         {
-            check |= this.cbGps.Checked;
+            check |= this.chkGps.Checked;
         }
         if (this.bluetoothSupported)
         {
-            check |= this.cbBluetooth.Checked;
+            check |= this.chkBluetooth.Checked;
         }
-        if (AppConfig.MenuSetting.RFID)
+        if (model.MenuSetting.RFID)
         {
-            check |= this.cbPatrol.Checked;
+            check |= this.chkPatrol.Checked;
         }
         // Only ever clears the box. Setting it to false re-enters HandleAccessoryToggled, which
         // then disables all three children.
         if (!check)
         {
-            this.cbAccessory.Focus();
-            this.cbAccessory.Checked = check;
+            this.chkAccessory.Focus();
+            this.chkAccessory.Checked = check;
         }
     }
 
@@ -781,23 +781,23 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         if (!this.gpsSupported)
             return;
-        if (this.cbGps.Checked == false)
+        if (this.chkGps.Checked == false)
         {
-            this.cbGpsSwitch.Enabled = false;
-            this.cbGpsLocation.Enabled = false;
-            this.cbGpsUpload.Enabled = false;
-            this.cbGpsSwitch.Checked = false;
-            this.cbGpsLocation.Checked = false;
-            this.cbGpsUpload.Checked = false;
+            this.chkGpsItem1.Enabled = false;
+            this.chkGpsItem2.Enabled = false;
+            this.chkGpsItem3.Enabled = false;
+            this.chkGpsItem1.Checked = false;
+            this.chkGpsItem2.Checked = false;
+            this.chkGpsItem3.Checked = false;
         }
         else
         {
-            this.cbGpsSwitch.Enabled = true;
-            this.cbGpsLocation.Enabled = true;
-            this.cbGpsUpload.Enabled = true;
-            this.cbGpsSwitch.Checked = true;
-            this.cbGpsLocation.Checked = true;
-            this.cbGpsUpload.Checked = true;
+            this.chkGpsItem1.Enabled = true;
+            this.chkGpsItem2.Enabled = true;
+            this.chkGpsItem3.Enabled = true;
+            this.chkGpsItem1.Checked = true;
+            this.chkGpsItem2.Checked = true;
+            this.chkGpsItem3.Checked = true;
         }
         // Lets the accessory box follow once GPS turns off. If GPS was the last child still on,
         // the box clears.
@@ -810,17 +810,17 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleGpsItemChanged(object sender, EventArgs e)
     {
-        if (this.cbGpsSwitch.Checked == false && this.cbGpsLocation.Checked == false)
+        if (this.chkGpsItem1.Checked == false && this.chkGpsItem2.Checked == false)
         {
             bool check = false;
-            if (AppConfig.MenuSetting.GPSReport)
+            if (model.MenuSetting.GPSReport)
             {
-                check |= this.cbGpsUpload.Checked;
+                check |= this.chkGpsItem3.Checked;
             }
             if (!check)
             {
-                this.cbGps.Focus();
-                this.cbGps.Checked = check;
+                this.chkGps.Focus();
+                this.chkGps.Checked = check;
             }
         }
     }
@@ -829,19 +829,19 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     {
         if (!this.bluetoothSupported)
             return;
-        if (this.cbBluetooth.Checked == false)
+        if (this.chkBluetooth.Checked == false)
         {
-            this.cbBluetoothMode.Enabled = false;
-            this.cbBluetoothConnect.Enabled = false;
-            this.cbBluetoothMode.Checked = false;
-            this.cbBluetoothConnect.Checked = false;
+            this.chkBluetoothItem1.Enabled = false;
+            this.chkBluetoothItem2.Enabled = false;
+            this.chkBluetoothItem1.Checked = false;
+            this.chkBluetoothItem2.Checked = false;
         }
         else
         {
-            this.cbBluetoothMode.Enabled = true;
-            this.cbBluetoothConnect.Enabled = true;
-            this.cbBluetoothMode.Checked = true;
-            this.cbBluetoothConnect.Checked = true;
+            this.chkBluetoothItem1.Enabled = true;
+            this.chkBluetoothItem2.Enabled = true;
+            this.chkBluetoothItem1.Checked = true;
+            this.chkBluetoothItem2.Checked = true;
         }
         UpdateAccessoryFocus(null, null);
     }
@@ -852,40 +852,40 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleBluetoothItemChanged(object sender, EventArgs e)
     {
-        if (this.cbBluetoothMode.Checked == false && this.cbBluetoothConnect.Checked == false)
+        if (this.chkBluetoothItem1.Checked == false && this.chkBluetoothItem2.Checked == false)
         {
-            this.cbBluetooth.Focus();
-            this.cbBluetooth.Checked = false;
+            this.chkBluetooth.Focus();
+            this.chkBluetooth.Checked = false;
         }
     }
 
     private void HandlePatrolToggled(object sender, EventArgs e)
     {
-        if (!AppConfig.MenuSetting.RFID)
+        if (!model.MenuSetting.RFID)
             return;
-        if (this.cbPatrol.Checked == false)
+        if (this.chkPatrol.Checked == false)
         {
-            this.cbPatrolScan.Enabled = false;
-            this.cbPatrolRecord.Enabled = false;
-            this.cbPatrolScan.Checked = false;
-            this.cbPatrolRecord.Checked = false;
+            this.chkPatrolItem1.Enabled = false;
+            this.chkPatrolItem2.Enabled = false;
+            this.chkPatrolItem1.Checked = false;
+            this.chkPatrolItem2.Checked = false;
         }
         else
         {
-            this.cbPatrolScan.Enabled = true;
-            this.cbPatrolRecord.Enabled = true;
-            this.cbPatrolScan.Checked = true;
-            this.cbPatrolRecord.Checked = true;
+            this.chkPatrolItem1.Enabled = true;
+            this.chkPatrolItem2.Enabled = true;
+            this.chkPatrolItem1.Checked = true;
+            this.chkPatrolItem2.Checked = true;
         }
         UpdateAccessoryFocus(null, null);
     }
 
     private void HandlePatrolItemChanged(object sender, EventArgs e)
     {
-        if (this.cbPatrolScan.Checked == false && this.cbPatrolRecord.Checked == false)
+        if (this.chkPatrolItem1.Checked == false && this.chkPatrolItem2.Checked == false)
         {
-            this.cbPatrol.Focus();
-            this.cbPatrol.Checked = false;
+            this.chkPatrol.Focus();
+            this.chkPatrol.Checked = false;
         }
     }
 
@@ -895,40 +895,40 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleContactToggled(object sender, EventArgs e)
     {
-        if (this.cbContact.Checked == false)
+        if (this.chkContact.Checked == false)
         {
-            this.cbContactAdd.Enabled = false;
-            this.cbFrequentContactDmr.Enabled = false;
-            this.cbContactAddDmr.Enabled = false;
-            this.cbGroupContact.Enabled = false;
-            this.cbContactList.Enabled = false;
-            this.cbManualDial.Enabled = false;
-            this.cbControlService.Enabled = false;
+            this.chkContactItem1.Enabled = false;
+            this.chkContactItem4.Enabled = false;
+            this.chkContactItem3.Enabled = false;
+            this.chkGroupContact.Enabled = false;
+            this.chkContactList.Enabled = false;
+            this.chkDial.Enabled = false;
+            this.chkGroupE.Enabled = false;
 
-            this.cbContactAdd.Checked = false;
-            this.cbFrequentContactDmr.Checked = false;
-            this.cbContactAddDmr.Checked = false;
-            this.cbGroupContact.Checked = false;
-            this.cbContactList.Checked = false;
-            this.cbManualDial.Checked = false;
-            this.cbControlService.Checked = false;
+            this.chkContactItem1.Checked = false;
+            this.chkContactItem4.Checked = false;
+            this.chkContactItem3.Checked = false;
+            this.chkGroupContact.Checked = false;
+            this.chkContactList.Checked = false;
+            this.chkDial.Checked = false;
+            this.chkGroupE.Checked = false;
             return;
         }
-        this.cbContactAdd.Enabled = true;
-        this.cbFrequentContactDmr.Enabled = true;
-        this.cbContactAddDmr.Enabled = true;
-        this.cbGroupContact.Enabled = true;
-        this.cbContactList.Enabled = true;
-        this.cbManualDial.Enabled = true;
-        this.cbControlService.Enabled = true;
+        this.chkContactItem1.Enabled = true;
+        this.chkContactItem4.Enabled = true;
+        this.chkContactItem3.Enabled = true;
+        this.chkGroupContact.Enabled = true;
+        this.chkContactList.Enabled = true;
+        this.chkDial.Enabled = true;
+        this.chkGroupE.Enabled = true;
 
-        this.cbContactAdd.Checked = true;
-        this.cbFrequentContactDmr.Checked = true;
-        this.cbContactAddDmr.Checked = true;
-        this.cbGroupContact.Checked = true;
-        this.cbContactList.Checked = true;
-        this.cbManualDial.Checked = true;
-        this.cbControlService.Checked = true;
+        this.chkContactItem1.Checked = true;
+        this.chkContactItem4.Checked = true;
+        this.chkContactItem3.Checked = true;
+        this.chkGroupContact.Checked = true;
+        this.chkContactList.Checked = true;
+        this.chkDial.Checked = true;
+        this.chkGroupE.Checked = true;
     }
 
     /// <summary>
@@ -937,72 +937,72 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// </summary>
     private void HandleGroupContactToggled(object sender, EventArgs e)
     {
-        if (this.cbGroupContact.Checked)
+        if (this.chkGroupContact.Checked)
         {
-            this.cbNewGroupContact.Enabled = true;
-            this.cbNewGroupContact.Checked = true;
+            this.chkGroupContactItem1.Enabled = true;
+            this.chkGroupContactItem1.Checked = true;
         }
         else
         {
-            this.cbNewGroupContact.Enabled = false;
-            this.cbNewGroupContact.Checked = false;
+            this.chkGroupContactItem1.Enabled = false;
+            this.chkGroupContactItem1.Checked = false;
         }
-        UpdateContactFocus(null, null);
+        HandleContactItemChanged(null, null);
     }
 
     private void HandleContactListToggled(object sender, EventArgs e)
     {
-        if (this.cbContactList.Checked == false)
+        if (this.chkContactList.Checked == false)
         {
-            this.cbPrivateContact.Enabled = false;
-            this.cbGroupCallContact.Enabled = false;
-            this.cbAllContact.Enabled = false;
-            this.cbContactView.Enabled = false;
-            this.cbContactEdit.Enabled = false;
-            this.cbContactDelete.Enabled = false;
+            this.chkContactListItem1.Enabled = false;
+            this.chkContactListItem2.Enabled = false;
+            this.chkContactListItem3.Enabled = false;
+            this.chkContactListItem4.Enabled = false;
+            this.chkContactListItem5.Enabled = false;
+            this.chkContactListItem6.Enabled = false;
 
-            this.cbPrivateContact.Checked = false;
-            this.cbGroupCallContact.Checked = false;
-            this.cbAllContact.Checked = false;
-            this.cbContactView.Checked = false;
-            this.cbContactEdit.Checked = false;
-            this.cbContactDelete.Checked = false;
+            this.chkContactListItem1.Checked = false;
+            this.chkContactListItem2.Checked = false;
+            this.chkContactListItem3.Checked = false;
+            this.chkContactListItem4.Checked = false;
+            this.chkContactListItem5.Checked = false;
+            this.chkContactListItem6.Checked = false;
         }
         else
         {
-            this.cbPrivateContact.Enabled = true;
-            this.cbGroupCallContact.Enabled = true;
-            this.cbAllContact.Enabled = true;
-            this.cbContactView.Enabled = true;
-            this.cbContactEdit.Enabled = true;
-            this.cbContactDelete.Enabled = true;
+            this.chkContactListItem1.Enabled = true;
+            this.chkContactListItem2.Enabled = true;
+            this.chkContactListItem3.Enabled = true;
+            this.chkContactListItem4.Enabled = true;
+            this.chkContactListItem5.Enabled = true;
+            this.chkContactListItem6.Enabled = true;
 
-            this.cbPrivateContact.Checked = true;
-            this.cbGroupCallContact.Checked = true;
-            this.cbAllContact.Checked = true;
-            this.cbContactView.Checked = true;
-            this.cbContactEdit.Checked = true;
-            this.cbContactDelete.Checked = true;
+            this.chkContactListItem1.Checked = true;
+            this.chkContactListItem2.Checked = true;
+            this.chkContactListItem3.Checked = true;
+            this.chkContactListItem4.Checked = true;
+            this.chkContactListItem5.Checked = true;
+            this.chkContactListItem6.Checked = true;
         }
-        UpdateContactFocus(null, null);
+        HandleContactItemChanged(null, null);
     }
 
     private void HandleDialToggled(object sender, EventArgs e)
     {
-        if (this.cbManualDial.Checked == false)
+        if (this.chkDial.Checked == false)
         {
-            this.cbPrivateDial.Enabled = false;
-            this.cbGroupDial.Enabled = false;
-            this.cbPrivateDial.Checked = false;
-            this.cbGroupDial.Checked = false;
+            this.chkDialItem1.Enabled = false;
+            this.chkDialItem2.Enabled = false;
+            this.chkDialItem1.Checked = false;
+            this.chkDialItem2.Checked = false;
         }
         else
         {
-            this.cbPrivateDial.Enabled = true;
-            this.cbGroupDial.Enabled = true;
-            this.cbPrivateDial.Checked = true;
-            this.cbGroupDial.Checked = true;
+            this.chkDialItem1.Enabled = true;
+            this.chkDialItem2.Enabled = true;
+            this.chkDialItem1.Checked = true;
+            this.chkDialItem2.Checked = true;
         }
-        UpdateContactFocus(null, null);
+        HandleContactItemChanged(null, null);
     }
 }

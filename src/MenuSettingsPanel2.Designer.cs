@@ -10,297 +10,297 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         base.Dispose(a);
     }
 
-    private void OnGroupEnableChanged(object a, EventArgs @as)
+    private void HandleGroupEToggled(object a, EventArgs @as)
     {
-        if (!GroupEnableCheck.Checked) {
-            RingtoneCheck.Enabled = false;
-            VibrateCheck.Enabled = false;
-            LedCheck.Enabled = false;
-            BacklightCheck.Enabled = false;
-            DisplayCheck.Enabled = false;
-            BackToBackCheck.Enabled = false;
-            GpsRemoteCheck.Enabled = false;
-            GpsTrackCheck.Enabled = false;
-            RingtoneCheck.Checked = false;
-            VibrateCheck.Checked = false;
-            LedCheck.Checked = false;
-            BacklightCheck.Checked = false;
-            DisplayCheck.Checked = false;
-            BackToBackCheck.Checked = false;
-            GpsRemoteCheck.Checked = false;
-            GpsTrackCheck.Checked = false;
+        if (!chkGroupE.Checked) {
+            chkGroupEItem1.Enabled = false;
+            chkGroupEItem2.Enabled = false;
+            chkGroupEItem3.Enabled = false;
+            chkGroupEItem4.Enabled = false;
+            chkGroupEItem5.Enabled = false;
+            chkGroupEItem6.Enabled = false;
+            chkGroupEItem7.Enabled = false;
+            chkGroupEItem8.Enabled = false;
+            chkGroupEItem1.Checked = false;
+            chkGroupEItem2.Checked = false;
+            chkGroupEItem3.Checked = false;
+            chkGroupEItem4.Checked = false;
+            chkGroupEItem5.Checked = false;
+            chkGroupEItem6.Checked = false;
+            chkGroupEItem7.Checked = false;
+            chkGroupEItem8.Checked = false;
         } else {
-            RingtoneCheck.Enabled = true;
-            VibrateCheck.Enabled = true;
-            LedCheck.Enabled = true;
-            BacklightCheck.Enabled = true;
-            DisplayCheck.Enabled = true;
-            BackToBackCheck.Enabled = true;
-            GpsRemoteCheck.Enabled = true;
-            GpsTrackCheck.Enabled = true;
-            RingtoneCheck.Checked = true;
-            VibrateCheck.Checked = true;
-            LedCheck.Checked = true;
-            BacklightCheck.Checked = true;
-            DisplayCheck.Checked = true;
-            BackToBackCheck.Checked = true;
-            GpsRemoteCheck.Checked = true;
-            GpsTrackCheck.Checked = true;
+            chkGroupEItem1.Enabled = true;
+            chkGroupEItem2.Enabled = true;
+            chkGroupEItem3.Enabled = true;
+            chkGroupEItem4.Enabled = true;
+            chkGroupEItem5.Enabled = true;
+            chkGroupEItem6.Enabled = true;
+            chkGroupEItem7.Enabled = true;
+            chkGroupEItem8.Enabled = true;
+            chkGroupEItem1.Checked = true;
+            chkGroupEItem2.Checked = true;
+            chkGroupEItem3.Checked = true;
+            chkGroupEItem4.Checked = true;
+            chkGroupEItem5.Checked = true;
+            chkGroupEItem6.Checked = true;
+            chkGroupEItem7.Checked = true;
+            chkGroupEItem8.Checked = true;
         }
-        UpdateContactState(null, null);
+        HandleContactItemChanged(null, null);
     }
 
-    private void UpdateContactState(object a, System.EventArgs @as)
+    private void HandleContactItemChanged(object a, System.EventArgs @as)
     {
-        if (!MissedCallGroupCheck.Checked && !NotifyGroupCheck.Checked && !GroupEnableCheck.Checked) {
+        if (!chkContactList.Checked && !chkDial.Checked && !chkGroupE.Checked) {
             bool by = false;
             if (model.MenuSetting.DMRContact) {
-                by |= DmrContactCheck.Checked;
+                by |= chkContactItem4.Checked;
             }
             if (model.MenuSetting.ConatactGroup) {
-                by |= ContactGroupCheck.Checked;
+                by |= chkContactItem3.Checked;
             } else {
-                by |= PhoneBookCheck.Checked;
+                by |= chkContactItem1.Checked;
             }
-            ContactCheck.Focus();
-            ContactCheck.Checked = by;
+            chkContact.Focus();
+            chkContact.Checked = by;
         }
     }
 
-    private void OnCallWaitingChanged(object a, System.EventArgs @as)
+    private void HandleGroupContactItemChanged(object a, System.EventArgs @as)
     {
-        if (!EnableIncomingCheck.Checked)
+        if (!chkGroupContactItem1.Checked)
         {
-            DisableIncomingCheck.Focus();
-            DisableIncomingCheck.Checked = false;
+            chkGroupContact.Focus();
+            chkGroupContact.Checked = false;
         }
     }
 
-    private void OnMissedCallChanged(object a, System.EventArgs @as)
+    private void HandleContactListItemChanged(object a, System.EventArgs @as)
     {
-        if (!(MissedCallFirstCheck.Checked | MissedCallSecondCheck.Checked | MissedCallThirdCheck.Checked)) {
-            if (!(MissedCallAlertCheck.Checked | MissedCallSoundCheck.Checked | MissedCallVibrateCheck.Checked)) {
-                MissedCallGroupCheck.Focus();
-                MissedCallGroupCheck.Checked = false;
+        if (!(chkContactListItem1.Checked | chkContactListItem2.Checked | chkContactListItem3.Checked)) {
+            if (!(chkContactListItem4.Checked | chkContactListItem5.Checked | chkContactListItem6.Checked)) {
+                chkContactList.Focus();
+                chkContactList.Checked = false;
             }
         }
     }
 
-    private void OnNotifyChanged(object a, System.EventArgs @as)
+    private void HandleDialItemChanged(object a, System.EventArgs @as)
     {
-        if (!(NotifyFirstCheck.Checked | NotifySecondCheck.Checked))
+        if (!(chkDialItem1.Checked | chkDialItem2.Checked))
         {
-            NotifyGroupCheck.Focus();
-            NotifyGroupCheck.Checked = false;
+            chkDial.Focus();
+            chkDial.Checked = false;
         }
     }
 
-    private void UpdateGroupEnableState(object a, System.EventArgs @as)
+    private void HandleGroupEItemChanged(object a, System.EventArgs @as)
     {
-        if (!(RingtoneCheck.Checked | VibrateCheck.Checked | LedCheck.Checked | BacklightCheck.Checked | DisplayCheck.Checked)) {
+        if (!(chkGroupEItem1.Checked | chkGroupEItem2.Checked | chkGroupEItem3.Checked | chkGroupEItem4.Checked | chkGroupEItem5.Checked)) {
             bool by = true;
             if (model.MenuSetting.GPSRemote) {
-                by = by & !(GpsRemoteCheck.Checked | GpsTrackCheck.Checked);
+                by = by & !(chkGroupEItem7.Checked | chkGroupEItem8.Checked);
             }
             if (model.MenuSetting.BackToBack) {
-                by = by & !(BackToBackCheck.Checked);
+                by = by & !(chkGroupEItem6.Checked);
             }
             if (by) {
-                GroupEnableCheck.Focus();
-                GroupEnableCheck.Checked = false;
+                chkGroupE.Focus();
+                chkGroupE.Checked = false;
             }
         }
     }
 
-    private void OnSmsGroupChanged(object a, System.EventArgs @as)
+    private void HandleGroupFToggled(object a, System.EventArgs @as)
     {
-        if (SmsGroupCheck.Checked) {
-            SmsInboxCheck.Enabled = true;
-            SmsOutboxCheck.Enabled = true;
-            SmsDraftCheck.Enabled = true;
-            SmsSentCheck.Enabled = true;
-            SmsArchiveCheck.Enabled = true;
-            SmsSystemCheck.Enabled = true;
-            SmsInboxCheck.Checked = true;
-            SmsOutboxCheck.Checked = true;
-            SmsDraftCheck.Checked = true;
-            SmsSentCheck.Checked = true;
-            SmsArchiveCheck.Checked = true;
-            SmsSystemCheck.Checked = true;
+        if (chkGroupF.Checked) {
+            chkGroupFItem1.Enabled = true;
+            chkGroupFItem2.Enabled = true;
+            chkGroupFItem3.Enabled = true;
+            chkGroupFItem4.Enabled = true;
+            chkGroupFItem5.Enabled = true;
+            chkGroupFItem6.Enabled = true;
+            chkGroupFItem1.Checked = true;
+            chkGroupFItem2.Checked = true;
+            chkGroupFItem3.Checked = true;
+            chkGroupFItem4.Checked = true;
+            chkGroupFItem5.Checked = true;
+            chkGroupFItem6.Checked = true;
         } else {
-            SmsInboxCheck.Enabled = false;
-            SmsOutboxCheck.Enabled = false;
-            SmsDraftCheck.Enabled = false;
-            SmsSentCheck.Enabled = false;
-            SmsArchiveCheck.Enabled = false;
-            SmsSystemCheck.Enabled = false;
-            SmsInboxCheck.Checked = false;
-            SmsOutboxCheck.Checked = false;
-            SmsDraftCheck.Checked = false;
-            SmsSentCheck.Checked = false;
-            SmsArchiveCheck.Checked = false;
-            SmsSystemCheck.Checked = false;
+            chkGroupFItem1.Enabled = false;
+            chkGroupFItem2.Enabled = false;
+            chkGroupFItem3.Enabled = false;
+            chkGroupFItem4.Enabled = false;
+            chkGroupFItem5.Enabled = false;
+            chkGroupFItem6.Enabled = false;
+            chkGroupFItem1.Checked = false;
+            chkGroupFItem2.Checked = false;
+            chkGroupFItem3.Checked = false;
+            chkGroupFItem4.Checked = false;
+            chkGroupFItem5.Checked = false;
+            chkGroupFItem6.Checked = false;
         }
     }
 
-    private void OnReplyGroupChanged(object a, EventArgs @as)
+    private void HandleGroupCToggled(object a, EventArgs @as)
     {
-        if (ReplyGroupCheck.Checked) {
-            ReplyFirstCheck.Enabled = true;
-            ReplySecondCheck.Enabled = true;
-            ReplyThirdCheck.Enabled = true;
-            ReplyFirstCheck.Checked = true;
-            ReplySecondCheck.Checked = true;
-            ReplyThirdCheck.Checked = true;
+        if (chkGroupC.Checked) {
+            chkGroupCItem1.Enabled = true;
+            chkGroupCItem2.Enabled = true;
+            chkGroupCItem3.Enabled = true;
+            chkGroupCItem1.Checked = true;
+            chkGroupCItem2.Checked = true;
+            chkGroupCItem3.Checked = true;
         } else {
-            ReplyFirstCheck.Enabled = false;
-            ReplySecondCheck.Enabled = false;
-            ReplyThirdCheck.Enabled = false;
-            ReplyFirstCheck.Checked = false;
-            ReplySecondCheck.Checked = false;
-            ReplyThirdCheck.Checked = false;
+            chkGroupCItem1.Enabled = false;
+            chkGroupCItem2.Enabled = false;
+            chkGroupCItem3.Enabled = false;
+            chkGroupCItem1.Checked = false;
+            chkGroupCItem2.Checked = false;
+            chkGroupCItem3.Checked = false;
         }
     }
 
-    private void OnLockChanged(object a, EventArgs @as)
+    private void HandleGroupIToggled(object a, EventArgs @as)
     {
-        if (LockCheck.Checked) {
-            LockAutoCheck.Enabled = true;
-            LockAutoCheck.Checked = true;
+        if (chkGroupI.Checked) {
+            chkGroupIItem1.Enabled = true;
+            chkGroupIItem1.Checked = true;
         } else {
-            LockAutoCheck.Enabled = false;
-            LockAutoCheck.Checked = false;
+            chkGroupIItem1.Enabled = false;
+            chkGroupIItem1.Checked = false;
         }
     }
-    private void OnVoiceGroupChanged(object a, EventArgs @as)
+    private void HandleGroupDToggled(object a, EventArgs @as)
     {
-        if (VoiceGroupCheck.Checked)
+        if (chkGroupD.Checked)
         {
-            VoiceMainCheck.Enabled = true;
-            VoiceSecondCheck.Enabled = true;
-            VoiceTone.Enabled = true;
-            VoiceVolume.Enabled = true;
-            VoiceSpeed.Enabled = true;
-            VoiceRepeat.Enabled = true;
-            VoiceLanguage.Enabled = true;
-            VoiceMainCheck.Checked = true;
-            VoiceSecondCheck.Checked = true;
-            VoiceTone.Checked = true;
-            VoiceVolume.Checked = true;
-            VoiceSpeed.Checked = true;
-            VoiceRepeat.Checked = true;
-            VoiceLanguage.Checked = true;
+            chkGroupDItem1.Enabled = true;
+            chkGroupDItem2.Enabled = true;
+            chkGroupDItem3.Enabled = true;
+            chkGroupDItem4.Enabled = true;
+            chkGroupDItem5.Enabled = true;
+            chkGroupDItem6.Enabled = true;
+            chkGroupDItem7.Enabled = true;
+            chkGroupDItem1.Checked = true;
+            chkGroupDItem2.Checked = true;
+            chkGroupDItem3.Checked = true;
+            chkGroupDItem4.Checked = true;
+            chkGroupDItem5.Checked = true;
+            chkGroupDItem6.Checked = true;
+            chkGroupDItem7.Checked = true;
         }
         else
         {
-            VoiceMainCheck.Enabled = false;
-            VoiceSecondCheck.Enabled = false;
-            VoiceTone.Enabled = false;
-            VoiceVolume.Enabled = false;
-            VoiceSpeed.Enabled = false;
-            VoiceRepeat.Enabled = false;
-            VoiceLanguage.Enabled = false;
-            VoiceMainCheck.Checked = false;
-            VoiceSecondCheck.Checked = false;
-            VoiceTone.Checked = false;
-            VoiceVolume.Checked = false;
-            VoiceSpeed.Checked = false;
-            VoiceRepeat.Checked = false;
-            VoiceLanguage.Checked = false;
+            chkGroupDItem1.Enabled = false;
+            chkGroupDItem2.Enabled = false;
+            chkGroupDItem3.Enabled = false;
+            chkGroupDItem4.Enabled = false;
+            chkGroupDItem5.Enabled = false;
+            chkGroupDItem6.Enabled = false;
+            chkGroupDItem7.Enabled = false;
+            chkGroupDItem1.Checked = false;
+            chkGroupDItem2.Checked = false;
+            chkGroupDItem3.Checked = false;
+            chkGroupDItem4.Checked = false;
+            chkGroupDItem5.Checked = false;
+            chkGroupDItem6.Checked = false;
+            chkGroupDItem7.Checked = false;
         }
     }
 
-    private void OnExtraOptionChanged(object a, System.EventArgs @as)
+    private void HandleGroupAToggled(object a, System.EventArgs @as)
     {
-        if (ExtraOptionsCheck.Checked)
+        if (chkGroupA.Checked)
         {
-            ExtraFirstCheck.Checked = true;
-            ExtraFirstCheck.Enabled = true;
-            ExtraSecondCheck.Checked = true;
-            ExtraSecondCheck.Enabled = true;
-            ExtraThirdCheck.Checked = true;
-            ExtraThirdCheck.Enabled = true;
+            chkGroupAItem1.Checked = true;
+            chkGroupAItem1.Enabled = true;
+            chkGroupAItem2.Checked = true;
+            chkGroupAItem2.Enabled = true;
+            chkGroupAItem3.Checked = true;
+            chkGroupAItem3.Enabled = true;
         }
         else
         {
-            ExtraFirstCheck.Checked = false;
-            ExtraFirstCheck.Enabled = false;
-            ExtraSecondCheck.Checked = false;
-            ExtraSecondCheck.Enabled = false;
-            ExtraThirdCheck.Checked = false;
-            ExtraThirdCheck.Enabled = false;
+            chkGroupAItem1.Checked = false;
+            chkGroupAItem1.Enabled = false;
+            chkGroupAItem2.Checked = false;
+            chkGroupAItem2.Enabled = false;
+            chkGroupAItem3.Checked = false;
+            chkGroupAItem3.Enabled = false;
         }
     }
 
-    private void UpdateExtraOptionState(object a, System.EventArgs @as)
+    private void HandleGroupAItemChanged(object a, System.EventArgs @as)
     {
-        if (!(ExtraFirstCheck.Checked | ExtraSecondCheck.Checked | ExtraThirdCheck.Checked)) {
-            ExtraOptionsCheck.Focus();
-            ExtraOptionsCheck.Checked = false;
-            HandleChannelItemChanged(ExtraFirstCheck, null);
+        if (!(chkGroupAItem1.Checked | chkGroupAItem2.Checked | chkGroupAItem3.Checked)) {
+            chkGroupA.Focus();
+            chkGroupA.Checked = false;
+            HandleChannelItemChanged(chkGroupAItem1, null);
         }
     }
 
-    private void OnAlertGroupChanged(object a, System.EventArgs @as)
+    private void HandleScanItemChanged(object a, System.EventArgs @as)
     {
-        if (!(AlertGroupCheck.Checked | AlertSubCheck.Checked))
+        if (!(chkScanItem1.Checked | chkScanItem2.Checked))
         {
-            FirstAlertCheck.Focus();
-            FirstAlertCheck.Checked = false;
+            chkScan.Focus();
+            chkScan.Checked = false;
         }
     }
 
-    private void OnShortcutGroupChanged(object a, System.EventArgs @as)
+    private void HandleRoamItemChanged(object a, System.EventArgs @as)
     {
-        if (!(ShortcutGroupCheck.Checked | ShortcutSubCheck.Checked))
+        if (!(chkRoamItem1.Checked | chkRoamItem2.Checked))
         {
-            ShortcutCheck.Focus();
-            ShortcutCheck.Checked = false;
+            chkRoam.Focus();
+            chkRoam.Checked = false;
         }
     }
 
-    private void UpdateSmsState(object a, System.EventArgs @as)
+    private void HandleGroupFItemChanged(object a, System.EventArgs @as)
     {
-        if (!(SmsOutboxCheck.Checked | SmsInboxCheck.Checked | SmsDraftCheck.Checked | SmsSentCheck.Checked | SmsArchiveCheck.Checked)) {
+        if (!(chkGroupFItem2.Checked | chkGroupFItem1.Checked | chkGroupFItem3.Checked | chkGroupFItem4.Checked | chkGroupFItem5.Checked)) {
             bool by = true;
             if (model.MenuSetting.SysSMS) {
-                by = by & !(SmsSystemCheck.Checked);
+                by = by & !(chkGroupFItem6.Checked);
             }
             if (by) {
-                SmsGroupCheck.Focus();
-                SmsGroupCheck.Checked = false;
+                chkGroupF.Focus();
+                chkGroupF.Checked = false;
             }
         }
     }
 
-    private void UpdateReplyState(object a, System.EventArgs @as)
+    private void HandleGroupCItemChanged(object a, System.EventArgs @as)
     {
-        if (!(ReplyFirstCheck.Checked | ReplySecondCheck.Checked))
+        if (!(chkGroupCItem1.Checked | chkGroupCItem2.Checked))
         {
-            if (!ReplyThirdCheck.Checked) {
-                ReplyGroupCheck.Focus();
-                ReplyGroupCheck.Checked = false;
+            if (!chkGroupCItem3.Checked) {
+                chkGroupC.Focus();
+                chkGroupC.Checked = false;
             }
         }
     }
 
-    private void OnLockAutoChanged(object a, System.EventArgs @as)
+    private void HandleGroupIItemChanged(object a, System.EventArgs @as)
     {
-        if (!LockAutoCheck.Checked)
+        if (!chkGroupIItem1.Checked)
         {
-            LockCheck.Focus();
-            LockCheck.Checked = false;
+            chkGroupI.Focus();
+            chkGroupI.Checked = false;
         }
     }
 
-    private void UpdateVoiceState(object a, System.EventArgs @as)
+    private void HandleGroupDItemChanged(object a, System.EventArgs @as)
     {
-        if (!(VoiceMainCheck.Checked | VoiceSecondCheck.Checked | VoiceTone.Checked | VoiceVolume.Checked | VoiceSpeed.Checked | VoiceRepeat.Checked | VoiceLanguage.Checked)) {
-            VoiceGroupCheck.Focus();
-            VoiceGroupCheck.Checked = false;
+        if (!(chkGroupDItem1.Checked | chkGroupDItem2.Checked | chkGroupDItem3.Checked | chkGroupDItem4.Checked | chkGroupDItem5.Checked | chkGroupDItem6.Checked | chkGroupDItem7.Checked)) {
+            chkGroupD.Focus();
+            chkGroupD.Checked = false;
         }
     }
-    private void OnNumericKeyPress(object a, System.Windows.Forms.KeyPressEventArgs @as)
+    private void HandleTimeoutKeyPress(object a, System.Windows.Forms.KeyPressEventArgs @as)
     {
         BFDX.Windows.Forms.ExNumericUpDown by = null;
         by = a as BFDX.Windows.Forms.ExNumericUpDown;
@@ -317,67 +317,67 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void OnPrimaryGroupChanged(object a, System.EventArgs @as)
+    private void HandleGroupGToggled(object a, System.EventArgs @as)
     {
-        if (PrimaryGroupCheck.Checked)
+        if (chkGroupG.Checked)
         {
-            PrimaryFirstCheck.Enabled = true;
-            PrimaryFirstCheck.Checked = true;
-            PrimarySecondCheck.Enabled = true;
-            PrimarySecondCheck.Checked = true;
-            SecondaryGroupCheck.Enabled = true;
-            SecondaryGroupCheck.Checked = true;
+            chkGroupGItem1.Enabled = true;
+            chkGroupGItem1.Checked = true;
+            chkGroupGItem2.Enabled = true;
+            chkGroupGItem2.Checked = true;
+            chkGroupH.Enabled = true;
+            chkGroupH.Checked = true;
         }
         else
         {
-            PrimaryFirstCheck.Enabled = false;
-            PrimaryFirstCheck.Checked = false;
-            PrimarySecondCheck.Enabled = false;
-            PrimarySecondCheck.Checked = false;
-            SecondaryGroupCheck.Enabled = false;
-            SecondaryGroupCheck.Checked = false;
+            chkGroupGItem1.Enabled = false;
+            chkGroupGItem1.Checked = false;
+            chkGroupGItem2.Enabled = false;
+            chkGroupGItem2.Checked = false;
+            chkGroupH.Enabled = false;
+            chkGroupH.Checked = false;
         }
-        OnSecondaryGroupChanged(null, null);
+        HandleGroupHToggled(null, null);
     }
 
-    private void UpdatePrimaryState(object a, System.EventArgs @as)
+    private void HandleGroupGItemChanged(object a, System.EventArgs @as)
     {
-        HeadingLabel.Select();
-        if (!(SecondaryGroupCheck.Checked | PrimaryFirstCheck.Checked | PrimarySecondCheck.Checked))
+        lblGroupG.Select();
+        if (!(chkGroupH.Checked | chkGroupGItem1.Checked | chkGroupGItem2.Checked))
         {
-            PrimaryGroupCheck.Select();
-            PrimaryGroupCheck.Checked = false;
+            chkGroupG.Select();
+            chkGroupG.Checked = false;
         }
     }
 
-    private void OnSecondaryGroupChanged(object a, System.EventArgs @as)
+    private void HandleGroupHToggled(object a, System.EventArgs @as)
     {
-        if (SecondaryGroupCheck.Checked)
+        if (chkGroupH.Checked)
         {
-            SecondaryFirstCheck.Enabled = true;
-            SecondarySecondCheck.Enabled = true;
-            SecondaryThirdCheck.Enabled = true;
-            SecondaryFirstCheck.Checked = true;
-            SecondarySecondCheck.Checked = true;
-            SecondaryThirdCheck.Checked = true;
+            chkGroupHItem1.Enabled = true;
+            chkGroupHItem3.Enabled = true;
+            chkGroupHItem2.Enabled = true;
+            chkGroupHItem1.Checked = true;
+            chkGroupHItem3.Checked = true;
+            chkGroupHItem2.Checked = true;
         }
         else
         {
-            SecondaryFirstCheck.Enabled = false;
-            SecondarySecondCheck.Enabled = false;
-            SecondaryThirdCheck.Enabled = false;
-            SecondaryFirstCheck.Checked = false;
-            SecondarySecondCheck.Checked = false;
-            SecondaryThirdCheck.Checked = false;
+            chkGroupHItem1.Enabled = false;
+            chkGroupHItem3.Enabled = false;
+            chkGroupHItem2.Enabled = false;
+            chkGroupHItem1.Checked = false;
+            chkGroupHItem3.Checked = false;
+            chkGroupHItem2.Checked = false;
         }
     }
 
-    private void UpdateSecondaryState(object a, System.EventArgs @as)
+    private void HandleGroupHItemChanged(object a, System.EventArgs @as)
     {
-        if (!(SecondaryFirstCheck.Checked | SecondarySecondCheck.Checked | SecondaryThirdCheck.Checked)) {
-            SecondaryGroupCheck.Select();
-            SecondaryGroupCheck.Checked = false;
-            UpdatePrimaryState(null, null);
+        if (!(chkGroupHItem1.Checked | chkGroupHItem3.Checked | chkGroupHItem2.Checked)) {
+            chkGroupH.Select();
+            chkGroupH.Checked = false;
+            HandleGroupGItemChanged(null, null);
         }
     }
 }

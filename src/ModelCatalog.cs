@@ -472,9 +472,7 @@ public sealed class ModelCatalog
 
     /// <summary>
     /// Builds a default code plug for the model. Each collection is replaced with a fresh list
-    /// before items are added, so the Get... calls below always hit the newly set list. The
-    /// SetAnalogAlarms overloads are told apart only by the list's element type, so the casts
-    /// choose which collection is replaced.
+    /// before items are added, so the Get... calls below always hit the newly set list.
     /// </summary>
     public RadioDataStore BuildCodePlug(Model model, OptionalFunction optionalFunction)
     {
@@ -518,24 +516,24 @@ public sealed class ModelCatalog
         list.SetPatrolSystem(convertTool.BuildPatrolSys());
         list.SetDmrBasic(convertTool.BuildDmrBasic());
         list.SetDmrEncryptKey(convertTool.BuildDmrEncryptKey(list));
-        list.SetAnalogAlarms((IList<DBT_DMR_ENCRYPT_KEY_T>)new List<DBT_DMR_ENCRYPT_KEY_T>());
+        list.SetDmrEncryptKeyEntries((IList<DBT_DMR_ENCRYPT_KEY_T>)new List<DBT_DMR_ENCRYPT_KEY_T>());
         // Key entries are created with indexes 0, 5 and 6 for the three key lists.
         list.GetDmrEncryptKeyEntries().Add(keyFactory.CreateKeyEntry(list, 0));
         list.SetDmrEncryptKeyAlternates((IList<DBT_DMR_ENCRYPT_KEY_T>)new List<DBT_DMR_ENCRYPT_KEY_T>());
         list.GetDmrEncryptKeyAlternates().Add(keyFactory.CreateKeyEntry(list, 5));
         list.SetDmrEncryptKeyExtras((IList<DBT_DMR_ENCRYPT_KEY_T>)new List<DBT_DMR_ENCRYPT_KEY_T>());
         list.GetDmrEncryptKeyExtras().Add(keyFactory.CreateKeyEntry(list, 6));
-        list.SetAnalogAlarms((IList<DBT_DCG>)new List<DBT_DCG>());
+        list.SetDcgs((IList<DBT_DCG>)new List<DBT_DCG>());
         // Two DCG entries are built from the same call, so their content depends on how
         // BuildDcgEntry reads the store.
         list.GetDcgs().Add(convertTool.BuildDcgEntry(list));
         list.GetDcgs().Add(convertTool.BuildDcgEntry(list));
-        list.SetAnalogAlarms((IList<DBT_DCONTACT>)new List<DBT_DCONTACT>());
+        list.SetDigitalContacts((IList<DBT_DCONTACT>)new List<DBT_DCONTACT>());
         list.GetDigitalContacts().Add(convertTool.BuildDContact(RadioEnums.ContactAction.Group, list));
-        list.SetAnalogAlarms((IList<DBT_RX_GROUP_LIST>)new List<DBT_RX_GROUP_LIST>());
+        list.SetRxGroupLists((IList<DBT_RX_GROUP_LIST>)new List<DBT_RX_GROUP_LIST>());
         list.GetRxGroupLists().Add(convertTool.BuildRxGroupList(list));
-        list.SetAnalogAlarms(convertTool.BuildPresetSmsList());
-        list.SetAnalogAlarms((IList<DBT_CHANNEL>)new List<DBT_CHANNEL>());
+        list.SetPresetSms(convertTool.BuildPresetSmsList());
+        list.SetChannels((IList<DBT_CHANNEL>)new List<DBT_CHANNEL>());
         // Channels 0, 1 and 2 are built and then shared with the zone by reference, so editing one
         // through the zone also changes the channel list.
         DBT_CHANNEL DBT_CHANNEL = convertTool.BuildChannel(list, 0);
@@ -547,43 +545,43 @@ public sealed class ModelCatalog
         // The zone is built before the zone list is replaced, so BuildZone sees the previous zone
         // list.
         DBT_ZONE item = convertTool.BuildZone(list);
-        list.SetAnalogAlarms((IList<DBT_ZONE>)new List<DBT_ZONE>());
+        list.SetZones((IList<DBT_ZONE>)new List<DBT_ZONE>());
         item.LstChannel.Add(DBT_CHANNEL);
         item.LstChannel.Add(iCIDCH);
         item.LstChannel.Add(iEmgCh);
         list.GetZones().Add(item);
-        list.SetAnalogAlarms((IList<DBT_DALARM>)new List<DBT_DALARM>());
+        list.SetDigitalAlarms((IList<DBT_DALARM>)new List<DBT_DALARM>());
         list.GetDigitalAlarms().Add(convertTool.BuildDigitalAlarm(list));
         list.SetAnalogAlarms((IList<DBT_AALARM>)new List<DBT_AALARM>());
         list.GetAnalogAlarms().Add(convertTool.BuildAnalogAlarm(list));
         list.SetScanBasic(convertTool.BuildScanBasic());
-        list.SetAnalogAlarms((IList<DBT_SCAN>)new List<DBT_SCAN>());
+        list.SetScans((IList<DBT_SCAN>)new List<DBT_SCAN>());
         list.GetScans().Add(convertTool.BuildScanList(list));
         list.SetRoamBasic(convertTool.BuildRoamBasic());
-        list.SetAnalogAlarms((IList<DBT_ROAM>)new List<DBT_ROAM>());
+        list.SetRoams((IList<DBT_ROAM>)new List<DBT_ROAM>());
         list.GetRoams().Add(convertTool.BuildRoamList(list));
         // The personal contact list stays empty.
-        list.SetAnalogAlarms((IList<DM037_V2_Model.DBT_PCONTACT>)new List<DM037_V2_Model.DBT_PCONTACT>());
-        list.SetAnalogAlarms((IList<DBT_2TONE_SYS>)new List<DBT_2TONE_SYS>());
+        list.SetPersonalContacts((IList<DM037_V2.Model.DBT_PCONTACT>)new List<DM037_V2.Model.DBT_PCONTACT>());
+        list.SetTwoToneSystems((IList<DBT_2TONE_SYS>)new List<DBT_2TONE_SYS>());
         list.GetTwoToneSystems().Add(convertTool.Build2ToneSys(list));
-        list.SetAnalogAlarms((IList<DBT_2TONE_CONTACT>)new List<DBT_2TONE_CONTACT>());
+        list.SetTwoToneContacts((IList<DBT_2TONE_CONTACT>)new List<DBT_2TONE_CONTACT>());
         list.GetTwoToneContacts().Add(convertTool.Build2ToneContact(list));
-        list.SetAnalogAlarms((IList<DBT_2TONE_PROPERTY>)new List<DBT_2TONE_PROPERTY>());
+        list.SetTwoToneProperties((IList<DBT_2TONE_PROPERTY>)new List<DBT_2TONE_PROPERTY>());
         list.GetTwoToneProperties().Add(convertTool.Build2ToneProperty(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_CODE_SEQ>)new List<DBT_5TONE_CODE_SEQ>());
+        list.SetFiveToneCodeSequences((IList<DBT_5TONE_CODE_SEQ>)new List<DBT_5TONE_CODE_SEQ>());
         list.GetFiveToneCodeSequences().Add(convertTool.Build5ToneCodeSeq(list));
         list.SetFiveToneSignalConfig(convertTool.Build5ToneSignalConfig());
-        list.SetAnalogAlarms((IList<DBT_5TONE_CODE_TELEGRAM>)new List<DBT_5TONE_CODE_TELEGRAM>());
+        list.SetFiveToneCodeTelegrams((IList<DBT_5TONE_CODE_TELEGRAM>)new List<DBT_5TONE_CODE_TELEGRAM>());
         list.GetFiveToneCodeTelegrams().Add(convertTool.Build5ToneCodeTelegram(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_DECODE_DEF>)new List<DBT_5TONE_DECODE_DEF>());
+        list.SetFiveToneDecodeDefs((IList<DBT_5TONE_DECODE_DEF>)new List<DBT_5TONE_DECODE_DEF>());
         list.GetFiveToneDecodeDefs().Add(convertTool.Build5ToneDecodeDef(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_AUTO_ACK>)new List<DBT_5TONE_AUTO_ACK>());
+        list.SetFiveToneAutoAcks((IList<DBT_5TONE_AUTO_ACK>)new List<DBT_5TONE_AUTO_ACK>());
         list.GetFiveToneAutoAcks().Add(convertTool.Build5ToneAutoAck(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_SYS>)new List<DBT_5TONE_SYS>());
+        list.SetFiveToneSystems((IList<DBT_5TONE_SYS>)new List<DBT_5TONE_SYS>());
         list.GetFiveToneSystems().Add(convertTool.Build5ToneSys(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_CONTACT>)new List<DBT_5TONE_CONTACT>());
+        list.SetFiveToneContacts((IList<DBT_5TONE_CONTACT>)new List<DBT_5TONE_CONTACT>());
         list.GetFiveToneContacts().Add(convertTool.Build5ToneContact(list));
-        list.SetAnalogAlarms((IList<DBT_5TONE_PROPERTY>)new List<DBT_5TONE_PROPERTY>());
+        list.SetFiveToneProperties((IList<DBT_5TONE_PROPERTY>)new List<DBT_5TONE_PROPERTY>());
         list.GetFiveToneProperties().Add(convertTool.Build5ToneProperty(list));
         // SiteInfos is added to without being replaced first, so it keeps any entries the store
         // already had.
@@ -591,7 +589,7 @@ public sealed class ModelCatalog
         list.SetVirtualCluster(new DBT_VIRTUAL_CLUSTER());
         list.SetCsVoice(convertTool.BuildCsVoice());
         list.SetSecondaryGeneralSettings(convertTool.BuildGeneralSettings(strDispModelName));
-        list.SetAnalogAlarms((IList<NS_DBT_ONECALL>)new List<NS_DBT_ONECALL>());
+        list.SetNsOneCalls((IList<NS_DBT_ONECALL>)new List<NS_DBT_ONECALL>());
         // Creates 17 one-touch entries, ids 0 to 16 inclusive.
         for (int i = 0; i <= 16; i = i + 1)
         {
@@ -610,7 +608,7 @@ public sealed class ModelCatalog
         list.SetCsScan(convertTool.BuildCsScan(list));
         list.SetCsGeneralSettings(convertTool.BuildCsGs());
         list.SetCsGroupList(convertTool.BuildCsGroupList());
-        list.SetAnalogAlarms((IList<CS_DBT_ONECALL>)new List<CS_DBT_ONECALL>());
+        list.SetCsOneCalls((IList<CS_DBT_ONECALL>)new List<CS_DBT_ONECALL>());
         // Same 17 entries, ids 0 to 16, for the CS one-touch list.
         for (int i = 0; i <= 16; i = i + 1)
         {
@@ -619,26 +617,26 @@ public sealed class ModelCatalog
             cs_oneTouch.usOneTouchID = (byte)i;
             list.GetCsOneCalls().Add(cs_oneTouch);
         }
-        list.SetAnalogAlarms((IList<CS_DBT_FIXED_CH_LIST>)new List<CS_DBT_FIXED_CH_LIST>());
+        list.SetCsFixedChannelLists((IList<CS_DBT_FIXED_CH_LIST>)new List<CS_DBT_FIXED_CH_LIST>());
         list.GetCsFixedChannelLists().Add(convertTool.BuildCsFixedChList(list));
-        list.SetAnalogAlarms((IList<CS_DBT_FLEX_CH_LIST>)new List<CS_DBT_FLEX_CH_LIST>());
+        list.SetCsFlexChannelLists((IList<CS_DBT_FLEX_CH_LIST>)new List<CS_DBT_FLEX_CH_LIST>());
         list.GetCsFlexChannelLists().Add(convertTool.BuildCsFlexChList(list));
-        list.SetAnalogAlarms((IList<CS_DBT_DMRCONTACT_LIST>)new List<CS_DBT_DMRCONTACT_LIST>());
+        list.SetCsDmrContactLists((IList<CS_DBT_DMRCONTACT_LIST>)new List<CS_DBT_DMRCONTACT_LIST>());
         // Contact lists A and B are added in that order; their position is their index in the
         // list.
         list.GetCsDmrContactLists().Add(convertTool.BuildCsDmrContactListA(list));
         list.GetCsDmrContactLists().Add(convertTool.BuildCsDmrContactListB(list));
         list.SetCsDmrEncryptKey(convertTool.BuildCsDmrEncryptKey());
-        list.SetAnalogAlarms((IList<CS_DBT_DMR_ENCRYPT_KEY_T>)new List<CS_DBT_DMR_ENCRYPT_KEY_T>());
+        list.SetCsDmrEncryptKeyEntries((IList<CS_DBT_DMR_ENCRYPT_KEY_T>)new List<CS_DBT_DMR_ENCRYPT_KEY_T>());
         list.GetCsDmrEncryptKeyEntries().Add(keyManager.CreateKey(list));
-        list.SetAnalogAlarms((IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4>)new List<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4>());
+        list.SetCsDmrArc4Keys((IList<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4>)new List<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4>());
         list.GetCsDmrArc4Keys().Add(keyManager.CreateArc4Key(list));
-        list.SetAnalogAlarms((IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES>)new List<CS_DBT_DMR_ENCRYPT_KEY_T_AES>());
+        list.SetCsDmrAesKeys((IList<CS_DBT_DMR_ENCRYPT_KEY_T_AES>)new List<CS_DBT_DMR_ENCRYPT_KEY_T_AES>());
         list.GetCsDmrAesKeys().Add(keyManager.CreateAesKey(list));
-        list.SetAnalogAlarms((IList<CS_DBT_GROUP>)new List<CS_DBT_GROUP>());
+        list.SetCsGroups((IList<CS_DBT_GROUP>)new List<CS_DBT_GROUP>());
         list.GetCsGroups().Add(convertTool.BuildCsGroup(list));
-        list.SetAnalogAlarms(convertTool.BuildCsSmsList());
-        list.SetAnalogAlarms((IList<CS_DBT_STATUS>)new List<CS_DBT_STATUS>());
+        list.SetCsSms(convertTool.BuildCsSmsList());
+        list.SetCsStatuses((IList<CS_DBT_STATUS>)new List<CS_DBT_STATUS>());
         list.GetCsStatuses().Add(convertTool.BuildCsStatus());
 
         return list;
@@ -1017,6 +1015,14 @@ public sealed class ModelCatalog
     }
 
     /// <summary>
+    /// The same for a name field as the records store it (UTF-16 bytes): decoded, then stripped.
+    /// </summary>
+    public string StripInvalidChars(byte[] value)
+    {
+        return StripInvalidChars(DecodeUnicodeString(value));
+    }
+
+    /// <summary>
     /// Only the TwoTone kind has an invalid set; any other kind gives an empty set, which removes
     /// nothing.
     /// </summary>
@@ -1075,8 +1081,12 @@ public sealed class ModelCatalog
     /// </summary>
     public static DeviceInfo CreateUsbDeviceInfo()
     {
-        Guid guid = new Guid(StringLookup.fix(778270523));
-        Guid guid2 = new Guid(StringLookup.fix(778270484));
+        // Where the hidden strings are not decoded their placeholders are no GUID text, and the
+        // USB identity stays empty.
+        Guid guid;
+        Guid guid2;
+        Guid.TryParse(StringLookup.fix(778270523), out guid);
+        Guid.TryParse(StringLookup.fix(778270484), out guid2);
         return new DeviceInfo
         {
             ClassGuid = guid,
@@ -1632,64 +1642,64 @@ public sealed class ModelCatalog
     public RadioDataStore SortCodePlugLists(RadioDataStore data)
     {
         var list_channel = data.GetChannels().Cast<DBT_CHANNEL>();
-        data.SetAnalogAlarms((IList<DBT_CHANNEL>)list_channel.OrderBy(f => f.usChId).ToList());
+        data.SetChannels((IList<DBT_CHANNEL>)list_channel.OrderBy(f => f.usChId).ToList());
 
         var list_dbt_2tone_contact = data.GetTwoToneContacts().Cast<DBT_2TONE_CONTACT>();
-        data.SetAnalogAlarms((IList<DBT_2TONE_CONTACT>)list_dbt_2tone_contact.OrderBy(f => f.ucParaId).ToList());
+        data.SetTwoToneContacts((IList<DBT_2TONE_CONTACT>)list_dbt_2tone_contact.OrderBy(f => f.ucParaId).ToList());
 
         var list_2tone_property = data.GetTwoToneProperties().Cast<DBT_2TONE_PROPERTY>();
-        data.SetAnalogAlarms((IList<DBT_2TONE_PROPERTY>)list_2tone_property.OrderBy(f => f.ucParaId).ToList());
+        data.SetTwoToneProperties((IList<DBT_2TONE_PROPERTY>)list_2tone_property.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_2tone_sys = data.GetTwoToneSystems().Cast<DBT_2TONE_SYS>();
-        data.SetAnalogAlarms((IList<DBT_2TONE_SYS>)list_dbt_2tone_sys.OrderBy(f => f.ucParaId).ToList());
+        data.SetTwoToneSystems((IList<DBT_2TONE_SYS>)list_dbt_2tone_sys.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_auto_ack = data.GetFiveToneAutoAcks().Cast<DBT_5TONE_AUTO_ACK>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_AUTO_ACK>)list_dbt_5tone_auto_ack.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneAutoAcks((IList<DBT_5TONE_AUTO_ACK>)list_dbt_5tone_auto_ack.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_codesq = data.GetFiveToneCodeSequences().Cast<DBT_5TONE_CODE_SEQ>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_CODE_SEQ>)list_dbt_5tone_codesq.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneCodeSequences((IList<DBT_5TONE_CODE_SEQ>)list_dbt_5tone_codesq.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_ct = data.GetFiveToneCodeTelegrams().Cast<DBT_5TONE_CODE_TELEGRAM>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_CODE_TELEGRAM>)list_dbt_5tone_ct.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneCodeTelegrams((IList<DBT_5TONE_CODE_TELEGRAM>)list_dbt_5tone_ct.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_contact = data.GetFiveToneContacts().Cast<DBT_5TONE_CONTACT>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_CONTACT>)list_dbt_5tone_contact.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneContacts((IList<DBT_5TONE_CONTACT>)list_dbt_5tone_contact.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_decode_def = data.GetFiveToneDecodeDefs().Cast<DBT_5TONE_DECODE_DEF>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_DECODE_DEF>)list_dbt_5tone_decode_def.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneDecodeDefs((IList<DBT_5TONE_DECODE_DEF>)list_dbt_5tone_decode_def.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_property = data.GetFiveToneProperties().Cast<DBT_5TONE_PROPERTY>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_PROPERTY>)list_dbt_5tone_property.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneProperties((IList<DBT_5TONE_PROPERTY>)list_dbt_5tone_property.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_5tone_sys = data.GetFiveToneSystems().Cast<DBT_5TONE_SYS>();
-        data.SetAnalogAlarms((IList<DBT_5TONE_SYS>)list_dbt_5tone_sys.OrderBy(f => f.ucParaId).ToList());
+        data.SetFiveToneSystems((IList<DBT_5TONE_SYS>)list_dbt_5tone_sys.OrderBy(f => f.ucParaId).ToList());
 
         var list_dbt_aalarm = data.GetAnalogAlarms().Cast<DBT_AALARM>();
         data.SetAnalogAlarms((IList<DBT_AALARM>)list_dbt_aalarm.OrderBy(f => f.ucAAlarmId).ToList());
 
         var list_dbt_dcg = data.GetDcgs().Cast<DBT_DCG>();
-        data.SetAnalogAlarms((IList<DBT_DCG>)list_dbt_dcg.OrderBy(f => f.ucDcgId).ToList());
+        data.SetDcgs((IList<DBT_DCG>)list_dbt_dcg.OrderBy(f => f.ucDcgId).ToList());
 
         var list_dbt_dcontact = data.GetDigitalContacts().Cast<DBT_DCONTACT>();
-        data.SetAnalogAlarms((IList<DBT_DCONTACT>)list_dbt_dcontact.OrderBy(f => f.usContactId).ToList());
+        data.SetDigitalContacts((IList<DBT_DCONTACT>)list_dbt_dcontact.OrderBy(f => f.usContactId).ToList());
 
         var list_dbt_dalarm = data.GetDigitalAlarms().Cast<DBT_DALARM>();
-        data.SetAnalogAlarms((IList<DBT_DALARM>)list_dbt_dalarm.OrderBy(f => f.ucDAlarmId).ToList());
+        data.SetDigitalAlarms((IList<DBT_DALARM>)list_dbt_dalarm.OrderBy(f => f.ucDAlarmId).ToList());
 
         var Prset_SMS = data.GetPresetSms().Cast<DBT_PRESET_SMS>();
-        data.SetAnalogAlarms((IList<DBT_PRESET_SMS>)Prset_SMS.OrderBy(r => r.ucSmsId).ToList());
+        data.SetPresetSms((IList<DBT_PRESET_SMS>)Prset_SMS.OrderBy(r => r.ucSmsId).ToList());
 
         var list_dbt_roam = data.GetRoams().Cast<DBT_ROAM>();
-        data.SetAnalogAlarms((IList<DBT_ROAM>)list_dbt_roam.OrderBy(f => f.ucRoamId).ToList());
+        data.SetRoams((IList<DBT_ROAM>)list_dbt_roam.OrderBy(f => f.ucRoamId).ToList());
 
         var list_dbt_rxgrplist = data.GetRxGroupLists().Cast<DBT_RX_GROUP_LIST>();
-        data.SetAnalogAlarms((IList<DBT_RX_GROUP_LIST>)list_dbt_rxgrplist.OrderBy(f => (ushort)f.ucRglId).ToList());
+        data.SetRxGroupLists((IList<DBT_RX_GROUP_LIST>)list_dbt_rxgrplist.OrderBy(f => (ushort)f.ucRglId).ToList());
 
         var list_dbt_scan = data.GetScans().Cast<DBT_SCAN>();
-        data.SetAnalogAlarms((IList<DBT_SCAN>)list_dbt_scan.OrderBy(f => f.ucScanId).ToList());
+        data.SetScans((IList<DBT_SCAN>)list_dbt_scan.OrderBy(f => f.ucScanId).ToList());
 
         var list_dbt_zone = data.GetZones().Cast<DBT_ZONE>();
-        data.SetAnalogAlarms((IList<DBT_ZONE>)list_dbt_zone.OrderBy(f => f.ucZoneId).ToList());
+        data.SetZones((IList<DBT_ZONE>)list_dbt_zone.OrderBy(f => f.ucZoneId).ToList());
 
         return data;
     }

@@ -1476,9 +1476,9 @@ public sealed class ModelParser
         offset++;
         result.DMR_BASICPart2 = new DMR_BASICPart2().toModel(data[offset]);
 
-        // This skips the Part2 byte and two more bytes before the 16-byte key, so the key starts
+        // This skips the Part2 byte and three more bytes before the 16-byte key, so the key starts
         // at offset 24.
-        offset += 1 + 2;
+        offset += 1 + 3;
         result.ucAuthenticationKey = new byte[16];
         Array.Copy(data, offset, result.ucAuthenticationKey, 0, result.ucAuthenticationKey.Length);
 
@@ -2247,7 +2247,7 @@ public sealed class ModelParser
     /// <param name="isMultiHop">是否带多跳参数</param>
     /// <param name="isFixed">是否是固定频点</param>
     /// <param name="hasSite">是否带站点参数</param>
-    public DBT_CHANNEL ParseChannel(byte[] data, bool isVirtualCluster,bool isMultiHop, bool isFixed, bool hasSite)
+    public DBT_CHANNEL ParseChannel(byte[] data, bool isFixed, bool isVirtualCluster, bool hasSite, bool isMultiHop)
     {
         int offset;
         byte[] buffer;
@@ -2304,9 +2304,9 @@ public sealed class ModelParser
         result.ucDefTxChType = data[offset];
         offset++;
 
-        // The digital block is 16 bytes for the virtual cluster layout and 12 bytes for every
-        // other layout. Multi-hop takes priority over cluster, and cluster over fixed, both here
-        // and in the parser choice below. The two chains must stay in the same order.
+        // The digital block is 16 bytes for the virtual cluster layout with a site and 12 bytes
+        // for every other layout. Multi-hop takes priority over cluster, and cluster over fixed,
+        // both here and in the parser choice below. The two chains must stay in the same order.
         digitalSize = 0;
         if (isMultiHop)
         {
@@ -2314,7 +2314,7 @@ public sealed class ModelParser
         }
         else if (isVirtualCluster)
         {
-            digitalSize = 16;//带virtualcluster的大小
+            digitalSize = hasSite ? 16 : 12;//带virtualcluster的大小
         }
         else if(isFixed)
         {
@@ -2734,7 +2734,7 @@ public sealed class ModelParser
             result.ucEncryptKeyId = data[offset];
             offset++;
             result.ueCallPriority = data[offset];
-        // The site byte is read only when hasSite is set. It is the 12th byte, at offset 11 of the
+        // The site byte is read only when hasSite is set. It is the 13th byte, at offset 12 of the
         // 16-byte block.
         if (hasSite)
         {
@@ -2833,13 +2833,13 @@ public sealed class ModelParser
     /// <summary>
     /// 集群主频点联系人
     /// </summary>
-    public DM037_V2_Model.DBT_PCONTACT ParsePhoneContact(byte[] data)
+    public DM037_V2.Model.DBT_PCONTACT ParsePhoneContact(byte[] data)
     {
-        DM037_V2_Model.DBT_PCONTACT result;
+        DM037_V2.Model.DBT_PCONTACT result;
         int offset;
         byte[] buffer, nameBytes;
 
-        result = new DM037_V2_Model.DBT_PCONTACT();
+        result = new DM037_V2.Model.DBT_PCONTACT();
 
         offset = 0;
         buffer = new byte[2];
@@ -2901,10 +2901,10 @@ public sealed class ModelParser
     /// <summary>
     /// 巡更记录
     /// </summary>
-    public DM037_V2_Model.DBT_PATROL_SYS ParsePatrolSys(byte[] data)
+    public DM037_V2.Model.DBT_PATROL_SYS ParsePatrolSys(byte[] data)
     {
-        DM037_V2_Model.DBT_PATROL_SYS result;
-        result = new DM037_V2_Model.DBT_PATROL_SYS();
+        DM037_V2.Model.DBT_PATROL_SYS result;
+        result = new DM037_V2.Model.DBT_PATROL_SYS();
         int offset = 0;
         byte[] buffer;
         do
@@ -2914,7 +2914,11 @@ public sealed class ModelParser
             result.ucResTimeout = BitConverter.ToUInt32(buffer, 0);
 
             offset += 4;
-            // One byte after the 4-byte timeout is skipped without being stored.
+            result.ucClockDifference = data[offset];
+            offset++;
+            result.ucMinuteDifference = data[offset];
+            offset++;
+            result.ucTimeZoneID = data[offset];
             offset++;
             result.ucGMTStandard = data[offset];
             offset++;
@@ -2943,8 +2947,7 @@ public sealed class ModelParser
             result.ucMinDistance = BitConverter.ToUInt16(buffer, 0);
 
             offset += 2;
-            result.PartrolPart1 = new DM037_V2_Model.PartrolPart1().toModel(data[offset]);
-            offset++;
+            result.PartrolPart1 = new DM037_V2.Model.PartrolPart1().toModel(data[offset]);
             offset++;
             result.ucChannel = data[offset];
             offset++;
@@ -2974,13 +2977,6 @@ public sealed class ModelParser
             offset += 8;
             Array.Copy(data, offset, buffer, 0, buffer.Length);
             result.ucDataChannel5 = BitConverter.ToUInt64(buffer, 0);
-
-            offset += 8;
-            result.ucClockDifference = data[offset];
-            offset++;
-            result.ucMinuteDifference = data[offset];
-            offset++;
-            result.ucTimeZoneID = data[offset];
         } while (false);
         return result;
     }
@@ -3110,7 +3106,6 @@ public sealed class ModelParser
         result.ucAutoKeyLockDelayTime = data[offset];
         offset++;
         result.UiPrompt6 = new UIPrompt6().toModelCluster(data[offset]);
-        offset++;
         offset++;
         result.ucSelectSpeaker = data[offset];
         offset++;
@@ -3623,17 +3618,17 @@ public sealed class ModelParser
             result.DMR_BASICPart1 = new DMR_BASICPart1().toModel(data[offset]);
             offset++;
             result.ucCallPriorLevel = data[offset];
+            // Offsets 17..19 are empty in this layout, as DmrBasicAltBytes writes it: Part2, call
+            // mode and group queue are at 20..22 and the key at 24.
+            offset += 4;
+            result.DMR_BASICPart2 = new DMR_BASICPart2().toModel(data[offset]);
             offset++;
             result.ucCallMode = data[offset];
             offset++;
             result.ucGroupQueue = data[offset];
-            offset++;
-            result.DMR_BASICPart3 = new DMR_BASICPart3().toModel(data[offset]);
-            offset++;
-            result.DMR_BASICPart2 = new DMR_BASICPart2().toModel(data[offset]);
 
 
-            offset += 1 + 2;
+            offset += 1 + 1;
             result.ucAuthenticationKey = new byte[16];
             Array.Copy(data, offset, result.ucAuthenticationKey, 0, result.ucAuthenticationKey.Length);
         } while (false);

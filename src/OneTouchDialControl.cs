@@ -1,5 +1,4 @@
 using BFDX_Common;
-using BFDX_Windows_Forms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

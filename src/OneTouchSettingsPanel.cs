@@ -1,4 +1,4 @@
-using JALBETIX.Windows.Forms;
+using BFDX.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DM037_V2.Model;
-using JALBETIX_Common;
+using BFDX_Common;
 /// <summary>
 /// Settings panel for the one-touch key records. The radio data holds 17 records. They are shown
 /// either in one 17-row grid or split into a 5-row grid (records 0–4) and a 12-row grid (records
@@ -630,7 +630,7 @@ public sealed class OneTouchSettingsPanel : UserControl
 		{
 			this.ReadOneTouchGrid();
 		}
-		((MainForm2)this.ParentForm).Device.SetAnalogAlarms(this.oneCalls);
+		((MainForm2)this.ParentForm).Device.SetCsOneCalls(this.oneCalls);
 	}
 
 	/// <summary>

@@ -69,7 +69,7 @@ public sealed class PresetSmsControl : UserControl
 				tmp.strContent = t;
 				listSMSs [0] = tmp;
 			}
-			((MainForm2)this.ParentForm).Device.SetAnalogAlarms (listSMSs);
+			((MainForm2)this.ParentForm).Device.SetPresetSms (listSMSs);
 			encodingSupport.CollectPresets(((MainForm2)this.ParentForm).Device);
 			encodingSupport.UpdateOneCallPresets(((MainForm2)this.ParentForm).Device);
 		}

@@ -1484,11 +1484,11 @@ public sealed class RadioConfigBuilder
     /// <returns></returns>
     public DBT_ZONE BuildZone(RadioDataStore parms)
     {
-        ChannelBuilder zoneBll = new ChannelBuilder();
+        ZoneManager zoneBll = new ZoneManager();
 
         DBT_ZONE zone = new DBT_ZONE();
         // The zone id comes from the free-id search, and Position below is derived from it.
-        zone.ucZoneId = zoneBll.getId(parms);
+        zone.ucZoneId = zoneBll.FindFreeZoneId(parms);
         zone.ucChNum = 0x00;
 
         // The slot count depends on HightVer. Every slot starts as 65535, and ucChNum stays 0
@@ -1500,7 +1500,7 @@ public sealed class RadioConfigBuilder
             zone.usnChArray[i] = 65535;
         }
         zone.LstChannel = new List<DBT_CHANNEL>();
-        zone.strZoneName = zoneBll.getName(parms);
+        zone.strZoneName = zoneBll.FindFreeZoneName(parms);
         // Position is one-based while ucZoneId starts at 0, so zone id 0 is shown at position 1.
         zone.Position = zone.ucZoneId + 1;
         return zone;
@@ -1514,11 +1514,11 @@ public sealed class RadioConfigBuilder
     /// <returns></returns>
     public DBT_CHANNEL BuildChannel(RadioDataStore parms, byte mode)
     {
-        ChannelFactory channel = new ChannelFactory();
+        ChannelListBuilder channel = new ChannelListBuilder();
         
         DBT_CHANNEL dbChannel = new DBT_CHANNEL();
         // The channel id is the next free one in the current data.
-        dbChannel.usChId = channel.getId(parms);
+        dbChannel.usChId = channel.FindFreeChannelId(parms);
         // The mode byte is stored as the channel type, and the power and name choices below depend
         // on it.
         dbChannel.ucChType = mode;
@@ -1532,7 +1532,7 @@ public sealed class RadioConfigBuilder
         dbChannel.ucIsScanOrRoam = 0xff;
         dbChannel.ucScanOrRoamId = 0xff;
         // The generated channel name depends on the mode as well as the current data.
-        dbChannel.strChName = channel.getName(parms,mode);
+        dbChannel.strChName = channel.GenerateUniqueChannelName(parms,mode);
         dbChannel.channelPart1 = new ChannelPart1()
         {
             ubAutoScan = false, 
@@ -1694,11 +1694,11 @@ public sealed class RadioConfigBuilder
     /// </summary>
     /// <param name="parms"></param>
     /// <returns></returns>
-    public DM037_V2_Model.DBT_PCONTACT BuildPhoneContact(RadioDataStore parms)
+    public DM037_V2.Model.DBT_PCONTACT BuildPhoneContact(RadioDataStore parms)
     {
         PhoneContactHelper phoneContactBll = new PhoneContactHelper();
 
-        DM037_V2_Model.DBT_PCONTACT pcontact = new DM037_V2_Model.DBT_PCONTACT()
+        DM037_V2.Model.DBT_PCONTACT pcontact = new DM037_V2.Model.DBT_PCONTACT()
         {
             usContactId = phoneContactBll.getId(parms),
             usSortId = phoneContactBll.getSortId(parms),
@@ -1712,9 +1712,9 @@ public sealed class RadioConfigBuilder
     /// 巡更参数.
     /// </summary>
     /// <returns></returns>
-    public DM037_V2_Model.DBT_PATROL_SYS BuildPatrolSys()
+    public DM037_V2.Model.DBT_PATROL_SYS BuildPatrolSys()
     {
-        DM037_V2_Model.DBT_PATROL_SYS patrolSys = new DM037_V2_Model.DBT_PATROL_SYS()
+        DM037_V2.Model.DBT_PATROL_SYS patrolSys = new DM037_V2.Model.DBT_PATROL_SYS()
         {
             ucResTimeout = 5000,
             ucClockDifference = 0x00,
@@ -1730,7 +1730,7 @@ public sealed class RadioConfigBuilder
             ucTrackingMonitor = 1,
             ucTrackingInterval = 300,
             ucMinDistance = 50,
-            PartrolPart1 = new DM037_V2_Model.PartrolPart1()
+            PartrolPart1 = new DM037_V2.Model.PartrolPart1()
             {
                 ubActiveRFIDEnable = false,
                 ubActiveRFIDMode = false,
@@ -1993,13 +1993,13 @@ public sealed class RadioConfigBuilder
     /// <returns></returns>
     public CS_DBT_GROUP BuildCsGroup(RadioDataStore parms)
     {
-        // The helper is sized for 50 groups here, independent of the model's group limits.
-        RxGroupHelper rxGroupListBll = new RxGroupHelper(50);
+        // The CS group id and name come from GroupManager, which searches the CS groups.
+        GroupManager rxGroupListBll = new GroupManager();
         string name ;
 
         // The free group id is looked up before the name is generated.
         byte nId = rxGroupListBll.FindFreeGroupId(parms);
-        name = rxGroupListBll.GetGroupName(parms);
+        name = rxGroupListBll.FindFreeGroupName(parms);
         byte[] tempName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
         // The plain group name is kept next to its 34-byte encoding.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Collections;
 using DM037_V2.Model;
-using DM037_V2_Model;
 
 public sealed class RadioConfigSerializer
 {
@@ -2337,10 +2336,10 @@ public sealed class RadioConfigSerializer
         buff[start] = (byte)info.LstChannel.Count;
         start++;
 
-        ChannelBuilder tools = new ChannelBuilder();
+        ZoneManager tools = new ZoneManager();
         // The padded array is stored back into the zone model, so serialising changes
         // info.usnChArray.
-        info.usnChArray = tools.ena(info.LstChannel, Limits.bja);
+        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.bja);
 
         for (int i = 0; i < Limits.bja; i++)
         {
@@ -2371,8 +2370,8 @@ public sealed class RadioConfigSerializer
         buff[start] = (byte)info.LstChannel.Count;
         start++;
 
-        ChannelBuilder tools = new ChannelBuilder();
-        info.usnChArray = tools.ena(info.LstChannel, Limits.bjc);
+        ZoneManager tools = new ZoneManager();
+        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.bjc);
 
         for (int i = 0; i < Limits.bjc; i++)
         {
@@ -2987,7 +2986,7 @@ public sealed class RadioConfigSerializer
     /// </summary>
     /// <param name="telInfo"></param>
     /// <returns></returns>
-    public byte[] PContactBytes(DM037_V2_Model.DBT_PCONTACT telInfo)
+    public byte[] PContactBytes(DM037_V2.Model.DBT_PCONTACT telInfo)
     {
         byte[] buff = new byte[48];
 
@@ -3022,7 +3021,7 @@ public sealed class RadioConfigSerializer
     /// </summary>
     /// <param name="sysInfo"></param>
     /// <returns></returns>
-    public byte[] PatrolSysBytes(DM037_V2_Model.DBT_PATROL_SYS sysInfo)
+    public byte[] PatrolSysBytes(DM037_V2.Model.DBT_PATROL_SYS sysInfo)
     {
         // Layout: timeout 0..3, single bytes 4..9, call contact 10..11, bytes 12..15, interval
         // 16..17, minimum distance 18..19, flags 20..21, zero 22..23 and six 8-byte data channels
@@ -3689,8 +3688,8 @@ public sealed class RadioConfigSerializer
         buff[start] = (byte)value.LstChannel.Count;
         start++;
 
-        ChannelBuilder tools = new ChannelBuilder();
-        value.usnChArray = tools.ena(value.LstChannel, Limits.bja);
+        ZoneManager tools = new ZoneManager();
+        value.usnChArray = tools.ToChannelArray(value.LstChannel, Limits.bja);
 
         for (int i = 0; i < Limits.bja; i++)
         {

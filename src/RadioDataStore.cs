@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DM037_V2.Model;
-using DM037_V2_Model;
 
 #region RadioDataStore
 public sealed class RadioDataStore

@@ -332,6 +332,14 @@ public sealed class RadioProgrammer
                 this.ReadAllTables(frm, readWorker, store);
             }
 
+            for (int i = 0; i < store.GetZones().Count; i++)
+            {
+                ZoneManager builder = new ZoneManager();
+                DBT_ZONE zone = store.GetZones()[i];
+                zone.LstChannel = builder.GetChannelsById(store, zone.usnChArray);
+                store.GetZones()[i] = zone;
+            }
+
             bool readUiInfoSuccess = this.ReadUiInfo(frm, 2, ref productInfo.ResourceVer);
             if (readUiInfoSuccess)
             {
@@ -688,6 +696,11 @@ public sealed class RadioProgrammer
             if (this.ReadProductInfo(frm, ref productInfo, 0))
             {
                 Model deviceModel = modelCatalog.FindModelByData(productInfo.ucnDeviceInfo, productInfo.fwVer.usFwSubVer);
+                if (deviceModel == null)
+                {
+                    ShowWarning(frm, ModelCatalog.LocalizedStrings[StringLookup.FormatString(778271793)]);
+                    return false;
+                }
                 OptionalFunction deviceOptions = OptionCatalog.DefaultOption;
                 if (deviceModel.HasOptionFunction)
                 {
@@ -3092,9 +3105,9 @@ public sealed class RadioProgrammer
 
             for (int i = 0; i < store.GetZones().Count; i++)
             {
-                ChannelBuilder builder = new ChannelBuilder();
+                ZoneManager builder = new ZoneManager();
                 DBT_ZONE zone = store.GetZones()[i];
-                zone.LstChannel = builder.BuildZoneChannels(store, zone.usnChArray);
+                zone.LstChannel = builder.GetChannelsById(store, zone.usnChArray);
                 store.GetZones()[i] = zone;
             }
 

@@ -173,8 +173,8 @@ public sealed class ScanSettingsControl : UserControl
 	private IList<ListItem> BuildChannelPlanItems()
 	{
 		IList<ListItem> list = new List<ListItem>();
-		list.Add(new ListItem("分频点定频(单频)", ModelCatalog.LocalizedStrings[4]));
-		list.Add(new ListItem("分频点定频(道)", ModelCatalog.LocalizedStrings[1]));
+		list.Add(new ListItem("分频点定频(单频)", ModelCatalog.LocalizedStrings[4.ToString()]));
+		list.Add(new ListItem("分频点定频(道)", ModelCatalog.LocalizedStrings[1.ToString()]));
 		return list;
 	}
 
@@ -184,7 +184,7 @@ public sealed class ScanSettingsControl : UserControl
 		bool hasList2 = false;
 		// The two scan-list items appear only if at least one fixed channel list sets the matching
 		// flag. This means the item count can be two, three or four.
-		foreach (CS_DBT_FIXED_CH_LIST item in ((MainForm2)base.ParentForm).Device.iqm())
+		foreach (CS_DBT_FIXED_CH_LIST item in ((MainForm2)base.ParentForm).Device.GetCsFixedChannelLists())
 		{
 			if (item.dbt_fixed_ch_listPromp1.ucPara1_1)
 			{
@@ -196,15 +196,15 @@ public sealed class ScanSettingsControl : UserControl
 			}
 		}
 		IList<ListItem> list = new List<ListItem>();
-		list.Add(new ListItem("分频点定频(单频)", ModelCatalog.LocalizedStrings[30]));
-		list.Add(new ListItem("分频点定频(道)", ModelCatalog.LocalizedStrings[29]));
+		list.Add(new ListItem("分频点定频(单频)", ModelCatalog.LocalizedStrings[30.ToString()]));
+		list.Add(new ListItem("分频点定频(道)", ModelCatalog.LocalizedStrings[29.ToString()]));
 		if (hasList1)
 		{
-			list.Add(new ListItem("扫描列表", ModelCatalog.LocalizedStrings[28] + "一(双频分频)"));
+			list.Add(new ListItem("扫描列表", ModelCatalog.LocalizedStrings[28.ToString()] + "一(双频分频)"));
 		}
 		if (hasList2)
 		{
-			list.Add(new ListItem("扫描列表", ModelCatalog.LocalizedStrings[28] + "二(双频分频)"));
+			list.Add(new ListItem("扫描列表", ModelCatalog.LocalizedStrings[28.ToString()] + "二(双频分频)"));
 		}
 		return list;
 	}
@@ -241,37 +241,37 @@ public sealed class ScanSettingsControl : UserControl
 		cboReserveChannel.DisplayMember = "OutValue";
 		cboReserveChannel.ValueMember = "Index";
 		cboReserveChannel.DataSource = BuildReserveChannelItems();
-		lblTitle.Text = ModelCatalog.LocalizedStrings[61];
-		lblChannelPlanHeader.Text = ModelCatalog.LocalizedStrings[60];
-		lblChannelMode.Text = ModelCatalog.LocalizedStrings[60];
-		lblScanMode.Text = ModelCatalog.LocalizedStrings[59];
-		chkShowFre.Text = ModelCatalog.LocalizedStrings[58];
-		lblFullScanStartChannel.Text = ModelCatalog.LocalizedStrings[57];
-		lblFullScanEndChannel.Text = ModelCatalog.LocalizedStrings[56];
-		lblRevBasicFre.Text = ModelCatalog.LocalizedStrings[55];
-		lblSendBasicFre.Text = ModelCatalog.LocalizedStrings[51];
-		lblChannelSpacing.Text = ModelCatalog.LocalizedStrings[50];
-		lblReserveChannel.Text = ModelCatalog.LocalizedStrings[49];
-		btnConfirmPlan.Text = ModelCatalog.LocalizedStrings[48];
-		lblBackPageScanHeader.Text = ModelCatalog.LocalizedStrings[47];
-		chkBackPageScan.Text = ModelCatalog.LocalizedStrings[47];
-		lblBackPageScanThreshold.Text = ModelCatalog.LocalizedStrings[46];
-		lblBackPageScanIntervals.Text = ModelCatalog.LocalizedStrings[45];
-		lblBackPageFieldStrengthShift.Text = ModelCatalog.LocalizedStrings[44];
-		lblBackScanHeader.Text = ModelCatalog.LocalizedStrings[43];
-		chkBackScan.Text = ModelCatalog.LocalizedStrings[43];
-		lblBackScanThreshold.Text = ModelCatalog.LocalizedStrings[42];
-		lblBackScanIntervals.Text = ModelCatalog.LocalizedStrings[41];
-		lblBackScanFieldStrengthShift.Text = ModelCatalog.LocalizedStrings[40];
-		lblHandoffHeader.Text = ModelCatalog.LocalizedStrings[39];
-		chkHandoff.Text = ModelCatalog.LocalizedStrings[39];
-		lblHandoffThreshold.Text = ModelCatalog.LocalizedStrings[38];
-		lblHandoffIntervals.Text = ModelCatalog.LocalizedStrings[37];
-		lblThresholdDifference.Text = ModelCatalog.LocalizedStrings[36];
-		chkReceiveCrossover.Text = ModelCatalog.LocalizedStrings[35];
-		lblReceiveCrossoverThreshold.Text = ModelCatalog.LocalizedStrings[34];
-		chkEmissionCrossover.Text = ModelCatalog.LocalizedStrings[33];
-		lblEmissionCrossoverThreshold.Text = ModelCatalog.LocalizedStrings[32];
+		lblTitle.Text = ModelCatalog.LocalizedStrings[61.ToString()];
+		lblChannelPlanHeader.Text = ModelCatalog.LocalizedStrings[60.ToString()];
+		lblChannelMode.Text = ModelCatalog.LocalizedStrings[60.ToString()];
+		lblScanMode.Text = ModelCatalog.LocalizedStrings[59.ToString()];
+		chkShowFre.Text = ModelCatalog.LocalizedStrings[58.ToString()];
+		lblFullScanStartChannel.Text = ModelCatalog.LocalizedStrings[57.ToString()];
+		lblFullScanEndChannel.Text = ModelCatalog.LocalizedStrings[56.ToString()];
+		lblRevBasicFre.Text = ModelCatalog.LocalizedStrings[55.ToString()];
+		lblSendBasicFre.Text = ModelCatalog.LocalizedStrings[51.ToString()];
+		lblChannelSpacing.Text = ModelCatalog.LocalizedStrings[50.ToString()];
+		lblReserveChannel.Text = ModelCatalog.LocalizedStrings[49.ToString()];
+		btnConfirmPlan.Text = ModelCatalog.LocalizedStrings[48.ToString()];
+		lblBackPageScanHeader.Text = ModelCatalog.LocalizedStrings[47.ToString()];
+		chkBackPageScan.Text = ModelCatalog.LocalizedStrings[47.ToString()];
+		lblBackPageScanThreshold.Text = ModelCatalog.LocalizedStrings[46.ToString()];
+		lblBackPageScanIntervals.Text = ModelCatalog.LocalizedStrings[45.ToString()];
+		lblBackPageFieldStrengthShift.Text = ModelCatalog.LocalizedStrings[44.ToString()];
+		lblBackScanHeader.Text = ModelCatalog.LocalizedStrings[43.ToString()];
+		chkBackScan.Text = ModelCatalog.LocalizedStrings[43.ToString()];
+		lblBackScanThreshold.Text = ModelCatalog.LocalizedStrings[42.ToString()];
+		lblBackScanIntervals.Text = ModelCatalog.LocalizedStrings[41.ToString()];
+		lblBackScanFieldStrengthShift.Text = ModelCatalog.LocalizedStrings[40.ToString()];
+		lblHandoffHeader.Text = ModelCatalog.LocalizedStrings[39.ToString()];
+		chkHandoff.Text = ModelCatalog.LocalizedStrings[39.ToString()];
+		lblHandoffThreshold.Text = ModelCatalog.LocalizedStrings[38.ToString()];
+		lblHandoffIntervals.Text = ModelCatalog.LocalizedStrings[37.ToString()];
+		lblThresholdDifference.Text = ModelCatalog.LocalizedStrings[36.ToString()];
+		chkReceiveCrossover.Text = ModelCatalog.LocalizedStrings[35.ToString()];
+		lblReceiveCrossoverThreshold.Text = ModelCatalog.LocalizedStrings[34.ToString()];
+		chkEmissionCrossover.Text = ModelCatalog.LocalizedStrings[33.ToString()];
+		lblEmissionCrossoverThreshold.Text = ModelCatalog.LocalizedStrings[32.ToString()];
 		_updating = false;
 	}
 
@@ -309,10 +309,10 @@ public sealed class ScanSettingsControl : UserControl
 	{
 		// The band limits are in whole MHz on the device and are kept both in Hz and in MHz. For
 		// example, 470 becomes 470,000,000.
-		_freqHigh = ((MainForm2)base.ParentForm).Device.iok().usRfFreqHigh * 1000000u;
-		_freqLow = ((MainForm2)base.ParentForm).Device.iok().usRfFreqLow * 1000000u;
-		_freqHighMHz = ((MainForm2)base.ParentForm).Device.iok().usRfFreqHigh;
-		_freqLowMHz = ((MainForm2)base.ParentForm).Device.iok().usRfFreqLow;
+		_freqHigh = ((MainForm2)base.ParentForm).Device.GetProductInfo().usRfFreqHigh * 1000000u;
+		_freqLow = ((MainForm2)base.ParentForm).Device.GetProductInfo().usRfFreqLow * 1000000u;
+		_freqHighMHz = ((MainForm2)base.ParentForm).Device.GetProductInfo().usRfFreqHigh;
+		_freqLowMHz = ((MainForm2)base.ParentForm).Device.GetProductInfo().usRfFreqLow;
 		UpdateChannelRange(_freqLow, _freqHigh, _scan.ucRevBasicFre, _scan.ucSendBasicFre);
 		_updating = true;
 		_scan = scanPara;
@@ -396,8 +396,8 @@ public sealed class ScanSettingsControl : UserControl
 		_scan.ucThresholdDifference = (byte)nudThresholdDifference.Value;
 		_scan.ucReceiveCrossoverThreshold = (byte)nudReceiveCrossoverThreshold.Value;
 		_scan.ucEmissionCrossoverThreshold = (byte)nudEmissionCrossoverThreshold.Value;
-		((MainForm2)base.ParentForm).Device.aeu(_scan);
-		IList<CS_DBT_FIXED_CH_LIST> list = ((MainForm2)base.ParentForm).Device.iqm();
+		((MainForm2)base.ParentForm).Device.SetCsScan(_scan);
+		IList<CS_DBT_FIXED_CH_LIST> list = ((MainForm2)base.ParentForm).Device.GetCsFixedChannelLists();
 		// With no fixed channel lists, only the scan record is written.
 		if (list.Count == 0)
 		{
@@ -425,7 +425,7 @@ public sealed class ScanSettingsControl : UserControl
 			list[0].ucSendFre = _scan.ucSendBasicFre;
 			list2.Add(list[0]);
 		}
-		((MainForm2)base.ParentForm).Device.aeu(list2);
+		((MainForm2)base.ParentForm).Device.SetCsFixedChannelLists(list2);
 	}
 
 	private void FrequencyTextBox_Validating(object sender, CancelEventArgs e)

@@ -268,12 +268,12 @@ public sealed class SmsDataHelper
 	public void UpdateOneCallPresets(RadioDataStore packet)
 	{
 		NS_DBT_ONECALL oneCall = new NS_DBT_ONECALL();
-		ContactResolver resolver = new ContactResolver();
+		ListItemProvider resolver = new ListItemProvider();
 		for (int i = 0; i < packet.GetNsOneCalls().Count; i++) {
 			if (packet.GetNsOneCalls()[i].ucPresetSmsId == 0xff) {
 				oneCall = packet.GetNsOneCalls()[i];
 				int count = 0;
-				resolver.bgy(oneCall.usDstDContackId, ref count, packet);
+				resolver.GetCallOptions(oneCall.usDstDContackId, ref count, packet);
 				if (oneCall.ucCallType == 2) {
 					if (count == 2) {
 						oneCall.ucCallType = 1;

@@ -31,7 +31,7 @@ public sealed class SmsGridControl : UserControl
     {
         smstable.RowCount = 10;
         smstable.AutoGenerateColumns = false;
-        int SmsMaxCount = ((MainForm2)ParentForm).Device.GetDownloadDTUPara().Count;
+        int SmsMaxCount = ((MainForm2)ParentForm).Device.GetCsSms().Count;
         for (int i = 0; i < SmsMaxCount; i++)
         {
             CS_DBT_SMS sms = new CS_DBT_SMS();
@@ -40,11 +40,11 @@ public sealed class SmsGridControl : UserControl
         }
         for (int i = 0; i < SmsMaxCount; i++)
         {
-            byte id = ((MainForm2) ParentForm).Device.GetDownloadDTUPara()[i].ucSmsId;
+            byte id = ((MainForm2) ParentForm).Device.GetCsSms()[i].ucSmsId;
             if (id == 0xff) continue;
             // Records are indexed by their own id, not by position; two records with the same id
             // leave only the later one.
-            smsList[id] = ((MainForm2) ParentForm).Device.GetDownloadDTUPara()[i];
+            smsList[id] = ((MainForm2) ParentForm).Device.GetCsSms()[i];
         }
         smstable.DataSource = smsList;
 
@@ -73,7 +73,7 @@ public sealed class SmsGridControl : UserControl
                 smsList[0] = sms;
 
             }
-            ((MainForm2)ParentForm).Device.SetDownloadDTUPara(smsList);
+            ((MainForm2)ParentForm).Device.SetCsSms(smsList);
             dataHelper.ResetCallPresetLinks(((MainForm2)ParentForm).Device);
         }
         catch 
@@ -174,20 +174,20 @@ public sealed class SmsGridControl : UserControl
 
     private void NormalizeSmsContents()
     {
-        if (((MainForm2) ParentForm).Device.GetDownloadDTUPara().Count >0 )
+        if (((MainForm2) ParentForm).Device.GetCsSms().Count >0 )
         {
             // Runs to Limits.MaxSmsCount, not the device list count, so the device list must hold
             // at least that many entries.
             for (int i = 0; i < Limits.MaxSmsCount; i++)
             {
                 CS_DBT_SMS sms = new CS_DBT_SMS();
-                sms = ((MainForm2)ParentForm).Device.GetDownloadDTUPara()[i];
+                sms = ((MainForm2)ParentForm).Device.GetCsSms()[i];
                 if (sms.ucSmsId != 0xff)
                 {
                     string strTemp = dataHelper.DecodeText(sms.strContent).Replace("\0", string.Empty);
                     sms.strContent = dataHelper.EncodeText(strTemp, 48);
                     sms.usContentLen = (ushort)(strTemp.Length);
-                    ((MainForm2)ParentForm).Device.GetDownloadDTUPara()[i] = sms;
+                    ((MainForm2)ParentForm).Device.GetCsSms()[i] = sms;
                 }
             }
         }

@@ -386,7 +386,7 @@ public sealed class ZoneManager
         }
     }
 
-    public ushort[] ToChannelArray(IList<DBT_CHANNEL> lstChannel)
+    public ushort[] ToChannelArray(IList<DBT_CHANNEL> lstChannel, int length)
     {
         // More channels than MAX_CHANNEL_NUM_PERZONE gives null.
         if (lstChannel.Count > Limits.MAX_CHANNEL_NUM_PERZONE)
@@ -394,9 +394,9 @@ public sealed class ZoneManager
             return null;
         }
 
-        // Every slot starts as 65535 and the ids fill the front. For example, 3 channels fill
-        // slots 0 to 2 and leave slots 3 to 63 as 65535.
-        ushort[] res = new ushort[64];
+        // The array has length slots. Every slot starts as 65535 and the ids fill the front. For
+        // example, 3 channels fill slots 0 to 2 and leave slots 3 to length - 1 as 65535.
+        ushort[] res = new ushort[length];
 
         for (int i = 0; i < res.Length; ++i)
         {
@@ -409,6 +409,20 @@ public sealed class ZoneManager
         }
 
         return res;
+    }
+
+    /// <summary>
+    /// Channel slots of a new zone. A HightVer radio takes the extended zone record, which holds
+    /// Limits.bjc ids; every other radio the short record of Limits.bja ids.
+    /// </summary>
+    public int getChCount(bool hightVer)
+    {
+        if (hightVer)
+        {
+            return Limits.bjc;
+        }
+
+        return Limits.bja;
     }
 
 	public List<DBT_CHANNEL> NormalizeChannelOrder(List<DBT_CHANNEL> lstChannel) {

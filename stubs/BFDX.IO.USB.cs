@@ -1,6 +1,7 @@
 // Stand-in for the maker's USB library, namespace BFDX.IO.USB (also named JALBETIX.IO.USB): the
-// link to the radio over USB, and the identity of the USB device. No radio is attached here: a
-// frame sent goes nowhere and no reply comes back. Only the members the program calls are here.
+// link to the radio over USB, and the identity of the USB device. No radio is attached here: the
+// link hands each frame to the in-memory radio (RadioStandIn) and gives back its reply. Only the
+// members the program calls are here.
 
 using System;
 
@@ -12,12 +13,20 @@ namespace BFDX.IO.USB
     /// </summary>
     public class ProUSB
     {
+        private byte[] reply;
+
         public void Transmit(byte[] frame)
         {
+            reply = RadioStandIn.Shared.Answer(frame);
         }
 
         public void Receive(ref byte[] buffer)
         {
+            if (reply != null)
+            {
+                buffer = reply;
+                reply = null;
+            }
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the maker's network library, namespace BFDX.TcpUdpCommunication: a UDP link to one
-// peer over System.Net.Sockets. Only the members the program calls are here.
+// peer over System.Net.Sockets; a peer on this machine is the in-memory radio. Only the members
+// the program calls are here.
 
 using System;
 using System.Net;
@@ -24,9 +25,10 @@ namespace BFDX.TcpUdpCommunication
     }
 
     /// <summary>
-    /// A UDP socket bound to the local address and port; UdpSend sends to the same port at the
-    /// remote address. A background thread receives, and raises ReceivedDatagram on that thread
-    /// for each datagram.
+    /// A UDP socket bound to the local address on a port the system chooses; UdpSend sends to the
+    /// port at the remote address. A background thread receives, and raises ReceivedDatagram on
+    /// that thread for each datagram. When the remote address is a loopback address, the radio is
+    /// the in-memory one (RadioStandIn), which this starts listening there.
     /// </summary>
     public class UdpCommunication
     {
@@ -38,8 +40,12 @@ namespace BFDX.TcpUdpCommunication
 
         public UdpCommunication(IPAddress localAddress, int port, IPAddress remoteAddress)
         {
-            client = new UdpClient(new IPEndPoint(localAddress, port));
+            client = new UdpClient(new IPEndPoint(localAddress, 0));
             remoteEndPoint = new IPEndPoint(remoteAddress, port);
+            if (IPAddress.IsLoopback(remoteAddress))
+            {
+                RadioStandIn.ListenUdp(remoteEndPoint);
+            }
             Thread receiver = new Thread(ReceiveLoop);
             receiver.IsBackground = true;
             receiver.Start();

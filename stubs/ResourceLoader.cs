@@ -1,8 +1,9 @@
+// Stand-in for the protector's runtime, which runs the bodies it hides in an encrypted resource.
+// None of the hidden bodies is here: Register does nothing, and Invoke answers as a licence
+// server that always refuses.
+
 using System.IO;
 
-// Stand-in for the protector's runtime, which runs the bodies it hides in an encrypted resource.
-// None of the hidden bodies is here: Run, Register and LoadTextResources do nothing, and Invoke
-// answers as a licence server that always refuses.
 internal static class ResourceLoader
 {
     private static readonly AppRunner runner = new AppRunner();
@@ -12,22 +13,7 @@ internal static class ResourceLoader
         return runner;
     }
 
-    internal static AppRunner GetMyInstance()
-    {
-        return runner;
-    }
-
-    internal static Stream GetStream()
-    {
-        return Stream.Null;
-    }
-
     internal static Stream GetResourceStream()
-    {
-        return Stream.Null;
-    }
-
-    internal static Stream GetUITextResource()
     {
         return Stream.Null;
     }
@@ -39,15 +25,7 @@ internal sealed class AppRunner
     // key material.
     private static readonly string[] verdictKeys = { "qifaggtgiE", "N0W,OgtgiE" };
 
-    internal void Run(Stream stream, string key, params object[] args)
-    {
-    }
-
     internal void Register(Stream stream, string key, object[] args)
-    {
-    }
-
-    internal void LoadTextResources(Stream stream, string key, object[] args)
     {
     }
 

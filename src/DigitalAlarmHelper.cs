@@ -1,0 +1,95 @@
+using DM037_V2.Model;
+
+/// <summary>
+/// Ids and names for new digital alarms, and their deletion, as AlarmNameAllocator does it for
+/// the analog alarms.
+/// </summary>
+public sealed class DigitalAlarmHelper
+{
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
+
+    /// <summary>
+    /// The lowest id below Limits.bic that no digital alarm uses. When every id is in use the
+    /// result stays 0.
+    /// </summary>
+    public byte getId(RadioDataStore dataStore)
+    {
+        byte freeId = 0;
+        bool found;
+        for (int id = 0; id < Limits.bic; id++)
+        {
+            found = false;
+            foreach (DBT_DALARM alarm in dataStore.GetDigitalAlarms())
+            {
+                if (alarm.ucDAlarmId == id)
+                {
+                    found = true;
+                    break;
+                }
+            }
+            if (!found)
+            {
+                freeId = (byte)id;
+                break;
+            }
+        }
+        return freeId;
+    }
+
+    /// <summary>
+    /// The localized prefix plus the first number from 1 whose name no digital alarm has. When
+    /// every candidate is taken, the last one tried is returned.
+    /// </summary>
+    public string getName(RadioDataStore dataStore)
+    {
+        string prefix = ModelCatalog.LocalizedStrings["STR_DIGITAL_ALARM"];
+        string name = string.Empty;
+        for (int index = 0; index < Limits.bic; index++)
+        {
+            name = prefix + (index + 1).ToString();
+            if (!IsNameTaken(name, dataStore))
+            {
+                break;
+            }
+        }
+        return name;
+    }
+
+    /// <summary>
+    /// Deletes the first digital alarm with this id. Digital channels (every type but 1 and 3)
+    /// that used it get 0xFF, no alarm.
+    /// </summary>
+    public void gkw(byte id, RadioDataStore dataStore)
+    {
+        for (int index = 0; index < dataStore.GetDigitalAlarms().Count; index++)
+        {
+            if (dataStore.GetDigitalAlarms()[index].ucDAlarmId == id)
+            {
+                dataStore.GetDigitalAlarms().RemoveAt(index);
+                break;
+            }
+        }
+        for (int i = 0; i < dataStore.GetChannels().Count; i++)
+        {
+            DBT_CHANNEL channel = dataStore.GetChannels()[i];
+            if (channel.ucChType != 1 && channel.ucChType != 3 && channel.ucAlarmId == id)
+            {
+                channel.ucAlarmId = 0xFF;
+            }
+            // Written back so that the change holds for a struct element too.
+            dataStore.GetChannels()[i] = channel;
+        }
+    }
+
+    private bool IsNameTaken(string name, RadioDataStore dataStore)
+    {
+        foreach (DBT_DALARM alarm in dataStore.GetDigitalAlarms())
+        {
+            if (modelCatalog.DecodeUnicodeString(alarm.strName) == name)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+}

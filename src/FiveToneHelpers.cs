@@ -1,0 +1,188 @@
+using System.Linq;
+using DM037_V2.Model;
+
+/// <summary>
+/// Id for a new five-tone code sequence.
+/// </summary>
+public sealed class FiveToneSeqHelper
+{
+    /// <summary>
+    /// The lowest id that no code sequence uses; 255 marks an empty entry and is not given out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneCodeSequences().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id for a new five-tone code telegram.
+/// </summary>
+public sealed class FiveToneTelegramHelper
+{
+    /// <summary>
+    /// The lowest id that no code telegram uses; 255 marks an empty entry and is not given out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneCodeTelegrams().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id for a new five-tone decode definition.
+/// </summary>
+public sealed class FiveToneDecodeHelper
+{
+    /// <summary>
+    /// The lowest id that no decode definition uses; 255 marks an empty entry and is not given
+    /// out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneDecodeDefs().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id for a new five-tone automatic acknowledge.
+/// </summary>
+public sealed class FiveToneAckHelper
+{
+    /// <summary>
+    /// The lowest id that no automatic acknowledge uses; 255 marks an empty entry and is not given
+    /// out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneAutoAcks().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id for a new five-tone system.
+/// </summary>
+public sealed class FiveToneSysHelper
+{
+    /// <summary>
+    /// The lowest id that no five-tone system uses; 255 marks an empty entry and is not given out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneSystems().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id for a new five-tone property.
+/// </summary>
+public sealed class FiveTonePropertyHelper
+{
+    /// <summary>
+    /// The lowest id that no five-tone property uses; 255 marks an empty entry and is not given
+    /// out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneProperties().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+}
+
+/// <summary>
+/// Id, sort id and name for a new five-tone contact.
+/// </summary>
+public sealed class FiveToneContactHelper
+{
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
+
+    /// <summary>
+    /// The lowest id that no five-tone contact uses; 255 marks an empty entry and is not given
+    /// out.
+    /// </summary>
+    public byte GetId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneContacts().Any(item => item.ucParaId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// The lowest sort id that no five-tone contact uses.
+    /// </summary>
+    public byte GetSortId(RadioDataStore dataStore)
+    {
+        for (int id = 0; id < byte.MaxValue; id++)
+        {
+            if (!dataStore.GetFiveToneContacts().Any(item => item.ucSortId == id))
+            {
+                return (byte)id;
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// The localized prefix plus the first number from 1 whose name no five-tone contact has.
+    /// </summary>
+    public string GetName(RadioDataStore dataStore)
+    {
+        string prefix = ModelCatalog.LocalizedStrings["STR_5TONE_CONTACT"];
+        string name = string.Empty;
+        for (int index = 0; index < byte.MaxValue; index++)
+        {
+            name = prefix + (index + 1).ToString();
+            if (!dataStore.GetFiveToneContacts().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name))
+            {
+                break;
+            }
+        }
+        return name;
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The string-to-case tables of MainForm3's switches on node keys. Each table is filled by its
+/// switch on first use (key to case number) and then kept for every later call.
+/// </summary>
+internal static class LookupCache
+{
+    internal static Dictionary<string, int> esi;
+
+    internal static Dictionary<string, int> esj;
+
+    internal static Dictionary<string, int> esk;
+
+    internal static Dictionary<string, int> esl;
+
+    internal static Dictionary<string, int> esm;
+}

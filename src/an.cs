@@ -1,0 +1,49 @@
+using System;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Editor panel for the general settings of the radio (DBT_GS): display, power save, VOX,
+/// battery, preset zones and channels, and key times. The name, power-on and clock fields of the
+/// same record are on the basic panel (bi). Each edit is stored back with SetGeneralSettings.
+/// </summary>
+public sealed class an : UserControl
+{
+    /// <summary>
+    /// The fields shown on bi, and the reserved bytes.
+    /// </summary>
+    private static readonly string[] Hidden = new string[]
+    {
+        "strDeviceName", "ucPowerOnPwdErrCntThr", "ucPowerOnMode", "ueLanguageType",
+        "ucTimeYear", "ucTimeMonth", "ucTimeDate", "ucTimeClock", "ucTimeMinute", "ucTimeSecond",
+        "ucGMTStandard", "ucClockDiffenrence", "ucMinuteDiffenrence", "ucTimeZoneID",
+        "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6"
+    };
+
+    private readonly RecordView view = new RecordView();
+    private readonly RadioDataStore store;
+
+    public an(RadioDataStore store)
+    {
+        this.store = store;
+        Name = StringLookup.fix(778205241);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        view.RecordChanged += OnRecordChanged;
+        aio();
+    }
+
+    /// <summary>
+    /// Shows the store's general settings again: zone and channel edits and the basic panel
+    /// change the same record while this panel is hidden.
+    /// </summary>
+    public void aio()
+    {
+        view.Bind(store.GetGeneralSettings(), Hidden);
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        store.SetGeneralSettings((DBT_GS)view.Record);
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Editor panel for the basic settings of the radio, a part of its general settings (DBT_GS):
+/// the device name, the power-on mode and password retries, the language and the clock. The
+/// other fields of the record are on the general settings panel (an). Each edit is stored back
+/// with SetGeneralSettings.
+/// </summary>
+public sealed class bi : UserControl
+{
+    /// <summary>
+    /// The fields shown on an, and the reserved bytes.
+    /// </summary>
+    private static readonly string[] Hidden = new string[]
+    {
+        "GsPart1", "ucPowerSaveDelayTime", "ucVoxLevel", "usVoxDelayTime", "usLowBatteryTime",
+        "ucPresetZone1", "ucPresetChannel1", "ucPresetZone2", "ucPresetChannel2",
+        "ucPresetZone3", "ucPresetChannel3", "ucPresetZone4", "ucPresetChannel4",
+        "GsPart2", "usMenuTime", "usPressTime", "usAlarmPressOutTime", "usDefKeyInput",
+        "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6"
+    };
+
+    private readonly RecordView view = new RecordView();
+    private RadioDataStore store;
+
+    public bi(Form owner)
+    {
+        Name = StringLookup.fix(778186838);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        view.RecordChanged += OnRecordChanged;
+    }
+
+    /// <summary>
+    /// Shows the store's general settings, on creation (firstLoad true) and again on each later
+    /// selection, since the general settings panel edits the same record.
+    /// </summary>
+    public void azx(RadioDataStore store, bool firstLoad)
+    {
+        this.store = store;
+        view.Bind(store.GetGeneralSettings(), Hidden);
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        store.SetGeneralSettings((DBT_GS)view.Record);
+    }
+}

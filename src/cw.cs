@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Editor panel for one digital emergency alarm (DBT_DALARM). The alarm is a copy; each edit is
+/// stored back in place of the store's entry with the same id, and the alarm's tree node is
+/// updated.
+/// </summary>
+public sealed class cw : UserControl
+{
+    private readonly RecordView view = new RecordView();
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
+
+    public cw(DBT_DALARM alarm)
+    {
+        Name = StringLookup.fix(778182157);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        view.RecordChanged += OnRecordChanged;
+        cea(alarm);
+    }
+
+    /// <summary>
+    /// Shows this alarm.
+    /// </summary>
+    public void cea(DBT_DALARM alarm)
+    {
+        view.Bind(alarm, "ucDAlarmId");
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        MainForm2 form = (MainForm2)ParentForm;
+        DBT_DALARM alarm = (DBT_DALARM)view.Record;
+        IList<DBT_DALARM> alarms = form.Device.GetDigitalAlarms();
+        for (int i = 0; i < alarms.Count; i++)
+        {
+            if (alarms[i].ucDAlarmId == alarm.ucDAlarmId)
+            {
+                alarms[i] = alarm;
+                break;
+            }
+        }
+        form.UpdateNode(modelCatalog.DecodeUnicodeString(alarm.strName), StringLookup.fix(778181943) + alarm.ucDAlarmId.ToString(), alarm);
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Cluster-tree panel of the DMR basic settings (DBT_DMR_BASIC, the contact section's basic node),
+/// read from the store of the editor window the panel was made for. The record is the store's own
+/// object, so each edit in the view is already in the RadioDataStore.
+/// </summary>
+public sealed class fi : UserControl
+{
+    private readonly RecordView view = new RecordView();
+
+    public fi(Form owner)
+    {
+        Name = StringLookup.fix(778216572);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        Load += delegate
+        {
+            RadioDataStore store = owner is MainForm3 ? ((MainForm3)owner).Project : ((MainForm2)owner).Device;
+            view.Bind(store.GetDmrBasic());
+        };
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Cluster-tree panel of the radio's general settings (DBT_GS, the features section's basic node).
+/// Each edit is stored back with SetGeneralSettings.
+/// </summary>
+public sealed class hc : UserControl
+{
+    private readonly RecordView view = new RecordView();
+    private RadioDataStore store;
+
+    public hc()
+    {
+        Name = StringLookup.fix(778215694);
+        view.Dock = DockStyle.Fill;
+        view.RecordChanged += OnRecordChanged;
+        Controls.Add(view);
+    }
+
+    /// <summary>
+    /// Shows the general settings the store holds now, without the reserved bytes.
+    /// </summary>
+    public void emp(RadioDataStore store)
+    {
+        this.store = store;
+        view.Bind(store.GetGeneralSettings(), "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6");
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        store.SetGeneralSettings((DBT_GS)view.Record);
+    }
+}

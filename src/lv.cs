@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Cluster-tree panel of the tones, volumes, LEDs and key locks (DBT_UI_PROMPT). The record is the
+/// store's own object, so each edit in the view is already in the RadioDataStore.
+/// </summary>
+public sealed class lv : UserControl
+{
+    private readonly RecordView view = new RecordView();
+
+    public lv(DBT_UI_PROMPT prompt, Model model)
+    {
+        Name = StringLookup.fix(778216406);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        view.Bind(prompt);
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Editor panel for one analog emergency alarm (DBT_AALARM). MainForm2 hands in a copy, from
+/// the node's Tag; each edit is stored back in place of the store's entry with the same id, and
+/// the alarm's tree node is updated.
+/// </summary>
+public sealed class mk : UserControl
+{
+    private readonly RecordView view = new RecordView();
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
+
+    public mk(DBT_AALARM alarm)
+    {
+        Name = StringLookup.fix(778190950);
+        view.Dock = DockStyle.Fill;
+        Controls.Add(view);
+        view.RecordChanged += OnRecordChanged;
+        hav(alarm);
+    }
+
+    /// <summary>
+    /// Stores the alarm being shown, before MainForm2 shows another one.
+    /// </summary>
+    public void jkc()
+    {
+        MainForm2 form = (MainForm2)ParentForm;
+        DBT_AALARM alarm = (DBT_AALARM)view.Record;
+        IList<DBT_AALARM> alarms = form.Device.GetAnalogAlarms();
+        for (int i = 0; i < alarms.Count; i++)
+        {
+            if (alarms[i].ucAAlarmId == alarm.ucAAlarmId)
+            {
+                alarms[i] = alarm;
+                break;
+            }
+        }
+        form.UpdateNode(modelCatalog.DecodeUnicodeString(alarm.strName), StringLookup.fix(778193691) + alarm.ucAAlarmId.ToString(), alarm);
+    }
+
+    /// <summary>
+    /// Shows this alarm.
+    /// </summary>
+    public void hav(DBT_AALARM alarm)
+    {
+        view.Bind(alarm, "ucAAlarmId", "ucReserve1");
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        jkc();
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Cluster-tree panel of the basic system's general settings (the secondary DBT_GS, which holds the
+/// preset channels of cluster models). Each edit is stored back with SetSecondaryGeneralSettings in
+/// the store of the editor window the panel was made for.
+/// </summary>
+public sealed class mx : UserControl
+{
+    private readonly RecordView view = new RecordView();
+    private readonly Form owner;
+    private RadioDataStore store;
+
+    public mx(Form owner)
+    {
+        this.owner = owner;
+        Name = StringLookup.fix(778217209);
+        view.Dock = DockStyle.Fill;
+        view.RecordChanged += OnRecordChanged;
+        Controls.Add(view);
+        Load += delegate { hmf(); };
+    }
+
+    /// <summary>
+    /// Shows the secondary general settings the store holds now, without the reserved bytes.
+    /// </summary>
+    public void hmf()
+    {
+        store = owner is MainForm3 ? ((MainForm3)owner).Project : ((MainForm2)owner).Device;
+        view.Bind(store.GetSecondaryGeneralSettings(), "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6");
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        store.SetSecondaryGeneralSettings((DBT_GS)view.Record);
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+using DM037_V2.Model;
+
+/// <summary>
+/// Cluster-tree panel of one analog emergency alarm (DBT_AALARM). Each edit is stored back over
+/// the store's alarm with the same id, and the tree node gets the new name and record.
+/// </summary>
+public sealed class ot : UserControl
+{
+    private readonly RecordView view = new RecordView();
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
+
+    public ot(DBT_AALARM alarm)
+    {
+        Name = StringLookup.fix(778218076);
+        view.Dock = DockStyle.Fill;
+        view.RecordChanged += OnRecordChanged;
+        Controls.Add(view);
+        imx(alarm);
+    }
+
+    /// <summary>
+    /// Shows the alarm, without its id and reserved byte.
+    /// </summary>
+    public void imx(DBT_AALARM alarm)
+    {
+        view.Bind(alarm, "ucAAlarmId", "ucReserve1");
+    }
+
+    private void OnRecordChanged(object sender, EventArgs e)
+    {
+        DBT_AALARM alarm = (DBT_AALARM)view.Record;
+        MainForm2 editor = (MainForm2)ParentForm;
+        for (int index = 0; index < editor.Device.GetAnalogAlarms().Count; index++)
+        {
+            if (editor.Device.GetAnalogAlarms()[index].ucAAlarmId == alarm.ucAAlarmId)
+            {
+                editor.Device.GetAnalogAlarms()[index] = alarm;
+                break;
+            }
+        }
+        editor.UpdateNode(modelCatalog.DecodeUnicodeString(alarm.strName), StringLookup.fix(778193691) + alarm.ucAAlarmId.ToString(), alarm);
+    }
+}
