@@ -493,9 +493,7 @@ public sealed class ModelCatalog
         }
         list.SetGeneralSettings(convertTool.BuildGeneralSettings(strDispModelName));
         list.SetUiPrompts(convertTool.BuildUiPrompt());
-        // The preset button layout is used only when the model's button setting has BtnLstR;
-        // PresetModel12 and PresetModel16 give no ButtonSetting, so reaching this line with them
-        // would throw.
+        // The preset button layout is used only when the model's button setting has BtnLstR.
         if (model.ModelFunction.ButtonSetting.BtnLstR)
         {
             list.SetButtonSettings(convertTool.BuildPresetButtons());
