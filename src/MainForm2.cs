@@ -2368,6 +2368,7 @@ public sealed class MainForm2 : Form
             if (curCtrl != null)
                 return;
             DeviceInfoPanel devicePanel = new DeviceInfoPanel(Device);
+            devicePanel.Name = StringLookup.fix(778181702);
             panContent.Panel2.Controls.Add(devicePanel);
             devicePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2548,6 +2549,7 @@ public sealed class MainForm2 : Form
             if (curCtrl != null)
                 return;
             DmrSettingsPanel dmrPanel = new DmrSettingsPanel(this);
+            dmrPanel.Name = StringLookup.fix(778201856);
             panContent.Panel2.Controls.Add(dmrPanel);
             dmrPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2883,6 +2885,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 OneTouchDialControl oneTouchPanel = new OneTouchDialControl(Device);
+                oneTouchPanel.Name = StringLookup.fix(778217323);
                 panContent.Panel2.Controls.Add(oneTouchPanel);
                 oneTouchPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
@@ -2938,6 +2941,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 EncryptKeyPanel keyPanel = new EncryptKeyPanel();
+                keyPanel.Name = StringLookup.fix(778216772);
                 panContent.Panel2.Controls.Add(keyPanel);
                 keyPanel.Dock = DockStyle.Fill;
                 keyPanel.SetData(Device.GetDmrEncryptKey(), Device.GetDmrEncryptKeyEntries());
@@ -2951,6 +2955,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 EncryptKeyEditor keyEditor = new EncryptKeyEditor();
+                keyEditor.Name = StringLookup.fix(778216823);
                 panContent.Panel2.Controls.Add(keyEditor);
                 keyEditor.Dock = DockStyle.Fill;
                 keyEditor.LoadData(Device.GetDmrEncryptKey(), Device.GetDmrEncryptKeyAlternates());
@@ -3147,6 +3152,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 OneTouchSettingsPanel oneTouchPanel = new OneTouchSettingsPanel(Device);
+                oneTouchPanel.Name = StringLookup.fix(778223518);
                 panContent.Panel2.Controls.Add(oneTouchPanel);
                 oneTouchPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
@@ -3190,6 +3196,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 ScanSettingsControl scanPanel = new ScanSettingsControl(Device.GetCsScan());
+                scanPanel.Name = StringLookup.fix(778219712);
                 panContent.Panel2.Controls.Add(scanPanel);
                 scanPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
@@ -3326,6 +3333,7 @@ public sealed class MainForm2 : Form
             if (curCtrl == null)
             {
                 GroupListEditor groupEditor = new GroupListEditor(Device.GetCsGroupList());
+                groupEditor.Name = StringLookup.fix(778208785);
                 panContent.Panel2.Controls.Add(groupEditor);
                 groupEditor.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
@@ -3339,6 +3347,7 @@ public sealed class MainForm2 : Form
             if (curCtrl != null)
                 return;
             SmsGridControl smsGrid = new SmsGridControl();
+            smsGrid.Name = StringLookup.fix(778219566);
             panContent.Panel2.Controls.Add(smsGrid);
             smsGrid.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -3405,6 +3414,7 @@ public sealed class MainForm2 : Form
                 if (!matched)
                 {
                     channel.tDigital.ueSite = 255;
+                    Device.GetChannels()[i] = channel;
                 }
             }
         }
