@@ -1571,6 +1571,10 @@ public sealed class RadioConfigBuilder
             dbChannel.ueTxPowerLevel = (byte)Power.High;
         }
 
+        // The analog and digital sub-records are built before the compatible mode is set in the
+        // digital one.
+        dbChannel.tAnalog = BuildAnalogChannel();
+        dbChannel.tDigital = this.BuildDigitalChannel(parms);
         if (parms.GetGeneralSettings().GsPart2.ucProtocolType)
         {
             dbChannel.tDigital.ueChCompatibleMode = (byte)CompatibleMode.FFTS;
@@ -1584,9 +1588,6 @@ public sealed class RadioConfigBuilder
         dbChannel.usTotTime = 60;
         dbChannel.ucTotRekeyDelayTime = 0;
         dbChannel.ucDefTxChType = 0;
-        // The analog and digital sub-records are built after the common fields.
-        dbChannel.tAnalog = BuildAnalogChannel();
-        dbChannel.tDigital = this.BuildDigitalChannel(parms);
         return dbChannel;
     }
 
