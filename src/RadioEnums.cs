@@ -233,15 +233,17 @@ public static class RadioEnums
     }
 
     /// <summary>
-    /// DMR call type of a contact: the type field of an encoded call id. ContactManager counts
-    /// 1 as group and 2 as individual, and gives AllCall the all-call id 0xFFFFFF; Add and Group
-    /// (a new default contact) are group contacts. Sort asks for the individual contacts.
+    /// DMR call type of a contact: the type field of an encoded call id, with AllCall the all-call
+    /// id 0xFFFFFF. The builders search free numbers among contacts of the type they create: the
+    /// group builder among type 2, the private one among type 1, which ContactListControl lists
+    /// and adds to. Add and Group (a new default contact) are group contacts. Sort asks for the
+    /// individual contacts.
     /// </summary>
     public enum ContactAction
     {
         AllCall = 0,
-        GroupCall = 1,
-        PrivateCall = 2,
+        PrivateCall = 1,
+        GroupCall = 2,
         Sort = 3,
         Call_Type_AllCall = AllCall,
         Call_Type_Group = GroupCall,
