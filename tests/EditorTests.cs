@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DM037_V2.Model;
+using Xunit;
+
+public class EditorTests : Fixture
+{
+    private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+    {
+        foreach (TreeNode n in nodes)
+        {
+            yield return n;
+            foreach (TreeNode c in All(n.Nodes))
+            {
+                yield return c;
+            }
+        }
+    }
+
+    /// <summary>The box RecordView shows for a field (its label is the field name).</summary>
+    private static Control Box(Control panel, string field)
+    {
+        foreach (TableLayoutPanel t in All(panel).OfType<TableLayoutPanel>())
+        {
+            foreach (Label l in t.Controls.OfType<Label>().Where(l => l.Text == field))
+            {
+                return t.GetControlFromPosition(1, t.GetRow(l));
+            }
+        }
+        throw new ArgumentException("no box " + field);
+    }
+
+    /// <summary>Selects the editor's tree node with this name and gives the panel it shows.</summary>
+    private static Control Select(MainForm2 form, string name)
+    {
+        TreeView tree = (TreeView)Field(form, "tvwMenu");
+        TreeNode node = All(tree.Nodes).First(n => n.Name == name);
+        tree.SelectedNode = node;
+        return form.FindPanelForNode(node);
+    }
+
+    private static MainForm2 Editor(RadioDataStore store)
+    {
+        MainForm2 form = new MainForm2(store, "test");
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    private static void SetCell(Control panel, string column, string value)
+    {
+        RecordGrid grid = All(panel).OfType<RecordGrid>().First();
+        grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == column).Index].Value = value;
+    }
+
+    [Fact]
+    public void MenuPanelSavesTheMenuItLoadedAndAChangedBox()
+    {
+        using (new RealModelCodes())
+        using (new Boxes())
+        {
+            RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel02, OptionCatalog.DefaultOption);
+            DBT_GS gs = store.GetGeneralSettings();
+            gs.ucPowerOnPwd = new byte[] { 0x31, 0x32, 0x33, 0, 0, 0, 0 };
+            store.SetGeneralSettings(gs);
+            DBT_MENU menu = store.GetMenuSettings();
+            using (MainForm2 form = Editor(store))
+            {
+                Control panel = Select(form, StringLookup.fix(778226691));
+                Assert.IsType<MenuSettingsPanel2>(panel);
+                // The panel saves when it is validated (focus leaving it).
+                Call(panel, "OnValidated", EventArgs.Empty);
+                Assert.Equal(menu, store.GetMenuSettings());
+                CheckBox box = (CheckBox)Field(panel, "chkGroupFItem2");
+                box.Checked = !box.Checked;
+                Call(panel, "OnValidated", EventArgs.Empty);
+                Assert.Equal(box.Checked, store.GetMenuSettings().menuPart15.ubPresetSmsVisible);
+                Assert.NotEqual(menu.menuPart15.ubPresetSmsVisible, box.Checked);
+            }
+        }
+    }
+
+    [Fact]
+    public void PanelEditsReachTheStore()
+    {
+        using (new RealModelCodes())
+        {
+            // Channel tree: the general settings (a record) and the DMR contacts (a grid).
+            RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel01, OptionCatalog.DefaultOption);
+            using (MainForm2 form = Editor(store))
+            {
+                ((NumericUpDown)Box(Select(form, StringLookup.fix(778205241)), "usVoxDelayTime")).Value = 1234;
+                Assert.Equal(1234, store.GetGeneralSettings().usVoxDelayTime);
+                SetCell(Select(form, StringLookup.fix(778200586)), "strName", "Alice");
+                Assert.Equal("Alice", Models.DecodeUnicodeString(store.GetDigitalContacts()[0].strName));
+            }
+
+            // Cluster tree: the voice settings (a record), the statuses (a grid) and a contact added in its dialog.
+            store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
+            using (MainForm2 form = Editor(store))
+            {
+                ((NumericUpDown)Box(Select(form, StringLookup.fix(778218176)), "ucCallAlertCnt")).Value = 7;
+                Assert.Equal(7, store.GetCsVoiceSecondary().ucCallAlertCnt);
+                SetCell(Select(form, StringLookup.fix(778220211)), "strContent", "Busy");
+                Assert.Equal("Busy", store.GetCsStatuses()[0].strContent);
+
+                Control contacts = Select(form, StringLookup.fix(778208545));
+                bool filled = false;
+                using (new Boxes(f =>
+                {
+                    if (!(f is HostDialog) || filled)
+                    {
+                        return false;
+                    }
+                    filled = true;
+                    All(f).OfType<TextBox>().First().Text = "Carol";
+                    // A number of its own: in call mode 0 the new contact is built with the first one's, which the dialog refuses.
+                    All(f).OfType<NumericUpDown>().ElementAt(1).Value = 1234;
+                    Button ok = All(f).OfType<Button>().First();
+                    f.BeginInvoke(new Action(ok.PerformClick));
+                    return true;
+                }))
+                {
+                    Call(contacts, "btn_add_Click", null, EventArgs.Empty);
+                }
+                Assert.Single(store.GetCsDmrContactLists(), c => c.strDMRName == "Carol");
+            }
+        }
+    }
+}

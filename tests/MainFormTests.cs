@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using DM037_V2.Model;
+using Xunit;
+
+public class MainFormTests : Fixture
+{
+    [Fact]
+    public void NewSaveAndOpenGoThroughTheMainWindow()
+    {
+        // New names its file in ModelCatalog's data folder (under the home folder): here a temp folder.
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+        System.Reflection.FieldInfo dataFolder = typeof(ModelCatalog).GetField("dataFolder", Any);
+        object oldFolder = dataFolder.GetValue(null);
+        IPAddress address = ModelCatalog.AnyAddress;
+        int port = ModelCatalog.DefaultPort;
+        try
+        {
+            dataFolder.SetValue(null, folder);
+            using (new RealModelCodes())
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                ModelSelectorPanel selector = null;
+                using (new Boxes(f =>
+                {
+                    selector = All(f).OfType<ModelSelectorPanel>().FirstOrDefault();
+                    if (selector != null)
+                    {
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                    return selector != null;
+                }))
+                {
+                    Call(main, "OnCommand1", null, EventArgs.Empty);
+                }
+                MainForm2 created = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
+                Assert.Same(selector.GetSelectedModel(), created.Device.GetRadioModel());
+                string file = created.GetFileName();
+                Assert.StartsWith(folder, file);
+
+                CutAlternateKeys(created.Device);
+                Call(main, "OnCommand3", null, EventArgs.Empty);
+                Assert.True(File.Exists(file));
+
+                // Mono's OpenFileDialog is a form: the file's name goes in its name box, then Open.
+                bool answered = false;
+                using (new Boxes(f =>
+                {
+                    Button open = All(f).OfType<Button>().FirstOrDefault(b => b == f.AcceptButton);
+                    if (answered || open == null)
+                    {
+                        return false;
+                    }
+                    answered = true;
+                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text.Length == 0).Text = Path.GetFileName(file);
+                    f.BeginInvoke(new Action(open.PerformClick));
+                    return true;
+                }))
+                {
+                    Call(main, "OnCommand2", null, EventArgs.Empty);
+                }
+                MainForm2 opened = Assert.IsType<MainForm2>(main.MdiChildren.Single(c => c != created));
+                Assert.Equal(file, opened.GetFileName());
+                AssertSameTables(created.Device, opened.Device, Enumerable.Range(1, created.Device.GetRadioModel().MaxCPSID));
+            }
+        }
+        finally
+        {
+            ModelCatalog.AnyAddress = address;
+            ModelCatalog.DefaultPort = port;
+            dataFolder.SetValue(null, oldFolder);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
