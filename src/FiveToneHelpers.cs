@@ -1,5 +1,4 @@
 using System.Linq;
-using DM037_V2.Model;
 
 /// <summary>
 /// Id for a new five-tone code sequence.

@@ -1,5 +1,4 @@
 using System.Linq;
-using DM037_V2.Model;
 
 /// <summary>
 /// Id, sort id, phone number and name for a new phone contact

@@ -1,5 +1,4 @@
 using System.Linq;
-using DM037_V2.Model;
 
 /// <summary>
 /// Id and name for a new two-tone system.

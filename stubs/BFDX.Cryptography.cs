@@ -57,8 +57,8 @@ namespace BFDX.Cryptography
     }
 
     /// <summary>
-    /// Checks an RSA signature (SHA-1) with the public key it is built with: an RSA key in XML, or
-    /// a base64 CSP key blob. The constructor only keeps the key string; a string that is not a
+    /// Checks an RSA signature (SHA-1) with the public key it is built with, an RSA key in XML.
+    /// The constructor only keeps the key string; a string that is not a
     /// usable key makes every check refuse.
     /// </summary>
     public class RSAsvr
@@ -80,14 +80,7 @@ namespace BFDX.Cryptography
             {
                 using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
                 {
-                    if (key.TrimStart().StartsWith("<"))
-                    {
-                        rsa.FromXmlString(key);
-                    }
-                    else
-                    {
-                        rsa.ImportCspBlob(Convert.FromBase64String(key));
-                    }
+                    rsa.FromXmlString(key);
                     return rsa.VerifyData(data, "SHA1", signature);
                 }
             }

@@ -35,10 +35,10 @@ namespace BFDX.IO.USB
     /// </summary>
     public class DeviceInfo
     {
-        public Guid ClassGuid { get; set; }
+        public Guid ClassGuid;
 
-        public Guid InterfaceClassGuid { get; set; }
+        public Guid InterfaceClassGuid;
 
-        public string DeviceID { get; set; }
+        public string DeviceID;
     }
 }

@@ -66,7 +66,7 @@ namespace BFDX.PO.UIText
             String = text;
         }
 
-        public string String { get; private set; }
+        public string String { get; }
 
         public string GetTranslation(int index)
         {

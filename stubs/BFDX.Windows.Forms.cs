@@ -23,10 +23,6 @@ namespace BFDX.Windows.Forms
 
         public string MaximumText
         {
-            get
-            {
-                return maximumText;
-            }
             set
             {
                 maximumText = value;
@@ -36,10 +32,6 @@ namespace BFDX.Windows.Forms
 
         public string MinimumText
         {
-            get
-            {
-                return minimumText;
-            }
             set
             {
                 minimumText = value;

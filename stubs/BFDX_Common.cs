@@ -23,9 +23,9 @@ namespace BFDX_Common
             Text = text;
         }
 
-        public string Key { get; set; }
+        public string Key { get; }
 
-        public string Text { get; set; }
+        public string Text { get; }
 
         public override string ToString()
         {

@@ -23,9 +23,9 @@ using DM037_V2.Model;
 public sealed class RadioStandIn
 {
     /// <summary>
-    /// The password the program encrypts with; its MD5 is the AES key of encrypted requests.
+    /// The radio's password, empty; its MD5 is the AES key of encrypted requests.
     /// </summary>
-    public static string Password = string.Empty;
+    private const string Password = "";
 
     private const ushort FramePrefix = 0xA55A;
 
@@ -226,7 +226,7 @@ public sealed class RadioStandIn
         aes.IV = Convert.FromBase64String(StringLookup.FormatString(778271518));
         using (MD5 md5 = MD5.Create())
         {
-            aes.Key = md5.ComputeHash(Encoding.ASCII.GetBytes(Password ?? string.Empty));
+            aes.Key = md5.ComputeHash(Encoding.ASCII.GetBytes(Password));
         }
         return aes.Decrypt(data);
     }

@@ -69,11 +69,9 @@ internal enum StateKind
 
 internal abstract class ValueHolder<T> : ValueHolder
 {
-    private T value;
-
     public T GetValue()
     {
-        return value;
+        return default(T);
     }
 
     public override ValueHolder Clone()
