@@ -70,6 +70,14 @@ public abstract class ChannelPanel : UserControl
         view.Bind(channel, hidden);
     }
 
+    /// <summary>
+    /// Shows the channel of the node shown again, as the store holds it now.
+    /// </summary>
+    protected void ShowChannel()
+    {
+        ShowChannel(node, store);
+    }
+
     private void OnRecordChanged(object sender, EventArgs e)
     {
         StoreChannel((DBT_CHANNEL)view.Record);

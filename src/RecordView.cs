@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using BFDX_Common;
+using DM037_V2.Model;
 
 /// <summary>
 /// The plain view that the editor panels share for one record: a label and a box for each plain
@@ -171,6 +173,237 @@ public sealed class RecordGridEventArgs : EventArgs
     public int GetIndex()
     {
         return index;
+    }
+}
+
+/// <summary>
+/// The shared checked list of a record's member slots (a fixed array of ids, such as a scan
+/// list's channels or a group's contacts): a candidate is checked when the slots hold its id. The
+/// checked candidates fill the slots in list order and the other slots get the empty value; a
+/// check beyond the last slot is refused. SlotsChanged is raised after each change of the slots.
+/// </summary>
+public sealed class SlotList : CheckedListBox
+{
+    private ushort[] slots;
+    private ushort empty;
+    private bool loading;
+
+    public event EventHandler SlotsChanged;
+
+    public SlotList()
+    {
+        CheckOnClick = true;
+        ItemCheck += OnItemCheck;
+    }
+
+    /// <summary>
+    /// Lays the record's fields (view, 60 percent of the width) and this list of the record's
+    /// slots, under a caption that names the slots' field, side by side into panel.
+    /// </summary>
+    public void PlaceBeside(RecordView view, string caption, Control panel)
+    {
+        TableLayoutPanel layout = new TableLayoutPanel();
+        layout.Dock = DockStyle.Fill;
+        layout.ColumnCount = 2;
+        layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60f));
+        layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40f));
+        Label label = new Label();
+        label.Text = caption;
+        label.Dock = DockStyle.Top;
+        Panel slotPanel = new Panel();
+        slotPanel.Dock = DockStyle.Fill;
+        Dock = DockStyle.Fill;
+        slotPanel.Controls.Add(this);
+        slotPanel.Controls.Add(label);
+        view.Dock = DockStyle.Fill;
+        layout.Controls.Add(view, 0, 0);
+        layout.Controls.Add(slotPanel, 1, 0);
+        panel.Controls.Add(layout);
+    }
+
+    /// <summary>
+    /// Shows the candidates (ListItems keyed by id) in their order; the checks fill these slots.
+    /// </summary>
+    public void Bind(IEnumerable<ListItem> items, ushort[] slots, ushort empty)
+    {
+        loading = true;
+        this.slots = slots;
+        this.empty = empty;
+        Items.Clear();
+        foreach (ListItem item in items)
+        {
+            Items.Add(item, Array.IndexOf(slots, ushort.Parse(item.Key)) >= 0);
+        }
+        loading = false;
+    }
+
+    /// <summary>
+    /// Shows the channels of a scan or roam list's slots in slot order, then the store's other
+    /// channels. The first item of the scan list's modify list, the "all channels" choice 65535,
+    /// is left out: in the slots 65535 marks an empty one.
+    /// </summary>
+    public void BindChannels(ushort[] slots, IList<DBT_CHANNEL> channels)
+    {
+        ChannelScanManager scanManager = new ChannelScanManager();
+        DBT_SCAN scan = new DBT_SCAN();
+        scan.usnChArray = slots;
+        IList<ListItem> items = scanManager.BuildChannelItems(scan, RadioEnums.ScanMode.MODIFY, channels, 65535);
+        items.RemoveAt(0);
+        foreach (ListItem item in scanManager.BuildAvailableChannelItems(scan, channels))
+        {
+            items.Add(item);
+        }
+        Bind(items, slots, 65535);
+    }
+
+    /// <summary>
+    /// The candidates that the slots hold, in slot order, then the others.
+    /// </summary>
+    public static IList<ListItem> MembersFirst(IList<ListItem> items, ushort[] slots)
+    {
+        List<ListItem> result = new List<ListItem>();
+        foreach (ushort id in slots)
+        {
+            foreach (ListItem item in items)
+            {
+                if (item.Key == id.ToString())
+                {
+                    result.Add(item);
+                    break;
+                }
+            }
+        }
+        foreach (ListItem item in items)
+        {
+            if (Array.IndexOf(slots, ushort.Parse(item.Key)) < 0)
+            {
+                result.Add(item);
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// With byIndex the item at n is selected (the last one when n is past the end), else the
+    /// item with sel's key when sel is given.
+    /// </summary>
+    public void SelectItem(ListItem sel, int n, bool byIndex)
+    {
+        if (byIndex)
+        {
+            if (Items.Count > 0)
+            {
+                SelectedIndex = Math.Min(n, Items.Count - 1);
+            }
+        }
+        else if (sel != null)
+        {
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (((ListItem)Items[i]).Key == sel.Key)
+                {
+                    SelectedIndex = i;
+                }
+            }
+        }
+    }
+
+    private void OnItemCheck(object sender, ItemCheckEventArgs e)
+    {
+        if (loading)
+        {
+            return;
+        }
+        List<ushort> members = new List<ushort>();
+        for (int i = 0; i < Items.Count; i++)
+        {
+            bool isChecked = i == e.Index ? e.NewValue == CheckState.Checked : GetItemChecked(i);
+            if (isChecked)
+            {
+                members.Add(ushort.Parse(((ListItem)Items[i]).Key));
+            }
+        }
+        if (members.Count > slots.Length)
+        {
+            e.NewValue = e.CurrentValue;
+            return;
+        }
+        for (int i = 0; i < slots.Length; i++)
+        {
+            slots[i] = i < members.Count ? members[i] : empty;
+        }
+        if (SlotsChanged != null)
+        {
+            SlotsChanged(this, EventArgs.Empty);
+        }
+    }
+}
+
+/// <summary>
+/// The row of an Add and a Remove button at the foot of the list panels (nk, no, fh).
+/// </summary>
+public sealed class AddRemoveButtons : FlowLayoutPanel
+{
+    public AddRemoveButtons(EventHandler onAdd, EventHandler onRemove)
+    {
+        Dock = DockStyle.Bottom;
+        AutoSize = true;
+        Button addButton = new Button();
+        addButton.Text = ModelCatalog.LocalizedStrings["BUTTON_ADD"];
+        addButton.Click += onAdd;
+        Button removeButton = new Button();
+        removeButton.Text = ModelCatalog.LocalizedStrings["BUTTON_REMOVE"];
+        removeButton.Click += onRemove;
+        Controls.Add(addButton);
+        Controls.Add(removeButton);
+    }
+}
+
+/// <summary>
+/// The body that the zone panels eh and v share: the channels of one zone (DBT_ZONE), one row a
+/// channel. The zone's name is edited in the tree and its channels in their own panels, so the
+/// rows are read only; a double-click on a row raises mj with the channel and the zone's node,
+/// and the editor window selects that channel's node.
+/// </summary>
+public abstract class ZonePanel : UserControl
+{
+    private readonly RecordGrid grid = new RecordGrid();
+    private TreeNode zoneNode;
+    private DBT_ZONE zone;
+
+    private event EventHandler<mj> ChannelSelected;
+
+    protected ZonePanel()
+    {
+        grid.Dock = DockStyle.Fill;
+        grid.ReadOnly = true;
+        Controls.Add(grid);
+        grid.CellDoubleClick += OnCellDoubleClick;
+    }
+
+    protected void AddChannelSelected(EventHandler<mj> listener)
+    {
+        ChannelSelected += listener;
+    }
+
+    /// <summary>
+    /// Shows the zone's channels with their common fields.
+    /// </summary>
+    protected void ShowZone(TreeNode node, DBT_ZONE data)
+    {
+        zoneNode = node;
+        zone = data;
+        grid.Bind((IList)zone.LstChannel, typeof(DBT_CHANNEL), "channelPart1", "tDigital", "tAnalog");
+    }
+
+    private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+        // A double-click on the column headers gives row -1.
+        if (e.RowIndex < 0 || ChannelSelected == null)
+        {
+            return;
+        }
+        ChannelSelected(this, new mj(zone.LstChannel[e.RowIndex], zoneNode));
     }
 }
 

@@ -4,12 +4,12 @@ using DM037_V2.Model;
 
 /// <summary>
 /// Cluster-tree panel of one digital emergency alarm (DBT_DALARM). Each edit is stored back over
-/// the store's alarm with the same id, and the tree node gets the new name and record.
+/// the store's alarm with the same id, and the tree node gets the new name and record, as the
+/// channel tree's alarm panel (cw) stores it.
 /// </summary>
 public sealed class ay : UserControl
 {
     private readonly RecordView view = new RecordView();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     public ay(DBT_DALARM alarm)
     {
@@ -30,16 +30,6 @@ public sealed class ay : UserControl
 
     private void OnRecordChanged(object sender, EventArgs e)
     {
-        DBT_DALARM alarm = (DBT_DALARM)view.Record;
-        MainForm2 editor = (MainForm2)ParentForm;
-        for (int index = 0; index < editor.Device.GetDigitalAlarms().Count; index++)
-        {
-            if (editor.Device.GetDigitalAlarms()[index].ucDAlarmId == alarm.ucDAlarmId)
-            {
-                editor.Device.GetDigitalAlarms()[index] = alarm;
-                break;
-            }
-        }
-        editor.UpdateNode(modelCatalog.DecodeUnicodeString(alarm.strName), StringLookup.fix(778181943) + alarm.ucDAlarmId.ToString(), alarm);
+        cw.StoreAlarm((MainForm2)ParentForm, (DBT_DALARM)view.Record);
     }
 }

@@ -11,7 +11,6 @@ using DM037_V2.Model;
 public sealed class cw : UserControl
 {
     private readonly RecordView view = new RecordView();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     public cw(DBT_DALARM alarm)
     {
@@ -32,8 +31,16 @@ public sealed class cw : UserControl
 
     private void OnRecordChanged(object sender, EventArgs e)
     {
-        MainForm2 form = (MainForm2)ParentForm;
-        DBT_DALARM alarm = (DBT_DALARM)view.Record;
+        StoreAlarm((MainForm2)ParentForm, (DBT_DALARM)view.Record);
+    }
+
+    /// <summary>
+    /// Stores the alarm over the store's entry with the same id and updates its tree node. The
+    /// cluster tree's alarm panel (ay) stores it the same way.
+    /// </summary>
+    internal static void StoreAlarm(MainForm2 form, DBT_DALARM alarm)
+    {
+        ModelCatalog modelCatalog = new ModelCatalog();
         IList<DBT_DALARM> alarms = form.Device.GetDigitalAlarms();
         for (int i = 0; i < alarms.Count; i++)
         {

@@ -9,9 +9,6 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class cx : ChannelPanel
 {
-    private TreeNode node;
-    private RadioDataStore store;
-
     public cx(Model model)
         : base(null, "usChId", "strChName", "ucChType")
     {
@@ -24,9 +21,7 @@ public sealed class cx : ChannelPanel
 
     public void civ(TreeNode channelNode, RadioDataStore data)
     {
-        node = channelNode;
-        store = data;
-        ShowChannel(node, store);
+        ShowChannel(channelNode, data);
     }
 
     /// <summary>
@@ -35,6 +30,6 @@ public sealed class cx : ChannelPanel
     /// </summary>
     public void civ(string name)
     {
-        ShowChannel(node, store);
+        ShowChannel();
     }
 }

@@ -13,22 +13,15 @@ using DM037_V2.Model;
 public sealed class d : UserControl
 {
     private readonly RecordView view = new RecordView();
-    private readonly CheckedListBox contactList = new CheckedListBox();
+    private readonly SlotList contactList = new SlotList();
     private readonly ContactListBuilder contactListBuilder = new ContactListBuilder();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
-    private bool loading;
 
     public d(DBT_RX_GROUP_LIST group, int max)
     {
         Name = StringLookup.fix(778199415);
-        view.Dock = DockStyle.Fill;
-        contactList.Dock = DockStyle.Right;
-        contactList.Width = 240;
-        contactList.CheckOnClick = true;
-        Controls.Add(view);
-        Controls.Add(contactList);
-        view.RecordChanged += OnRecordChanged;
-        contactList.ItemCheck += OnItemCheck;
+        contactList.PlaceBeside(view, "usnGroupArray", this);
+        view.RecordChanged += OnChanged;
+        contactList.SlotsChanged += OnChanged;
         po(group);
         // The contacts are read from the store, which is reached through ParentForm once
         // MainForm2 has added the panel.
@@ -45,41 +38,8 @@ public sealed class d : UserControl
         // The first item is the "none" choice, 65535, which in the slots marks an empty one.
         IList<ListItem> items = contactListBuilder.BuildContactItems(((MainForm2)ParentForm).Device);
         items.RemoveAt(0);
-        loading = true;
-        contactList.Items.Clear();
-        foreach (ushort contactId in group.usnGroupArray)
-        {
-            foreach (ListItem item in items)
-            {
-                if (item.Key == contactId.ToString())
-                {
-                    contactList.Items.Add(item, true);
-                    break;
-                }
-            }
-        }
-        foreach (ListItem item in items)
-        {
-            if (Array.IndexOf(group.usnGroupArray, ushort.Parse(item.Key)) < 0)
-            {
-                contactList.Items.Add(item, false);
-            }
-        }
-        if (val)
-        {
-            contactList.SelectedIndex = Math.Min(n, contactList.Items.Count - 1);
-        }
-        else if (sel != null)
-        {
-            for (int i = 0; i < contactList.Items.Count; i++)
-            {
-                if (((ListItem)contactList.Items[i]).Key == sel.Key)
-                {
-                    contactList.SelectedIndex = i;
-                }
-            }
-        }
-        loading = false;
+        contactList.Bind(SlotList.MembersFirst(items, group.usnGroupArray), group.usnGroupArray, 65535);
+        contactList.SelectItem(sel, n, val);
     }
 
     /// <summary>
@@ -90,57 +50,20 @@ public sealed class d : UserControl
         view.Bind(group, "ucRglId", "ucGroupNum");
     }
 
-    /// <summary>
-    /// Writes the checked contacts into the slots in list order, the rest 65535.
-    /// </summary>
-    private void OnItemCheck(object sender, ItemCheckEventArgs e)
+    private void OnChanged(object sender, EventArgs e)
     {
-        if (loading)
-        {
-            return;
-        }
-        DBT_RX_GROUP_LIST group = (DBT_RX_GROUP_LIST)view.Record;
-        List<ushort> members = new List<ushort>();
-        for (int i = 0; i < contactList.Items.Count; i++)
-        {
-            bool isChecked = i == e.Index ? e.NewValue == CheckState.Checked : contactList.GetItemChecked(i);
-            if (isChecked)
-            {
-                members.Add(ushort.Parse(((ListItem)contactList.Items[i]).Key));
-            }
-        }
-        if (members.Count > group.usnGroupArray.Length)
-        {
-            e.NewValue = e.CurrentValue;
-            return;
-        }
-        for (int i = 0; i < group.usnGroupArray.Length; i++)
-        {
-            group.usnGroupArray[i] = i < members.Count ? members[i] : (ushort)65535;
-        }
-        StoreGroup();
-    }
-
-    private void OnRecordChanged(object sender, EventArgs e)
-    {
-        StoreGroup();
+        StoreGroup((MainForm2)ParentForm, (DBT_RX_GROUP_LIST)view.Record);
     }
 
     /// <summary>
-    /// The used slot count follows the slots.
+    /// Stores the group over the store's group with the same id, its used slot count following
+    /// the slots, and updates its tree node. The cluster tree's group panel (i) stores it the same
+    /// way.
     /// </summary>
-    private void StoreGroup()
+    internal static void StoreGroup(MainForm2 form, DBT_RX_GROUP_LIST group)
     {
-        MainForm2 form = (MainForm2)ParentForm;
-        DBT_RX_GROUP_LIST group = (DBT_RX_GROUP_LIST)view.Record;
-        group.ucGroupNum = 0;
-        foreach (ushort id in group.usnGroupArray)
-        {
-            if (id != 65535)
-            {
-                group.ucGroupNum++;
-            }
-        }
+        ModelCatalog modelCatalog = new ModelCatalog();
+        group.ucGroupNum = (byte)modelCatalog.CountUsedUShorts(group.usnGroupArray);
         IList<DBT_RX_GROUP_LIST> groups = form.Device.GetRxGroupLists();
         for (int i = 0; i < groups.Count; i++)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BFDX_Common;
 using DM037_V2.Model;
 
 /// <summary>
@@ -11,28 +10,15 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class hb : UserControl
 {
-    private readonly TableLayoutPanel layout = new TableLayoutPanel();
     private readonly RecordView view = new RecordView();
-    private readonly CheckedListBox channelList = new CheckedListBox();
-    private readonly ChannelScanManager scanManager = new ChannelScanManager();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
-    private bool loading;
+    private readonly SlotList channelList = new SlotList();
 
     public hb(DBT_SCAN scan)
     {
         Name = StringLookup.fix(778239448);
-        layout.Dock = DockStyle.Fill;
-        layout.ColumnCount = 2;
-        layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60f));
-        layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40f));
-        view.Dock = DockStyle.Fill;
-        channelList.Dock = DockStyle.Fill;
-        channelList.CheckOnClick = true;
-        layout.Controls.Add(view, 0, 0);
-        layout.Controls.Add(channelList, 1, 0);
-        Controls.Add(layout);
-        view.RecordChanged += OnRecordChanged;
-        channelList.ItemCheck += OnItemCheck;
+        channelList.PlaceBeside(view, "usnChArray", this);
+        view.RecordChanged += OnChanged;
+        channelList.SlotsChanged += OnChanged;
         ekh(scan);
         // The channels are read from the store, which is reached through ParentForm once
         // MainForm2 has added the panel.
@@ -52,75 +38,22 @@ public sealed class hb : UserControl
     /// </summary>
     public void eki(DBT_SCAN scan)
     {
-        IList<DBT_CHANNEL> channels = ((MainForm2)ParentForm).Device.GetChannels();
-        // The first item of the modify list is the "all channels" choice, 65535, which in the
-        // slots marks an empty one.
-        IList<ListItem> items = scanManager.BuildChannelItems(scan, RadioEnums.ScanMode.MODIFY, channels, 65535);
-        items.RemoveAt(0);
-        foreach (ListItem item in scanManager.BuildAvailableChannelItems(scan, channels))
-        {
-            items.Add(item);
-        }
-        loading = true;
-        channelList.Items.Clear();
-        foreach (ListItem item in items)
-        {
-            channelList.Items.Add(item, Array.IndexOf(scan.usnChArray, ushort.Parse(item.Key)) >= 0);
-        }
-        loading = false;
+        channelList.BindChannels(scan.usnChArray, ((MainForm2)ParentForm).Device.GetChannels());
+    }
+
+    private void OnChanged(object sender, EventArgs e)
+    {
+        StoreScan((MainForm2)ParentForm, (DBT_SCAN)view.Record);
     }
 
     /// <summary>
-    /// Writes the checked channels into the slots in list order, the rest 65535.
+    /// Stores the scan over the store's entry with the same id, its used slot count following the
+    /// slots, and updates its tree node. The cluster tree's scan panel (gy) stores it the same way.
     /// </summary>
-    private void OnItemCheck(object sender, ItemCheckEventArgs e)
+    internal static void StoreScan(MainForm2 form, DBT_SCAN scan)
     {
-        if (loading)
-        {
-            return;
-        }
-        DBT_SCAN scan = (DBT_SCAN)view.Record;
-        List<ushort> members = new List<ushort>();
-        for (int i = 0; i < channelList.Items.Count; i++)
-        {
-            bool isChecked = i == e.Index ? e.NewValue == CheckState.Checked : channelList.GetItemChecked(i);
-            if (isChecked)
-            {
-                members.Add(ushort.Parse(((ListItem)channelList.Items[i]).Key));
-            }
-        }
-        if (members.Count > scan.usnChArray.Length)
-        {
-            e.NewValue = e.CurrentValue;
-            return;
-        }
-        for (int i = 0; i < scan.usnChArray.Length; i++)
-        {
-            scan.usnChArray[i] = i < members.Count ? members[i] : (ushort)65535;
-        }
-        StoreScan();
-    }
-
-    private void OnRecordChanged(object sender, EventArgs e)
-    {
-        StoreScan();
-    }
-
-    /// <summary>
-    /// The used slot count follows the slots.
-    /// </summary>
-    private void StoreScan()
-    {
-        MainForm2 form = (MainForm2)ParentForm;
-        DBT_SCAN scan = (DBT_SCAN)view.Record;
-        scan.ucChNum = 0;
-        foreach (ushort id in scan.usnChArray)
-        {
-            if (id != 65535)
-            {
-                scan.ucChNum++;
-            }
-        }
+        ModelCatalog modelCatalog = new ModelCatalog();
+        scan.ucChNum = (byte)modelCatalog.CountUsedUShorts(scan.usnChArray);
         IList<DBT_SCAN> scans = form.Device.GetScans();
         for (int i = 0; i < scans.Count; i++)
         {

@@ -9,9 +9,6 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class ik : ChannelPanel
 {
-    private TreeNode node;
-    private RadioDataStore store;
-
     public ik()
         : base(null, "usChId", "strChName", "ucChType", "tAnalog")
     {
@@ -24,9 +21,7 @@ public sealed class ik : ChannelPanel
 
     public void fht(TreeNode channelNode, RadioDataStore data)
     {
-        node = channelNode;
-        store = data;
-        ShowChannel(node, store);
+        ShowChannel(channelNode, data);
     }
 
     /// <summary>
@@ -35,6 +30,6 @@ public sealed class ik : ChannelPanel
     /// </summary>
     public void fht(string name)
     {
-        ShowChannel(node, store);
+        ShowChannel();
     }
 }

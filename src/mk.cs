@@ -11,7 +11,6 @@ using DM037_V2.Model;
 public sealed class mk : UserControl
 {
     private readonly RecordView view = new RecordView();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     public mk(DBT_AALARM alarm)
     {
@@ -27,8 +26,16 @@ public sealed class mk : UserControl
     /// </summary>
     public void jkc()
     {
-        MainForm2 form = (MainForm2)ParentForm;
-        DBT_AALARM alarm = (DBT_AALARM)view.Record;
+        StoreAlarm((MainForm2)ParentForm, (DBT_AALARM)view.Record);
+    }
+
+    /// <summary>
+    /// Stores the alarm over the store's entry with the same id and updates its tree node. The
+    /// cluster tree's alarm panel (ot) stores it the same way.
+    /// </summary>
+    internal static void StoreAlarm(MainForm2 form, DBT_AALARM alarm)
+    {
+        ModelCatalog modelCatalog = new ModelCatalog();
         IList<DBT_AALARM> alarms = form.Device.GetAnalogAlarms();
         for (int i = 0; i < alarms.Count; i++)
         {

@@ -9,9 +9,6 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class mo : ChannelPanel
 {
-    private TreeNode node;
-    private RadioDataStore store;
-
     public mo(Model model)
         : base(null, "usChId", "strChName", "ucChType", "tDigital")
     {
@@ -24,9 +21,7 @@ public sealed class mo : ChannelPanel
 
     public void hhp(TreeNode channelNode, RadioDataStore data)
     {
-        node = channelNode;
-        store = data;
-        ShowChannel(node, store);
+        ShowChannel(channelNode, data);
     }
 
     /// <summary>
@@ -35,6 +30,6 @@ public sealed class mo : ChannelPanel
     /// </summary>
     public void hhp(string name)
     {
-        ShowChannel(node, store);
+        ShowChannel();
     }
 }

@@ -16,20 +16,9 @@ public sealed class nk : UserControl
     public nk()
     {
         Name = StringLookup.fix(778225369);
-        Button addButton = new Button();
-        addButton.Text = ModelCatalog.LocalizedStrings["BUTTON_ADD"];
-        addButton.Click += OnAddClick;
-        Button removeButton = new Button();
-        removeButton.Text = ModelCatalog.LocalizedStrings["BUTTON_REMOVE"];
-        removeButton.Click += OnRemoveClick;
-        FlowLayoutPanel buttonPanel = new FlowLayoutPanel();
-        buttonPanel.Dock = DockStyle.Bottom;
-        buttonPanel.AutoSize = true;
-        buttonPanel.Controls.Add(addButton);
-        buttonPanel.Controls.Add(removeButton);
         grid.Dock = DockStyle.Fill;
         Controls.Add(grid);
-        Controls.Add(buttonPanel);
+        Controls.Add(new AddRemoveButtons(OnAddClick, OnRemoveClick));
         Load += delegate { ShowContacts(); };
     }
 

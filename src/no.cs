@@ -19,23 +19,12 @@ public sealed class no : UserControl
 
     public no()
     {
-        Button addButton = new Button();
-        addButton.Text = ModelCatalog.LocalizedStrings["BUTTON_ADD"];
-        addButton.Click += OnAddClick;
-        Button removeButton = new Button();
-        removeButton.Text = ModelCatalog.LocalizedStrings["BUTTON_REMOVE"];
-        removeButton.Click += OnRemoveClick;
-        FlowLayoutPanel buttonPanel = new FlowLayoutPanel();
-        buttonPanel.Dock = DockStyle.Bottom;
-        buttonPanel.AutoSize = true;
-        buttonPanel.Controls.Add(addButton);
-        buttonPanel.Controls.Add(removeButton);
         view.Dock = DockStyle.Top;
         view.Height = 40;
         freqGrid.Dock = DockStyle.Fill;
         Controls.Add(freqGrid);
         Controls.Add(view);
-        Controls.Add(buttonPanel);
+        Controls.Add(new AddRemoveButtons(OnAddClick, OnRemoveClick));
         freqGrid.RecordChanged += delegate { RaiseSiteInfoChanged(); };
     }
 

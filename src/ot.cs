@@ -4,12 +4,12 @@ using DM037_V2.Model;
 
 /// <summary>
 /// Cluster-tree panel of one analog emergency alarm (DBT_AALARM). Each edit is stored back over
-/// the store's alarm with the same id, and the tree node gets the new name and record.
+/// the store's alarm with the same id, and the tree node gets the new name and record, as the
+/// channel tree's alarm panel (mk) stores it.
 /// </summary>
 public sealed class ot : UserControl
 {
     private readonly RecordView view = new RecordView();
-    private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     public ot(DBT_AALARM alarm)
     {
@@ -30,16 +30,6 @@ public sealed class ot : UserControl
 
     private void OnRecordChanged(object sender, EventArgs e)
     {
-        DBT_AALARM alarm = (DBT_AALARM)view.Record;
-        MainForm2 editor = (MainForm2)ParentForm;
-        for (int index = 0; index < editor.Device.GetAnalogAlarms().Count; index++)
-        {
-            if (editor.Device.GetAnalogAlarms()[index].ucAAlarmId == alarm.ucAAlarmId)
-            {
-                editor.Device.GetAnalogAlarms()[index] = alarm;
-                break;
-            }
-        }
-        editor.UpdateNode(modelCatalog.DecodeUnicodeString(alarm.strName), StringLookup.fix(778193691) + alarm.ucAAlarmId.ToString(), alarm);
+        mk.StoreAlarm((MainForm2)ParentForm, (DBT_AALARM)view.Record);
     }
 }

@@ -1,53 +1,25 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// Cluster-tree panel of one zone (DBT_ZONE): its channels, one row a channel, as eh shows them in
-/// the channel tree. The zone's name is edited in the tree and its channels in their own panels,
-/// so the rows are read only; a double-click on a row raises mj with the channel and the zone's
-/// node, and the editor window selects that channel's node.
+/// Cluster-tree panel of one zone (DBT_ZONE): its channels, as eh shows them in the channel tree
+/// (see ZonePanel).
 /// </summary>
-public sealed class v : UserControl
+public sealed class v : ZonePanel
 {
-    private readonly RecordGrid grid = new RecordGrid();
-    private TreeNode zoneNode;
-    private DBT_ZONE zone;
-
-    private event EventHandler<mj> ChannelSelected;
-
     public v()
     {
         Name = StringLookup.fix(778215659);
-        grid.Dock = DockStyle.Fill;
-        grid.ReadOnly = true;
-        Controls.Add(grid);
-        grid.CellDoubleClick += OnCellDoubleClick;
     }
 
     public void we(EventHandler<mj> listener)
     {
-        ChannelSelected += listener;
+        AddChannelSelected(listener);
     }
 
-    /// <summary>
-    /// Shows the zone's channels with their common fields.
-    /// </summary>
     public void we(TreeNode node, DBT_ZONE data)
     {
-        zoneNode = node;
-        zone = data;
-        grid.Bind((IList)zone.LstChannel, typeof(DBT_CHANNEL), "channelPart1", "tDigital", "tAnalog");
-    }
-
-    private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
-    {
-        // A double-click on the column headers gives row -1.
-        if (e.RowIndex < 0 || ChannelSelected == null)
-        {
-            return;
-        }
-        ChannelSelected(this, new mj(zone.LstChannel[e.RowIndex], zoneNode));
+        ShowZone(node, data);
     }
 }
