@@ -27,6 +27,19 @@ namespace BFDX_Common
 
         public string Text { get; }
 
+        /// <summary>
+        /// The key and the text under the names the scan settings' lists bind them by.
+        /// </summary>
+        public string Index
+        {
+            get { return Key; }
+        }
+
+        public string OutValue
+        {
+            get { return Text; }
+        }
+
         public override string ToString()
         {
             return Text;

@@ -32,10 +32,27 @@ namespace DM037_V2.Model
         public byte ucReceiveCrossoverThreshold;
         public byte ucEmissionCrossoverThreshold;
 
+        /// <summary>
+        /// A new record: the base frequencies given, the rest the values the scan settings panel
+        /// starts with (its boxes refuse a value outside their ranges).
+        /// </summary>
         public CS_DBT_SCAN(uint revBasicFre, uint sendBasicFre)
         {
             ucRevBasicFre = revBasicFre;
             ucSendBasicFre = sendBasicFre;
+            ucFullScanStartChannel = 1;
+            ucFullScanEndChannel = 4095;
+            ucBackPageScanThreshold = 95;
+            ucBackPageScanIntervals = 3;
+            ucBackPageFieldStrengthShift = 6;
+            ucBackScanThreshold = 100;
+            ucBackScanIntervals = 5;
+            ucBackScanFieldStrengthShift = 6;
+            ucHandoffThreshold = 100;
+            ucHandoffIntervals = 3;
+            ucThresholdDifference = 30;
+            ucReceiveCrossoverThreshold = 100;
+            ucEmissionCrossoverThreshold = 100;
         }
 
         public byte[] ToBytes()
