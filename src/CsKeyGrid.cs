@@ -153,7 +153,7 @@ internal sealed class CsKeyGrid<T> : UserControl where T : struct
     }
 
     /// <summary>
-    /// A code must be 1 to Limits.MaxKeyCode and an alias must fit its field; a changed code or
+    /// A code must be 1 to Limits.MaxKeyCode - 1 and an alias must fit its field; a changed code or
     /// alias must not be another key's. A refused edit puts the old text back.
     /// </summary>
     private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -170,7 +170,7 @@ internal sealed class CsKeyGrid<T> : UserControl where T : struct
         if (e.ColumnIndex == 0)
         {
             byte code;
-            valid = byte.TryParse(text, out code) && code >= 1 && code <= Limits.MaxKeyCode;
+            valid = byte.TryParse(text, out code) && code >= 1 && code < Limits.MaxKeyCode;
             if (valid && code != (byte)GetField(old, "ucKeyCode") && hasKeyCode(Store, code))
             {
                 valid = false;

@@ -12,26 +12,7 @@ public sealed class DcgHelper
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        byte freeId = 0;
-        bool found;
-        for (int id = 0; id < Limits.big; id++)
-        {
-            found = false;
-            foreach (DBT_DCG dcg in dataStore.GetDcgs())
-            {
-                if (dcg.ucDcgId == id)
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (!found)
-            {
-                freeId = (byte)id;
-                break;
-            }
-        }
-        return freeId;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDcgs(), dcg => dcg.ucDcgId, Limits.big);
     }
 
     /// <summary>
@@ -40,18 +21,8 @@ public sealed class DcgHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_DCG"];
-        string name = string.Empty;
-        for (int index = 0; index < Limits.big; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            // 0xFF excludes no DCG, so every existing name counts.
-            if (!ts(name, 0xFF, dataStore))
-            {
-                break;
-            }
-        }
-        return name;
+        // 0xFF excludes no DCG, so every existing name counts.
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DCG"], Limits.big, name => ts(name, 0xFF, dataStore));
     }
 
     /// <summary>

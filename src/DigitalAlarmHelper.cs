@@ -14,26 +14,7 @@ public sealed class DigitalAlarmHelper
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        byte freeId = 0;
-        bool found;
-        for (int id = 0; id < Limits.bic; id++)
-        {
-            found = false;
-            foreach (DBT_DALARM alarm in dataStore.GetDigitalAlarms())
-            {
-                if (alarm.ucDAlarmId == id)
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (!found)
-            {
-                freeId = (byte)id;
-                break;
-            }
-        }
-        return freeId;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDigitalAlarms(), alarm => alarm.ucDAlarmId, Limits.bic);
     }
 
     /// <summary>
@@ -42,17 +23,7 @@ public sealed class DigitalAlarmHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_DIGITAL_ALARM"];
-        string name = string.Empty;
-        for (int index = 0; index < Limits.bic; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!IsNameTaken(name, dataStore))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DIGITAL_ALARM"], Limits.bic, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>

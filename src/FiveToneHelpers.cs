@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 
 /// <summary>
@@ -10,14 +12,7 @@ public sealed class FiveToneSeqHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneCodeSequences().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneCodeSequences(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -31,14 +26,7 @@ public sealed class FiveToneTelegramHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneCodeTelegrams().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneCodeTelegrams(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -53,14 +41,7 @@ public sealed class FiveToneDecodeHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneDecodeDefs().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneDecodeDefs(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -75,14 +56,7 @@ public sealed class FiveToneAckHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneAutoAcks().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneAutoAcks(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -96,14 +70,7 @@ public sealed class FiveToneSysHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneSystems().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneSystems(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -118,14 +85,7 @@ public sealed class FiveTonePropertyHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneProperties().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneProperties(), item => item.ucParaId, byte.MaxValue);
     }
 }
 
@@ -142,14 +102,7 @@ public sealed class FiveToneContactHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneContacts().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneContacts(), item => item.ucParaId, byte.MaxValue);
     }
 
     /// <summary>
@@ -157,14 +110,7 @@ public sealed class FiveToneContactHelper
     /// </summary>
     public byte GetSortId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetFiveToneContacts().Any(item => item.ucSortId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetFiveToneContacts(), item => item.ucSortId, byte.MaxValue);
     }
 
     /// <summary>
@@ -172,16 +118,7 @@ public sealed class FiveToneContactHelper
     /// </summary>
     public string GetName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_5TONE_CONTACT"];
-        string name = string.Empty;
-        for (int index = 0; index < byte.MaxValue; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!dataStore.GetFiveToneContacts().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_5TONE_CONTACT"], byte.MaxValue,
+            name => dataStore.GetFiveToneContacts().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name));
     }
 }

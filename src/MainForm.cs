@@ -127,21 +127,17 @@ public sealed class MainForm : Form
     /// </summary>
     private void OnCommand2(object sender, EventArgs e)
     {
-        using (OpenFileDialog dialog = new OpenFileDialog())
+        string path = this.AskOpenPath(this.FileFilter());
+        if (path == null)
         {
-            dialog.InitialDirectory = ModelCatalog.GetDataFolder();
-            dialog.Filter = this.FileFilter();
-            if (dialog.ShowDialog(this) != DialogResult.OK)
-            {
-                return;
-            }
-            System.Collections.Generic.IList<DM037_V2.Model.DBT_COMMData> rfList;
-            System.Collections.Generic.IList<DM037_V2.Model.DBT_RF_DATA_DT> dtList;
-            RadioDataStore store = GroupFileStore.Load(dialog.FileName, out rfList, out dtList, false);
-            if (store != null)
-            {
-                this.OpenEditor(store, dialog.FileName);
-            }
+            return;
+        }
+        System.Collections.Generic.IList<DM037_V2.Model.DBT_COMMData> rfList;
+        System.Collections.Generic.IList<DM037_V2.Model.DBT_RF_DATA_DT> dtList;
+        RadioDataStore store = GroupFileStore.Load(path, out rfList, out dtList, false);
+        if (store != null)
+        {
+            this.OpenEditor(store, path);
         }
     }
 
@@ -202,7 +198,7 @@ public sealed class MainForm : Form
         {
             this.OpenEditor(store, this.modelCatalog.NextAvailableFilePath(this, store.GetRadioModel().ProductName));
         }
-        this.statusLabel2.Text = string.Empty;
+        this.RefreshView();
     }
 
     /// <summary>

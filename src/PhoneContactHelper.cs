@@ -11,14 +11,7 @@ public sealed class PhoneContactHelper
     /// </summary>
     public ushort getId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < ushort.MaxValue; id++)
-        {
-            if (!dataStore.GetPersonalContacts().Any(item => item.usContactId == id))
-            {
-                return (ushort)id;
-            }
-        }
-        return 0;
+        return (ushort)FreeIdSearch.LowestFreeId(dataStore.GetPersonalContacts(), item => item.usContactId, ushort.MaxValue);
     }
 
     /// <summary>
@@ -26,14 +19,7 @@ public sealed class PhoneContactHelper
     /// </summary>
     public ushort getSortId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < ushort.MaxValue; id++)
-        {
-            if (!dataStore.GetPersonalContacts().Any(item => item.usSortId == id))
-            {
-                return (ushort)id;
-            }
-        }
-        return 0;
+        return (ushort)FreeIdSearch.LowestFreeId(dataStore.GetPersonalContacts(), item => item.usSortId, ushort.MaxValue);
     }
 
     /// <summary>
@@ -41,16 +27,8 @@ public sealed class PhoneContactHelper
     /// </summary>
     public string getCallNum(RadioDataStore dataStore)
     {
-        string number = string.Empty;
-        for (int index = 0; index < ushort.MaxValue; index++)
-        {
-            number = (index + 1).ToString();
-            if (!dataStore.GetPersonalContacts().Any(item => item.ucnPhoneID == number))
-            {
-                break;
-            }
-        }
-        return number;
+        return FreeIdSearch.FirstFreeName(string.Empty, ushort.MaxValue,
+            number => dataStore.GetPersonalContacts().Any(item => item.ucnPhoneID == number));
     }
 
     /// <summary>
@@ -58,16 +36,7 @@ public sealed class PhoneContactHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_PHONE_CONTACT"];
-        string name = string.Empty;
-        for (int index = 0; index < ushort.MaxValue; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!dataStore.GetPersonalContacts().Any(item => item.strName == name))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_PHONE_CONTACT"], ushort.MaxValue,
+            name => dataStore.GetPersonalContacts().Any(item => item.strName == name));
     }
 }

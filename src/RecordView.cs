@@ -76,7 +76,7 @@ public sealed class RecordView : UserControl
 /// <summary>
 /// The shared grid view of a list of records: one row a record, one column a plain field. An edit
 /// is written into the record and the record stored back at its place in the list, then
-/// RecordChanged is raised with the row's index.
+/// RecordChanged is raised.
 /// </summary>
 public sealed class RecordGrid : DataGridView
 {
@@ -84,7 +84,7 @@ public sealed class RecordGrid : DataGridView
     private List<FieldPath> paths;
     private bool loading;
 
-    public event EventHandler<RecordGridEventArgs> RecordChanged;
+    public event EventHandler RecordChanged;
 
     public RecordGrid()
     {
@@ -156,23 +156,8 @@ public sealed class RecordGrid : DataGridView
         records[e.RowIndex] = item;
         if (RecordChanged != null)
         {
-            RecordChanged(this, new RecordGridEventArgs(e.RowIndex));
+            RecordChanged(this, EventArgs.Empty);
         }
-    }
-}
-
-public sealed class RecordGridEventArgs : EventArgs
-{
-    private readonly int index;
-
-    public RecordGridEventArgs(int index)
-    {
-        this.index = index;
-    }
-
-    public int GetIndex()
-    {
-        return index;
     }
 }
 
@@ -257,9 +242,21 @@ public sealed class SlotList : CheckedListBox
     }
 
     /// <summary>
+    /// Shows the store's contacts that the slots hold, in slot order, then its other contacts. The
+    /// first item of ContactListBuilder's contact list, the "none" choice 65535, is left out: in
+    /// the slots 65535 marks an empty one.
+    /// </summary>
+    public void BindContacts(ushort[] slots, RadioDataStore store)
+    {
+        IList<ListItem> items = new ContactListBuilder().BuildContactItems(store);
+        items.RemoveAt(0);
+        Bind(MembersFirst(items, slots), slots, 65535);
+    }
+
+    /// <summary>
     /// The candidates that the slots hold, in slot order, then the others.
     /// </summary>
-    public static IList<ListItem> MembersFirst(IList<ListItem> items, ushort[] slots)
+    private static IList<ListItem> MembersFirst(IList<ListItem> items, ushort[] slots)
     {
         List<ListItem> result = new List<ListItem>();
         foreach (ushort id in slots)
@@ -413,6 +410,7 @@ public abstract class ZonePanel : UserControl
 /// </summary>
 internal sealed class FieldPath
 {
+    private readonly ModelCatalog modelCatalog = new ModelCatalog();
     private readonly FieldInfo[] fields;
 
     private FieldPath(FieldInfo[] fields)
@@ -535,7 +533,7 @@ internal sealed class FieldPath
         byte[] bytes = value as byte[];
         if (bytes != null)
         {
-            return Encoding.Unicode.GetString(bytes).Split('\0')[0];
+            return modelCatalog.DecodeUnicodeString(bytes);
         }
         return value;
     }
@@ -556,14 +554,12 @@ internal sealed class FieldPath
             else if (Type == typeof(byte[]))
             {
                 byte[] old = (byte[])current;
-                byte[] text = Encoding.Unicode.GetBytes(Convert.ToString(cell));
-                if (old == null || text.Length > old.Length)
+                string text = Convert.ToString(cell);
+                if (old == null || Encoding.Unicode.GetByteCount(text) > old.Length)
                 {
                     return false;
                 }
-                byte[] bytes = new byte[old.Length];
-                text.CopyTo(bytes, 0);
-                value = bytes;
+                value = modelCatalog.EncodeUnicodeBytes(text, old.Length);
             }
             else
             {

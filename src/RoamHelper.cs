@@ -13,26 +13,7 @@ public sealed class RoamHelper
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        byte freeId = 0;
-        bool found;
-        for (int id = 0; id < Limits.bif; id++)
-        {
-            found = false;
-            foreach (DBT_ROAM roam in dataStore.GetRoams())
-            {
-                if (roam.ucRoamId == id)
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (!found)
-            {
-                freeId = (byte)id;
-                break;
-            }
-        }
-        return freeId;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetRoams(), roam => roam.ucRoamId, Limits.bif);
     }
 
     /// <summary>
@@ -41,17 +22,7 @@ public sealed class RoamHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_ROAM_LIST"];
-        string name = string.Empty;
-        for (int index = 0; index < Limits.bif; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!IsNameTaken(name, dataStore))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_ROAM_LIST"], Limits.bif, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>

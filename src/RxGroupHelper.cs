@@ -20,26 +20,7 @@ public sealed class RxGroupHelper
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        byte freeId = 0;
-        bool found;
-        for (int id = 0; id < capacity; id++)
-        {
-            found = false;
-            foreach (DBT_RX_GROUP_LIST list in dataStore.GetRxGroupLists())
-            {
-                if (list.ucRglId == id)
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (!found)
-            {
-                freeId = (byte)id;
-                break;
-            }
-        }
-        return freeId;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetRxGroupLists(), list => list.ucRglId, capacity);
     }
 
     /// <summary>
@@ -48,17 +29,7 @@ public sealed class RxGroupHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_RX_GROUP_LIST"];
-        string name = string.Empty;
-        for (int index = 0; index < capacity; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!IsNameTaken(name, dataStore))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_RX_GROUP_LIST"], capacity, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>

@@ -11,26 +11,7 @@ public sealed class SiteHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        byte freeId = 0;
-        bool found;
-        for (int id = 0; id < Limits.bjg; id++)
-        {
-            found = false;
-            foreach (DBT_SITE_INFO site in dataStore.SiteInfos)
-            {
-                if (site.usId == id)
-                {
-                    found = true;
-                    break;
-                }
-            }
-            if (!found)
-            {
-                freeId = (byte)id;
-                break;
-            }
-        }
-        return freeId;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.SiteInfos, site => site.usId, Limits.bjg);
     }
 
     /// <summary>
@@ -39,17 +20,7 @@ public sealed class SiteHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_SITE"];
-        string name = string.Empty;
-        for (int index = 0; index < Limits.bjg; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!IsNameTaken(name, dataStore))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_SITE"], Limits.bjg, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>

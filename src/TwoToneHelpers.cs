@@ -12,14 +12,7 @@ public sealed class TwoToneSysHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetTwoToneSystems().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetTwoToneSystems(), item => item.ucParaId, byte.MaxValue);
     }
 
     /// <summary>
@@ -27,17 +20,8 @@ public sealed class TwoToneSysHelper
     /// </summary>
     public string GetName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_2TONE_SYSTEM"];
-        string name = string.Empty;
-        for (int index = 0; index < byte.MaxValue; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!dataStore.GetTwoToneSystems().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_2TONE_SYSTEM"], byte.MaxValue,
+            name => dataStore.GetTwoToneSystems().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name));
     }
 }
 
@@ -53,14 +37,7 @@ public sealed class SortHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetTwoToneContacts().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetTwoToneContacts(), item => item.ucParaId, byte.MaxValue);
     }
 
     /// <summary>
@@ -68,14 +45,7 @@ public sealed class SortHelper
     /// </summary>
     public byte GetSortId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetTwoToneContacts().Any(item => item.ucSortId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetTwoToneContacts(), item => item.ucSortId, byte.MaxValue);
     }
 
     /// <summary>
@@ -83,17 +53,8 @@ public sealed class SortHelper
     /// </summary>
     public string GetName(RadioDataStore dataStore)
     {
-        string prefix = ModelCatalog.LocalizedStrings["STR_2TONE_CONTACT"];
-        string name = string.Empty;
-        for (int index = 0; index < byte.MaxValue; index++)
-        {
-            name = prefix + (index + 1).ToString();
-            if (!dataStore.GetTwoToneContacts().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name))
-            {
-                break;
-            }
-        }
-        return name;
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_2TONE_CONTACT"], byte.MaxValue,
+            name => dataStore.GetTwoToneContacts().Any(item => modelCatalog.DecodeUnicodeString(item.strName) == name));
     }
 }
 
@@ -108,13 +69,6 @@ public sealed class TwoToneHelper
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        for (int id = 0; id < byte.MaxValue; id++)
-        {
-            if (!dataStore.GetTwoToneProperties().Any(item => item.ucParaId == id))
-            {
-                return (byte)id;
-            }
-        }
-        return 0;
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetTwoToneProperties(), item => item.ucParaId, byte.MaxValue);
     }
 }

@@ -14,7 +14,6 @@ public sealed class d : UserControl
 {
     private readonly RecordView view = new RecordView();
     private readonly SlotList contactList = new SlotList();
-    private readonly ContactListBuilder contactListBuilder = new ContactListBuilder();
 
     public d(DBT_RX_GROUP_LIST group, int max)
     {
@@ -35,10 +34,7 @@ public sealed class d : UserControl
     /// </summary>
     public void po(DBT_RX_GROUP_LIST group, ListItem sel, int n, bool val)
     {
-        // The first item is the "none" choice, 65535, which in the slots marks an empty one.
-        IList<ListItem> items = contactListBuilder.BuildContactItems(((MainForm2)ParentForm).Device);
-        items.RemoveAt(0);
-        contactList.Bind(SlotList.MembersFirst(items, group.usnGroupArray), group.usnGroupArray, 65535);
+        contactList.BindContacts(group.usnGroupArray, ((MainForm2)ParentForm).Device);
         contactList.SelectItem(sel, n, val);
     }
 

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.Windows.Forms;
-using BFDX_Common;
 using DM037_V2.Model;
 
 /// <summary>
@@ -11,7 +9,6 @@ using DM037_V2.Model;
 public sealed class os : UserControl
 {
     private readonly SlotList contactList = new SlotList();
-    private readonly ContactListBuilder contactListBuilder = new ContactListBuilder();
 
     public os()
     {
@@ -30,10 +27,7 @@ public sealed class os : UserControl
         {
             if (dcg.ucDcgId == id)
             {
-                // The first item is the "none" choice, 65535, which in the slots marks an empty one.
-                IList<ListItem> items = contactListBuilder.BuildContactItems(data);
-                items.RemoveAt(0);
-                contactList.Bind(SlotList.MembersFirst(items, dcg.usnContactArray), dcg.usnContactArray, 65535);
+                contactList.BindContacts(dcg.usnContactArray, data);
                 break;
             }
         }

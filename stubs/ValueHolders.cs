@@ -1,9 +1,10 @@
-using System;
-
 // Stand-in for the protector's value types: the base classes, kinds and marker types that the
 // first commit's support files (field.cs, StateMachines.cs, IntegerVariant in MainForm.cs,
 // SessionInfo.cs, DeviceSettings.cs, hi.cs and SystemSettings) derive from or name. Only the
 // members those files use or override are here.
+
+using System;
+
 internal abstract class ValueHolder
 {
     private object tag;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 
 namespace DM037_V2.Model
 {
@@ -42,8 +41,7 @@ namespace DM037_V2.Model
         {
             byte[] buff = new byte[Size];
             BitConverter.GetBytes(usId).CopyTo(buff, 0);
-            byte[] name = Encoding.Unicode.GetBytes(strName ?? string.Empty);
-            Array.Copy(name, 0, buff, 2, Math.Min(name.Length, NameSize));
+            new ModelCatalog().EncodeUnicodeBytes(strName ?? string.Empty, NameSize).CopyTo(buff, 2);
             int count = Math.Min(lstSiteFreq.Count, MaxFreqCount);
             buff[2 + NameSize] = (byte)count;
             for (int i = 0; i < count; i++)
@@ -66,7 +64,9 @@ namespace DM037_V2.Model
                 return false;
             }
             usId = BitConverter.ToUInt16(data, 0);
-            strName = Encoding.Unicode.GetString(data, 2, NameSize).Split('\0')[0];
+            byte[] name = new byte[NameSize];
+            Array.Copy(data, 2, name, 0, NameSize);
+            strName = new ModelCatalog().DecodeUnicodeString(name);
             lstSiteFreq.Clear();
             for (int i = 0; i < data[2 + NameSize]; i++)
             {
