@@ -1725,6 +1725,21 @@ public sealed class MainForm2 : Form
         }
     }
 
+    private void DeleteCsGroup(TreeNode node, string text, CS_DBT_GROUP group)
+    {
+        TreeNode treeNode = node.NextNode;
+        if (treeNode == null)
+        {
+            treeNode = node.PrevNode;
+        }
+        if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
+        {
+            new GroupManager().RemoveGroup(group.ucGroupID, Device);
+            tvwMenu.Nodes.Remove(node);
+            tvwMenu.SelectedNode = treeNode;
+        }
+    }
+
     private void AddSiteNodes(TreeNode parentNode)
     {
         foreach (DBT_SITE_INFO data in Device.SiteInfos)
@@ -2310,6 +2325,10 @@ public sealed class MainForm2 : Form
         else if (key == StringLookup.fix(778263817))
         {
             AddCsGroup(selectedNode, menuItem.Text);
+        }
+        else if (key == StringLookup.fix(778208888))
+        {
+            this.DeleteCsGroup(selectedNode, menuItem.Text, (CS_DBT_GROUP)selectedNode.Tag);
         }
     }
     #endregion node menu actions
@@ -3450,7 +3469,18 @@ public sealed class MainForm2 : Form
             }
         }
         string key = GetNodeKey(e.Node.Name);
-        if (key == StringLookup.fix(778199181))
+        if (key == StringLookup.fix(778239717))
+        {
+            foreach (DBT_SITE_INFO site in Device.SiteInfos)
+            {
+                if (site.usId == (ushort)e.Node.Tag)
+                {
+                    site.strName = label;
+                }
+            }
+            e.Node.Text = label;
+        }
+        else if (key == StringLookup.fix(778199181))
         {
             DcgHelper helper = new DcgHelper();
             byte dcgId = (byte)e.Node.Tag;

@@ -129,4 +129,33 @@ public class EditorTests : Fixture
             }
         }
     }
+
+    [Fact]
+    public void SiteMenuAddsRenamesAndDeletesASite()
+    {
+        using (new RealModelCodes())
+        {
+            RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel13, OptionCatalog.DefaultOption);
+            using (MainForm2 form = Editor(store))
+            {
+                TreeView tree = (TreeView)Field(form, "tvwMenu");
+                TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
+                int count = store.SiteInfos.Count;
+                tree.SelectedNode = sites;
+                sites.ContextMenu.MenuItems[0].PerformClick();
+                Assert.Equal(count + 1, store.SiteInfos.Count);
+
+                TreeNode site = sites.LastNode;
+                tree.SelectedNode = site;
+                site.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264215)]).PerformClick();
+                tree.Controls.OfType<TextBox>().First().Text = "North";
+                site.EndEdit(false);
+                Assert.Equal("North", store.SiteInfos.Last().strName);
+
+                tree.SelectedNode = site;
+                site.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)]).PerformClick();
+                Assert.Equal(count, store.SiteInfos.Count);
+            }
+        }
+    }
 }
