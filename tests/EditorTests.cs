@@ -130,8 +130,22 @@ public class EditorTests : Fixture
         }
     }
 
+    /// <summary>Opens the node's context menu item with this hidden key's text, as a right click and a choice do.</summary>
+    private static void Menu(TreeView tree, TreeNode node, int key)
+    {
+        tree.SelectedNode = node;
+        node.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(key)]).PerformClick();
+    }
+
+    private static void Rename(TreeView tree, TreeNode node, string label)
+    {
+        Menu(tree, node, 778264215);
+        tree.Controls.OfType<TextBox>().First().Text = label;
+        node.EndEdit(false);
+    }
+
     [Fact]
-    public void SiteMenuAddsRenamesAndDeletesASite()
+    public void TreeMenusRenameAndDeleteChannelsAndSites()
     {
         using (new RealModelCodes())
         {
@@ -139,21 +153,24 @@ public class EditorTests : Fixture
             using (MainForm2 form = Editor(store))
             {
                 TreeView tree = (TreeView)Field(form, "tvwMenu");
+                TreeNode channel = All(tree.Nodes).First(n => n.Tag is DBT_CHANNEL);
+                ushort id = ((DBT_CHANNEL)channel.Tag).usChId;
+                Rename(tree, channel, "Harbour");
+                Assert.Equal("Harbour", store.GetChannels().Single(c => c.usChId == id).strChName);
+                Assert.Equal("Harbour", channel.Text);
+                TreeNode zone = channel.Parent;
+                Menu(tree, channel, 778264237);
+                Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
+                Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
+
                 TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
                 int count = store.SiteInfos.Count;
-                tree.SelectedNode = sites;
-                sites.ContextMenu.MenuItems[0].PerformClick();
+                Menu(tree, sites, 778264246);
                 Assert.Equal(count + 1, store.SiteInfos.Count);
-
                 TreeNode site = sites.LastNode;
-                tree.SelectedNode = site;
-                site.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264215)]).PerformClick();
-                tree.Controls.OfType<TextBox>().First().Text = "North";
-                site.EndEdit(false);
+                Rename(tree, site, "North");
                 Assert.Equal("North", store.SiteInfos.Last().strName);
-
-                tree.SelectedNode = site;
-                site.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)]).PerformClick();
+                Menu(tree, site, 778264237);
                 Assert.Equal(count, store.SiteInfos.Count);
             }
         }

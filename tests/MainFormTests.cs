@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -9,7 +10,7 @@ using Xunit;
 public class MainFormTests : Fixture
 {
     [Fact]
-    public void NewSaveAndOpenGoThroughTheMainWindow()
+    public void NewSaveOpenAndCloseGoThroughTheMainWindow()
     {
         // New names its file in ModelCatalog's data folder (under the home folder): here a temp folder.
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
@@ -66,6 +67,29 @@ public class MainFormTests : Fixture
                 MainForm2 opened = Assert.IsType<MainForm2>(main.MdiChildren.Single(c => c != created));
                 Assert.Equal(file, opened.GetFileName());
                 AssertSameTables(created.Device, opened.Device, Enumerable.Range(1, created.Device.GetRadioModel().MaxCPSID));
+
+                // Close asks about unsaved changes: Cancel keeps the editor, Yes saves and closes it.
+                DBT_GS gs = opened.Device.GetGeneralSettings();
+                gs.usVoxDelayTime = 4321;
+                opened.Device.SetGeneralSettings(gs);
+                foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.Yes })
+                {
+                    opened.Activate();
+                    using (new Boxes(f =>
+                    {
+                        f.DialogResult = answer;
+                        f.Close();
+                        return true;
+                    }))
+                    {
+                        Call(main, "OnCommand5", null, EventArgs.Empty);
+                        Application.DoEvents();
+                    }
+                    Assert.Equal(answer == DialogResult.Cancel, main.MdiChildren.Contains(opened));
+                }
+                IList<DBT_COMMData> rf;
+                IList<DBT_RF_DATA_DT> dt;
+                Assert.Equal(4321, GroupFileStore.Load(file, out rf, out dt, false).GetGeneralSettings().usVoxDelayTime);
             }
         }
         finally
