@@ -145,7 +145,7 @@ public class EditorTests : Fixture
     }
 
     [Fact]
-    public void TreeMenusRenameAndDeleteChannelsAndSites()
+    public void TreeMenusAddBatchAddRenameAndDelete()
     {
         using (new RealModelCodes())
         {
@@ -162,6 +162,21 @@ public class EditorTests : Fixture
                 Menu(tree, channel, 778264237);
                 Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
                 Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
+
+                // Batch add: the dialog asks how many RX group lists; each gets a node of its own.
+                TreeNode groups = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261113));
+                int groupCount = store.GetRxGroupLists().Count;
+                using (new Boxes(f =>
+                {
+                    All(f).OfType<NumericUpDown>().First().Value = 3;
+                    ((Button)f.AcceptButton).PerformClick();
+                    return true;
+                }))
+                {
+                    Menu(tree, groups, 778200394);
+                }
+                Assert.Equal(groupCount + 3, store.GetRxGroupLists().Count);
+                Assert.Equal(groupCount + 3, groups.Nodes.Count);
 
                 TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
                 int count = store.SiteInfos.Count;
