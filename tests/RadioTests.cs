@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Net;
 using BFDX.IO.USB;
 using DM037_V2.Model;
@@ -58,6 +60,41 @@ public class RadioTests : Fixture
             {
                 ModelCatalog.AnyAddress = address;
                 ModelCatalog.DefaultPort = port;
+            }
+        }
+    }
+
+    [Fact]
+    public void RadioIsRestoredFromAFileAndItsRfDataBackedUp()
+    {
+        Model m = ModelCatalog.PresetModel01;
+        string plugFile = Path.GetTempFileName(), rfFile = Path.GetTempFileName();
+        using (new RealModelCodes())
+        using (Boxes boxes = new Boxes())
+        {
+            try
+            {
+                RadioStandIn.Seed(m, OptionCatalog.DefaultOption);
+                RadioProgrammer programmer = Usb();
+                Assert.True(programmer.BackupRfData(null, rfFile), boxes.All);
+                IList<DBT_COMMData> rf;
+                IList<DBT_RF_DATA_DT> dt;
+                GroupFileStore.Load(rfFile, out rf, out dt, true);
+                Assert.Equal(29, dt.Count);
+
+                RadioDataStore store = Plug(m), back = null;
+                DBT_GS gs = store.GetGeneralSettings();
+                gs.usVoxDelayTime = 4321;
+                store.SetGeneralSettings(gs);
+                GroupFileStore.Save(plugFile, store, null, null);
+                Assert.True(programmer.ProgramFromFile(null, Worker(), "", plugFile, 2, false, false, false), boxes.All);
+                Assert.True(programmer.ReadConfiguration(null, Worker(), ref back, ""), boxes.All);
+                AssertSameTables(store, back, WrittenTables(m));
+            }
+            finally
+            {
+                File.Delete(plugFile);
+                File.Delete(rfFile);
             }
         }
     }
