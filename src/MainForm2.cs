@@ -1646,7 +1646,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             helper.gkw(alarm.ucDAlarmId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -1673,7 +1673,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             allocator.RemoveAlarmReferences(alarm.ucAAlarmId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -1700,7 +1700,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             helper.wi(siteId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
         }
@@ -1735,7 +1735,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             new GroupManager().RemoveGroup(group.ucGroupID, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -1782,7 +1782,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             manager.RemoveScan(scan.ucScanId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -1809,7 +1809,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             helper.eiz(roam.ucRoamId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -1835,7 +1835,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             dcgHelper.ts(dcgId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
         }
@@ -1893,7 +1893,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             helper.gox(group.ucRglId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
     }
@@ -2043,7 +2043,7 @@ public sealed class MainForm2 : Form
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
             builder.DeleteZone(zone.ucZoneId, Device);
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
         }
@@ -2163,7 +2163,7 @@ public sealed class MainForm2 : Form
             zone.LstChannel.Remove(channel);
             builder.UpdateZone(zone, Device);
             node.Parent.Tag = zone;
-            tvwMenu.Nodes.Remove(node);
+            node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
         }

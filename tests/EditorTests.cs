@@ -162,6 +162,7 @@ public class EditorTests : Fixture
                 Menu(tree, channel, 778264237);
                 Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
                 Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
+                Assert.Null(channel.TreeView);
 
                 // Batch add: the dialog asks how many RX group lists; each gets a node of its own.
                 TreeNode groups = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261113));
@@ -187,6 +188,7 @@ public class EditorTests : Fixture
                 Assert.Equal("North", store.SiteInfos.Last().strName);
                 Menu(tree, site, 778264237);
                 Assert.Equal(count, store.SiteInfos.Count);
+                Assert.DoesNotContain(site, All(tree.Nodes));
             }
         }
     }
