@@ -5,7 +5,7 @@ using DM037_V2.Model;
 /// Cluster-tree panel of the Bluetooth setting (DBT_BLUETOOTH). The record is the store's own
 /// object, so each edit in the view is already in the RadioDataStore.
 /// </summary>
-public sealed class bn : UserControl
+public class bn : UserControl
 {
     private readonly RecordView view = new RecordView();
 

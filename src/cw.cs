@@ -8,7 +8,7 @@ using DM037_V2.Model;
 /// stored back in place of the store's entry with the same id, and the alarm's tree node is
 /// updated.
 /// </summary>
-public sealed class cw : UserControl
+public class cw : UserControl
 {
     private readonly RecordView view = new RecordView();
 
@@ -35,10 +35,9 @@ public sealed class cw : UserControl
     }
 
     /// <summary>
-    /// Stores the alarm over the store's entry with the same id and updates its tree node. The
-    /// cluster tree's alarm panel (ay) stores it the same way.
+    /// Stores the alarm over the store's entry with the same id and updates its tree node.
     /// </summary>
-    internal static void StoreAlarm(MainForm2 form, DBT_DALARM alarm)
+    private static void StoreAlarm(MainForm2 form, DBT_DALARM alarm)
     {
         ModelCatalog modelCatalog = new ModelCatalog();
         IList<DBT_DALARM> alarms = form.Device.GetDigitalAlarms();

@@ -5,7 +5,7 @@ using DM037_V2.Model;
 /// Cluster-tree panel of the external audio lines (DBT_GPIO). The record is the store's own object,
 /// so each edit in the view is already in the RadioDataStore.
 /// </summary>
-public sealed class dy : UserControl
+public class dy : UserControl
 {
     private readonly RecordView view = new RecordView();
 

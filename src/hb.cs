@@ -8,7 +8,7 @@ using DM037_V2.Model;
 /// the store's channels, as many as the list has slots. The scan is a copy; each edit is stored
 /// back in place of the store's entry with the same id, and the scan's tree node is updated.
 /// </summary>
-public sealed class hb : UserControl
+public class hb : UserControl
 {
     private readonly RecordView view = new RecordView();
     private readonly SlotList channelList = new SlotList();
@@ -48,9 +48,9 @@ public sealed class hb : UserControl
 
     /// <summary>
     /// Stores the scan over the store's entry with the same id, its used slot count following the
-    /// slots, and updates its tree node. The cluster tree's scan panel (gy) stores it the same way.
+    /// slots, and updates its tree node.
     /// </summary>
-    internal static void StoreScan(MainForm2 form, DBT_SCAN scan)
+    private static void StoreScan(MainForm2 form, DBT_SCAN scan)
     {
         ModelCatalog modelCatalog = new ModelCatalog();
         scan.ucChNum = (byte)modelCatalog.CountUsedUShorts(scan.usnChArray);

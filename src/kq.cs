@@ -1,20 +1,15 @@
-using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// Cluster-tree panel of the cluster voice prompts (CS_DBT_VOICE). The record is the store's own,
-/// so each edit is already in the RadioDataStore. Its prompt bytes have no fields that the program
-/// reads, so the call alert count is the one box.
+/// Cluster-tree panel of the cluster voice prompts (CS_DBT_VOICE) under its own tree key: the panel
+/// nl, which shows the store's own record, so each edit is already in the RadioDataStore. Its prompt
+/// bytes have no fields that the program reads, so the call alert count is the one box.
 /// </summary>
-public sealed class kq : UserControl
+public sealed class kq : nl
 {
-    private readonly RecordView view = new RecordView();
-
     public kq(CS_DBT_VOICE voice, Model model)
+        : base(voice, model)
     {
         Name = StringLookup.fix(778218176);
-        view.Dock = DockStyle.Fill;
-        Controls.Add(view);
-        view.Bind(voice);
     }
 }

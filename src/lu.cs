@@ -5,7 +5,7 @@ using DM037_V2.Model;
 /// Editor panel for the scan timing shared by all scan lists (DBT_SCAN_BASIC). The record is the
 /// store's own object, so each edit in the view reaches the store at once.
 /// </summary>
-public sealed class lu : UserControl
+public class lu : UserControl
 {
     private readonly RecordView view = new RecordView();
 

@@ -8,7 +8,7 @@ using DM037_V2.Model;
 /// the node's Tag; each edit is stored back in place of the store's entry with the same id, and
 /// the alarm's tree node is updated.
 /// </summary>
-public sealed class mk : UserControl
+public class mk : UserControl
 {
     private readonly RecordView view = new RecordView();
 
@@ -30,10 +30,9 @@ public sealed class mk : UserControl
     }
 
     /// <summary>
-    /// Stores the alarm over the store's entry with the same id and updates its tree node. The
-    /// cluster tree's alarm panel (ot) stores it the same way.
+    /// Stores the alarm over the store's entry with the same id and updates its tree node.
     /// </summary>
-    internal static void StoreAlarm(MainForm2 form, DBT_AALARM alarm)
+    private static void StoreAlarm(MainForm2 form, DBT_AALARM alarm)
     {
         ModelCatalog modelCatalog = new ModelCatalog();
         IList<DBT_AALARM> alarms = form.Device.GetAnalogAlarms();

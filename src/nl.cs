@@ -5,7 +5,7 @@ using DM037_V2.Model;
 /// Cluster-tree panel of the voice prompts of the basic system (CS_DBT_VOICE). The record is the
 /// store's own object, so each edit in the view is already in the RadioDataStore.
 /// </summary>
-public sealed class nl : UserControl
+public class nl : UserControl
 {
     private readonly RecordView view = new RecordView();
 

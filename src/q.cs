@@ -1,19 +1,14 @@
-using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// Editor panel for the external audio lines (DBT_GPIO). The record is the store's own object, so
-/// each edit in the view reaches the store at once.
+/// Editor panel for the external audio lines (DBT_GPIO) under its own tree key: the panel dy, which shows the store's
+/// own record, so each edit reaches the store at once.
 /// </summary>
-public sealed class q : UserControl
+public sealed class q : dy
 {
-    private readonly RecordView view = new RecordView();
-
     public q(DBT_GPIO gpio)
+        : base(gpio)
     {
         Name = StringLookup.fix(778190265);
-        view.Dock = DockStyle.Fill;
-        Controls.Add(view);
-        view.Bind(gpio);
     }
 }

@@ -5,7 +5,7 @@ using DM037_V2.Model;
 /// Cluster-tree panel of the lone-worker settings (DBT_WORK_ALONE). The record is the store's own
 /// object, so each edit in the view is already in the RadioDataStore.
 /// </summary>
-public sealed class z : UserControl
+public class z : UserControl
 {
     private readonly RecordView view = new RecordView();
 
