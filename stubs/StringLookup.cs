@@ -2,11 +2,74 @@
 // gives the same kind of placeholder, never the hidden text. The placeholder is the id's digits
 // left-padded with zeros to 22 characters followed by "==", so that it is a well-formed base64
 // value for the call sites that decode it (the AES IV, the RSA key).
+// Where the program's own code builds one hidden string from others, cuts one at another or holds
+// one to a fixed form, that id's placeholder keeps the relation, and only that: it is joined from
+// the others' placeholders, or takes the form the code checks, made from the id's own digits.
+using System.Collections.Generic;
+using System.Linq;
+
 internal static partial class StringLookup
 {
+    private const int Separator = 778198394;
+    private const int ModelCodeSuffix = 778195395;
+
+    /// <summary>Ids held to a fixed form: the id's own last digits, as many as given.</summary>
+    private static readonly Dictionary<int, int> OwnDigits = new Dictionary<int, int>
+    {
+        // ModelCatalog.FindModelByData: the product info holds 7 characters of a model code
+        // (the modelCode argument of PresetModel01..16), followed there by fix(778195395).
+        { 778269969, 7 }, { 778270443, 7 }, { 778270410, 7 }, { 778270377, 7 }, { 778270336, 7 }, { 778270310, 7 },
+        { 778270266, 7 }, { 778270261, 7 }, { 778270217, 7 }, { 778270700, 7 }, { 778270659, 7 }, { 778270629, 7 },
+        // MainForm2 and the key panels: joined to 10 hex digits to make a 12-digit (6-byte) key.
+        { 778209611, 2 },
+        // MainForm2 paste: joined into channel and zone names held to 16 characters.
+        { 778264122, 2 },
+        // ModelCatalog.GenerateRandomAlphaNumeric: its alphabet, whose output the key managers
+        // parse as hex digits.
+        { 778268861, 9 }, { 778268787, 9 },
+    };
+
+    /// <summary>Ids whose placeholder is the others' joined in order (the id itself: its own form).</summary>
+    private static readonly Dictionary<int, int[]> Joined = new Dictionary<int, int[]>
+    {
+        // ModelCatalog.FindModelByData: a model code is its 7 characters + fix(778195395).
+        { 778269969, new[] { 778269969, ModelCodeSuffix } }, { 778270443, new[] { 778270443, ModelCodeSuffix } },
+        { 778270410, new[] { 778270410, ModelCodeSuffix } }, { 778270377, new[] { 778270377, ModelCodeSuffix } },
+        { 778270336, new[] { 778270336, ModelCodeSuffix } }, { 778270310, new[] { 778270310, ModelCodeSuffix } },
+        { 778270266, new[] { 778270266, ModelCodeSuffix } }, { 778270261, new[] { 778270261, ModelCodeSuffix } },
+        { 778270217, new[] { 778270217, ModelCodeSuffix } }, { 778270700, new[] { 778270700, ModelCodeSuffix } },
+        { 778270659, new[] { 778270659, ModelCodeSuffix } }, { 778270629, new[] { 778270629, ModelCodeSuffix } },
+        // MainForm2 tree: a node named fix(A) + id opens the panel and menu of GetNodeKey (the part
+        // before fix(778198394)) == fix(B), so fix(A) is fix(B) + fix(778198394).
+        { 778181943, new[] { 778182157, Separator } }, // digital alarm
+        { 778193691, new[] { 778190950, Separator } }, // analog alarm
+        { 778224156, new[] { 778239448, Separator } }, // scan list
+        { 778225523, new[] { 778223722, Separator } }, // roam list
+        { 778199118, new[] { 778199415, Separator } }, // RX group list (d.UpdateNode too)
+        { 778201004, new[] { 778199181, Separator } }, // DCG
+        { 778261090, new[] { 778215196, Separator } }, // zone (OnZoneSelected too)
+        { 778209004, new[] { 778208888, Separator } }, // cluster group (MainForm3 too)
+        // MainForm2.OnChannelSelected finds a channel node, named by its type's key + fix(778198394) + id.
+        { 778260997, new[] { 778202286, Separator } },
+        { 778261480, new[] { 778193514, Separator } },
+        { 778261471, new[] { 778203844, Separator } },
+        // MainForm2: the key-list nodes open the panel of fix(778180696), which picks its list by
+        // the marker fix(778261009) or fix(778261007) in the node's name, else the third list.
+        { 778261219, new[] { 778180696, Separator, 778261009 } },
+        { 778261192, new[] { 778180696, Separator, 778261007 } },
+        { 778261169, new[] { 778180696, Separator, 778261169 } },
+    };
+
     internal static string fix(int id)
     {
-        return id.ToString().PadLeft(22, '0') + "==";
+        string own = id.ToString().PadLeft(22, '0') + "==";
+        int digits;
+        if (OwnDigits.TryGetValue(id, out digits))
+        {
+            own = id.ToString().Substring(id.ToString().Length - digits);
+        }
+        int[] parts;
+        return Joined.TryGetValue(id, out parts) ? string.Concat(parts.Select(p => p == id ? own : fix(p))) : own;
     }
 
     internal static string FormatString(int id)

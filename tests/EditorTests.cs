@@ -58,7 +58,6 @@ public class EditorTests : Fixture
     [Fact]
     public void MenuPanelSavesTheMenuItLoadedAndAChangedBox()
     {
-        using (new RealModelCodes())
         using (new Boxes())
         {
             RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel02, OptionCatalog.DefaultOption);
@@ -85,48 +84,45 @@ public class EditorTests : Fixture
     [Fact]
     public void PanelEditsReachTheStore()
     {
-        using (new RealModelCodes())
+        // Channel tree: the general settings (a record) and the DMR contacts (a grid).
+        RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel01, OptionCatalog.DefaultOption);
+        using (MainForm2 form = Editor(store))
         {
-            // Channel tree: the general settings (a record) and the DMR contacts (a grid).
-            RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel01, OptionCatalog.DefaultOption);
-            using (MainForm2 form = Editor(store))
-            {
-                ((NumericUpDown)Box(Select(form, StringLookup.fix(778205241)), "usVoxDelayTime")).Value = 1234;
-                Assert.Equal(1234, store.GetGeneralSettings().usVoxDelayTime);
-                SetCell(Select(form, StringLookup.fix(778200586)), "strName", "Alice");
-                Assert.Equal("Alice", Models.DecodeUnicodeString(store.GetDigitalContacts()[0].strName));
-            }
+            ((NumericUpDown)Box(Select(form, StringLookup.fix(778205241)), "usVoxDelayTime")).Value = 1234;
+            Assert.Equal(1234, store.GetGeneralSettings().usVoxDelayTime);
+            SetCell(Select(form, StringLookup.fix(778200586)), "strName", "Alice");
+            Assert.Equal("Alice", Models.DecodeUnicodeString(store.GetDigitalContacts()[0].strName));
+        }
 
-            // Cluster tree: the voice settings (a record), the statuses (a grid) and a contact added in its dialog.
-            store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
-            using (MainForm2 form = Editor(store))
-            {
-                ((NumericUpDown)Box(Select(form, StringLookup.fix(778218176)), "ucCallAlertCnt")).Value = 7;
-                Assert.Equal(7, store.GetCsVoiceSecondary().ucCallAlertCnt);
-                SetCell(Select(form, StringLookup.fix(778220211)), "strContent", "Busy");
-                Assert.Equal("Busy", store.GetCsStatuses()[0].strContent);
+        // Cluster tree: the voice settings (a record), the statuses (a grid) and a contact added in its dialog.
+        store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
+        using (MainForm2 form = Editor(store))
+        {
+            ((NumericUpDown)Box(Select(form, StringLookup.fix(778218176)), "ucCallAlertCnt")).Value = 7;
+            Assert.Equal(7, store.GetCsVoiceSecondary().ucCallAlertCnt);
+            SetCell(Select(form, StringLookup.fix(778220211)), "strContent", "Busy");
+            Assert.Equal("Busy", store.GetCsStatuses()[0].strContent);
 
-                Control contacts = Select(form, StringLookup.fix(778208545));
-                bool filled = false;
-                using (new Boxes(f =>
+            Control contacts = Select(form, StringLookup.fix(778208545));
+            bool filled = false;
+            using (new Boxes(f =>
+            {
+                if (!(f is HostDialog) || filled)
                 {
-                    if (!(f is HostDialog) || filled)
-                    {
-                        return false;
-                    }
-                    filled = true;
-                    All(f).OfType<TextBox>().First().Text = "Carol";
-                    // A number of its own: in call mode 0 the new contact is built with the first one's, which the dialog refuses.
-                    All(f).OfType<NumericUpDown>().ElementAt(1).Value = 1234;
-                    Button ok = All(f).OfType<Button>().First();
-                    f.BeginInvoke(new Action(ok.PerformClick));
-                    return true;
-                }))
-                {
-                    Call(contacts, "btn_add_Click", null, EventArgs.Empty);
+                    return false;
                 }
-                Assert.Single(store.GetCsDmrContactLists(), c => c.strDMRName == "Carol");
+                filled = true;
+                All(f).OfType<TextBox>().First().Text = "Carol";
+                // A number of its own: in call mode 0 the new contact is built with the first one's, which the dialog refuses.
+                All(f).OfType<NumericUpDown>().ElementAt(1).Value = 1234;
+                Button ok = All(f).OfType<Button>().First();
+                f.BeginInvoke(new Action(ok.PerformClick));
+                return true;
+            }))
+            {
+                Call(contacts, "btn_add_Click", null, EventArgs.Empty);
             }
+            Assert.Single(store.GetCsDmrContactLists(), c => c.strDMRName == "Carol");
         }
     }
 
@@ -147,49 +143,53 @@ public class EditorTests : Fixture
     [Fact]
     public void TreeMenusAddBatchAddRenameAndDelete()
     {
-        using (new RealModelCodes())
+        RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel13, OptionCatalog.DefaultOption);
+        using (MainForm2 form = Editor(store))
         {
-            RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel13, OptionCatalog.DefaultOption);
-            using (MainForm2 form = Editor(store))
+            TreeView tree = (TreeView)Field(form, "tvwMenu");
+            TreeNode channel = All(tree.Nodes).First(n => n.Tag is DBT_CHANNEL);
+            ushort id = ((DBT_CHANNEL)channel.Tag).usChId;
+            Rename(tree, channel, "Harbour");
+            Assert.Equal("Harbour", store.GetChannels().Single(c => c.usChId == id).strChName);
+            Assert.Equal("Harbour", channel.Text);
+            TreeNode zone = channel.Parent;
+            Menu(tree, channel, 778264237);
+            Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
+            Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
+            Assert.Null(channel.TreeView);
+
+            // Batch add: the dialog asks how many RX group lists; each gets a node of its own.
+            TreeNode groups = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261113));
+            int groupCount = store.GetRxGroupLists().Count;
+            using (new Boxes(f =>
             {
-                TreeView tree = (TreeView)Field(form, "tvwMenu");
-                TreeNode channel = All(tree.Nodes).First(n => n.Tag is DBT_CHANNEL);
-                ushort id = ((DBT_CHANNEL)channel.Tag).usChId;
-                Rename(tree, channel, "Harbour");
-                Assert.Equal("Harbour", store.GetChannels().Single(c => c.usChId == id).strChName);
-                Assert.Equal("Harbour", channel.Text);
-                TreeNode zone = channel.Parent;
-                Menu(tree, channel, 778264237);
-                Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
-                Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
-                Assert.Null(channel.TreeView);
-
-                // Batch add: the dialog asks how many RX group lists; each gets a node of its own.
-                TreeNode groups = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261113));
-                int groupCount = store.GetRxGroupLists().Count;
-                using (new Boxes(f =>
-                {
-                    All(f).OfType<NumericUpDown>().First().Value = 3;
-                    ((Button)f.AcceptButton).PerformClick();
-                    return true;
-                }))
-                {
-                    Menu(tree, groups, 778200394);
-                }
-                Assert.Equal(groupCount + 3, store.GetRxGroupLists().Count);
-                Assert.Equal(groupCount + 3, groups.Nodes.Count);
-
-                TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
-                int count = store.SiteInfos.Count;
-                Menu(tree, sites, 778264246);
-                Assert.Equal(count + 1, store.SiteInfos.Count);
-                TreeNode site = sites.LastNode;
-                Rename(tree, site, "North");
-                Assert.Equal("North", store.SiteInfos.Last().strName);
-                Menu(tree, site, 778264237);
-                Assert.Equal(count, store.SiteInfos.Count);
-                Assert.DoesNotContain(site, All(tree.Nodes));
+                All(f).OfType<NumericUpDown>().First().Value = 3;
+                ((Button)f.AcceptButton).PerformClick();
+                return true;
+            }))
+            {
+                Menu(tree, groups, 778200394);
             }
+            Assert.Equal(groupCount + 3, store.GetRxGroupLists().Count);
+            Assert.Equal(groupCount + 3, groups.Nodes.Count);
+
+            // A node named by a prefix and an id opens its record's panel, and its Delete acts.
+            TreeNode group = groups.LastNode;
+            tree.SelectedNode = group;
+            Assert.IsType<d>(form.FindPanelForNode(group));
+            Menu(tree, group, 778264237);
+            Assert.Equal(groupCount + 2, store.GetRxGroupLists().Count);
+
+            TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
+            int count = store.SiteInfos.Count;
+            Menu(tree, sites, 778264246);
+            Assert.Equal(count + 1, store.SiteInfos.Count);
+            TreeNode site = sites.LastNode;
+            Rename(tree, site, "North");
+            Assert.Equal("North", store.SiteInfos.Last().strName);
+            Menu(tree, site, 778264237);
+            Assert.Equal(count, store.SiteInfos.Count);
+            Assert.DoesNotContain(site, All(tree.Nodes));
         }
     }
 }

@@ -61,34 +61,6 @@ public abstract class Fixture
     }
 
     /// <summary>
-    /// The stand-in's model codes are 24-character placeholders, so ModelCatalog.FindModelByData (7
-    /// characters of the product info + fix(778195395)) finds no model. While this is held every
-    /// catalog model has a distinct code of the real form; Dispose puts the originals back.
-    /// </summary>
-    protected sealed class RealModelCodes : IDisposable
-    {
-        private readonly Dictionary<Model, string> codes = new Dictionary<Model, string>();
-        private readonly PropertyInfo code = typeof(Model).GetProperty("ModelCode");
-
-        public RealModelCodes()
-        {
-            foreach (Model m in Models.GetAllModels())
-            {
-                codes[m] = m.ModelCode;
-                code.SetValue(m, "DM0" + codes.Count.ToString("00") + "AB" + StringLookup.fix(778195395));
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (KeyValuePair<Model, string> c in codes)
-            {
-                code.SetValue(c.Key, c.Value);
-            }
-        }
-    }
-
-    /// <summary>
     /// While held, a timer on the test's thread answers every modal form the flow opens: answer
     /// gets the first look at it (true: handled); any other is closed with OK and its text kept.
     /// </summary>
@@ -126,28 +98,10 @@ public abstract class Fixture
         }
     }
 
-    /// <summary>The default code plug of a model, its alternate keys cut as CutAlternateKeys says.</summary>
+    /// <summary>The default code plug of a model.</summary>
     protected static RadioDataStore Plug(Model model)
     {
-        RadioDataStore store = Models.BuildCodePlug(model, OptionCatalog.DefaultOption);
-        CutAlternateKeys(store);
-        return store;
-    }
-
-    /// <summary>
-    /// A new alternate key holds 10 hex digits + the hidden fix(778209611), which the placeholder
-    /// makes 17 bytes where the type-5 layout keeps 6: the value is cut to those 6, so that the
-    /// key table can round-trip.
-    /// </summary>
-    protected static void CutAlternateKeys(RadioDataStore store)
-    {
-        IList<DBT_DMR_ENCRYPT_KEY_T> keys = store.GetDmrEncryptKeyAlternates();
-        for (int i = 0; i < keys.Count; i++)
-        {
-            DBT_DMR_ENCRYPT_KEY_T key = keys[i];
-            key.ucKeyValue = key.ucKeyValue.Take(6).ToArray();
-            keys[i] = key;
-        }
+        return Models.BuildCodePlug(model, OptionCatalog.DefaultOption);
     }
 
     /// <summary>The records of one table as RadioDataBuilder serializes them (null: no table).</summary>

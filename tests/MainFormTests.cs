@@ -21,7 +21,6 @@ public class MainFormTests : Fixture
         try
         {
             dataFolder.SetValue(null, folder);
-            using (new RealModelCodes())
             using (MainForm main = new MainForm())
             {
                 main.Show();
@@ -43,7 +42,6 @@ public class MainFormTests : Fixture
                 string file = created.GetFileName();
                 Assert.StartsWith(folder, file);
 
-                CutAlternateKeys(created.Device);
                 Call(main, "OnCommand3", null, EventArgs.Empty);
                 Assert.True(File.Exists(file));
 
@@ -101,6 +99,20 @@ public class MainFormTests : Fixture
             {
                 Directory.Delete(folder, true);
             }
+        }
+    }
+
+    [Fact]
+    public void ReadFromTheRadioOpensAnEditorOfItsModel()
+    {
+        RadioStandIn.Seed(ModelCatalog.PresetModel03, OptionCatalog.DefaultOption);
+        using (Boxes boxes = new Boxes())
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            Call(main, "OnCommand6", null, EventArgs.Empty);
+            MainForm2 read = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
+            Assert.Same(ModelCatalog.PresetModel03, read.Device.GetRadioModel());
         }
     }
 }

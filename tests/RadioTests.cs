@@ -34,7 +34,6 @@ public class RadioTests : Fixture
         Model m = ModelCatalog.PresetModel01;
         IPAddress address = ModelCatalog.AnyAddress;
         int port = ModelCatalog.DefaultPort;
-        using (new RealModelCodes())
         using (Boxes boxes = new Boxes())
         {
             try
@@ -69,7 +68,6 @@ public class RadioTests : Fixture
     {
         Model m = ModelCatalog.PresetModel01;
         string plugFile = Path.GetTempFileName(), rfFile = Path.GetTempFileName();
-        using (new RealModelCodes())
         using (Boxes boxes = new Boxes())
         {
             try
@@ -102,7 +100,6 @@ public class RadioTests : Fixture
     [Fact]
     public void RadioRefusesBadFramesUnsignedRadiosAndOtherModels()
     {
-        using (new RealModelCodes())
         using (Boxes boxes = new Boxes())
         {
             RadioStandIn.Seed(ModelCatalog.PresetModel02, OptionCatalog.DefaultOption);
@@ -124,7 +121,7 @@ public class RadioTests : Fixture
             Assert.Contains(Text(778269754), boxes.All);
 
             // A code plug of another model than the radio's is not written.
-            Assert.False(programmer.ProgramDevice(null, Worker(), default(RadioEnums.ProgramMode), Plug(ModelCatalog.PresetModel01), "", 2, false));
+            Assert.False(programmer.ProgramDevice(null, Worker(), default(RadioEnums.ProgramMode), Plug(ModelCatalog.PresetModel03), "", 2, false));
             Assert.Contains(Text(778271793), boxes.All);
         }
     }

@@ -58,7 +58,6 @@ public class SerializationTests : Fixture
         IList<DBT_RF_DATA_DT> dt;
         try
         {
-            using (new RealModelCodes())
             using (Boxes boxes = new Boxes())
             {
                 Model m = ModelCatalog.PresetModel02;
