@@ -466,8 +466,22 @@ public sealed class MainForm : Form
             this.radioProgrammer.InitializeUdp();
         }
         DM037_V2.Properties.Settings.Default.IfUSB = isUsb;
-        DM037_V2.Properties.Settings.Default.Save();
+        SaveSettings();
         this.RefreshStatus();
+    }
+
+    /// <summary>
+    /// Mono's Save writes an empty value for each setting it has not serialized since it loaded
+    /// it, which the next start can't read (an empty UDPPORT): each value is set again first, so
+    /// that every setting is written as it stands.
+    /// </summary>
+    private static void SaveSettings()
+    {
+        foreach (System.Configuration.SettingsPropertyValue value in DM037_V2.Properties.Settings.Default.PropertyValues)
+        {
+            value.PropertyValue = value.PropertyValue;
+        }
+        DM037_V2.Properties.Settings.Default.Save();
     }
 
     /// <summary>
@@ -476,7 +490,7 @@ public sealed class MainForm : Form
     private void SelectLanguage(string language)
     {
         DM037_V2.Properties.Settings.Default.Language = language;
-        DM037_V2.Properties.Settings.Default.Save();
+        SaveSettings();
         TranslationLoader.LoadLanguage();
         this.ApplyTexts();
     }

@@ -2,6 +2,7 @@ using BFDX_Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 public sealed class OneTouchDialControl : UserControl {
@@ -49,6 +50,13 @@ public sealed class OneTouchDialControl : UserControl {
     /// the same string table, and LoadSettings needs those rows to already exist.
     /// </summary>
     private void OneTouchDialControl_Load(object sender, EventArgs e) {
+        // Mono hands a column's list only to the cells made after it is bound, so the mode columns
+        // get theirs before ApplyLocalizedLayout makes the rows (the Populate methods bind them again).
+        foreach (DataGridViewComboBoxColumn column in new[] { colOneTouchMode, colOneTouchMode2 }) {
+            column.DisplayMember = "Text";
+            column.ValueMember = "Key";
+            column.DataSource = new List<ListItem> { new ListItem(255.ToString(), ModelCatalog.LocalizedStrings["TxtPleaseSelect"]), new ListItem("0", ModelCatalog.LocalizedStrings["TxtNotSet"]) };
+        }
         ApplyLocalizedLayout();
         LoadSettings(((MainForm2)this.ParentForm).Device);
     }
@@ -158,6 +166,8 @@ public sealed class OneTouchDialControl : UserControl {
         } else {
             PopulateFullDialGrid(store);
         }
+        ShowCellValue(gridPrimary, null);
+        ShowCellValue(gridSecondary, null);
         // On the first load only, the grids are written straight back to the store. Entries that
         // Populate reset, such as an unknown key mode, are then saved as unset, and content is not
         // lost when the user switches pages.
@@ -568,6 +578,33 @@ public sealed class OneTouchDialControl : UserControl {
     }
 
     /// <summary>
+    /// Mono's combo cells commit the text they show rather than their item's key, which the save
+    /// can't parse, and Mono raises no CellParsing: a committed text is set back to its item's key.
+    /// OneTouchSettingsPanel's grids use it too.
+    /// </summary>
+    internal static void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
+        DataGridViewComboBoxCell cell = e.RowIndex < 0 ? null : ((DataGridView)sender)[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+        ListItem item = cell == null ? null : cell.Items.OfType<ListItem>().FirstOrDefault(i => i.Text == cell.Value as string);
+        if (item != null) {
+            cell.Value = item.Key;
+        }
+    }
+
+    /// <summary>
+    /// The grid edits its current cell from the moment it has the focus, and Mono's editing combo
+    /// neither takes the cell's value again when it is set nor shows it (it shows the first item of
+    /// the cell's list), so it would commit another value: the edit is given the cell's value.
+    /// OneTouchSettingsPanel's grids use it too.
+    /// </summary>
+    internal static void ShowCellValue(DataGridView grid, Control editor) {
+        grid.RefreshEdit();
+        ComboBox box = (editor ?? grid.EditingControl) as ComboBox;
+        if (box != null && box.DataSource != null && grid.CurrentCell.Value != null) {
+            box.SelectedValue = grid.CurrentCell.Value;
+        }
+    }
+
+    /// <summary>
     /// The Validated event and the first load both call this method. It writes every visible row
     /// back to the device's one-call list.
     /// </summary>
@@ -694,6 +731,7 @@ public sealed class OneTouchDialControl : UserControl {
     //单元格值改变或设置值时
     private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e) {
         currentGrid = sender as DataGridView;
+        ShowCellValue(currentGrid, e.Control);
 
         if (currentGrid != null) {
             // The combo editing control is reused across cells. The handler is removed before it
@@ -1010,6 +1048,7 @@ public sealed class OneTouchDialControl : UserControl {
         gridPrimary.TabIndex = 20;
         gridPrimary.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
         gridPrimary.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(Grid_EditingControlShowing);
+        gridPrimary.CellValueChanged += new DataGridViewCellEventHandler(Grid_CellValueChanged);
         // 
         // ColOneTouchMode
         // 
@@ -1074,6 +1113,7 @@ public sealed class OneTouchDialControl : UserControl {
         gridSecondary.TabIndex = 20;
         gridSecondary.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
         gridSecondary.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(Grid_EditingControlShowing);
+        gridSecondary.CellValueChanged += new DataGridViewCellEventHandler(Grid_CellValueChanged);
         // 
         // labelDec2
         // 

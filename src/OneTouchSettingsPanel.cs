@@ -272,6 +272,8 @@ public sealed class OneTouchSettingsPanel : UserControl
 		{
 			this.FillOneTouchGrid(device);
 		}
+		OneTouchDialControl.ShowCellValue(this.oneTouchGrid, null);
+		OneTouchDialControl.ShowCellValue(this.secondGrid, null);
 		// The first bind after construction saves immediately. This writes back the normalised
 		// values the fill methods forced, such as 0xffff contacts and 0xff messages for menu rows.
 		if (this.Tag != null)
@@ -738,6 +740,7 @@ public sealed class OneTouchSettingsPanel : UserControl
 	private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 	{
 		this.activeGrid = sender as DataGridView;
+		OneTouchDialControl.ShowCellValue(this.activeGrid, e.Control);
 		if ((this.activeGrid != null) && (this.activeGrid.CurrentCell.ColumnIndex == 0) && (e.Control is DataGridViewComboBoxEditingControl))
 		{
 			ComboBox box = e.Control as ComboBox;
@@ -1134,6 +1137,7 @@ public sealed class OneTouchSettingsPanel : UserControl
 		this.oneTouchGrid.TabIndex = 20;
 		this.oneTouchGrid.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
 		this.oneTouchGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(Grid_EditingControlShowing);
+		this.oneTouchGrid.CellValueChanged += new DataGridViewCellEventHandler(OneTouchDialControl.Grid_CellValueChanged);
 		this.typeColumn.HeaderText = StringLookup.fix(778223581);
 		this.typeColumn.Name = StringLookup.fix(778223146);
 		this.typeColumn.Width = 80;
@@ -1207,6 +1211,7 @@ public sealed class OneTouchSettingsPanel : UserControl
 		this.secondGrid.TabIndex = 0x14;
 		this.secondGrid.DataError += new DataGridViewDataErrorEventHandler(Grid_DataError);
 		this.secondGrid.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(Grid_EditingControlShowing);
+		this.secondGrid.CellValueChanged += new DataGridViewCellEventHandler(OneTouchDialControl.Grid_CellValueChanged);
 		this.secondTypeColumn.HeaderText = StringLookup.fix(778223581);
 		this.secondTypeColumn.Name = StringLookup.fix(778223111);
 		this.secondTypeColumn.Width = 80;

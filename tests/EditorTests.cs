@@ -192,4 +192,29 @@ public class EditorTests : Fixture
             Assert.DoesNotContain(site, All(tree.Nodes));
         }
     }
+
+    [Fact]
+    public void OneTouchPanelsKeepTheirValuesAndStoreAnEdit()
+    {
+        RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
+        using (MainForm2 form = Editor(store))
+        {
+            TreeView tree = (TreeView)Field(form, "tvwMenu");
+            // The channel tree's one-touch panel (type: call 0, menu 1), then the cluster one (mode: please select 255, not set 0).
+            foreach (int key in new[] { 778223518, 778217323 })
+            {
+                TreeNode node = All(tree.Nodes).First(n => n.Name == StringLookup.fix(key));
+                tree.Focus();
+                DataGridView grid = All(Select(form, StringLookup.fix(key))).OfType<DataGridView>().First(g => g.Visible);
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                ComboBox box = (ComboBox)grid.EditingControl;
+                box.SelectedIndex = 1 - box.SelectedIndex;
+                tree.Focus();
+                tree.SelectedNode = node.Parent;
+            }
+            Assert.Equal(new byte[] { 0, 1, 0 }, store.GetCsOneCalls().Take(3).Select(c => c.ucType));
+            Assert.Equal(new byte[] { 0, 255, 0 }, store.GetNsOneCalls().Take(3).Select(c => c.usOneTouchMode));
+        }
+    }
 }
