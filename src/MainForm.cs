@@ -272,7 +272,7 @@ public sealed class MainForm : Form
     /// </summary>
     private void OnCommand12(object sender, EventArgs e)
     {
-        this.radioProgrammer.RestoreRfData(this, 0);
+        this.ShowOutcome(this.radioProgrammer.RestoreRfData(this, 0), "MainForm_RfRestoreDone", "MainForm_RfRestoreFailed");
     }
 
     /// <summary>
@@ -310,14 +310,41 @@ public sealed class MainForm : Form
         }
     }
 
+    /// <summary>
+    /// Reboot: the radio restarts.
+    /// </summary>
     private void OnCommand15(object sender, EventArgs e)
     {
-        this.radioProgrammer.RebootDevice(this);
+        this.ShowOutcome(this.radioProgrammer.RebootDevice(this), "MainForm_RebootDone", "MainForm_RebootFailed");
     }
 
+    /// <summary>
+    /// Restore factory data: the radio goes back to its factory settings. When the radio refuses,
+    /// RestoreFactoryData says so itself; here only when it gave no answer.
+    /// </summary>
     private void OnCommand16(object sender, EventArgs e)
     {
-        this.radioProgrammer.RestoreFactoryData(this, string.Empty);
+        bool done = this.radioProgrammer.RestoreFactoryData(this, string.Empty);
+        if (done || this.radioProgrammer.LastReply == null)
+        {
+            this.ShowOutcome(done, "MainForm_FactoryRestoreDone", "MainForm_FactoryRestoreFailed");
+        }
+    }
+
+    /// <summary>
+    /// Tells how a command to the radio ended: the text of doneKey when the radio took it, else
+    /// the warning of failedKey.
+    /// </summary>
+    private void ShowOutcome(bool done, string doneKey, string failedKey)
+    {
+        if (done)
+        {
+            RadioProgrammer.ShowInfo(this, ModelCatalog.LocalizedStrings[doneKey]);
+        }
+        else
+        {
+            RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[failedKey]);
+        }
     }
 
     /// <summary>

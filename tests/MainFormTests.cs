@@ -115,4 +115,23 @@ public class MainFormTests : Fixture
             Assert.Same(ModelCatalog.PresetModel03, read.Device.GetRadioModel());
         }
     }
+
+    [Fact]
+    public void RebootAndTheRestoresSayHowTheyEnded()
+    {
+        RadioStandIn.Seed(ModelCatalog.PresetModel01, OptionCatalog.DefaultOption);
+        using (MainForm main = new MainForm())
+        {
+            main.Show();
+            Assert.True(((RadioProgrammer)Field(main, "radioProgrammer")).IsUsbMode());
+            foreach (string[] handler in new[] { new[] { "OnCommand15", "MainForm_RebootDone" }, new[] { "OnCommand16", "MainForm_FactoryRestoreDone" }, new[] { "OnCommand12", "MainForm_RfRestoreDone" } })
+            {
+                using (Boxes boxes = new Boxes())
+                {
+                    Call(main, handler[0], null, EventArgs.Empty);
+                    Assert.Contains(ModelCatalog.LocalizedStrings[handler[1]], Assert.Single(boxes.Texts));
+                }
+            }
+        }
+    }
 }
