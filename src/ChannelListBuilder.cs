@@ -803,13 +803,14 @@ public sealed partial class ChannelListBuilder
     }
 
     /// <summary>
-    /// Only the fields listed here are copied; any other field of the new channel, such as its
-    /// name, keeps the value a new DBT_CHANNEL starts with.
+    /// Only the fields listed here are copied; any other field of the new channel keeps the value
+    /// a new DBT_CHANNEL starts with. The name is copied: a paste suffixes it.
     /// </summary>
     public DBT_CHANNEL CloneChannel(DBT_CHANNEL dBT_CHANNEL)
     {
         DBT_CHANNEL channel = new DBT_CHANNEL();
         channel.usChId = dBT_CHANNEL.usChId;
+        channel.strChName = dBT_CHANNEL.strChName;
         
         channel.ucChType = dBT_CHANNEL.ucChType;
         channel.ucAnalogCallHangTime = dBT_CHANNEL.ucAnalogCallHangTime;

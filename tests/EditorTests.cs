@@ -153,6 +153,10 @@ public class EditorTests : Fixture
             Assert.Equal("Harbour", store.GetChannels().Single(c => c.usChId == id).strChName);
             Assert.Equal("Harbour", channel.Text);
             TreeNode zone = channel.Parent;
+            // A pasted copy takes the channel's name with a suffix.
+            Menu(tree, channel, 778264216);
+            Menu(tree, zone, 778264185);
+            Assert.StartsWith("Harbour", ((DBT_CHANNEL)zone.LastNode.Tag).strChName);
             Menu(tree, channel, 778264237);
             Assert.DoesNotContain(store.GetChannels(), c => c.usChId == id);
             Assert.DoesNotContain(((DBT_ZONE)zone.Tag).LstChannel, c => c.usChId == id);
