@@ -1559,7 +1559,7 @@ public sealed class MainForm2 : Form
             {
                 item.Enabled = CanDeleteAlarm(item.Text, false);
             }
-            else if (key == StringLookup.fix(778260827))
+            else if (key == StringLookup.fix(778260827) || key == StringLookup.fix(778263882))
             {
                 item.Enabled = CanAddScan(item.Text);
             }
@@ -1583,7 +1583,7 @@ public sealed class MainForm2 : Form
             {
                 item.Enabled = this.CanEditDcg(item.Text, (byte)selectedNode.Tag);
             }
-            else if (key == StringLookup.fix(778261113))
+            else if (key == StringLookup.fix(778261113) || key == StringLookup.fix(778263851))
             {
                 item.Enabled = CanAddRxGroup(item.Text);
             }
@@ -1591,7 +1591,7 @@ public sealed class MainForm2 : Form
             {
                 item.Enabled = CanDeleteRxGroup(item.Text);
             }
-            else if (key == StringLookup.fix(778185080))
+            else if (key == StringLookup.fix(778185080) || key == StringLookup.fix(778217192))
             {
                 item.Enabled = CanEditZoneList(item.Text);
             }

@@ -221,4 +221,26 @@ public class EditorTests : Fixture
             Assert.Equal(new byte[] { 0, 255, 0 }, store.GetNsOneCalls().Take(3).Select(c => c.usOneTouchMode));
         }
     }
+
+    [Fact]
+    public void ClusterListRootsStopAddingAtTheirLimits()
+    {
+        RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
+        using (MainForm2 form = Editor(store))
+        {
+            TreeView tree = (TreeView)Field(form, "tvwMenu");
+            // The zone, scan list and RX group list roots of the cluster tree, each filled to its limit.
+            foreach (Tuple<int, System.Collections.IList, int> root in new[] { Tuple.Create(778217192, (System.Collections.IList)store.GetZones(), store.GetRadioModel().ZoneMaxCount), Tuple.Create(778263882, (System.Collections.IList)store.GetScans(), Limits.bie), Tuple.Create(778263851, (System.Collections.IList)store.GetRxGroupLists(), (int)Field(form, "MAX_ARC4_KEY")) })
+            {
+                while (root.Item2.Count < root.Item3)
+                {
+                    root.Item2.Add(root.Item2[0]);
+                }
+                TreeNode node = All(tree.Nodes).First(n => n.Name == StringLookup.fix(root.Item1));
+                tree.SelectedNode = node;
+                Call(form, "OnContextMenuPopup", node.ContextMenu, EventArgs.Empty);
+                Assert.False(node.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)]).Enabled);
+            }
+        }
+    }
 }
