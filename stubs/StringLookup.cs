@@ -13,13 +13,20 @@ internal static partial class StringLookup
     private const int Separator = 778198394;
     private const int ModelCodeSuffix = 778195395;
 
+    /// <summary>
+    /// ModelCatalog.FindModelByData: the product info holds 7 characters of a model code (the
+    /// modelCode argument of PresetModel01..16), followed there by fix(778195395). A model code is
+    /// its id's last 7 digits + that placeholder.
+    /// </summary>
+    private static readonly int[] ModelCodes =
+    {
+        778269969, 778270443, 778270410, 778270377, 778270336, 778270310,
+        778270266, 778270261, 778270217, 778270700, 778270659, 778270629,
+    };
+
     /// <summary>Ids held to a fixed form: the id's own last digits, as many as given.</summary>
     private static readonly Dictionary<int, int> OwnDigits = new Dictionary<int, int>
     {
-        // ModelCatalog.FindModelByData: the product info holds 7 characters of a model code
-        // (the modelCode argument of PresetModel01..16), followed there by fix(778195395).
-        { 778269969, 7 }, { 778270443, 7 }, { 778270410, 7 }, { 778270377, 7 }, { 778270336, 7 }, { 778270310, 7 },
-        { 778270266, 7 }, { 778270261, 7 }, { 778270217, 7 }, { 778270700, 7 }, { 778270659, 7 }, { 778270629, 7 },
         // MainForm2 and the key panels: joined to 10 hex digits to make a 12-digit (6-byte) key.
         { 778209611, 2 },
         // MainForm2 paste: joined into channel and zone names held to 16 characters.
@@ -32,13 +39,6 @@ internal static partial class StringLookup
     /// <summary>Ids whose placeholder is the others' joined in order (the id itself: its own form).</summary>
     private static readonly Dictionary<int, int[]> Joined = new Dictionary<int, int[]>
     {
-        // ModelCatalog.FindModelByData: a model code is its 7 characters + fix(778195395).
-        { 778269969, new[] { 778269969, ModelCodeSuffix } }, { 778270443, new[] { 778270443, ModelCodeSuffix } },
-        { 778270410, new[] { 778270410, ModelCodeSuffix } }, { 778270377, new[] { 778270377, ModelCodeSuffix } },
-        { 778270336, new[] { 778270336, ModelCodeSuffix } }, { 778270310, new[] { 778270310, ModelCodeSuffix } },
-        { 778270266, new[] { 778270266, ModelCodeSuffix } }, { 778270261, new[] { 778270261, ModelCodeSuffix } },
-        { 778270217, new[] { 778270217, ModelCodeSuffix } }, { 778270700, new[] { 778270700, ModelCodeSuffix } },
-        { 778270659, new[] { 778270659, ModelCodeSuffix } }, { 778270629, new[] { 778270629, ModelCodeSuffix } },
         // MainForm2 tree: a node named fix(A) + id opens the panel and menu of GetNodeKey (the part
         // before fix(778198394)) == fix(B), so fix(A) is fix(B) + fix(778198394).
         { 778181943, new[] { 778182157, Separator } }, // digital alarm
@@ -62,12 +62,13 @@ internal static partial class StringLookup
 
     internal static string fix(int id)
     {
-        string own = id.ToString().PadLeft(22, '0') + "==";
-        int digits;
-        if (OwnDigits.TryGetValue(id, out digits))
+        string digits = id.ToString();
+        if (ModelCodes.Contains(id))
         {
-            own = id.ToString().Substring(id.ToString().Length - digits);
+            return digits.Substring(digits.Length - 7) + fix(ModelCodeSuffix);
         }
+        int count;
+        string own = OwnDigits.TryGetValue(id, out count) ? digits.Substring(digits.Length - count) : digits.PadLeft(22, '0') + "==";
         int[] parts;
         return Joined.TryGetValue(id, out parts) ? string.Concat(parts.Select(p => p == id ? own : fix(p))) : own;
     }
