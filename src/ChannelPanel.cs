@@ -1,10 +1,12 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
 /// The body that the channel panels ia, fc and cr share: the fields of one channel of a zone
-/// (DBT_CHANNEL), without the ones the panel hides for its channel type, and the channel type as
+/// (DBT_CHANNEL), without the ones the panel hides for its channel type and the ones the model's
+/// layout doesn't hold (LayoutFields), and the channel type as
 /// a box of the three types the tree knows (0, 1, 2). Each edit is stored in the store's channel
 /// list, the zone's channel list and the zone's tree node (ChannelListBuilder.UpdateChannelInZone)
 /// and in the channel's node. A change of type is stored the same way and then raised as ki, so
@@ -67,7 +69,7 @@ public abstract class ChannelPanel : UserControl
         loading = true;
         typeBox.Value = channel.ucChType;
         loading = false;
-        view.Bind(channel, hidden);
+        view.Bind(channel, hidden.Concat(LayoutFields.Channel(store.GetRadioModel())).ToArray());
     }
 
     /// <summary>

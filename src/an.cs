@@ -1,11 +1,13 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
 /// Editor panel for the general settings of the radio (DBT_GS): display, power save, VOX,
 /// battery, preset zones and channels, and key times. The name, power-on and clock fields of the
-/// same record are on the basic panel (bi). Each edit is stored back with SetGeneralSettings.
+/// same record are on the basic panel (bi). Each edit is stored back with SetGeneralSettings. The
+/// fields that the model's layout doesn't hold are left out (LayoutFields).
 /// </summary>
 public sealed class an : UserControl
 {
@@ -39,7 +41,7 @@ public sealed class an : UserControl
     /// </summary>
     public void aio()
     {
-        view.Bind(store.GetGeneralSettings(), Hidden);
+        view.Bind(store.GetGeneralSettings(), Hidden.Concat(LayoutFields.GeneralSettings(store.GetRadioModel())).ToArray());
     }
 
     private void OnRecordChanged(object sender, EventArgs e)

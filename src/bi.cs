@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
@@ -6,7 +7,8 @@ using DM037_V2.Model;
 /// Editor panel for the basic settings of the radio, a part of its general settings (DBT_GS):
 /// the device name, the power-on mode and password retries, the language and the clock. The
 /// other fields of the record are on the general settings panel (an). Each edit is stored back
-/// with SetGeneralSettings.
+/// with SetGeneralSettings. The fields that the model's layout doesn't hold are left out
+/// (LayoutFields).
 /// </summary>
 public sealed class bi : UserControl
 {
@@ -40,7 +42,7 @@ public sealed class bi : UserControl
     public void azx(RadioDataStore store, bool firstLoad)
     {
         this.store = store;
-        view.Bind(store.GetGeneralSettings(), Hidden);
+        view.Bind(store.GetGeneralSettings(), Hidden.Concat(LayoutFields.GeneralSettings(store.GetRadioModel())).ToArray());
     }
 
     private void OnRecordChanged(object sender, EventArgs e)

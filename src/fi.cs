@@ -4,7 +4,8 @@ using DM037_V2.Model;
 /// <summary>
 /// Cluster-tree panel of the DMR basic settings (DBT_DMR_BASIC, the contact section's basic node),
 /// read from the store of the editor window the panel was made for. The record is the store's own
-/// object, so each edit in the view is already in the RadioDataStore.
+/// object, so each edit in the view is already in the RadioDataStore. The call match flag
+/// (DMR_BASICPart3) is left out: the cluster models' layout (DmrBasicAltBytes) doesn't hold it.
 /// </summary>
 public sealed class fi : UserControl
 {
@@ -18,7 +19,7 @@ public sealed class fi : UserControl
         Load += delegate
         {
             RadioDataStore store = owner is MainForm3 ? ((MainForm3)owner).Project : ((MainForm2)owner).Device;
-            view.Bind(store.GetDmrBasic());
+            view.Bind(store.GetDmrBasic(), "DMR_BASICPart3");
         };
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
@@ -20,12 +21,14 @@ public sealed class hc : UserControl
     }
 
     /// <summary>
-    /// Shows the general settings the store holds now, without the reserved bytes.
+    /// Shows the general settings the store holds now, without the reserved bytes and the fields
+    /// that the model's layout doesn't hold (LayoutFields).
     /// </summary>
     public void emp(RadioDataStore store)
     {
         this.store = store;
-        view.Bind(store.GetGeneralSettings(), "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6");
+        string[] reserves = new string[] { "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6" };
+        view.Bind(store.GetGeneralSettings(), reserves.Concat(LayoutFields.GeneralSettings(store.GetRadioModel())).ToArray());
     }
 
     private void OnRecordChanged(object sender, EventArgs e)

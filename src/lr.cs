@@ -2,12 +2,13 @@ using DM037_V2.Model;
 
 /// <summary>
 /// Editor panel for the scan timing shared by all scan lists (DBT_SCAN_BASIC) under its own tree key: the panel lu, which shows the store's
-/// own record, so each edit reaches the store at once.
+/// own record, so each edit reaches the store at once. The hold time is left out: the cluster
+/// models' layout (ScanBasicCompactBytes) holds only the sample time.
 /// </summary>
 public sealed class lr : lu
 {
     public lr(DBT_SCAN_BASIC scanBasic)
-        : base(scanBasic)
+        : base(scanBasic, "usScanHoldTime")
     {
         Name = StringLookup.fix(778217245);
     }

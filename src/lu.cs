@@ -9,11 +9,11 @@ public class lu : UserControl
 {
     private readonly RecordView view = new RecordView();
 
-    public lu(DBT_SCAN_BASIC scanBasic)
+    public lu(DBT_SCAN_BASIC scanBasic, params string[] hidden)
     {
         Name = StringLookup.fix(778239337);
         view.Dock = DockStyle.Fill;
         Controls.Add(view);
-        view.Bind(scanBasic);
+        view.Bind(scanBasic, hidden);
     }
 }

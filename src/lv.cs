@@ -7,6 +7,18 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class lv : UserControl
 {
+    /// <summary>
+    /// The fields that the cluster models' prompt layout (UiPromptCompactBytes) doesn't hold: it
+    /// has only the backlight, the LEDs, the covert mode, the key lock and the speaker.
+    /// </summary>
+    private static readonly string[] Hidden = new string[]
+    {
+        "UiPrompt1", "UiPrompt2", "ucCallAlertCnt", "ucCallOutVol", "ucVoiceEndVol", "ucPrivateCallVol",
+        "ucGroupCallVol", "ucCallEndVol", "ucSmsVol", "ucCallAlerVol", "ucPriorChannelVol", "ucSignalingSideVol",
+        "ucButtonVol", "ucAlarmVol", "ucLowBatteryVol", "ucPowerOnOffVol", "ucSYSVoiceInd", "bVibration",
+        "bPrivateCallVibration", "bMessageVibration", "bAlertCallVibration", "UiPrompt7"
+    };
+
     private readonly RecordView view = new RecordView();
 
     public lv(DBT_UI_PROMPT prompt, Model model)
@@ -14,6 +26,6 @@ public sealed class lv : UserControl
         Name = StringLookup.fix(778216406);
         view.Dock = DockStyle.Fill;
         Controls.Add(view);
-        view.Bind(prompt);
+        view.Bind(prompt, Hidden);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DM037_V2.Model;
 
@@ -9,6 +10,18 @@ using DM037_V2.Model;
 /// </summary>
 public sealed class mx : UserControl
 {
+    /// <summary>
+    /// The reserved bytes and the fields that the secondary settings' layout
+    /// (GsSettingsPresetBytes) doesn't hold: it has only the flags, the power-save delay and the
+    /// presets.
+    /// </summary>
+    private static readonly string[] Hidden = new string[]
+    {
+        "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6",
+        "strDeviceName", "ucPowerOnPwdErrCntThr", "ucPowerOnMode", "ueLanguageType", "ucVoxLevel", "usVoxDelayTime",
+        "usLowBatteryTime", "GsPart2", "usMenuTime", "usPressTime", "usAlarmPressOutTime", "usDefKeyInput"
+    };
+
     private readonly RecordView view = new RecordView();
     private readonly Form owner;
     private RadioDataStore store;
@@ -24,12 +37,13 @@ public sealed class mx : UserControl
     }
 
     /// <summary>
-    /// Shows the secondary general settings the store holds now, without the reserved bytes.
+    /// Shows the secondary general settings the store holds now, without the hidden fields, the
+    /// clock and the time zone.
     /// </summary>
     public void hmf()
     {
         store = owner is MainForm3 ? ((MainForm3)owner).Project : ((MainForm2)owner).Device;
-        view.Bind(store.GetSecondaryGeneralSettings(), "ucReserve2", "ucReserve3", "ucReserve4", "ucReserve5", "ucReserve6");
+        view.Bind(store.GetSecondaryGeneralSettings(), Hidden.Concat(LayoutFields.Clock).Concat(LayoutFields.TimeZone).ToArray());
     }
 
     private void OnRecordChanged(object sender, EventArgs e)

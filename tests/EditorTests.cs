@@ -243,4 +243,72 @@ public class EditorTests : Fixture
             }
         }
     }
+    /// <summary>A field of a record by its path as RecordView names it: names decoded, numbers as decimals.</summary>
+    private static object Value(object record, string path)
+    {
+        foreach (string name in path.Split('.'))
+        {
+            record = record.GetType().GetField(name).GetValue(record);
+        }
+        return record is byte[] ? Models.DecodeUnicodeString((byte[])record) : record is bool ? record : Convert.ToDecimal(record);
+    }
+
+    [Fact]
+    public void RecordPanelsOfferOnlyWhatTheFileKeeps()
+    {
+        // The record panels of the channel tree (model 0 of the New dialog) and of the cluster tree
+        // (model 9), and where the store read back from the file holds each one's record.
+        Dictionary<int, Func<RadioDataStore, object>> panels = new Dictionary<int, Func<RadioDataStore, object>>
+        {
+            { 778186838, s => s.GetGeneralSettings() }, { 778205241, s => s.GetGeneralSettings() },
+            { 778215694, s => s.GetGeneralSettings() }, { 778217209, s => s.GetSecondaryGeneralSettings() },
+            { 778216406, s => s.GetUiPrompts() }, { 778216572, s => s.GetDmrBasic() },
+            { 778217245, s => s.GetScanBasic() }, { 778217993, s => s.GetButtonSettings() }
+        };
+        string path = System.IO.Path.GetTempFileName();
+        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel15, 9) })
+        {
+            RadioDataStore store = Plug(model.Item1);
+            using (new Boxes())
+            using (MainForm2 form = Editor(store))
+            {
+                TreeView tree = (TreeView)Field(form, "tvwMenu");
+                // The first channel of each of the three types has its own panel.
+                List<TreeNode> nodes = All(tree.Nodes).Where(n => panels.Keys.Any(k => n.Name == StringLookup.fix(k))).Concat(All(tree.Nodes).Where(n => n.Tag is DBT_CHANNEL).GroupBy(n => ((DBT_CHANNEL)n.Tag).ucChType).Select(g => g.First())).ToList();
+                Assert.Equal(model.Item2, nodes.Count);
+                foreach (TreeNode node in nodes)
+                {
+                    Control panel = Select(form, node.Name);
+                    RecordView view = All(panel).OfType<RecordView>().Single();
+                    List<Label> labels = All(view).OfType<Label>().ToList();
+                    foreach (Label label in labels)
+                    {
+                        Control box = Box(view, label.Text);
+                        if (box is CheckBox)
+                        {
+                            ((CheckBox)box).Checked = !((CheckBox)box).Checked;
+                        }
+                        else if (box is NumericUpDown)
+                        {
+                            ((NumericUpDown)box).Value = ((NumericUpDown)box).Value == 1 ? 2 : 1;
+                        }
+                        else
+                        {
+                            box.Text = "Ab";
+                        }
+                        IList<DBT_COMMData> rf;
+                        IList<DBT_RF_DATA_DT> dt;
+                        GroupFileStore.Save(path, store, null, null);
+                        RadioDataStore back = GroupFileStore.Load(path, out rf, out dt, false);
+                        object kept = panel is ChannelPanel ? back.GetChannels().First(c => c.usChId == ((DBT_CHANNEL)view.Record).usChId) : panels.First(p => node.Name == StringLookup.fix(p.Key)).Value(back);
+                        foreach (Label shown in labels)
+                        {
+                            Assert.True(Equals(Value(view.Record, shown.Text), Value(kept, shown.Text)), panel.GetType().Name + " " + label.Text + ": " + shown.Text);
+                        }
+                    }
+                }
+            }
+        }
+        System.IO.File.Delete(path);
+    }
 }
