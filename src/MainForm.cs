@@ -263,7 +263,7 @@ public sealed class MainForm : Form
         string path = this.AskSavePath(this.FileFilter());
         if (path != null)
         {
-            this.radioProgrammer.BackupRfData(this, path);
+            this.ShowOutcome(this.radioProgrammer.BackupRfData(this, path), "MainForm_RfBackupDone", "MainForm_RfBackupFailed");
         }
     }
 
@@ -276,14 +276,21 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// Read file: a file of the radio (by its number) to disk.
+    /// Read file: a file of the radio (by its number, asked first) to disk.
     /// </summary>
     private void OnCommand13(object sender, EventArgs e)
     {
+        NumericUpDown fileNumber = new NumericUpDown();
+        fileNumber.Maximum = ushort.MaxValue;
+        fileNumber.Dock = DockStyle.Top;
+        if (this.ShowDialogWith(fileNumber, this.menuItem16.Text) != DialogResult.OK)
+        {
+            return;
+        }
         string path = this.AskSavePath(string.Empty);
         if (path != null)
         {
-            this.radioProgrammer.ReadFileFromDevice(this, this.CreateWorker(), 0, string.Empty, path);
+            this.radioProgrammer.ReadFileFromDevice(this, this.CreateWorker(), (ushort)fileNumber.Value, string.Empty, path);
             this.RefreshView();
         }
     }

@@ -9,6 +9,27 @@ using Xunit;
 
 public class MainFormTests : Fixture
 {
+    /// <summary>
+    /// Answers the first file dialog: Mono's file dialogs are forms, so the path goes in the name
+    /// box, then the accept button is clicked.
+    /// </summary>
+    private static Func<Form, bool> FileDialog(string path)
+    {
+        bool answered = false;
+        return f =>
+        {
+            Button accept = All(f).OfType<Button>().FirstOrDefault(b => b == f.AcceptButton);
+            if (answered || accept == null || !All(f).OfType<ComboBox>().Any())
+            {
+                return false;
+            }
+            answered = true;
+            All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.Text.Length == 0).OrderBy(c => c.Top).First().Text = path;
+            f.BeginInvoke(new Action(accept.PerformClick));
+            return true;
+        };
+    }
+
     [Fact]
     public void NewSaveOpenAndCloseGoThroughTheMainWindow()
     {
@@ -45,20 +66,7 @@ public class MainFormTests : Fixture
                 Call(main, "OnCommand3", null, EventArgs.Empty);
                 Assert.True(File.Exists(file));
 
-                // Mono's OpenFileDialog is a form: the file's name goes in its name box, then Open.
-                bool answered = false;
-                using (new Boxes(f =>
-                {
-                    Button open = All(f).OfType<Button>().FirstOrDefault(b => b == f.AcceptButton);
-                    if (answered || open == null)
-                    {
-                        return false;
-                    }
-                    answered = true;
-                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text.Length == 0).Text = Path.GetFileName(file);
-                    f.BeginInvoke(new Action(open.PerformClick));
-                    return true;
-                }))
+                using (new Boxes(FileDialog(file)))
                 {
                     Call(main, "OnCommand2", null, EventArgs.Empty);
                 }
@@ -117,21 +125,49 @@ public class MainFormTests : Fixture
     }
 
     [Fact]
-    public void RebootAndTheRestoresSayHowTheyEnded()
+    public void RadioCommandsSayHowTheyEndedAndReadFileAsksWhichFile()
     {
         RadioStandIn.Seed(ModelCatalog.PresetModel01, OptionCatalog.DefaultOption);
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
         using (MainForm main = new MainForm())
         {
             main.Show();
-            Assert.True(((RadioProgrammer)Field(main, "radioProgrammer")).IsUsbMode());
-            foreach (string[] handler in new[] { new[] { "OnCommand15", "MainForm_RebootDone" }, new[] { "OnCommand16", "MainForm_FactoryRestoreDone" }, new[] { "OnCommand12", "MainForm_RfRestoreDone" } })
+            RadioProgrammer programmer = (RadioProgrammer)Field(main, "radioProgrammer");
+            Assert.True(programmer.IsUsbMode());
+            string backup = Path.Combine(folder, "rf");
+            foreach (string[] handler in new[] { new[] { "OnCommand15", "MainForm_RebootDone" }, new[] { "OnCommand16", "MainForm_FactoryRestoreDone" }, new[] { "OnCommand12", "MainForm_RfRestoreDone" }, new[] { "OnCommand11", "MainForm_RfBackupDone" } })
             {
-                using (Boxes boxes = new Boxes())
+                using (Boxes boxes = new Boxes(FileDialog(backup)))
                 {
                     Call(main, handler[0], null, EventArgs.Empty);
                     Assert.Contains(ModelCatalog.LocalizedStrings[handler[1]], Assert.Single(boxes.Texts));
                 }
             }
+
+            // Read file asks for the file's number on the radio first: 1 is the second file written.
+            FileInfo[] files = { new FileInfo(Path.Combine(folder, "first")), new FileInfo(Path.Combine(folder, "second")) };
+            File.WriteAllBytes(files[0].FullName, new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(files[1].FullName, new byte[] { 4, 5, 6, 7 });
+            string read = Path.Combine(folder, "read");
+            Func<Form, bool> save = FileDialog(read);
+            using (Boxes boxes = new Boxes(f =>
+            {
+                NumericUpDown number = All(f).OfType<NumericUpDown>().FirstOrDefault();
+                if (number == null)
+                {
+                    return save(f);
+                }
+                number.Value = 1;
+                ((Button)f.AcceptButton).PerformClick();
+                return true;
+            }))
+            {
+                Assert.True(programmer.WriteFilesToDevice(main, new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, files, string.Empty, false), boxes.All);
+                Call(main, "OnCommand13", null, EventArgs.Empty);
+            }
+            Assert.Equal(File.ReadAllBytes(files[1].FullName), File.ReadAllBytes(read));
         }
+        Directory.Delete(folder, true);
     }
 }
