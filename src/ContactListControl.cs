@@ -141,13 +141,13 @@ public sealed class ContactListControl : UserControl
         CS_DBT_DMRCONTACT_LIST contact = (CS_DBT_DMRCONTACT_LIST)dgv_contact.Rows[e.RowIndex].DataBoundItem;
         // Cell values are written on every paint because AutoGenerateColumns is off and the
         // columns carry no DataPropertyName, so binding alone leaves them empty.
-        dgv_contact.Rows[e.RowIndex].Cells[1].Value = contact.strDMRName;
+        GridCells.SetValue(dgv_contact.Rows[e.RowIndex].Cells[1], contact.strDMRName);
         // DecodeCallId writes into the shared fields m_callType and m_callNumber, so cells 2 to 4
         // must be filled right after this call, before any other decode runs.
         m_contactManager.DecodeCallId(contact.ucCallID, ref m_callType, ref m_callNumber, m_contactVer, m_callMode);
-        dgv_contact.Rows[e.RowIndex].Cells[2].Value = GetCallTypeText(m_callType);
-        dgv_contact.Rows[e.RowIndex].Cells[3].Value = m_contactManager.GetCallTypeName(contact, m_callType);
-        dgv_contact.Rows[e.RowIndex].Cells[4].Value = m_callNumber.ToString();
+        GridCells.SetValue(dgv_contact.Rows[e.RowIndex].Cells[2], GetCallTypeText(m_callType));
+        GridCells.SetValue(dgv_contact.Rows[e.RowIndex].Cells[3], m_contactManager.GetCallTypeName(contact, m_callType));
+        GridCells.SetValue(dgv_contact.Rows[e.RowIndex].Cells[4], m_callNumber.ToString());
     }
 
     /// <summary>

@@ -108,18 +108,18 @@ public sealed class EncryptKeyEditor : UserControl
     // The number, alias and value columns are unbound, so their cells are refilled from the bound
     // item on every repaint. Hidden keys are masked and made read-only.
     DBT_DMR_ENCRYPT_KEY_T key = (DBT_DMR_ENCRYPT_KEY_T)keyGrid.Rows[e.RowIndex].DataBoundItem;
-    keyGrid.Rows[e.RowIndex].Cells[0].Value = key.ucKeyId.ToString();
-    keyGrid.Rows[e.RowIndex].Cells[1].Value = key.ucKeyNumber.ToString();
-    keyGrid.Rows[e.RowIndex].Cells[2].Value = modelCatalog.DecodeUnicodeString(key.ucKeyAlias);
+    GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[0], key.ucKeyId.ToString());
+    GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[1], key.ucKeyNumber.ToString());
+    GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[2], modelCatalog.DecodeUnicodeString(key.ucKeyAlias));
     if (key.ifHide)
     {
       keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-      keyGrid.Rows[e.RowIndex].Cells[3].Value = "$9l";
+      GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[3], "$9l");
     }
     else
     {
       keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = false;
-      keyGrid.Rows[e.RowIndex].Cells[3].Value = modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue);
+      GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[3], modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue));
     }
   }
 

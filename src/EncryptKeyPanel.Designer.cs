@@ -76,18 +76,18 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         int rowNumber = e.RowIndex + 1;
         System.Windows.Forms.TextRenderer.DrawText(e.Graphics, rowNumber.ToString(), keyGrid.RowHeadersDefaultCellStyle.Font, headerBounds, keyGrid.RowHeadersDefaultCellStyle.ForeColor, System.Windows.Forms.TextFormatFlags.Right | System.Windows.Forms.TextFormatFlags.VerticalCenter);
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key = (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T)keyGrid.Rows[e.RowIndex].DataBoundItem;
-        keyGrid.Rows[e.RowIndex].Cells[0].Value = key.ucKeyId.ToString();
-        keyGrid.Rows[e.RowIndex].Cells[1].Value = key.ucKeyNumber.ToString();
-        keyGrid.Rows[e.RowIndex].Cells[2].Value = modelCatalog.DecodeUnicodeString(key.ucKeyAlias);
+        GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[0], key.ucKeyId.ToString());
+        GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[1], key.ucKeyNumber.ToString());
+        GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[2], modelCatalog.DecodeUnicodeString(key.ucKeyAlias));
         if (key.ifHide)
         {
             keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = true;
-            keyGrid.Rows[e.RowIndex].Cells[3].Value = StringLookup.fix(778209626);
+            GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[3], StringLookup.fix(778209626));
         }
         else
         {
             keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = false;
-            keyGrid.Rows[e.RowIndex].Cells[3].Value = modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue);
+            GridCells.SetValue(keyGrid.Rows[e.RowIndex].Cells[3], modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue));
         }
     }
 

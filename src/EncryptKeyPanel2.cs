@@ -138,11 +138,11 @@ public sealed class EncryptKeyPanel2 : UserControl
         // these cells is overwritten on repaint.
         DBT_DMR_ENCRYPT_KEY_T key = (DBT_DMR_ENCRYPT_KEY_T)this.keyGrid.Rows[e.RowIndex].DataBoundItem;
 
-        this.keyGrid.Rows[e.RowIndex].Cells[0].Value = key.ucKeyId.ToString();
+        GridCells.SetValue(this.keyGrid.Rows[e.RowIndex].Cells[0], key.ucKeyId.ToString());
 
-        this.keyGrid.Rows[e.RowIndex].Cells[1].Value = key.ucKeyNumber.ToString();
+        GridCells.SetValue(this.keyGrid.Rows[e.RowIndex].Cells[1], key.ucKeyNumber.ToString());
 
-        this.keyGrid.Rows[e.RowIndex].Cells[2].Value = this.modelCatalog.DecodeUnicodeString(key.ucKeyAlias);
+        GridCells.SetValue(this.keyGrid.Rows[e.RowIndex].Cells[2], this.modelCatalog.DecodeUnicodeString(key.ucKeyAlias));
 
         // Hidden keys show a fixed placeholder and are read-only so the real value is never
         // displayed or edited.
@@ -150,13 +150,13 @@ public sealed class EncryptKeyPanel2 : UserControl
         {
             this.keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = true;
 
-            this.keyGrid.Rows[e.RowIndex].Cells[3].Value = StringLookup.fix(778210010);
+            GridCells.SetValue(this.keyGrid.Rows[e.RowIndex].Cells[3], StringLookup.fix(778210010));
         }
         else
         {
             this.keyGrid.Rows[e.RowIndex].Cells[3].ReadOnly = false;
 
-            this.keyGrid.Rows[e.RowIndex].Cells[3].Value = this.modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue);
+            GridCells.SetValue(this.keyGrid.Rows[e.RowIndex].Cells[3], this.modelCatalog.DecodeAsciiStringSafe(key.ucKeyValue));
         }
     }
 

@@ -311,4 +311,24 @@ public class EditorTests : Fixture
         }
         System.IO.File.Delete(path);
     }
+    [Fact]
+    public void GridsThatFillTheirCellsWhilePaintingComeToRest()
+    {
+        // The cluster tree's contact list and its three key lists set their cells' values while
+        // painting each row: painted again, they ask for no further paint.
+        RadioDataStore store = Models.BuildCodePlug(ModelCatalog.PresetModel14, OptionCatalog.DefaultOption);
+        using (new Boxes())
+        using (MainForm2 form = Editor(store))
+        {
+            foreach (int key in new[] { 778208545, 778216772, 778216823, 778216796 })
+            {
+                DataGridView grid = All(Select(form, StringLookup.fix(key))).OfType<DataGridView>().First(g => g.Visible);
+                grid.Refresh();
+                int invalidated = 0;
+                grid.Invalidated += delegate { invalidated++; };
+                grid.Refresh();
+                Assert.Equal(1, invalidated);
+            }
+        }
+    }
 }
