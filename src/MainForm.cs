@@ -118,6 +118,9 @@ public sealed class MainForm : Form
             return;
         }
         DM037_V2.Model.Model model = selector.GetSelectedModel();
+        // The band is chosen by its label (FrequencyRange.ToString, as "400-470MHz").
+        string[] band = selector.GetSelectedFunctionName().Replace("MHz", string.Empty).Split('-');
+        model.Frequency = new DM037_V2.Model.FrequencyRange(int.Parse(band[0]), int.Parse(band[1]));
         RadioDataStore store = this.modelCatalog.BuildCodePlug(model, selector.GetOptionalFunction());
         this.OpenEditor(store, this.modelCatalog.NextAvailableFilePath(this, model.ProductName));
     }
@@ -533,6 +536,9 @@ public sealed class MainForm : Form
     {
         MainForm2 editor = new MainForm2(store, fileName);
         editor.MdiParent = this;
+        // Mono raises MdiChildActivate while a closing editor is still the active one, and not
+        // once it is gone: the view follows the editor left active when one closes.
+        editor.FormClosed += delegate { this.RefreshView(); };
         editor.Show();
         this.RefreshView();
     }

@@ -39,6 +39,8 @@ public class MainFormTests : Fixture
         object oldFolder = dataFolder.GetValue(null);
         IPAddress address = ModelCatalog.AnyAddress;
         int port = ModelCatalog.DefaultPort;
+        // New sets the band chosen in its dialog on the model (the first of the dialog's models).
+        FrequencyRange band = ModelCatalog.PresetModel13.Frequency;
         try
         {
             dataFolder.SetValue(null, folder);
@@ -51,6 +53,7 @@ public class MainFormTests : Fixture
                     selector = All(f).OfType<ModelSelectorPanel>().FirstOrDefault();
                     if (selector != null)
                     {
+                        ((ComboBox)Field(selector, "cboModelCode")).SelectedItem = "400-470MHz";
                         ((Button)f.AcceptButton).PerformClick();
                     }
                     return selector != null;
@@ -60,6 +63,7 @@ public class MainFormTests : Fixture
                 }
                 MainForm2 created = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
                 Assert.Same(selector.GetSelectedModel(), created.Device.GetRadioModel());
+                Assert.Equal(470, created.Device.GetProductInfo().usRfFreqHigh);
                 string file = created.GetFileName();
                 Assert.StartsWith(folder, file);
 
@@ -78,12 +82,12 @@ public class MainFormTests : Fixture
                 DBT_GS gs = opened.Device.GetGeneralSettings();
                 gs.usVoxDelayTime = 4321;
                 opened.Device.SetGeneralSettings(gs);
-                foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.Yes })
+                foreach (Tuple<MainForm2, DialogResult> close in new[] { Tuple.Create(opened, DialogResult.Cancel), Tuple.Create(opened, DialogResult.Yes), Tuple.Create(created, DialogResult.No) })
                 {
-                    opened.Activate();
+                    close.Item1.Activate();
                     using (new Boxes(f =>
                     {
-                        f.DialogResult = answer;
+                        f.DialogResult = close.Item2;
                         f.Close();
                         return true;
                     }))
@@ -91,8 +95,10 @@ public class MainFormTests : Fixture
                         Call(main, "OnCommand5", null, EventArgs.Empty);
                         Application.DoEvents();
                     }
-                    Assert.Equal(answer == DialogResult.Cancel, main.MdiChildren.Contains(opened));
+                    Assert.Equal(close.Item2 == DialogResult.Cancel, main.MdiChildren.Contains(close.Item1));
                 }
+                // With the last editor closed, the status bar names none.
+                Assert.Equal(string.Empty, ((ToolStripStatusLabel)Field(main, "statusLabel1")).Text);
                 IList<DBT_COMMData> rf;
                 IList<DBT_RF_DATA_DT> dt;
                 Assert.Equal(4321, GroupFileStore.Load(file, out rf, out dt, false).GetGeneralSettings().usVoxDelayTime);
@@ -102,6 +108,7 @@ public class MainFormTests : Fixture
         {
             ModelCatalog.AnyAddress = address;
             ModelCatalog.DefaultPort = port;
+            ModelCatalog.PresetModel13.Frequency = band;
             dataFolder.SetValue(null, oldFolder);
             if (Directory.Exists(folder))
             {
