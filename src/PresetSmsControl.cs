@@ -97,7 +97,7 @@ public sealed class PresetSmsControl : UserControl
 		// Empty slots (0xFF) are not written into, so their cell keeps whatever the user typed.
 		if(presetSMS.ucSmsId != 0xFF){
 			string k = encodingSupport.DecodeText(presetSMS.strContent).Replace("\0", string.Empty);
-			smsPreset.Rows[e.RowIndex].Cells[0].Value = k;
+			GridCells.SetValue(smsPreset.Rows[e.RowIndex].Cells[0], k);
 		}
 	}
 	private void MainFormLanguageChanged(object sender, EventArgs e)
@@ -221,7 +221,10 @@ public sealed class PresetSmsControl : UserControl
 		dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
 		this.smsPreset.DefaultCellStyle = dataGridViewCellStyle1;
 		this.smsPreset.Dock = DockStyle.Fill;
-		this.smsPreset.EditMode = DataGridViewEditMode.EditOnEnter;
+		// Mono's EditOnEnter puts the current cell in edit mode while the grid has no focus (when it is
+		// bound), and each EndEdit then raises CellEndEdit with the cell's text from before it was
+		// painted, which stored an empty first message: editing starts on a keystroke instead.
+		this.smsPreset.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 		this.smsPreset.Location = new Point(0, 0);
 		this.smsPreset.MultiSelect = false;
 		this.smsPreset.Name = StringLookup.fix(778225152);

@@ -106,7 +106,7 @@ public sealed class SmsGridControl : UserControl
         if (sms.ucSmsId != 0xff)
         {
             string strValue = dataHelper.DecodeText(sms.strContent).Replace("\0", String.Empty);
-            smstable.Rows[e.RowIndex].Cells[0].Value = strValue;
+            GridCells.SetValue(smstable.Rows[e.RowIndex].Cells[0], strValue);
         }
     }
 
@@ -229,7 +229,10 @@ public sealed class SmsGridControl : UserControl
         dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
         this.smstable.DefaultCellStyle = dataGridViewCellStyle1;
         this.smstable.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.smstable.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+        // Mono's EditOnEnter puts the current cell in edit mode while the grid has no focus (when it is
+        // bound), and each EndEdit then raises CellEndEdit with the cell's text from before it was
+        // painted, which stored an empty first message: editing starts on a keystroke instead.
+        this.smstable.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
         this.smstable.Location = new System.Drawing.Point(0, 0);
         this.smstable.MultiSelect = false;
         this.smstable.Name = "smstable";

@@ -331,4 +331,45 @@ public class EditorTests : Fixture
             }
         }
     }
+    [Fact]
+    public void SmsPanelsKeepTheirMessagesAndStoreAnEdit()
+    {
+        // The channel tree's preset messages and the cluster tree's messages: shown, the panel keeps
+        // the first message and its grid comes to rest; a message typed in row 3 reaches the store
+        // when the panel is left.
+        SmsDataHelper text = new SmsDataHelper();
+        foreach (Tuple<Model, int, int> sms in new[] { Tuple.Create(ModelCatalog.PresetModel13, 778225618, 280), Tuple.Create(ModelCatalog.PresetModel14, 778219566, CS_DBT_SMS.ContentSize) })
+        {
+            RadioDataStore store = Plug(sms.Item1);
+            Func<System.Collections.IList> messages = () => sms.Item1.HasCluster ? (System.Collections.IList)store.GetCsSms() : (System.Collections.IList)store.GetPresetSms();
+            object first = messages()[0];
+            first.GetType().GetField("ucSmsId").SetValue(first, (byte)0);
+            first.GetType().GetField("strContent").SetValue(first, text.EncodeText("Msg0", sms.Item3));
+            messages()[0] = first;
+            Func<byte, string> message = id => messages().Cast<object>().Where(m => (byte)Field(m, "ucSmsId") == id).Select(m => text.DecodeText((byte[])Field(m, "strContent")).Replace("\0", string.Empty)).Single();
+            using (new Boxes())
+            using (MainForm2 form = Editor(store))
+            {
+                DataGridView grid = All(Select(form, StringLookup.fix(sms.Item2))).OfType<DataGridView>().First();
+                grid.Refresh();
+                int invalidated = 0;
+                grid.Invalidated += delegate { invalidated++; };
+                grid.Refresh();
+                Assert.Equal(1, invalidated);
+                Assert.Equal("Msg0", message(0));
+
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Hello";
+                grid.NotifyCurrentCellDirty(true);
+                TreeView tree = (TreeView)Field(form, "tvwMenu");
+                tree.Focus();
+                tree.SelectedNode = tree.Nodes[0];
+                Application.DoEvents();
+                Assert.Equal("Msg0", message(0));
+                Assert.Equal("Hello", message(2));
+            }
+        }
+    }
 }
