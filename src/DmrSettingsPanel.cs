@@ -214,6 +214,8 @@ public sealed class DmrSettingsPanel : UserControl
                 this.groupQueueComboBox.SelectedIndex = 0;
             }
         }
+        // Remembered as the call mode is, so that a cancelled change of the queue reverts to it.
+        this.lastGroupQueue = (byte)this.groupQueueComboBox.SelectedIndex;
         this.radioIdNumeric.Value = this.radioData.GetDmrBasic().ulRadioId;
         this.isLoading = false;
     }

@@ -2490,13 +2490,12 @@ public sealed class MainForm2 : Form
         }
         else if (key == StringLookup.fix(778182157))
         {
-            // The last character of the node name is used as the index. The loop swaps the tag for
-            // the stored alarm at that index, so the panel edits the stored entry.
-            int alarmIndex = Convert.ToInt32(args.Node.Name.Substring(args.Node.Name.Length - 1, 1));
+            // The loop swaps the tag for the stored alarm with the node's id, so the panel edits the
+            // stored entry.
             DBT_DALARM digitalAlarm = (DBT_DALARM)args.Node.Tag;
             for (int index = 0; index < Device.GetDigitalAlarms().Count; index++)
             {
-                if (index == alarmIndex)
+                if (Device.GetDigitalAlarms()[index].ucDAlarmId == ((DBT_DALARM)args.Node.Tag).ucDAlarmId)
                 {
                     digitalAlarm = Device.GetDigitalAlarms()[index];
                 }

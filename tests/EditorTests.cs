@@ -184,6 +184,15 @@ public class EditorTests : Fixture
             Menu(tree, group, 778264237);
             Assert.Equal(groupCount + 2, store.GetRxGroupLists().Count);
 
+            // After a delete, a digital alarm's node opens that alarm (ids are not places in the list).
+            TreeNode alarms = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778263951));
+            Menu(tree, alarms, 778264246);
+            Menu(tree, alarms, 778264246);
+            Menu(tree, alarms.FirstNode, 778264237);
+            TreeNode alarm = alarms.FirstNode;
+            tree.SelectedNode = alarm;
+            Assert.Equal(((DBT_DALARM)alarm.Tag).ucDAlarmId, ((DBT_DALARM)All(form.FindPanelForNode(alarm)).OfType<RecordView>().Single().Record).ucDAlarmId);
+
             TreeNode sites = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778261242));
             int count = store.SiteInfos.Count;
             Menu(tree, sites, 778264246);
@@ -370,6 +379,31 @@ public class EditorTests : Fixture
                 Assert.Equal("Msg0", message(0));
                 Assert.Equal("Hello", message(2));
             }
+        }
+    }
+    [Fact]
+    public void DmrSettingsCancelKeepsTheGroupQueue()
+    {
+        // A model with the call mode and group queue choices; the stored queue is 1 (in call mode 1, whose ids start at 32820200).
+        RadioDataStore store = Plug(ModelCatalog.PresetModel03);
+        DBT_DMR_BASIC basic = store.GetDmrBasic();
+        basic.ucCallMode = 1;
+        basic.ucGroupQueue = 1;
+        basic.ulRadioId = 32820300;
+        store.SetDmrBasic(basic);
+        using (MainForm2 form = Editor(store))
+        {
+            ComboBox queue = (ComboBox)Field(Select(form, StringLookup.fix(778201856)), "groupQueueComboBox");
+            using (new Boxes(f =>
+            {
+                f.DialogResult = DialogResult.Cancel;
+                f.Close();
+                return true;
+            }))
+            {
+                queue.SelectedIndex = 0;
+            }
+            Assert.Equal(1, queue.SelectedIndex);
         }
     }
 }
