@@ -1946,6 +1946,8 @@ public sealed class MainForm2 : Form
                 RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264114)]);
                 return;
             }
+            // The pasted zone's place is after the others, as a zone read from a file gets its own.
+            zone.Position = Device.GetZones().Count + 1;
             Device.GetZones().Add(zone);
             TreeNode zoneNode = this.AddZoneNode(node, zone);
             List<DBT_CHANNEL> copies = new List<DBT_CHANNEL>();
@@ -1974,6 +1976,10 @@ public sealed class MainForm2 : Form
                             if (name.Length > 16)
                             {
                                 RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264105)]);
+                                // The paste stops: the zone and the copies made so far go again.
+                                Device.GetZones().Remove(zone);
+                                zoneNode.Remove();
+                                copies.ForEach(copy => Device.GetChannels().Remove(copy));
                                 return;
                             }
                             channel.strChName = name;

@@ -2484,7 +2484,9 @@ public sealed class RadioProgrammer
                     {
                         item = new byte[itemSize];
                         Array.Copy(commData, i * itemSize, item, 0, itemSize);
-                        store.GetZones().Add(parser.ParseZoneFlagged(store, item, true));
+                        DBT_ZONE zone = parser.ParseZoneFlagged(store, item, true);
+                        zone.Position = store.GetZones().Count + 1;
+                        store.GetZones().Add(zone);
                     }
                     break;
                 case RadioEnums.ExtendedDataId.CPS_DB_ID_CHL:

@@ -406,4 +406,47 @@ public class EditorTests : Fixture
             Assert.Equal(1, queue.SelectedIndex);
         }
     }
+    [Fact]
+    public void ZonesKeepTheirPlacesThroughOpenAndPaste()
+    {
+        // A cluster model's zones read from a file: its first zone, renamed to sort last by name,
+        // and a new one.
+        RadioDataStore plug = Plug(ModelCatalog.PresetModel14);
+        DBT_ZONE renamed = plug.GetZones()[0];
+        renamed.strZoneName = "ZZZ";
+        plug.GetZones()[0] = renamed;
+        plug.GetZones().Add(new RadioConfigBuilder().BuildZone(plug));
+        string path = System.IO.Path.GetTempFileName();
+        GroupFileStore.Save(path, plug, null, null);
+        IList<DBT_COMMData> rf;
+        IList<DBT_RF_DATA_DT> dt;
+        RadioDataStore store = GroupFileStore.Load(path, out rf, out dt, false);
+        System.IO.File.Delete(path);
+        List<byte> ids = store.GetZones().Select(z => z.ucZoneId).ToList();
+        using (new Boxes())
+        using (MainForm2 form = Editor(store))
+        {
+            TreeView tree = (TreeView)Field(form, "tvwMenu");
+            TreeNode zones = All(tree.Nodes).First(n => n.Name == StringLookup.fix(778217192));
+            // A pasted zone takes the place after the others; sorted by name, then by place, the zones are back in their order.
+            Menu(tree, zones.FirstNode, 778264216);
+            Menu(tree, zones, 778264185);
+            ids.Add(store.GetZones().Last().ucZoneId);
+            tree.SelectedNode = zones;
+            MenuItem sort = zones.ContextMenu.MenuItems.Cast<MenuItem>().First(m => m.Text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264194)]);
+            sort.MenuItems[0].PerformClick();
+            Assert.Equal(ids[1], store.GetZones()[0].ucZoneId);
+            sort.MenuItems[1].PerformClick();
+            Assert.Equal(ids, store.GetZones().Select(z => z.ucZoneId));
+
+            // A paste stopped by a channel name grown too long leaves no zone and no channel behind.
+            Rename(tree, zones.FirstNode.Nodes[1], "ABCDEFGHIJKLMN");
+            int channels = store.GetChannels().Count;
+            Menu(tree, zones.FirstNode, 778264216);
+            Menu(tree, zones, 778264185);
+            Assert.Equal(ids.Count, store.GetZones().Count);
+            Assert.Equal(ids.Count, zones.Nodes.Count);
+            Assert.Equal(channels, store.GetChannels().Count);
+        }
+    }
 }
