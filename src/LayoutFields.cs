@@ -85,10 +85,11 @@ public static class LayoutFields
         }
         else
         {
-            // DigitalChannelBytes.
+            // DigitalChannelBytes; the work mode it writes in bit 4 is read from bit 3
+            // (ModelParser.ParseDigitalChannel).
             names.AddRange(new string[]
             {
-                "ueVirtualCluster", "ueSite", "ucPriorIntEncode", "ucPriorIntDecode", "ucReliablePriorInt",
+                "ueWorkMode", "ueVirtualCluster", "ueSite", "ucPriorIntEncode", "ucPriorIntDecode", "ucReliablePriorInt",
                 "ubSingleFreqReapter", "ubGroupNetVisible", "ubVoiceFrameCheck", "ubDispPos", "ubDecryptMultiKey",
                 "ubEncryptRandomKey", "ueChCompatibleMode", "ueMaxHop"
             });

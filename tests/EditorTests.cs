@@ -265,8 +265,9 @@ public class EditorTests : Fixture
     [Fact]
     public void RecordPanelsOfferOnlyWhatTheFileKeeps()
     {
-        // The record panels of the channel tree (model 0 of the New dialog) and of the cluster tree
-        // (model 9), and where the store read back from the file holds each one's record.
+        // The record panels of the channel tree (model 0 of the New dialog, and a model without the
+        // high version, whose channels take another layout) and of the cluster tree (model 9), and
+        // where the store read back from the file holds each one's record.
         Dictionary<int, Func<RadioDataStore, object>> panels = new Dictionary<int, Func<RadioDataStore, object>>
         {
             { 778186838, s => s.GetGeneralSettings() }, { 778205241, s => s.GetGeneralSettings() },
@@ -275,7 +276,7 @@ public class EditorTests : Fixture
             { 778217245, s => s.GetScanBasic() }, { 778217993, s => s.GetButtonSettings() }
         };
         string path = System.IO.Path.GetTempFileName();
-        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel15, 9) })
+        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel12, 5), Tuple.Create(ModelCatalog.PresetModel15, 9) })
         {
             RadioDataStore store = Plug(model.Item1);
             using (new Boxes())
