@@ -52,6 +52,16 @@ public static class LayoutFields
     }
 
     /// <summary>
+    /// The fields of the GPS settings (DBT_GPS) that the model's layout doesn't hold: the basic
+    /// layout (GpsBytes, for models with neither the high version nor version 2.50) has no baud
+    /// rate, no time zone id and no information format.
+    /// </summary>
+    public static string[] Gps(Model model)
+    {
+        return model.HightVer || model.IsVer250 ? new string[0] : new string[] { "ucGpsBaud", "ucTimeZoneId", "ucInfoFormat" };
+    }
+
+    /// <summary>
     /// The fields of a channel (DBT_CHANNEL) that the model's layout doesn't hold: the offset,
     /// which ModelParser works out from the two frequencies, and the digital flags that the
     /// model's digital block (ChannelBytes, ChannelCompactBytes) leaves out.

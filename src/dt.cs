@@ -3,8 +3,9 @@ using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// Editor panel for the GPS settings of the radio (DBT_GPS). The record is a copy, so each edit
-/// is stored back with SetGpsSettings.
+/// Editor panel for the GPS settings of the radio (DBT_GPS), without the fields that the model's
+/// layout doesn't hold (LayoutFields). The record is a copy, so each edit is stored back with
+/// SetGpsSettings.
 /// </summary>
 public sealed class dt : UserControl
 {
@@ -17,7 +18,7 @@ public sealed class dt : UserControl
         Name = StringLookup.fix(778185179);
         view.Dock = DockStyle.Fill;
         Controls.Add(view);
-        view.Bind(gps);
+        view.Bind(gps, LayoutFields.Gps(store.GetRadioModel()));
         view.RecordChanged += OnRecordChanged;
     }
 

@@ -273,10 +273,11 @@ public class EditorTests : Fixture
             { 778186838, s => s.GetGeneralSettings() }, { 778205241, s => s.GetGeneralSettings() },
             { 778215694, s => s.GetGeneralSettings() }, { 778217209, s => s.GetSecondaryGeneralSettings() },
             { 778216406, s => s.GetUiPrompts() }, { 778216572, s => s.GetDmrBasic() },
-            { 778217245, s => s.GetScanBasic() }, { 778217993, s => s.GetButtonSettings() }
+            { 778217245, s => s.GetScanBasic() }, { 778217993, s => s.GetButtonSettings() },
+            { 778185179, s => s.GetGpsSettings() }
         };
         string path = System.IO.Path.GetTempFileName();
-        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel12, 5), Tuple.Create(ModelCatalog.PresetModel15, 9) })
+        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel12, 6), Tuple.Create(ModelCatalog.PresetModel15, 9) })
         {
             RadioDataStore store = Plug(model.Item1);
             using (new Boxes())
