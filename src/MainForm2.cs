@@ -2501,7 +2501,7 @@ public sealed class MainForm2 : Form
             DBT_DALARM digitalAlarm = (DBT_DALARM)args.Node.Tag;
             for (int index = 0; index < Device.GetDigitalAlarms().Count; index++)
             {
-                if (Device.GetDigitalAlarms()[index].ucDAlarmId == ((DBT_DALARM)args.Node.Tag).ucDAlarmId)
+                if (Device.GetDigitalAlarms()[index].ucDAlarmId == digitalAlarm.ucDAlarmId)
                 {
                     digitalAlarm = Device.GetDigitalAlarms()[index];
                 }
