@@ -1946,8 +1946,8 @@ public sealed class MainForm2 : Form
                 RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264114)]);
                 return;
             }
-            // The pasted zone's place is after the others, as a zone read from a file gets its own.
-            zone.Position = Device.GetZones().Count + 1;
+            // The pasted zone's place is after the others' (places are one-based).
+            zone.Position = Device.GetZones().Select(z => z.Position).DefaultIfEmpty(0).Max() + 1;
             Device.GetZones().Add(zone);
             TreeNode zoneNode = this.AddZoneNode(node, zone);
             List<DBT_CHANNEL> copies = new List<DBT_CHANNEL>();

@@ -5,9 +5,9 @@ using DM037_V2.Model;
 
 /// <summary>
 /// Editor panel for the general settings of the radio (DBT_GS): display, power save, VOX,
-/// battery, preset zones and channels, and key times. The name, power-on and clock fields of the
-/// same record are on the basic panel (bi). Each edit is stored back with SetGeneralSettings. The
-/// fields that the model's layout doesn't hold are left out (LayoutFields).
+/// battery, and preset zones and channels. The name, language and time zone of the same record
+/// are on the basic panel (bi). Each edit is stored back with SetGeneralSettings. The fields that
+/// the model's layout doesn't hold (the key times) are left out (LayoutFields).
 /// </summary>
 public sealed class an : UserControl
 {

@@ -5,10 +5,10 @@ using DM037_V2.Model;
 
 /// <summary>
 /// Editor panel for the basic settings of the radio, a part of its general settings (DBT_GS):
-/// the device name, the power-on mode and password retries, the language and the clock. The
-/// other fields of the record are on the general settings panel (an). Each edit is stored back
-/// with SetGeneralSettings. The fields that the model's layout doesn't hold are left out
-/// (LayoutFields).
+/// the device name, the password retries, the language and the time zone. The other fields of the
+/// record are on the general settings panel (an). Each edit is stored back with
+/// SetGeneralSettings. The fields that the model's layout doesn't hold (the power-on mode, the
+/// clock) are left out (LayoutFields).
 /// </summary>
 public sealed class bi : UserControl
 {
