@@ -265,9 +265,10 @@ public class EditorTests : Fixture
     [Fact]
     public void RecordPanelsOfferOnlyWhatTheFileKeeps()
     {
-        // The record panels of the channel tree (model 0 of the New dialog, and a model without the
-        // high version, whose channels take another layout) and of the cluster tree (model 9), and
-        // where the store read back from the file holds each one's record.
+        // The record panels of the channel tree (model 0 of the New dialog; models 5 and 6, whose
+        // channels and general settings take the other layouts; a model without the high version)
+        // and of the cluster tree (model 9), and where the store read back from the file holds each
+        // one's record.
         Dictionary<int, Func<RadioDataStore, object>> panels = new Dictionary<int, Func<RadioDataStore, object>>
         {
             { 778186838, s => s.GetGeneralSettings() }, { 778205241, s => s.GetGeneralSettings() },
@@ -277,7 +278,7 @@ public class EditorTests : Fixture
             { 778185179, s => s.GetGpsSettings() }
         };
         string path = System.IO.Path.GetTempFileName();
-        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel12, 6), Tuple.Create(ModelCatalog.PresetModel15, 9) })
+        foreach (Tuple<Model, int> model in new[] { Tuple.Create(ModelCatalog.PresetModel13, 5), Tuple.Create(ModelCatalog.PresetModel09, 5), Tuple.Create(ModelCatalog.PresetModel07, 5), Tuple.Create(ModelCatalog.PresetModel12, 6), Tuple.Create(ModelCatalog.PresetModel15, 9) })
         {
             RadioDataStore store = Plug(model.Item1);
             using (new Boxes())
