@@ -323,6 +323,18 @@ public class EditorTests : Fixture
         }
         System.IO.File.Delete(path);
     }
+    /// <summary>
+    /// A grid painted again asks for no further paint than the one its Refresh asks for.
+    /// </summary>
+    private static void AssertComesToRest(DataGridView grid)
+    {
+        grid.Refresh();
+        int invalidated = 0;
+        grid.Invalidated += delegate { invalidated++; };
+        grid.Refresh();
+        Assert.Equal(1, invalidated);
+    }
+
     [Fact]
     public void GridsThatFillTheirCellsWhilePaintingComeToRest()
     {
@@ -334,12 +346,7 @@ public class EditorTests : Fixture
         {
             foreach (int key in new[] { 778208545, 778216772, 778216823, 778216796 })
             {
-                DataGridView grid = All(Select(form, StringLookup.fix(key))).OfType<DataGridView>().First(g => g.Visible);
-                grid.Refresh();
-                int invalidated = 0;
-                grid.Invalidated += delegate { invalidated++; };
-                grid.Refresh();
-                Assert.Equal(1, invalidated);
+                AssertComesToRest(All(Select(form, StringLookup.fix(key))).OfType<DataGridView>().First(g => g.Visible));
             }
         }
     }
@@ -363,11 +370,7 @@ public class EditorTests : Fixture
             using (MainForm2 form = Editor(store))
             {
                 DataGridView grid = All(Select(form, StringLookup.fix(sms.Item2))).OfType<DataGridView>().First();
-                grid.Refresh();
-                int invalidated = 0;
-                grid.Invalidated += delegate { invalidated++; };
-                grid.Refresh();
-                Assert.Equal(1, invalidated);
+                AssertComesToRest(grid);
                 Assert.Equal("Msg0", message(0));
 
                 grid.Focus();
