@@ -250,7 +250,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
     /// When group team is on, respond-current is enabled and local receive is forced off. When it
     /// is off, respond-current is forced off, and outside loading the user must confirm. On cancel,
     /// the box is ticked again while isLoading is set, so this handler returns early on the
-    /// re-entrant call and does not ask twice.
+    /// re-entrant call and does not ask twice, and respond-current gets its value back.
     /// </summary>
     private void checkBoxGroupTeam_CheckedChanged(object sender, EventArgs e)
     {
@@ -261,6 +261,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
         }
         else
         {
+            bool respondCurrent = this.checkBoxRespondCurrent.Checked;
             this.checkBoxRespondCurrent.Enabled = this.checkBoxRespondCurrent.Checked = false;
             this.checkBoxLocalReceiveAllow.Enabled = true;
             if (this.isLoading)
@@ -271,6 +272,7 @@ public sealed partial class CallServiceSettingsControl : UserControl
             {
                 this.isLoading = true;
                 this.checkBoxGroupTeam.Checked = true;
+                this.checkBoxRespondCurrent.Checked = respondCurrent;
                 this.isLoading = false;
                 return;
             }
