@@ -250,6 +250,7 @@ public sealed class ContactListBuilder
         AddItems(retlist, TailRows);
         retlist.Add(item59);
         retlist.Add(item60);
+        retlist.Add(item61);
         retlist.Add(item62);
         retlist.Add(item63);
         retlist.Add(item64);
