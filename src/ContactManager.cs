@@ -1967,6 +1967,10 @@ public sealed class ContactManager
 		}
 		// Only the digital call mode is validated. Every other mode accepts any 8-character text.
 		var contactType = (RadioEnums.CallMode2) contact.GetDmrBasic().ucCallMode;
+		if (contactType != RadioEnums.CallMode2.Dmr_Contact_Digital)
+		{
+			return true;
+		}
 		if (callType == RadioEnums.ContactAction.Call_Type_Group)
 		{
 			var num2 = int.Parse(ctrlText.Substring(0, 3));
@@ -2462,7 +2466,8 @@ public sealed class ContactManager
 			for (index = 0; index < cnew.GetDcgs().Count; index++)
 			{
 				var item = cnew.GetDcgs()[index];
-				Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, 128));
+				item.usnContactArray = Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, 128));
+				cnew.GetDcgs()[index] = item;
 			}
 		}
 		else
@@ -2484,7 +2489,7 @@ public sealed class ContactManager
 				{
 					continue;
 				}
-				list.Add((ushort) num7);
+				list.Add(dBT_DCONTACT.usContactId);
 				list2.Add(dBT_DCONTACT);
 			}
 			// Removal happens after the scan so that the list being enumerated does not change
@@ -2543,7 +2548,9 @@ public sealed class ContactManager
 		for (num7 = 0; num7 < cnew.GetRxGroupLists().Count; num7++)
 		{
 			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[num7];
-			Enumerable.ToArray(Enumerable.Repeat((ushort) ushort.MaxValue, 16));
+			cs_DBT_RX_GROUP_LIST.usnGroupArray = Enumerable.ToArray(Enumerable.Repeat((ushort) ushort.MaxValue, 16));
+			cs_DBT_RX_GROUP_LIST.ucGroupNum = 0;
+			cnew.GetRxGroupLists()[num7] = cs_DBT_RX_GROUP_LIST;
 		}
 	}
 

@@ -388,7 +388,7 @@ public class EditorTests : Fixture
         }
     }
     [Fact]
-    public void DmrSettingsCancelKeepsTheGroupQueue()
+    public void DmrSettingsGroupQueueCancelRevertsAndChangeDropsItsContactLinks()
     {
         // A model with the call mode and group queue choices; the stored queue is 1 (in call mode 1, whose ids start at 32820200).
         RadioDataStore store = Plug(ModelCatalog.PresetModel03);
@@ -397,6 +397,17 @@ public class EditorTests : Fixture
         basic.ucGroupQueue = 1;
         basic.ulRadioId = 32820300;
         store.SetDmrBasic(basic);
+        // A contact of the type that a change of the queue drops (1), id 7, which a channel, a
+        // receive group list and a DCG refer to.
+        DBT_DCONTACT contact = new RadioConfigBuilder().BuildDContact(RadioEnums.ContactAction.PrivateCall, store);
+        contact.usContactId = 7;
+        store.GetDigitalContacts().Add(contact);
+        DBT_CHANNEL channel = store.GetChannels()[0];
+        channel.tDigital.usDefContactId = 7;
+        store.GetChannels()[0] = channel;
+        DBT_RX_GROUP_LIST rx = store.GetRxGroupLists()[0];
+        rx.usnGroupArray[0] = 7;
+        store.GetDcgs()[0].usnContactArray[0] = 7;
         using (MainForm2 form = Editor(store))
         {
             ComboBox queue = (ComboBox)Field(Select(form, StringLookup.fix(778201856)), "groupQueueComboBox");
@@ -410,6 +421,21 @@ public class EditorTests : Fixture
                 queue.SelectedIndex = 0;
             }
             Assert.Equal(1, queue.SelectedIndex);
+
+            // A confirmed change drops such contacts and every link to them.
+            using (new Boxes(f =>
+            {
+                f.DialogResult = DialogResult.OK;
+                f.Close();
+                return true;
+            }))
+            {
+                queue.SelectedIndex = 0;
+            }
+            Assert.DoesNotContain(store.GetDigitalContacts(), c => c.usContactId == 7);
+            Assert.Equal(65535, store.GetChannels()[0].tDigital.usDefContactId);
+            Assert.DoesNotContain((ushort)7, store.GetRxGroupLists()[0].usnGroupArray);
+            Assert.DoesNotContain((ushort)7, store.GetDcgs()[0].usnContactArray);
         }
     }
     [Fact]
