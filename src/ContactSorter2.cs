@@ -143,6 +143,7 @@ public sealed class ContactSorter2<T>
                                     {
                                         if (left_byte.Length < right_byte.Length)
                                         {
+                                            result = -1;
                                             break;
                                         }
                                         else
@@ -155,6 +156,7 @@ public sealed class ContactSorter2<T>
                                     {
                                         if (right_byte.Length > left_byte.Length)
                                         {
+                                            result = -1;
                                             break;
                                         }
                                         else
@@ -168,7 +170,7 @@ public sealed class ContactSorter2<T>
                                 {
                                     if (left_byte.Length > right_byte.Length)
                                     {
-                                        result = -1;
+                                        result = 0;
                                         break;
                                     }
                                     else
