@@ -151,10 +151,10 @@ public sealed class DeviceInfoPanel : UserControl {
       string uiVersion = string.Empty;
       string resourceVer = globalData.GetProductInfo().ResourceVer;
       // The UI version is whatever follows the last '*' plus one more character, e.g. "R1*-2.05"
-      // gives "2.05". A '*' in the last position makes the start index exceed the length and
-      // Substring throws.
+      // gives "2.05". A '*' in the last position leaves the UI version empty, so the fallback
+      // below is used.
       int index = resourceVer.LastIndexOf('*');
-      if (index != -1) {
+      if (index != -1 && index + 2 <= resourceVer.Length) {
         uiVersion = resourceVer.Substring(index + 2);
       }
       this.lblSetting.Visible = this.txtUIVer.Visible = false;

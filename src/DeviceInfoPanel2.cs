@@ -515,9 +515,10 @@ public sealed class DeviceInfoPanel2 : UserControl
 
 			string sTemp = data.GetProductInfo().ResourceVer;
 			// The UI version text is taken from after the last '*', skipping the '*' and the one
-			// character after it. For example, "X*-V12" gives "V12".
+			// character after it. For example, "X*-V12" gives "V12"; a '*' in the last position
+			// gives none.
 			int iSptIndex = sTemp.LastIndexOf('*');
-			if (iSptIndex != -1)
+			if (iSptIndex != -1 && iSptIndex + 2 <= sTemp.Length)
 			{
 				strResourceVer = sTemp.Substring(iSptIndex + 2);
 			}
