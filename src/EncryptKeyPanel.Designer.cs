@@ -398,8 +398,8 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         if (keyGrid.CurrentCell.ColumnIndex == 3)
         {
             if (((e.KeyChar >= '0') && (e.KeyChar <= '9')) ||
-                ((e.KeyChar >= 'a') && (e.KeyChar <= 'z')) ||
-                ((e.KeyChar >= 'A') && (e.KeyChar <= 'Z')))
+                ((e.KeyChar >= 'a') && (e.KeyChar <= 'f')) ||
+                ((e.KeyChar >= 'A') && (e.KeyChar <= 'F')))
             {
                 e.Handled = false;
             }
