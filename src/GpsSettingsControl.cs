@@ -155,7 +155,7 @@ public sealed class GpsSettingsControl : UserControl {
 		}
 	}
 	/// <summary>
-	/// Time zone and baud are not written back here; only mode, speed unit, interval and navigation
+	/// Time zone is not written back here; only mode, speed unit, interval, navigation and baud
 	/// change in gpsData.
 	/// </summary>
 	private void SaveGpsData() {
@@ -166,6 +166,7 @@ public sealed class GpsSettingsControl : UserControl {
 		// The up-down is limited to 1..60, so the cast to byte cannot overflow.
 		gpsData.ucGpsUpdateDuration = (byte)updateIntervalUpDown.Value;
 		gpsData.ucNavigation = byte.Parse(navigationComboBox.SelectedValue.ToString());
+		gpsData.ucGpsBaud = (byte)baudComboBox.SelectedIndex;
 		((MainForm2)ParentForm).Device.SetGpsSettings(gpsData);
 	}
 	private void GpsSettingsControl_Validated(object sender,	EventArgs e) {
