@@ -164,9 +164,9 @@ public sealed class KeyButtonSettingsControl : UserControl
             RadioEnums.KeyFunction.PanelKey, RadioEnums.KeyFunction.PanelKey,
             RadioEnums.KeyFunction.PanelKey, RadioEnums.KeyFunction.PanelKey);
 
-        // The handler for pairing is live here because BindKeyFunctions has already cleared
-        // isInitializing. A stored paired value can therefore adjust its partner before the
-        // partner's own stored value is applied.
+        // BindKeyFunctions has already cleared isInitializing, so it is set again here to keep the
+        // pairing handler from adjusting a partner while the stored values are applied.
+        this.isInitializing = true;
         modelCatalog.SelectComboItem(this.cboKeysLock, this.buttonSettings.ucDefKnobLock.ToString());
         modelCatalog.SelectComboItem(this.cboFunctionOrange, this.buttonSettings.ucOrangeKeyShortPress.ToString());
         modelCatalog.SelectComboItem(this.cboFunctionOrangeLong, this.buttonSettings.ucOrangeKeyLongPress.ToString());
