@@ -278,9 +278,10 @@ public sealed partial class ModelSelectorPanel : UserControl
         else
         {
             cboModelName.Enabled = true;
-            // Restores the index remembered from the last model change or from OnLoad. The index
-            // must still be valid in the new list.
-            cboModelName.SelectedIndex = selectedIndex;
+            // Selects the requested model. Without a match, the index remembered from the last
+            // model change or from OnLoad is restored when it is valid in the new list.
+            int modelIndex = models.IndexOf(model);
+            cboModelName.SelectedIndex = modelIndex >= 0 ? modelIndex : (selectedIndex >= 0 && selectedIndex < models.Count ? selectedIndex : 0);
         }
 
         // Cleared before the manual call so that the handler runs once and notifies listeners with
@@ -325,7 +326,10 @@ public sealed partial class ModelSelectorPanel : UserControl
             isLoaded = false;
             OnCboProductModelSelectedIndexChanged(null, null);
         }
-        catch { }
+        catch
+        {
+            isLoaded = false;
+        }
     }
 
     #endregion
