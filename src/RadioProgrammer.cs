@@ -325,11 +325,11 @@ public sealed class RadioProgrammer
 
             if (store.GetRadioModel().IsVer250)
             {
-                this.ReadAllTablesV250(frm, readWorker, store);
+                if (!this.ReadAllTablesV250(frm, readWorker, store)) return false;
             }
             else
             {
-                this.ReadAllTables(frm, readWorker, store);
+                if (!this.ReadAllTables(frm, readWorker, store)) return false;
             }
 
             for (int i = 0; i < store.GetZones().Count; i++)
@@ -713,7 +713,7 @@ public sealed class RadioProgrammer
                     ShowWarning(frm, ModelCatalog.LocalizedStrings[StringLookup.FormatString(778271793)]);
                     return false;
                 }
-                if (store.GetProductInfo().usRfFreqLow != productInfo.usRfFreqLow && store.GetProductInfo().usRfFreqHigh != productInfo.usRfFreqHigh)
+                if (store.GetProductInfo().usRfFreqLow != productInfo.usRfFreqLow || store.GetProductInfo().usRfFreqHigh != productInfo.usRfFreqHigh)
                 {
                     ShowWarning(frm, ModelCatalog.LocalizedStrings[StringLookup.FormatString(778271788)]);
                     return false;
@@ -767,7 +767,7 @@ public sealed class RadioProgrammer
                         ShowWarning(frm, ModelCatalog.LocalizedStrings[StringLookup.FormatString(778271793)]);
                         return false;
                     }
-                    if (store.GetProductInfo().usRfFreqLow != productInfo.usRfFreqLow && store.GetProductInfo().usRfFreqHigh != productInfo.usRfFreqHigh)
+                    if (store.GetProductInfo().usRfFreqLow != productInfo.usRfFreqLow || store.GetProductInfo().usRfFreqHigh != productInfo.usRfFreqHigh)
                     {
                         ShowWarning(frm, ModelCatalog.LocalizedStrings[StringLookup.FormatString(778271788)]);
                         return false;
@@ -806,11 +806,11 @@ public sealed class RadioProgrammer
 
         if (isVer250)
         {
-            this.WriteTablesV250(store, frm, writeWorker, encyptMode);
+            if (!this.WriteTablesV250(store, frm, writeWorker, encyptMode)) return false;
         }
         else
         {
-            this.WriteTables(store, frm, writeWorker, encyptMode, isHighVer, hasCluster);
+            if (!this.WriteTables(store, frm, writeWorker, encyptMode, isHighVer, hasCluster)) return false;
         }
 
         if (this.SetWorkMode(frm, RadioEnums.WorkMode.Normal, encyptMode, false))
@@ -962,7 +962,7 @@ public sealed class RadioProgrammer
                 return false;
             }
 
-            using (FileStream fs = new FileStream(savePath, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fs = new FileStream(savePath, FileMode.Create, FileAccess.Write))
             {
                 FileBlockModel block = new FileBlockModel();
                 block.ucOffset = 0;
@@ -3069,6 +3069,11 @@ public sealed class RadioProgrammer
         IList<DBT_COMMData> commList = new List<DBT_COMMData>();
         IList<DBT_RF_DATA_DT> rfList = new List<DBT_RF_DATA_DT>();
         Model model = this.ReadDeviceModel(frm);
+        if (model == null)
+        {
+            ShowPendingError(frm, null);
+            return false;
+        }
         RadioDataStore store = new RadioDataStore(model);
         bool isR7F = model.IsR7F;
         bool hasCluster = model.HasCluster;

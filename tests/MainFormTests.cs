@@ -157,6 +157,8 @@ public class MainFormTests : Fixture
             File.WriteAllBytes(files[0].FullName, new byte[] { 1, 2, 3 });
             File.WriteAllBytes(files[1].FullName, new byte[] { 4, 5, 6, 7 });
             string read = Path.Combine(folder, "read");
+            // The file read replaces a longer one that stood there.
+            File.WriteAllBytes(read, new byte[8]);
             Func<Form, bool> save = FileDialog(read);
             using (Boxes boxes = new Boxes(f =>
             {

@@ -123,6 +123,14 @@ public class RadioTests : Fixture
             // A code plug of another model than the radio's is not written.
             Assert.False(programmer.ProgramDevice(null, Worker(), default(RadioEnums.ProgramMode), Plug(ModelCatalog.PresetModel03), "", 2, false));
             Assert.Contains(Text(778271793), boxes.All);
+
+            // Nor one of the radio's model for another band, though its low limit is the radio's.
+            RadioDataStore otherBand = Plug(ModelCatalog.PresetModel02);
+            DBT_PRODUCT_INFO info = otherBand.GetProductInfo();
+            info.usRfFreqHigh += 10;
+            otherBand.SetProductInfo(info);
+            Assert.False(programmer.ProgramDevice(null, Worker(), default(RadioEnums.ProgramMode), otherBand, "", 2, false));
+            Assert.Contains(Text(778271788), boxes.All);
         }
     }
 }
