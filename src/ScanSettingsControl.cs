@@ -331,11 +331,11 @@ public sealed class ScanSettingsControl : UserControl
 		{
 			_direction = -1;
 		}
-		txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00");
-		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00");
+		txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00##");
+		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00##");
 		cboChannelSpacing.SelectedIndex = 0;
 		// A gap of exactly 8 MHz selects the second reserve item. Any other gap selects the first.
-		long num = Math.Abs((long)(_revFreq - _sendFreq));
+		long num = Math.Abs((long)_revFreq - (long)_sendFreq);
 		if (num == 8000000)
 		{
 			_catalog.SelectComboItem(cboReserveChannel, "分频点定频(道)");
@@ -435,10 +435,10 @@ public sealed class ScanSettingsControl : UserControl
 		{
 			return;
 		}
-		// The text is rewritten with two decimals, and the channel range is recomputed from both
-		// boxes.
+		// The text is rewritten with two to four decimals, and the channel range is recomputed
+		// from both boxes.
 		decimal num = ParseFrequency(textBox.Text);
-		textBox.Text = num.ToString("0.00");
+		textBox.Text = num.ToString("0.00##");
 		_revFreq = (uint)((double)num * 1000000.0);
 		uint num2 = (uint)((double)ParseFrequency(txtRevBasicFre.Text) * 1000000.0);
 		uint num3 = (uint)((double)ParseFrequency(txtSendBasicFre.Text) * 1000000.0);
@@ -477,8 +477,8 @@ public sealed class ScanSettingsControl : UserControl
 		uint num = _revFreq;
 		_revFreq = _sendFreq;
 		_sendFreq = num;
-		txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00");
-		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00");
+		txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00##");
+		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00##");
 		_scanManager.ApplyFrequencies(_revFreq, _sendFreq, ((MainForm2)base.ParentForm).Device);
 	}
 
@@ -501,8 +501,8 @@ public sealed class ScanSettingsControl : UserControl
 				_sendFreq = ClampFrequency((uint)((long)_revFreq + 8000000 * _direction));
 				_revFreq = (uint)((long)_sendFreq - 8000000 * _direction);
 			}
-			txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00");
-			txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00");
+			txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00##");
+			txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00##");
 			_scanManager.ApplyFrequencies(_revFreq, _sendFreq, ((MainForm2)base.ParentForm).Device);
 		}
 	}
