@@ -22,7 +22,7 @@ public sealed class TranslationLoader
 		string[] fn = Directory.GetFiles(Application.StartupPath + @"\CattedFile\", "*.json");
 
 		string lang = Settings.Default.Language;
-		if (lang == "日本語")
+		if (string.IsNullOrEmpty(lang))
 		{
 			LoadTextEntries(fn[0], false);
 		}
@@ -68,6 +68,12 @@ public sealed class TranslationLoader
 					LoadTextEntries(file, true);
 					break;
 				}
+			}
+			// Without a Japanese file, the first file's own texts are loaded, so that the program
+			// still starts with this setting.
+			if (ModelCatalog.LocalizedStrings == null)
+			{
+				LoadTextEntries(fn[0], false);
 			}
 		}
 		return;
