@@ -4,13 +4,14 @@ using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// The body that the channel panels ia, fc and cr share: the fields of one channel of a zone
-/// (DBT_CHANNEL), without the ones the panel hides for its channel type and the ones the model's
-/// layout doesn't hold (LayoutFields), and the channel type as
-/// a box of the three types the tree knows (0, 1, 2). Each edit is stored in the store's channel
-/// list, the zone's channel list and the zone's tree node (ChannelListBuilder.UpdateChannelInZone)
-/// and in the channel's node. A change of type is stored the same way and then raised as ki, so
-/// that MainForm2 renames the node and opens the panel of the new type.
+/// The body that the channel panels AnalogChannelPanel, DigitalChannelPanel and MixedChannelPanel
+/// share: the fields of one channel of a zone (DBT_CHANNEL), without the ones the panel hides for
+/// its channel type and the ones the model's layout doesn't hold (LayoutFields), and the channel
+/// type as a box of the three types the tree knows (0, 1, 2). Each edit is stored in the store's
+/// channel list, the zone's channel list and the zone's tree node
+/// (ChannelListBuilder.UpdateChannelInZone) and in the channel's node. A change of type is stored
+/// the same way and then raised as ChannelChangedEventArgs, so that MainForm2 renames the node and
+/// opens the panel of the new type.
 /// </summary>
 public abstract class ChannelPanel : UserControl
 {
@@ -22,7 +23,7 @@ public abstract class ChannelPanel : UserControl
     private TreeNode node;
     private bool loading;
 
-    private event EventHandler<ki> ChannelChanged;
+    private event EventHandler<ChannelChangedEventArgs> ChannelChanged;
 
     protected ChannelPanel(RadioDataStore store, params string[] hidden)
     {
@@ -45,7 +46,7 @@ public abstract class ChannelPanel : UserControl
         typeBox.ValueChanged += OnTypeChanged;
     }
 
-    protected void AddChannelChanged(EventHandler<ki> listener)
+    protected void AddChannelChanged(EventHandler<ChannelChangedEventArgs> listener)
     {
         ChannelChanged += listener;
     }
@@ -96,7 +97,7 @@ public abstract class ChannelPanel : UserControl
         StoreChannel(channel);
         if (ChannelChanged != null)
         {
-            ChannelChanged(this, new ki(channel, node));
+            ChannelChanged(this, new ChannelChangedEventArgs(channel, node));
         }
     }
 

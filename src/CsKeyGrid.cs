@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using DM037_V2.Model;
 
 /// <summary>
-/// The shared view of the cluster key lists (oi, hr, mf): one row a key with its code, alias and
-/// value, and buttons that add a key and delete the chosen one. The key logic is KeyManager2's,
-/// handed in by the panel for its list; the store is the editor window's. A hidden key's value is
-/// not shown and cannot be changed.
+/// The shared view of the cluster key lists (ClusterBasicKeyPanel, ClusterArc4KeyPanel,
+/// ClusterAesKeyPanel): one row a key with its code, alias and value, and buttons that add a key
+/// and delete the chosen one. The key logic is KeyManager2's, handed in by the panel for its list;
+/// the store is the editor window's. A hidden key's value is not shown and cannot be changed.
 /// </summary>
 internal sealed class CsKeyGrid<T> : UserControl where T : struct
 {

@@ -2402,20 +2402,20 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                bi basicPanel = new bi(this);
+                BasicSettingsPanel basicPanel = new BasicSettingsPanel(this);
                 panContent.Panel2.Controls.Add(basicPanel);
                 basicPanel.Dock = DockStyle.Fill;
-                basicPanel.azx(Device, true);
+                basicPanel.LoadSettings(Device, true);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((bi)curCtrl).azx(Device, false);
+            ((BasicSettingsPanel)curCtrl).LoadSettings(Device, false);
         }
         else if (key == StringLookup.fix(778231913))
         {
             if (curCtrl != null)
                 return;
-            ly promptPanel = new ly(Device, Device.GetUiPrompts());
+            UiPromptPanel promptPanel = new UiPromptPanel(Device, Device.GetUiPrompts());
             panContent.Panel2.Controls.Add(promptPanel);
             promptPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2424,13 +2424,13 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                an settingsPanel = new an(Device);
+                GeneralSettingsPanel settingsPanel = new GeneralSettingsPanel(Device);
                 panContent.Panel2.Controls.Add(settingsPanel);
                 settingsPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((an)curCtrl).aio();
+            ((GeneralSettingsPanel)curCtrl).LoadSettings();
         }
         else if (key == StringLookup.fix(778226691))
         {
@@ -2448,7 +2448,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            dt gpsPanel = new dt(Device.GetGpsSettings(), Device);
+            GpsPanel gpsPanel = new GpsPanel(Device.GetGpsSettings(), Device);
             panContent.Panel2.Controls.Add(gpsPanel);
             gpsPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2457,7 +2457,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            oo bluetoothPanel = new oo(Device.GetBluetoothSettings());
+            BluetoothPanel bluetoothPanel = new BluetoothPanel(Device.GetBluetoothSettings());
             panContent.Panel2.Controls.Add(bluetoothPanel);
             bluetoothPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2466,7 +2466,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            q gpioPanel = new q(Device.GetGpioSettings());
+            GpioPanel gpioPanel = new GpioPanel(Device.GetGpioSettings());
             panContent.Panel2.Controls.Add(gpioPanel);
             gpioPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2475,7 +2475,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            bu workAlonePanel = new bu(Device.GetWorkAlone());
+            WorkAlonePanel workAlonePanel = new WorkAlonePanel(Device.GetWorkAlone());
             panContent.Panel2.Controls.Add(workAlonePanel);
             workAlonePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2485,14 +2485,14 @@ public sealed class MainForm2 : Form
             DBT_AALARM analogAlarm = (DBT_AALARM)args.Node.Tag;
             if (curCtrl == null)
             {
-                mk alarmPanel = new mk(analogAlarm);
+                AnalogAlarmPanel alarmPanel = new AnalogAlarmPanel(analogAlarm);
                 panContent.Panel2.Controls.Add(alarmPanel);
                 alarmPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mk)curCtrl).jkc();
-            ((mk)curCtrl).hav(analogAlarm);
+            ((AnalogAlarmPanel)curCtrl).StoreAlarm();
+            ((AnalogAlarmPanel)curCtrl).LoadAlarm(analogAlarm);
         }
         else if (key == StringLookup.fix(778182157))
         {
@@ -2508,19 +2508,19 @@ public sealed class MainForm2 : Form
             }
             if (curCtrl == null)
             {
-                cw alarmPanel = new cw(digitalAlarm);
+                DigitalAlarmPanel alarmPanel = new DigitalAlarmPanel(digitalAlarm);
                 panContent.Panel2.Controls.Add(alarmPanel);
                 alarmPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((cw)curCtrl).cea(digitalAlarm);
+            ((DigitalAlarmPanel)curCtrl).LoadAlarm(digitalAlarm);
         }
         else if (key == StringLookup.fix(778239337))
         {
             if (curCtrl != null)
                 return;
-            lu scanBasicPanel = new lu(Device.GetScanBasic());
+            ScanBasicPanel scanBasicPanel = new ScanBasicPanel(Device.GetScanBasic());
             panContent.Panel2.Controls.Add(scanBasicPanel);
             scanBasicPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2534,20 +2534,20 @@ public sealed class MainForm2 : Form
             scan = scanManager.FindScanById(scan.ucScanId, Device);
             if (curCtrl == null)
             {
-                hb scanPanel = new hb(scan);
+                ScanPanel scanPanel = new ScanPanel(scan);
                 panContent.Panel2.Controls.Add(scanPanel);
                 scanPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((hb)curCtrl).ekh(scan);
-            ((hb)curCtrl).eki(scan);
+            ((ScanPanel)curCtrl).LoadScan(scan);
+            ((ScanPanel)curCtrl).LoadScanChannels(scan);
         }
         else if (key == StringLookup.fix(778224274))
         {
             if (curCtrl != null)
                 return;
-            js roamBasicPanel = new js(Device.GetRoamBasic());
+            RoamBasicPanel roamBasicPanel = new RoamBasicPanel(Device.GetRoamBasic());
             panContent.Panel2.Controls.Add(roamBasicPanel);
             roamBasicPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2559,14 +2559,14 @@ public sealed class MainForm2 : Form
             roam = roamHelper.izz(roam.ucRoamId, Device);
             if (curCtrl == null)
             {
-                dx roamPanel = new dx(roam);
+                RoamListPanel roamPanel = new RoamListPanel(roam);
                 panContent.Panel2.Controls.Add(roamPanel);
                 roamPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((dx)curCtrl).cuo(roam);
-            ((dx)curCtrl).cup(roam);
+            ((RoamListPanel)curCtrl).LoadRoam(roam);
+            ((RoamListPanel)curCtrl).LoadRoamChannels(roam);
         }
         else if (key == StringLookup.fix(778201856))
         {
@@ -2582,7 +2582,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            ij encryptPanel = new ij(Device.GetDmrEncryptKey(), Device.GetChannels());
+            EncryptSwitchPanel encryptPanel = new EncryptSwitchPanel(Device.GetDmrEncryptKey(), Device.GetChannels());
             panContent.Panel2.Controls.Add(encryptPanel);
             encryptPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2611,59 +2611,59 @@ public sealed class MainForm2 : Form
                         keys = Device.GetDmrEncryptKeyExtras();
                     }
                 }
-                fh keyListPanel = new fh(Device, Device.GetDmrEncryptKey(), keys);
+                DmrKeyListPanel keyListPanel = new DmrKeyListPanel(Device, Device.GetDmrEncryptKey(), keys);
                 panContent.Panel2.Controls.Add(keyListPanel);
                 keyListPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((fh)curCtrl).dso(Device.GetDmrEncryptKey(), (IList<DBT_DMR_ENCRYPT_KEY_T>)args.Node.Tag);
+            ((DmrKeyListPanel)curCtrl).LoadKeys(Device.GetDmrEncryptKey(), (IList<DBT_DMR_ENCRYPT_KEY_T>)args.Node.Tag);
         }
         else if (key == StringLookup.fix(778200586))
         {
             if (curCtrl == null)
             {
-                mn contactPanel = new mn(Device.GetRadioModel().HightVer, Device.GetRadioModel().ContactVer);
+                DmrContactPanel contactPanel = new DmrContactPanel(Device.GetRadioModel().HightVer, Device.GetRadioModel().ContactVer);
                 panContent.Panel2.Controls.Add(contactPanel);
                 contactPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mn)curCtrl).hep();
+            ((DmrContactPanel)curCtrl).LoadContacts();
         }
         else if (key == StringLookup.fix(778199181))
         {
             byte dcgId = (byte)args.Node.Tag;
             if (curCtrl == null)
             {
-                os dcgPanel = new os();
+                DcgPanel dcgPanel = new DcgPanel();
                 panContent.Panel2.Controls.Add(dcgPanel);
                 dcgPanel.Dock = DockStyle.Fill;
-                dcgPanel.ilf(Device, dcgId);
+                dcgPanel.LoadDcg(Device, dcgId);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((os)curCtrl).ilf(Device, dcgId);
+            ((DcgPanel)curCtrl).LoadDcg(Device, dcgId);
         }
         else if (key == StringLookup.fix(778199415))
         {
             DBT_RX_GROUP_LIST rxGroup = (DBT_RX_GROUP_LIST)args.Node.Tag;
             if (curCtrl == null)
             {
-                d rxGroupPanel = new d(rxGroup, MAX_ARC4_KEY);
+                RxGroupListPanel rxGroupPanel = new RxGroupListPanel(rxGroup, MAX_ARC4_KEY);
                 panContent.Panel2.Controls.Add(rxGroupPanel);
                 rxGroupPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((d)curCtrl).po(rxGroup, (ListItem)null, 0, false);
-            ((d)curCtrl).po(rxGroup);
+            ((RxGroupListPanel)curCtrl).LoadContacts(rxGroup, (ListItem)null, 0, false);
+            ((RxGroupListPanel)curCtrl).LoadGroup(rxGroup);
         }
         else if (key == StringLookup.fix(778225618))
         {
             if (curCtrl != null)
                 return;
-            bm messagePanel = new bm();
+            PresetSmsPanel messagePanel = new PresetSmsPanel();
             panContent.Panel2.Controls.Add(messagePanel);
             messagePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2672,7 +2672,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            nk phonePanel = new nk();
+            PhoneContactPanel phonePanel = new PhoneContactPanel();
             panContent.Panel2.Controls.Add(phonePanel);
             phonePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2681,26 +2681,26 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                lq patrolPanel = new lq(Device.GetPatrolSystem());
+                PatrolSystemPanel patrolPanel = new PatrolSystemPanel(Device.GetPatrolSystem());
                 panContent.Panel2.Controls.Add(patrolPanel);
                 patrolPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((lq)curCtrl).jjd();
-            ((lq)curCtrl).gof(Device.GetPatrolSystem());
+            ((PatrolSystemPanel)curCtrl).StoreSettings();
+            ((PatrolSystemPanel)curCtrl).LoadSettings(Device.GetPatrolSystem());
         }
         else if (key == StringLookup.fix(778214893))
         {
             if (curCtrl == null)
             {
-                ac clusterPanel = new ac(Device);
+                VirtualClusterPanel clusterPanel = new VirtualClusterPanel(Device);
                 panContent.Panel2.Controls.Add(clusterPanel);
                 clusterPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ac)curCtrl).yz(Device.GetVirtualCluster());
+            ((VirtualClusterPanel)curCtrl).LoadCluster(Device.GetVirtualCluster());
         }
         else if (key == StringLookup.fix(778185080))
         {
@@ -2722,94 +2722,94 @@ public sealed class MainForm2 : Form
             DBT_ZONE zone = zoneBuilder.FindZone(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
             if (curCtrl == null)
             {
-                eh zonePanel = new eh();
-                zonePanel.cxo(new EventHandler<mj>(this.OnChannelSelected));
+                ZoneChannelsPanel zonePanel = new ZoneChannelsPanel();
+                zonePanel.AddListener(new EventHandler<ZoneChannelChosenEventArgs>(this.OnChannelSelected));
                 panContent.Panel2.Controls.Add(zonePanel);
                 zonePanel.Dock = DockStyle.Fill;
-                zonePanel.cxo(args.Node, zone, Device.GetRadioModel().HightVer);
+                zonePanel.LoadZone(args.Node, zone, Device.GetRadioModel().HightVer);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((eh)curCtrl).cxo(args.Node, zone, Device.GetRadioModel().HightVer);
+            ((ZoneChannelsPanel)curCtrl).LoadZone(args.Node, zone, Device.GetRadioModel().HightVer);
         }
         else if (key == StringLookup.fix(778193514))
         {
             if (curCtrl == null)
             {
-                ia channelPanel = new ia(Device);
-                channelPanel.exp(new EventHandler<ki>(this.OnChannelChanged));
+                AnalogChannelPanel channelPanel = new AnalogChannelPanel(Device);
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778193514);
-                channelPanel.exp(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ia)curCtrl).exp(args.Node, Device);
+            ((AnalogChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778202286))
         {
             if (curCtrl == null)
             {
-                fc channelPanel = new fc(Device);
-                channelPanel.dou(new EventHandler<ki>(this.OnChannelChanged));
+                DigitalChannelPanel channelPanel = new DigitalChannelPanel(Device);
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778202286);
-                channelPanel.dou(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((fc)curCtrl).dou(args.Node, Device);
+            ((DigitalChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778203844))
         {
             if (curCtrl == null)
             {
-                cr channelPanel = new cr(Device);
-                channelPanel.bxs(new EventHandler<ki>(this.OnChannelChanged));
+                MixedChannelPanel channelPanel = new MixedChannelPanel(Device);
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778203844);
-                channelPanel.bxs(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((cr)curCtrl).bxs(args.Node, Device);
+            ((MixedChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778239717))
         {
             if (curCtrl == null)
             {
-                no sitePanel = new no();
-                sitePanel.hti(new EventHandler<SiteInfoEventArgs>(this.OnSiteInfoChanged));
+                SitePanel sitePanel = new SitePanel();
+                sitePanel.AddListener(new EventHandler<SiteInfoEventArgs>(this.OnSiteInfoChanged));
                 panContent.Panel2.Controls.Add(sitePanel);
                 sitePanel.Dock = DockStyle.Fill;
                 sitePanel.Name = StringLookup.fix(778239717);
-                sitePanel.hti(Device, Convert.ToByte(args.Node.Tag));
+                sitePanel.LoadSite(Device, Convert.ToByte(args.Node.Tag));
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((no)curCtrl).hti(Device, Convert.ToByte(args.Node.Tag));
+            ((SitePanel)curCtrl).LoadSite(Device, Convert.ToByte(args.Node.Tag));
         }
         else if (key == StringLookup.fix(778215694))
         {
             if (curCtrl == null)
             {
-                hc featurePanel = new hc();
+                ClusterGeneralSettingsPanel featurePanel = new ClusterGeneralSettingsPanel();
                 panContent.Panel2.Controls.Add(featurePanel);
                 featurePanel.Dock = DockStyle.Fill;
-                featurePanel.emp(Device);
+                featurePanel.LoadSettings(Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((hc)curCtrl).emp(Device);
+            ((ClusterGeneralSettingsPanel)curCtrl).LoadSettings(Device);
         }
         else if (key == StringLookup.fix(778216406))
         {
             if (curCtrl != null)
                 return;
-            lv promptPanel = new lv(Device.GetUiPrompts(), Device.GetRadioModel());
+            ClusterUiPromptPanel promptPanel = new ClusterUiPromptPanel(Device.GetUiPrompts(), Device.GetRadioModel());
             panContent.Panel2.Controls.Add(promptPanel);
             promptPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2818,37 +2818,37 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                z workAlonePanel = new z(Device.GetWorkAlone());
+                ClusterWorkAlonePanel workAlonePanel = new ClusterWorkAlonePanel(Device.GetWorkAlone());
                 panContent.Panel2.Controls.Add(workAlonePanel);
                 workAlonePanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((z)curCtrl).xo(Device.GetWorkAlone());
+            ((ClusterWorkAlonePanel)curCtrl).LoadWorkAlone(Device.GetWorkAlone());
         }
         else if (key == StringLookup.fix(778216385))
         {
             if (curCtrl == null)
             {
-                np upendPanel = new np(Device.GetUpend());
+                ClusterUpendPanel upendPanel = new ClusterUpendPanel(Device.GetUpend());
                 panContent.Panel2.Controls.Add(upendPanel);
                 upendPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((np)curCtrl).hud(Device.GetUpend());
+            ((ClusterUpendPanel)curCtrl).LoadUpend(Device.GetUpend());
         }
         else if (key == StringLookup.fix(778215618))
         {
             if (curCtrl == null)
             {
-                dy gpioPanel = new dy(Device.GetGpioSettings());
+                ClusterGpioPanel gpioPanel = new ClusterGpioPanel(Device.GetGpioSettings());
                 panContent.Panel2.Controls.Add(gpioPanel);
                 gpioPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((dy)curCtrl).cvf(Device.GetGpioSettings());
+            ((ClusterGpioPanel)curCtrl).LoadGpio(Device.GetGpioSettings());
         }
         else if (key == StringLookup.fix(778215564))
         {
@@ -2866,31 +2866,31 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                bn bluetoothPanel = new bn(Device.GetBluetoothSettings());
+                ClusterBluetoothPanel bluetoothPanel = new ClusterBluetoothPanel(Device.GetBluetoothSettings());
                 panContent.Panel2.Controls.Add(bluetoothPanel);
                 bluetoothPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((bn)curCtrl).bhx(Device.GetBluetoothSettings());
+            ((ClusterBluetoothPanel)curCtrl).LoadBluetooth(Device.GetBluetoothSettings());
         }
         else if (key == StringLookup.fix(778217209))
         {
             if (curCtrl == null)
             {
-                mx basicPanel = new mx(this);
+                SecondaryGeneralSettingsPanel basicPanel = new SecondaryGeneralSettingsPanel(this);
                 panContent.Panel2.Controls.Add(basicPanel);
                 basicPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mx)curCtrl).hmf();
+            ((SecondaryGeneralSettingsPanel)curCtrl).LoadSettings();
         }
         else if (key == StringLookup.fix(778217221))
         {
             if (curCtrl != null)
                 return;
-            nl voicePanel = new nl(Device.GetCsVoice(), Device.GetRadioModel());
+            ClusterVoicePanel voicePanel = new ClusterVoicePanel(Device.GetCsVoice(), Device.GetRadioModel());
             panContent.Panel2.Controls.Add(voicePanel);
             voicePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2899,7 +2899,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            e buttonPanel = new e();
+            ClusterButtonPanel buttonPanel = new ClusterButtonPanel();
             panContent.Panel2.Controls.Add(buttonPanel);
             buttonPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2933,7 +2933,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            lr scanBasicPanel = new lr(Device.GetScanBasic());
+            ClusterScanBasicPanel scanBasicPanel = new ClusterScanBasicPanel(Device.GetScanBasic());
             panContent.Panel2.Controls.Add(scanBasicPanel);
             scanBasicPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2942,7 +2942,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            fi contactBasicPanel = new fi(this);
+            ClusterDmrBasicPanel contactBasicPanel = new ClusterDmrBasicPanel(this);
             panContent.Panel2.Controls.Add(contactBasicPanel);
             contactBasicPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -2951,14 +2951,14 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                lh encryptPanel = new lh();
+                ClusterDmrEncryptSwitchPanel encryptPanel = new ClusterDmrEncryptSwitchPanel();
                 panContent.Panel2.Controls.Add(encryptPanel);
                 encryptPanel.Dock = DockStyle.Fill;
-                encryptPanel.gkn(Device.GetDmrEncryptKey());
+                encryptPanel.LoadEncryptKey(Device.GetDmrEncryptKey());
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((lh)curCtrl).gkn(Device.GetDmrEncryptKey());
+            ((ClusterDmrEncryptSwitchPanel)curCtrl).LoadEncryptKey(Device.GetDmrEncryptKey());
         }
         else if (key == StringLookup.fix(778216772))
         {
@@ -3005,13 +3005,13 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                mt contactListPanel = new mt();
+                ClusterDmrContactPanel contactListPanel = new ClusterDmrContactPanel();
                 panContent.Panel2.Controls.Add(contactListPanel);
                 contactListPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mt)curCtrl).hkn();
+            ((ClusterDmrContactPanel)curCtrl).LoadContacts();
         }
         else if (key == StringLookup.fix(778217311))
         {
@@ -3027,54 +3027,54 @@ public sealed class MainForm2 : Form
             DBT_DALARM digitalAlarm = (DBT_DALARM)args.Node.Tag;
             if (curCtrl == null)
             {
-                ay alarmPanel = new ay(digitalAlarm);
+                ClusterDigitalAlarmPanel alarmPanel = new ClusterDigitalAlarmPanel(digitalAlarm);
                 panContent.Panel2.Controls.Add(alarmPanel);
                 alarmPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ay)curCtrl).anf(digitalAlarm);
+            ((ClusterDigitalAlarmPanel)curCtrl).LoadAlarm(digitalAlarm);
         }
         else if (key == StringLookup.fix(778218076))
         {
             DBT_AALARM analogAlarm = (DBT_AALARM)args.Node.Tag;
             if (curCtrl == null)
             {
-                ot alarmPanel = new ot(analogAlarm);
+                ClusterAnalogAlarmPanel alarmPanel = new ClusterAnalogAlarmPanel(analogAlarm);
                 panContent.Panel2.Controls.Add(alarmPanel);
                 alarmPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ot)curCtrl).imx(analogAlarm);
+            ((ClusterAnalogAlarmPanel)curCtrl).LoadAlarm(analogAlarm);
         }
         else if (key == StringLookup.fix(778216927))
         {
             DBT_RX_GROUP_LIST rxGroup = (DBT_RX_GROUP_LIST)args.Node.Tag;
             if (curCtrl == null)
             {
-                i rxGroupPanel = new i(rxGroup);
+                ClusterRxGroupListPanel rxGroupPanel = new ClusterRxGroupListPanel(rxGroup);
                 panContent.Panel2.Controls.Add(rxGroupPanel);
                 rxGroupPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((i)curCtrl).sl(rxGroup, (ListItem)null, 0, false);
-            ((i)curCtrl).sl(rxGroup);
+            ((ClusterRxGroupListPanel)curCtrl).LoadContacts(rxGroup, (ListItem)null, 0, false);
+            ((ClusterRxGroupListPanel)curCtrl).LoadGroup(rxGroup);
         }
         else if (key == StringLookup.fix(778217256))
         {
             DBT_SCAN scan = (DBT_SCAN)args.Node.Tag;
             if (curCtrl == null)
             {
-                gy scanPanel = new gy(scan);
+                ClusterScanPanel scanPanel = new ClusterScanPanel(scan);
                 panContent.Panel2.Controls.Add(scanPanel);
                 scanPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((gy)curCtrl).eim(scan);
-            ((gy)curCtrl).ein(scan);
+            ((ClusterScanPanel)curCtrl).LoadScan(scan);
+            ((ClusterScanPanel)curCtrl).LoadScanChannels(scan);
         }
         else if (key == StringLookup.fix(778217192))
         {
@@ -3098,66 +3098,66 @@ public sealed class MainForm2 : Form
             DBT_ZONE zone = zoneBuilder.FindZone(((DBT_ZONE)args.Node.Tag).ucZoneId, Device);
             if (curCtrl == null)
             {
-                v zonePanel = new v();
-                zonePanel.we(new EventHandler<mj>(this.OnChannelSelected));
+                ClusterZoneChannelsPanel zonePanel = new ClusterZoneChannelsPanel();
+                zonePanel.AddListener(new EventHandler<ZoneChannelChosenEventArgs>(this.OnChannelSelected));
                 panContent.Panel2.Controls.Add(zonePanel);
                 zonePanel.Dock = DockStyle.Fill;
-                zonePanel.we(args.Node, zone);
+                zonePanel.LoadZone(args.Node, zone);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((v)curCtrl).we(args.Node, zone);
+            ((ClusterZoneChannelsPanel)curCtrl).LoadZone(args.Node, zone);
         }
         else if (key == StringLookup.fix(778218354))
         {
             if (curCtrl == null)
             {
-                ik channelPanel = new ik();
-                channelPanel.fht(new EventHandler<ki>(this.OnChannelChanged));
+                ClusterDigitalChannelPanel channelPanel = new ClusterDigitalChannelPanel();
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778218354);
-                channelPanel.fht(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ik)curCtrl).fht(args.Node, Device);
+            ((ClusterDigitalChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778218125))
         {
             if (curCtrl == null)
             {
-                mo channelPanel = new mo(Device.GetRadioModel());
-                channelPanel.hhp(new EventHandler<ki>(this.OnChannelChanged));
+                ClusterAnalogChannelPanel channelPanel = new ClusterAnalogChannelPanel(Device.GetRadioModel());
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778218125);
-                channelPanel.hhp(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mo)curCtrl).hhp(args.Node, Device);
+            ((ClusterAnalogChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778218413))
         {
             if (curCtrl == null)
             {
-                cx channelPanel = new cx(Device.GetRadioModel());
-                channelPanel.civ(new EventHandler<ki>(this.OnChannelChanged));
+                ClusterMixedChannelPanel channelPanel = new ClusterMixedChannelPanel(Device.GetRadioModel());
+                channelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(this.OnChannelChanged));
                 panContent.Panel2.Controls.Add(channelPanel);
                 channelPanel.Dock = DockStyle.Fill;
                 channelPanel.Name = StringLookup.fix(778218413);
-                channelPanel.civ(args.Node, Device);
+                channelPanel.LoadChannel(args.Node, Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((cx)curCtrl).civ(args.Node, Device);
+            ((ClusterMixedChannelPanel)curCtrl).LoadChannel(args.Node, Device);
         }
         else if (key == StringLookup.fix(778218176))
         {
             if (curCtrl != null)
                 return;
-            kq voicePanel = new kq(Device.GetCsVoiceSecondary(), Device.GetRadioModel());
+            ClusterSecondaryVoicePanel voicePanel = new ClusterSecondaryVoicePanel(Device.GetCsVoiceSecondary(), Device.GetRadioModel());
             panContent.Panel2.Controls.Add(voicePanel);
             voicePanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -3188,20 +3188,20 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                ez menuPanel = new ez(Device.GetCsMenu(), Device);
+                ClusterMenuPanel menuPanel = new ClusterMenuPanel(Device.GetCsMenu(), Device);
                 panContent.Panel2.Controls.Add(menuPanel);
                 menuPanel.Dock = DockStyle.Fill;
-                menuPanel.dgo(Device.GetCsMenu(), Device.GetRadioModel().ModelCode);
+                menuPanel.LoadMenu(Device.GetCsMenu(), Device.GetRadioModel().ModelCode);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ez)curCtrl).dgo(Device.GetCsMenu(), Device.GetRadioModel().ModelCode);
+            ((ClusterMenuPanel)curCtrl).LoadMenu(Device.GetCsMenu(), Device.GetRadioModel().ModelCode);
         }
         else if (key == StringLookup.fix(778219404))
         {
             if (curCtrl != null)
                 return;
-            fd netPanel = new fd(Device.GetCsNet());
+            ClusterNetPanel netPanel = new ClusterNetPanel(Device.GetCsNet());
             panContent.Panel2.Controls.Add(netPanel);
             netPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -3210,7 +3210,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            al netPanel = new al(Device.GetCsNet());
+            SecondClusterNetPanel netPanel = new SecondClusterNetPanel(Device.GetCsNet());
             panContent.Panel2.Controls.Add(netPanel);
             netPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -3233,26 +3233,26 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                cm fixedChannelPanel = new cm();
+                ClusterFixedChannelPanel fixedChannelPanel = new ClusterFixedChannelPanel();
                 panContent.Panel2.Controls.Add(fixedChannelPanel);
                 fixedChannelPanel.Dock = DockStyle.Fill;
-                fixedChannelPanel.brk(Device);
+                fixedChannelPanel.LoadChannels(Device);
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((cm)curCtrl).brk(Device);
+            ((ClusterFixedChannelPanel)curCtrl).LoadChannels(Device);
         }
         else if (key == StringLookup.fix(778208292))
         {
             if (curCtrl == null)
             {
-                ew flexChannelPanel = new ew(Device.GetCsFlexChannelLists());
+                ClusterFlexChannelPanel flexChannelPanel = new ClusterFlexChannelPanel(Device.GetCsFlexChannelLists());
                 panContent.Panel2.Controls.Add(flexChannelPanel);
                 flexChannelPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ew)curCtrl).dbs(Device.GetCsFlexChannelLists());
+            ((ClusterFlexChannelPanel)curCtrl).LoadChannels(Device.GetCsFlexChannelLists());
         }
         else if (key == StringLookup.fix(778210307))
         {
@@ -3280,65 +3280,65 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                ai encryptPanel = new ai();
+                ClusterEncryptSwitchPanel encryptPanel = new ClusterEncryptSwitchPanel();
                 panContent.Panel2.Controls.Add(encryptPanel);
                 encryptPanel.Dock = DockStyle.Fill;
-                encryptPanel.abu(Device.GetCsDmrEncryptKey());
+                encryptPanel.LoadEncryptKey(Device.GetCsDmrEncryptKey());
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ai)curCtrl).abu(Device.GetCsDmrEncryptKey());
+            ((ClusterEncryptSwitchPanel)curCtrl).LoadEncryptKey(Device.GetCsDmrEncryptKey());
         }
         else if (key == StringLookup.fix(778209902))
         {
             if (curCtrl == null)
             {
-                oi keyPanel = new oi();
+                ClusterBasicKeyPanel keyPanel = new ClusterBasicKeyPanel();
                 panContent.Panel2.Controls.Add(keyPanel);
                 keyPanel.Dock = DockStyle.Fill;
-                keyPanel.igv(Device.GetCsDmrEncryptKey(), Device.GetCsDmrEncryptKeyEntries());
+                keyPanel.LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrEncryptKeyEntries());
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((oi)curCtrl).igv(Device.GetCsDmrEncryptKey(), Device.GetCsDmrEncryptKeyEntries());
+            ((ClusterBasicKeyPanel)curCtrl).LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrEncryptKeyEntries());
         }
         else if (key == StringLookup.fix(778210045))
         {
             if (curCtrl == null)
             {
-                hr keyPanel = new hr();
+                ClusterArc4KeyPanel keyPanel = new ClusterArc4KeyPanel();
                 panContent.Panel2.Controls.Add(keyPanel);
                 keyPanel.Dock = DockStyle.Fill;
-                keyPanel.ero(Device.GetCsDmrEncryptKey(), Device.GetCsDmrArc4Keys());
+                keyPanel.LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrArc4Keys());
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((hr)curCtrl).ero(Device.GetCsDmrEncryptKey(), Device.GetCsDmrArc4Keys());
+            ((ClusterArc4KeyPanel)curCtrl).LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrArc4Keys());
         }
         else if (key == StringLookup.fix(778209926))
         {
             if (curCtrl == null)
             {
-                mf keyPanel = new mf();
+                ClusterAesKeyPanel keyPanel = new ClusterAesKeyPanel();
                 panContent.Panel2.Controls.Add(keyPanel);
                 keyPanel.Dock = DockStyle.Fill;
-                keyPanel.gxu(Device.GetCsDmrEncryptKey(), Device.GetCsDmrAesKeys());
+                keyPanel.LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrAesKeys());
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mf)curCtrl).gxu(Device.GetCsDmrEncryptKey(), Device.GetCsDmrAesKeys());
+            ((ClusterAesKeyPanel)curCtrl).LoadKeys(Device.GetCsDmrEncryptKey(), Device.GetCsDmrAesKeys());
         }
         else if (key == StringLookup.fix(778219605))
         {
             if (curCtrl == null)
             {
-                op contactPanel = new op();
+                ClusterIndividualContactPanel contactPanel = new ClusterIndividualContactPanel();
                 panContent.Panel2.Controls.Add(contactPanel);
                 contactPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((op)curCtrl).ijq();
+            ((ClusterIndividualContactPanel)curCtrl).LoadContacts();
         }
         else if (key == StringLookup.fix(778208545))
         {
@@ -3380,7 +3380,7 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl != null)
                 return;
-            cs statusPanel = new cs(Device.GetCsStatuses());
+            ClusterStatusPanel statusPanel = new ClusterStatusPanel(Device.GetCsStatuses());
             panContent.Panel2.Controls.Add(statusPanel);
             statusPanel.Dock = DockStyle.Fill;
             ShowPanelFor(args.Node.Name);
@@ -3389,27 +3389,27 @@ public sealed class MainForm2 : Form
         {
             if (curCtrl == null)
             {
-                ke alarmPanel = new ke(Device.GetCsAlarms());
+                ClusterAlarmPanel alarmPanel = new ClusterAlarmPanel(Device.GetCsAlarms());
                 panContent.Panel2.Controls.Add(alarmPanel);
                 alarmPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((ke)curCtrl).fxz(Device.GetCsAlarms());
+            ((ClusterAlarmPanel)curCtrl).LoadAlarm(Device.GetCsAlarms());
         }
         else if (key == StringLookup.fix(778208888))
         {
             CS_DBT_GROUP group = (CS_DBT_GROUP)args.Node.Tag;
             if (curCtrl == null)
             {
-                mi groupPanel = new mi(group);
+                ClusterGroupPanel groupPanel = new ClusterGroupPanel(group);
                 panContent.Panel2.Controls.Add(groupPanel);
                 groupPanel.Dock = DockStyle.Fill;
                 ShowPanelFor(args.Node.Name);
                 return;
             }
-            ((mi)curCtrl).gyx(group);
-            ((mi)curCtrl).gyx((ListItem)null, 0, false);
+            ((ClusterGroupPanel)curCtrl).LoadGroup(group);
+            ((ClusterGroupPanel)curCtrl).FillLists((ListItem)null, 0, false);
         }
     }
 
@@ -3611,10 +3611,10 @@ public sealed class MainForm2 : Form
     /// prefix. The zone's copy is replaced by id, and the parent and then the node are selected
     /// again to reload the right panel.
     /// </summary>
-    private void OnChannelChanged(object sender, ki args)
+    private void OnChannelChanged(object sender, ChannelChangedEventArgs args)
     {
-        DBT_CHANNEL channel = args.fzu();
-        TreeNode channelNode = args.jig();
+        DBT_CHANNEL channel = args.GetChannel();
+        TreeNode channelNode = args.GetNode();
         TreeNode zoneNode = channelNode.Parent;
         string prefix = string.Empty;
         if (channel.ucChType == 0)
@@ -3650,10 +3650,10 @@ public sealed class MainForm2 : Form
     /// Builds the child node name from the channel type and id, then selects that node when it
     /// exists.
     /// </summary>
-    private void OnChannelSelected(object sender, mj args)
+    private void OnChannelSelected(object sender, ZoneChannelChosenEventArgs args)
     {
-        DBT_CHANNEL channel = args.gzj();
-        TreeNode parentNode = args.jjz();
+        DBT_CHANNEL channel = args.GetChannel();
+        TreeNode parentNode = args.GetNode();
         string name = StringLookup.fix(778260997) + channel.usChId.ToString();
         if (channel.ucChType == 1)
         {

@@ -2064,21 +2064,21 @@ public sealed class MainForm3 : Form
 				case 23:
 					if (control == null)
 					{
-						hc hcPanel = new hc();
+						ClusterGeneralSettingsPanel hcPanel = new ClusterGeneralSettingsPanel();
 						splitContainer.Panel2.Controls.Add(hcPanel);
 						hcPanel.Dock = DockStyle.Fill;
-						hcPanel.emp(Project);
+						hcPanel.LoadSettings(Project);
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((hc)control).emp(Project);
+						((ClusterGeneralSettingsPanel)control).LoadSettings(Project);
 					}
 					break;
 				case 24:
 					if (control == null)
 					{
-						lv uiPromptPanel = new lv(Project.GetUiPrompts(), Project.GetRadioModel());
+						ClusterUiPromptPanel uiPromptPanel = new ClusterUiPromptPanel(Project.GetUiPrompts(), Project.GetRadioModel());
 						splitContainer.Panel2.Controls.Add(uiPromptPanel);
 						uiPromptPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2087,40 +2087,40 @@ public sealed class MainForm3 : Form
 				case 25:
 					if (control == null)
 					{
-						z workAlonePanel = new z(Project.GetWorkAlone());
+						ClusterWorkAlonePanel workAlonePanel = new ClusterWorkAlonePanel(Project.GetWorkAlone());
 						splitContainer.Panel2.Controls.Add(workAlonePanel);
 						workAlonePanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((z)control).xo(Project.GetWorkAlone());
+						((ClusterWorkAlonePanel)control).LoadWorkAlone(Project.GetWorkAlone());
 					}
 					break;
 				case 26:
 					if (control == null)
 					{
-						np upendPanel = new np(Project.GetUpend());
+						ClusterUpendPanel upendPanel = new ClusterUpendPanel(Project.GetUpend());
 						splitContainer.Panel2.Controls.Add(upendPanel);
 						upendPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((np)control).hud(Project.GetUpend());
+						((ClusterUpendPanel)control).LoadUpend(Project.GetUpend());
 					}
 					break;
 				case 27:
 					if (control == null)
 					{
-						dy gpioPanel = new dy(Project.GetGpioSettings());
+						ClusterGpioPanel gpioPanel = new ClusterGpioPanel(Project.GetGpioSettings());
 						splitContainer.Panel2.Controls.Add(gpioPanel);
 						gpioPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((dy)control).cvf(Project.GetGpioSettings());
+						((ClusterGpioPanel)control).LoadGpio(Project.GetGpioSettings());
 					}
 					break;
 				case 28:
@@ -2139,33 +2139,33 @@ public sealed class MainForm3 : Form
 				case 29:
 					if (control == null)
 					{
-						bn bluetoothPanel = new bn(Project.GetBluetoothSettings());
+						ClusterBluetoothPanel bluetoothPanel = new ClusterBluetoothPanel(Project.GetBluetoothSettings());
 						splitContainer.Panel2.Controls.Add(bluetoothPanel);
 						bluetoothPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((bn)control).bhx(Project.GetBluetoothSettings());
+						((ClusterBluetoothPanel)control).LoadBluetooth(Project.GetBluetoothSettings());
 					}
 					break;
 				case 30:
 					if (control == null)
 					{
-						mx mxPanel = new mx(this);
+						SecondaryGeneralSettingsPanel mxPanel = new SecondaryGeneralSettingsPanel(this);
 						splitContainer.Panel2.Controls.Add(mxPanel);
 						mxPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((mx)control).hmf();
+						((SecondaryGeneralSettingsPanel)control).LoadSettings();
 					}
 					break;
 				case 31:
 					if (control == null)
 					{
-						nl voicePanel = new nl(Project.GetCsVoiceSecondary(), Project.GetRadioModel());
+						ClusterVoicePanel voicePanel = new ClusterVoicePanel(Project.GetCsVoiceSecondary(), Project.GetRadioModel());
 						splitContainer.Panel2.Controls.Add(voicePanel);
 						voicePanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2174,7 +2174,7 @@ public sealed class MainForm3 : Form
 				case 32:
 					if (control == null)
 					{
-						e ePanel = new e();
+						ClusterButtonPanel ePanel = new ClusterButtonPanel();
 						splitContainer.Panel2.Controls.Add(ePanel);
 						ePanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2209,7 +2209,7 @@ public sealed class MainForm3 : Form
 				case 35:
 					if (control == null)
 					{
-						lr scanBasicPanel = new lr(Project.GetScanBasic());
+						ClusterScanBasicPanel scanBasicPanel = new ClusterScanBasicPanel(Project.GetScanBasic());
 						splitContainer.Panel2.Controls.Add(scanBasicPanel);
 						scanBasicPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2218,7 +2218,7 @@ public sealed class MainForm3 : Form
 				case 36:
 					if (control == null)
 					{
-						fi fiPanel = new fi(this);
+						ClusterDmrBasicPanel fiPanel = new ClusterDmrBasicPanel(this);
 						splitContainer.Panel2.Controls.Add(fiPanel);
 						fiPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2227,7 +2227,7 @@ public sealed class MainForm3 : Form
 				case 37:
 					if (control == null)
 					{
-						lh lhPanel = new lh();
+						ClusterDmrEncryptSwitchPanel lhPanel = new ClusterDmrEncryptSwitchPanel();
 						splitContainer.Panel2.Controls.Add(lhPanel);
 						lhPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name);
@@ -2263,14 +2263,14 @@ public sealed class MainForm3 : Form
 				case 41:
 					if (control == null)
 					{
-						mt mtPanel = new mt();
+						ClusterDmrContactPanel mtPanel = new ClusterDmrContactPanel();
 						splitContainer.Panel2.Controls.Add(mtPanel);
 						mtPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((mt)control).hkn();
+						((ClusterDmrContactPanel)control).LoadContacts();
 					}
 					break;
 				case 42:
@@ -2287,14 +2287,14 @@ public sealed class MainForm3 : Form
 					DBT_DALARM dBT_DALARM = (DBT_DALARM)args.Node.Tag;
 					if (control == null)
 					{
-						ay digitalAlarmPanel = new ay(dBT_DALARM);
+						ClusterDigitalAlarmPanel digitalAlarmPanel = new ClusterDigitalAlarmPanel(dBT_DALARM);
 						splitContainer.Panel2.Controls.Add(digitalAlarmPanel);
 						digitalAlarmPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((ay)control).anf(dBT_DALARM);
+						((ClusterDigitalAlarmPanel)control).LoadAlarm(dBT_DALARM);
 					}
 					break;
 				}
@@ -2303,14 +2303,14 @@ public sealed class MainForm3 : Form
 					DBT_AALARM dBT_AALARM = (DBT_AALARM)args.Node.Tag;
 					if (control == null)
 					{
-						ot analogAlarmPanel = new ot(dBT_AALARM);
+						ClusterAnalogAlarmPanel analogAlarmPanel = new ClusterAnalogAlarmPanel(dBT_AALARM);
 						splitContainer.Panel2.Controls.Add(analogAlarmPanel);
 						analogAlarmPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((ot)control).imx(dBT_AALARM);
+						((ClusterAnalogAlarmPanel)control).LoadAlarm(dBT_AALARM);
 					}
 					break;
 				}
@@ -2319,15 +2319,15 @@ public sealed class MainForm3 : Form
 					DBT_RX_GROUP_LIST rxGroupList = (DBT_RX_GROUP_LIST)args.Node.Tag;
 					if (control == null)
 					{
-						i rxGroupPanel = new i(rxGroupList);
+						ClusterRxGroupListPanel rxGroupPanel = new ClusterRxGroupListPanel(rxGroupList);
 						splitContainer.Panel2.Controls.Add(rxGroupPanel);
 						rxGroupPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((i)control).sl(rxGroupList, (ListItem)null, 0, false);
-						((i)control).sl(rxGroupList);
+						((ClusterRxGroupListPanel)control).LoadContacts(rxGroupList, (ListItem)null, 0, false);
+						((ClusterRxGroupListPanel)control).LoadGroup(rxGroupList);
 					}
 					break;
 				}
@@ -2336,15 +2336,15 @@ public sealed class MainForm3 : Form
 					DBT_SCAN scan = (DBT_SCAN)args.Node.Tag;
 					if (control == null)
 					{
-						gy scanPanel = new gy(scan);
+						ClusterScanPanel scanPanel = new ClusterScanPanel(scan);
 						splitContainer.Panel2.Controls.Add(scanPanel);
 						scanPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((gy)control).eim(scan);
-						((gy)control).ein(scan);
+						((ClusterScanPanel)control).LoadScan(scan);
+						((ClusterScanPanel)control).LoadScanChannels(scan);
 					}
 					break;
 				}
@@ -2373,73 +2373,73 @@ public sealed class MainForm3 : Form
 					DBT_ZONE zone = zoneManager.FindZone(((DBT_ZONE)args.Node.Tag).ucZoneId, Project);
 					if (control == null)
 					{
-						v zonePanel = new v();
-						zonePanel.we(new EventHandler<mj>(OnZoneChannelSelected));
+						ClusterZoneChannelsPanel zonePanel = new ClusterZoneChannelsPanel();
+						zonePanel.AddListener(new EventHandler<ZoneChannelChosenEventArgs>(OnZoneChannelSelected));
 						splitContainer.Panel2.Controls.Add(zonePanel);
 						zonePanel.Dock = DockStyle.Fill;
-						zonePanel.we(args.Node, zone);
+						zonePanel.LoadZone(args.Node, zone);
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((v)control).we(args.Node, zone);
+						((ClusterZoneChannelsPanel)control).LoadZone(args.Node, zone);
 					}
 					break;
 				}
 				case 49:
 					if (control == null)
 					{
-						ik analogChannelPanel = new ik();
-						analogChannelPanel.fht(new EventHandler<ki>(OnChannelChanged));
+						ClusterDigitalChannelPanel analogChannelPanel = new ClusterDigitalChannelPanel();
+						analogChannelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(OnChannelChanged));
 						splitContainer.Panel2.Controls.Add(analogChannelPanel);
 						analogChannelPanel.Dock = DockStyle.Fill;
 						// The panel is named after the channel-type key so that FindPanel, which
 						// matches on key, finds it again for any channel of that type.
 						analogChannelPanel.Name = StringLookup.fix(778218354);
-						analogChannelPanel.fht(args.Node, Project);
+						analogChannelPanel.LoadChannel(args.Node, Project);
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((ik)control).fht(args.Node, Project);
+						((ClusterDigitalChannelPanel)control).LoadChannel(args.Node, Project);
 					}
 					break;
 				case 50:
 					if (control == null)
 					{
-						mo digitalChannelPanel = new mo(Project.GetRadioModel());
-						digitalChannelPanel.hhp(new EventHandler<ki>(OnChannelChanged));
+						ClusterAnalogChannelPanel digitalChannelPanel = new ClusterAnalogChannelPanel(Project.GetRadioModel());
+						digitalChannelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(OnChannelChanged));
 						splitContainer.Panel2.Controls.Add(digitalChannelPanel);
 						digitalChannelPanel.Dock = DockStyle.Fill;
 						digitalChannelPanel.Name = StringLookup.fix(778218125);
-						digitalChannelPanel.hhp(args.Node, Project);
+						digitalChannelPanel.LoadChannel(args.Node, Project);
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((mo)control).hhp(args.Node, Project);
+						((ClusterAnalogChannelPanel)control).LoadChannel(args.Node, Project);
 					}
 					break;
 				case 51:
 					if (control == null)
 					{
-						cx pdtChannelPanel = new cx(Project.GetRadioModel());
-						pdtChannelPanel.civ(new EventHandler<ki>(OnChannelChanged));
+						ClusterMixedChannelPanel pdtChannelPanel = new ClusterMixedChannelPanel(Project.GetRadioModel());
+						pdtChannelPanel.AddListener(new EventHandler<ChannelChangedEventArgs>(OnChannelChanged));
 						splitContainer.Panel2.Controls.Add(pdtChannelPanel);
 						pdtChannelPanel.Dock = DockStyle.Fill;
 						pdtChannelPanel.Name = StringLookup.fix(778218413);
-						pdtChannelPanel.civ(args.Node, Project);
+						pdtChannelPanel.LoadChannel(args.Node, Project);
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((cx)control).civ(args.Node, Project);
+						((ClusterMixedChannelPanel)control).LoadChannel(args.Node, Project);
 					}
 					break;
 				case 52:
 					if (control == null)
 					{
-						kq csVoicePanel = new kq(Project.GetCsVoiceSecondary(), Project.GetRadioModel());
+						ClusterSecondaryVoicePanel csVoicePanel = new ClusterSecondaryVoicePanel(Project.GetCsVoiceSecondary(), Project.GetRadioModel());
 						splitContainer.Panel2.Controls.Add(csVoicePanel);
 						csVoicePanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2470,21 +2470,21 @@ public sealed class MainForm3 : Form
 				case 55:
 					if (control == null)
 					{
-						ez csMenuPanel = new ez(Project.GetCsMenu(), Project);
+						ClusterMenuPanel csMenuPanel = new ClusterMenuPanel(Project.GetCsMenu(), Project);
 						splitContainer.Panel2.Controls.Add(csMenuPanel);
 						csMenuPanel.Dock = DockStyle.Fill;
-						csMenuPanel.dgo(Project.GetCsMenu(), Project.GetRadioModel().ModelCode);
+						csMenuPanel.LoadMenu(Project.GetCsMenu(), Project.GetRadioModel().ModelCode);
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((ez)control).dgo(Project.GetCsMenu(), Project.GetRadioModel().ModelCode);
+						((ClusterMenuPanel)control).LoadMenu(Project.GetCsMenu(), Project.GetRadioModel().ModelCode);
 					}
 					break;
 				case 56:
 					if (control == null)
 					{
-						fd csNetPanel = new fd(Project.GetCsNet());
+						ClusterNetPanel csNetPanel = new ClusterNetPanel(Project.GetCsNet());
 						splitContainer.Panel2.Controls.Add(csNetPanel);
 						csNetPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2493,7 +2493,7 @@ public sealed class MainForm3 : Form
 				case 57:
 					if (control == null)
 					{
-						al csNetPanel2 = new al(Project.GetCsNet());
+						SecondClusterNetPanel csNetPanel2 = new SecondClusterNetPanel(Project.GetCsNet());
 						splitContainer.Panel2.Controls.Add(csNetPanel2);
 						csNetPanel2.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2516,28 +2516,28 @@ public sealed class MainForm3 : Form
 				case 59:
 					if (control == null)
 					{
-						cm cmPanel = new cm();
+						ClusterFixedChannelPanel cmPanel = new ClusterFixedChannelPanel();
 						splitContainer.Panel2.Controls.Add(cmPanel);
 						cmPanel.Dock = DockStyle.Fill;
-						cmPanel.brk(Project);
+						cmPanel.LoadChannels(Project);
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((cm)control).brk(Project);
+						((ClusterFixedChannelPanel)control).LoadChannels(Project);
 					}
 					break;
 				case 60:
 					if (control == null)
 					{
-						ew flexChannelPanel = new ew(Project.GetCsFlexChannelLists());
+						ClusterFlexChannelPanel flexChannelPanel = new ClusterFlexChannelPanel(Project.GetCsFlexChannelLists());
 						splitContainer.Panel2.Controls.Add(flexChannelPanel);
 						flexChannelPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((ew)control).dbs(Project.GetCsFlexChannelLists());
+						((ClusterFlexChannelPanel)control).LoadChannels(Project.GetCsFlexChannelLists());
 					}
 					break;
 				case 61:
@@ -2566,70 +2566,70 @@ public sealed class MainForm3 : Form
 				case 63:
 					if (control == null)
 					{
-						ai encryptPanel = new ai();
+						ClusterEncryptSwitchPanel encryptPanel = new ClusterEncryptSwitchPanel();
 						splitContainer.Panel2.Controls.Add(encryptPanel);
 						encryptPanel.Dock = DockStyle.Fill;
-						encryptPanel.abu(Project.GetCsDmrEncryptKey());
+						encryptPanel.LoadEncryptKey(Project.GetCsDmrEncryptKey());
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((ai)control).abu(Project.GetCsDmrEncryptKey());
+						((ClusterEncryptSwitchPanel)control).LoadEncryptKey(Project.GetCsDmrEncryptKey());
 					}
 					break;
 				case 64:
 					if (control == null)
 					{
-						oi keyEntryPanel = new oi();
+						ClusterBasicKeyPanel keyEntryPanel = new ClusterBasicKeyPanel();
 						splitContainer.Panel2.Controls.Add(keyEntryPanel);
 						keyEntryPanel.Dock = DockStyle.Fill;
-						keyEntryPanel.igv(Project.GetCsDmrEncryptKey(), Project.GetCsDmrEncryptKeyEntries());
+						keyEntryPanel.LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrEncryptKeyEntries());
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((oi)control).igv(Project.GetCsDmrEncryptKey(), Project.GetCsDmrEncryptKeyEntries());
+						((ClusterBasicKeyPanel)control).LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrEncryptKeyEntries());
 					}
 					break;
 				case 65:
 					if (control == null)
 					{
-						hr arc4KeyPanel = new hr();
+						ClusterArc4KeyPanel arc4KeyPanel = new ClusterArc4KeyPanel();
 						splitContainer.Panel2.Controls.Add(arc4KeyPanel);
 						arc4KeyPanel.Dock = DockStyle.Fill;
-						arc4KeyPanel.ero(Project.GetCsDmrEncryptKey(), Project.GetCsDmrArc4Keys());
+						arc4KeyPanel.LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrArc4Keys());
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((hr)control).ero(Project.GetCsDmrEncryptKey(), Project.GetCsDmrArc4Keys());
+						((ClusterArc4KeyPanel)control).LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrArc4Keys());
 					}
 					break;
 				case 66:
 					if (control == null)
 					{
-						mf aesKeyPanel = new mf();
+						ClusterAesKeyPanel aesKeyPanel = new ClusterAesKeyPanel();
 						splitContainer.Panel2.Controls.Add(aesKeyPanel);
 						aesKeyPanel.Dock = DockStyle.Fill;
-						aesKeyPanel.gxu(Project.GetCsDmrEncryptKey(), Project.GetCsDmrAesKeys());
+						aesKeyPanel.LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrAesKeys());
 						ShowPanel(args.Node.Name);
 					}
 					else
 					{
-						((mf)control).gxu(Project.GetCsDmrEncryptKey(), Project.GetCsDmrAesKeys());
+						((ClusterAesKeyPanel)control).LoadKeys(Project.GetCsDmrEncryptKey(), Project.GetCsDmrAesKeys());
 					}
 					break;
 				case 67:
 					if (control == null)
 					{
-						op opPanel = new op();
+						ClusterIndividualContactPanel opPanel = new ClusterIndividualContactPanel();
 						splitContainer.Panel2.Controls.Add(opPanel);
 						opPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((op)control).ijq();
+						((ClusterIndividualContactPanel)control).LoadContacts();
 					}
 					break;
 				case 68:
@@ -2671,7 +2671,7 @@ public sealed class MainForm3 : Form
 				case 71:
 					if (control == null)
 					{
-						cs statusPanel = new cs(Project.GetCsStatuses());
+						ClusterStatusPanel statusPanel = new ClusterStatusPanel(Project.GetCsStatuses());
 						splitContainer.Panel2.Controls.Add(statusPanel);
 						statusPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
@@ -2680,14 +2680,14 @@ public sealed class MainForm3 : Form
 				case 72:
 					if (control == null)
 					{
-						ke csAlarmPanel = new ke(Project.GetCsAlarms());
+						ClusterAlarmPanel csAlarmPanel = new ClusterAlarmPanel(Project.GetCsAlarms());
 						splitContainer.Panel2.Controls.Add(csAlarmPanel);
 						csAlarmPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((ke)control).fxz(Project.GetCsAlarms());
+						((ClusterAlarmPanel)control).LoadAlarm(Project.GetCsAlarms());
 					}
 					break;
 				case 73:
@@ -2695,15 +2695,15 @@ public sealed class MainForm3 : Form
 					CS_DBT_GROUP cS_DBT_GROUP = (CS_DBT_GROUP)args.Node.Tag;
 					if (control == null)
 					{
-						mi groupPanel = new mi(cS_DBT_GROUP);
+						ClusterGroupPanel groupPanel = new ClusterGroupPanel(cS_DBT_GROUP);
 						splitContainer.Panel2.Controls.Add(groupPanel);
 						groupPanel.Dock = DockStyle.Fill;
 						ShowPanel(args.Node.Name.ToString());
 					}
 					else
 					{
-						((mi)control).gyx(cS_DBT_GROUP);
-						((mi)control).gyx((ListItem)null, 0, false);
+						((ClusterGroupPanel)control).LoadGroup(cS_DBT_GROUP);
+						((ClusterGroupPanel)control).FillLists((ListItem)null, 0, false);
 					}
 					break;
 				}
@@ -2795,17 +2795,17 @@ public sealed class MainForm3 : Form
 			{
 				if (text2 == StringLookup.fix(778218354))
 				{
-					((ik)control).fht(text);
+					((ClusterDigitalChannelPanel)control).ShowRenamed(text);
 				}
 				else
 				{
 					if (text2 == StringLookup.fix(778218125))
 					{
-						((mo)control).hhp(text);
+						((ClusterAnalogChannelPanel)control).ShowRenamed(text);
 					}
 					else
 					{
-						((cx)control).civ(text);
+						((ClusterMixedChannelPanel)control).ShowRenamed(text);
 					}
 				}
 			}
@@ -2867,10 +2867,10 @@ public sealed class MainForm3 : Form
 	/// A channel editor may change the channel's type, so the node name is rebuilt from the type to
 	/// keep key-based dispatch and panel lookup correct.
 	/// </summary>
-	private void OnChannelChanged(object sender, ki args)
+	private void OnChannelChanged(object sender, ChannelChangedEventArgs args)
 	{
-		DBT_CHANNEL dBT_CHANNEL = args.fzu();
-		TreeNode channelNode = args.jig();
+		DBT_CHANNEL dBT_CHANNEL = args.GetChannel();
+		TreeNode channelNode = args.GetNode();
 		TreeNode parent = channelNode.Parent;
 		string text = string.Empty;
 		if (dBT_CHANNEL.ucChType == 0)
@@ -2914,10 +2914,10 @@ public sealed class MainForm3 : Form
 	/// Finds the tree node for a channel picked in the zone editor and selects it. If no match is
 	/// found, the selection stays as it is.
 	/// </summary>
-	private void OnZoneChannelSelected(object sender, mj args)
+	private void OnZoneChannelSelected(object sender, ZoneChannelChosenEventArgs args)
 	{
-		DBT_CHANNEL dBT_CHANNEL = args.gzj();
-		TreeNode treeNode = args.jjz();
+		DBT_CHANNEL dBT_CHANNEL = args.GetChannel();
+		TreeNode treeNode = args.GetNode();
 		string s = StringLookup.fix(778264425) + dBT_CHANNEL.usChId.ToString();
 		if (dBT_CHANNEL.ucChType == 1)
 		{

@@ -337,7 +337,8 @@ public sealed class SlotList : CheckedListBox
 }
 
 /// <summary>
-/// The row of an Add and a Remove button at the foot of the list panels (nk, no, fh).
+/// The row of an Add and a Remove button at the foot of the list panels (PhoneContactPanel,
+/// SitePanel, DmrKeyListPanel).
 /// </summary>
 public sealed class AddRemoveButtons : FlowLayoutPanel
 {
@@ -357,10 +358,11 @@ public sealed class AddRemoveButtons : FlowLayoutPanel
 }
 
 /// <summary>
-/// The body that the zone panels eh and v share: the channels of one zone (DBT_ZONE), one row a
-/// channel. The zone's name is edited in the tree and its channels in their own panels, so the
-/// rows are read only; a double-click on a row raises mj with the channel and the zone's node,
-/// and the editor window selects that channel's node.
+/// The body that the zone panels ZoneChannelsPanel and ClusterZoneChannelsPanel share: the channels
+/// of one zone (DBT_ZONE), one row a channel. The zone's name is edited in the tree and its
+/// channels in their own panels, so the rows are read only; a double-click on a row raises
+/// ZoneChannelChosenEventArgs with the channel and the zone's node, and the editor window selects
+/// that channel's node.
 /// </summary>
 public abstract class ZonePanel : UserControl
 {
@@ -368,7 +370,7 @@ public abstract class ZonePanel : UserControl
     private TreeNode zoneNode;
     private DBT_ZONE zone;
 
-    private event EventHandler<mj> ChannelSelected;
+    private event EventHandler<ZoneChannelChosenEventArgs> ChannelSelected;
 
     protected ZonePanel()
     {
@@ -378,7 +380,7 @@ public abstract class ZonePanel : UserControl
         grid.CellDoubleClick += OnCellDoubleClick;
     }
 
-    protected void AddChannelSelected(EventHandler<mj> listener)
+    protected void AddChannelSelected(EventHandler<ZoneChannelChosenEventArgs> listener)
     {
         ChannelSelected += listener;
     }
@@ -400,7 +402,7 @@ public abstract class ZonePanel : UserControl
         {
             return;
         }
-        ChannelSelected(this, new mj(zone.LstChannel[e.RowIndex], zoneNode));
+        ChannelSelected(this, new ZoneChannelChosenEventArgs(zone.LstChannel[e.RowIndex], zoneNode));
     }
 }
 

@@ -45,7 +45,7 @@ internal static partial class StringLookup
         { 778193691, new[] { 778190950, Separator } }, // analog alarm
         { 778224156, new[] { 778239448, Separator } }, // scan list
         { 778225523, new[] { 778223722, Separator } }, // roam list
-        { 778199118, new[] { 778199415, Separator } }, // RX group list (d.UpdateNode too)
+        { 778199118, new[] { 778199415, Separator } }, // RX group list (RxGroupListPanel.UpdateNode too)
         { 778201004, new[] { 778199181, Separator } }, // DCG
         { 778261090, new[] { 778215196, Separator } }, // zone (OnZoneSelected too)
         { 778209004, new[] { 778208888, Separator } }, // cluster group (MainForm3 too)

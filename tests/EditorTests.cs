@@ -180,7 +180,7 @@ public class EditorTests : Fixture
             // A node named by a prefix and an id opens its record's panel, and its Delete acts.
             TreeNode group = groups.LastNode;
             tree.SelectedNode = group;
-            Assert.IsType<d>(form.FindPanelForNode(group));
+            Assert.IsType<RxGroupListPanel>(form.FindPanelForNode(group));
             Menu(tree, group, 778264237);
             Assert.Equal(groupCount + 2, store.GetRxGroupLists().Count);
 
