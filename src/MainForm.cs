@@ -109,7 +109,7 @@ public sealed class MainForm : Form
     /// New: the model, frequency range and options are chosen in a ModelSelectorPanel; the default
     /// code plug for them opens in a new editor under the next free file name.
     /// </summary>
-    private void OnCommand1(object sender, EventArgs e)
+    private void OnNew(object sender, EventArgs e)
     {
         ModelSelectorPanel selector = new ModelSelectorPanel();
         selector.Dock = DockStyle.Fill;
@@ -128,7 +128,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Open: a code-plug file into a new editor.
     /// </summary>
-    private void OnCommand2(object sender, EventArgs e)
+    private void OnOpen(object sender, EventArgs e)
     {
         string path = this.AskOpenPath(this.FileFilter());
         if (path == null)
@@ -147,7 +147,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Save: the active code plug to its file.
     /// </summary>
-    private void OnCommand3(object sender, EventArgs e)
+    private void OnSave(object sender, EventArgs e)
     {
         MainForm2 editor = this.ActiveMdiChild as MainForm2;
         if (editor != null)
@@ -159,7 +159,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Save As: the active code plug to a file the user names.
     /// </summary>
-    private void OnCommand4(object sender, EventArgs e)
+    private void OnSaveAs(object sender, EventArgs e)
     {
         MainForm2 editor = this.ActiveMdiChild as MainForm2;
         if (editor == null)
@@ -183,7 +183,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Close: the active editor, which asks about unsaved changes itself.
     /// </summary>
-    private void OnCommand5(object sender, EventArgs e)
+    private void OnCloseEditor(object sender, EventArgs e)
     {
         if (this.ActiveMdiChild != null)
         {
@@ -194,7 +194,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Read: the radio's code plug into a new editor.
     /// </summary>
-    private void OnCommand6(object sender, EventArgs e)
+    private void OnReadRadio(object sender, EventArgs e)
     {
         RadioDataStore store = null;
         if (this.radioProgrammer.ReadConfiguration(this, this.CreateWorker(), ref store, string.Empty) && store != null)
@@ -207,7 +207,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Write: the active code plug to the radio.
     /// </summary>
-    private void OnCommand7(object sender, EventArgs e)
+    private void OnWriteRadio(object sender, EventArgs e)
     {
         MainForm2 editor = this.ActiveMdiChild as MainForm2;
         if (editor != null)
@@ -220,7 +220,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Identify: asks the radio for its signature and model.
     /// </summary>
-    private void OnCommand8(object sender, EventArgs e)
+    private void OnIdentify(object sender, EventArgs e)
     {
         bool isHighVersion = false;
         DM037_V2.Model.Model model = null;
@@ -233,7 +233,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Back up: the radio's tables and RF data to a file; the radio is identified first.
     /// </summary>
-    private void OnCommand9(object sender, EventArgs e)
+    private void OnBackup(object sender, EventArgs e)
     {
         bool isHighVersion = false;
         DM037_V2.Model.Model model = null;
@@ -248,7 +248,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Restore: the radio from a backup or code-plug file.
     /// </summary>
-    private void OnCommand10(object sender, EventArgs e)
+    private void OnRestore(object sender, EventArgs e)
     {
         string path = this.AskOpenPath(this.FileFilter());
         if (path != null)
@@ -261,7 +261,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Back up RF data: the radio's RF calibration to a file.
     /// </summary>
-    private void OnCommand11(object sender, EventArgs e)
+    private void OnBackupRfData(object sender, EventArgs e)
     {
         string path = this.AskSavePath(this.FileFilter());
         if (path != null)
@@ -273,7 +273,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Restore RF data: the radio's RF calibration from its own saved copy.
     /// </summary>
-    private void OnCommand12(object sender, EventArgs e)
+    private void OnRestoreRfData(object sender, EventArgs e)
     {
         this.ShowOutcome(this.radioProgrammer.RestoreRfData(this, 0), "MainForm_RfRestoreDone", "MainForm_RfRestoreFailed");
     }
@@ -281,7 +281,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Read file: a file of the radio (by its number, asked first) to disk.
     /// </summary>
-    private void OnCommand13(object sender, EventArgs e)
+    private void OnReadFile(object sender, EventArgs e)
     {
         NumericUpDown fileNumber = new NumericUpDown();
         fileNumber.Maximum = ushort.MaxValue;
@@ -301,7 +301,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Write files: files from disk to the radio.
     /// </summary>
-    private void OnCommand14(object sender, EventArgs e)
+    private void OnWriteFiles(object sender, EventArgs e)
     {
         using (OpenFileDialog dialog = new OpenFileDialog())
         {
@@ -323,7 +323,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Reboot: the radio restarts.
     /// </summary>
-    private void OnCommand15(object sender, EventArgs e)
+    private void OnReboot(object sender, EventArgs e)
     {
         this.ShowOutcome(this.radioProgrammer.RebootDevice(this), "MainForm_RebootDone", "MainForm_RebootFailed");
     }
@@ -332,7 +332,7 @@ public sealed class MainForm : Form
     /// Restore factory data: the radio goes back to its factory settings. When the radio refuses,
     /// RestoreFactoryData says so itself; here only when it gave no answer.
     /// </summary>
-    private void OnCommand16(object sender, EventArgs e)
+    private void OnRestoreFactoryData(object sender, EventArgs e)
     {
         bool done = this.radioProgrammer.RestoreFactoryData(this, string.Empty);
         if (done || this.radioProgrammer.LastReply == null)
@@ -360,7 +360,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// USB: the radio is reached over USB; the choice is kept in the IfUSB setting.
     /// </summary>
-    private void OnCommand17(object sender, EventArgs e)
+    private void OnUseUsb(object sender, EventArgs e)
     {
         this.SelectLink(true);
     }
@@ -369,42 +369,42 @@ public sealed class MainForm : Form
     /// UDP: the radio is reached over UDP at the address and port of the UDPIP and UDPPORT
     /// settings.
     /// </summary>
-    private void OnCommand18(object sender, EventArgs e)
+    private void OnUseUdp(object sender, EventArgs e)
     {
         this.SelectLink(false);
     }
 
-    private void OnCommand19(object sender, EventArgs e)
+    private void OnEnglish(object sender, EventArgs e)
     {
         this.SelectLanguage("English");
     }
 
-    private void OnCommand20(object sender, EventArgs e)
+    private void OnJapanese(object sender, EventArgs e)
     {
         this.SelectLanguage("日本語");
     }
 
-    private void OnCommand21(object sender, EventArgs e)
+    private void OnCascade(object sender, EventArgs e)
     {
         this.LayoutMdi(MdiLayout.Cascade);
     }
 
-    private void OnCommand22(object sender, EventArgs e)
+    private void OnTileHorizontal(object sender, EventArgs e)
     {
         this.LayoutMdi(MdiLayout.TileHorizontal);
     }
 
-    private void OnCommand23(object sender, EventArgs e)
+    private void OnTileVertical(object sender, EventArgs e)
     {
         this.LayoutMdi(MdiLayout.TileVertical);
     }
 
-    private void OnCommand24(object sender, EventArgs e)
+    private void OnArrangeIcons(object sender, EventArgs e)
     {
         this.LayoutMdi(MdiLayout.ArrangeIcons);
     }
 
-    private void OnCommand25(object sender, EventArgs e)
+    private void OnExit(object sender, EventArgs e)
     {
         this.Close();
     }
@@ -412,7 +412,7 @@ public sealed class MainForm : Form
     /// <summary>
     /// Another editor became active: the status bar and the menus follow it.
     /// </summary>
-    private void OnCommand26(object sender, EventArgs e)
+    private void OnEditorActivated(object sender, EventArgs e)
     {
         this.RefreshView();
     }
@@ -625,42 +625,42 @@ public sealed class MainForm : Form
         this.statusLabel2 = new ToolStripStatusLabel();
         this.statusLabel3 = new ToolStripStatusLabel();
         this.menuItem1 = this.CreateMenuItem(1, null);
-        this.menuItem2 = this.CreateMenuItem(2, this.OnCommand1);
-        this.menuItem3 = this.CreateMenuItem(3, this.OnCommand2);
-        this.menuItem4 = this.CreateMenuItem(4, this.OnCommand3);
-        this.menuItem5 = this.CreateMenuItem(5, this.OnCommand4);
-        this.menuItem6 = this.CreateMenuItem(6, this.OnCommand5);
-        this.menuItem7 = this.CreateMenuItem(7, this.OnCommand25);
+        this.menuItem2 = this.CreateMenuItem(2, this.OnNew);
+        this.menuItem3 = this.CreateMenuItem(3, this.OnOpen);
+        this.menuItem4 = this.CreateMenuItem(4, this.OnSave);
+        this.menuItem5 = this.CreateMenuItem(5, this.OnSaveAs);
+        this.menuItem6 = this.CreateMenuItem(6, this.OnCloseEditor);
+        this.menuItem7 = this.CreateMenuItem(7, this.OnExit);
         this.menuItem8 = this.CreateMenuItem(8, null);
-        this.menuItem9 = this.CreateMenuItem(9, this.OnCommand6);
-        this.menuItem10 = this.CreateMenuItem(10, this.OnCommand7);
-        this.menuItem11 = this.CreateMenuItem(11, this.OnCommand8);
-        this.menuItem12 = this.CreateMenuItem(12, this.OnCommand9);
-        this.menuItem13 = this.CreateMenuItem(13, this.OnCommand10);
-        this.menuItem14 = this.CreateMenuItem(14, this.OnCommand11);
-        this.menuItem15 = this.CreateMenuItem(15, this.OnCommand12);
-        this.menuItem16 = this.CreateMenuItem(16, this.OnCommand13);
-        this.menuItem17 = this.CreateMenuItem(17, this.OnCommand14);
-        this.menuItem18 = this.CreateMenuItem(18, this.OnCommand15);
-        this.menuItem19 = this.CreateMenuItem(19, this.OnCommand16);
+        this.menuItem9 = this.CreateMenuItem(9, this.OnReadRadio);
+        this.menuItem10 = this.CreateMenuItem(10, this.OnWriteRadio);
+        this.menuItem11 = this.CreateMenuItem(11, this.OnIdentify);
+        this.menuItem12 = this.CreateMenuItem(12, this.OnBackup);
+        this.menuItem13 = this.CreateMenuItem(13, this.OnRestore);
+        this.menuItem14 = this.CreateMenuItem(14, this.OnBackupRfData);
+        this.menuItem15 = this.CreateMenuItem(15, this.OnRestoreRfData);
+        this.menuItem16 = this.CreateMenuItem(16, this.OnReadFile);
+        this.menuItem17 = this.CreateMenuItem(17, this.OnWriteFiles);
+        this.menuItem18 = this.CreateMenuItem(18, this.OnReboot);
+        this.menuItem19 = this.CreateMenuItem(19, this.OnRestoreFactoryData);
         this.menuItem20 = this.CreateMenuItem(20, null);
         this.menuItem21 = this.CreateMenuItem(21, null);
-        this.menuItem22 = this.CreateMenuItem(22, this.OnCommand19);
-        this.menuItem23 = this.CreateMenuItem(23, this.OnCommand20);
-        this.menuItem24 = this.CreateMenuItem(24, this.OnCommand17);
-        this.menuItem25 = this.CreateMenuItem(25, this.OnCommand18);
+        this.menuItem22 = this.CreateMenuItem(22, this.OnEnglish);
+        this.menuItem23 = this.CreateMenuItem(23, this.OnJapanese);
+        this.menuItem24 = this.CreateMenuItem(24, this.OnUseUsb);
+        this.menuItem25 = this.CreateMenuItem(25, this.OnUseUdp);
         this.menuItem26 = this.CreateMenuItem(26, null);
-        this.menuItem27 = this.CreateMenuItem(27, this.OnCommand21);
-        this.menuItem28 = this.CreateMenuItem(28, this.OnCommand22);
-        this.menuItem29 = this.CreateMenuItem(29, this.OnCommand23);
-        this.menuItem30 = this.CreateMenuItem(30, this.OnCommand24);
+        this.menuItem27 = this.CreateMenuItem(27, this.OnCascade);
+        this.menuItem28 = this.CreateMenuItem(28, this.OnTileHorizontal);
+        this.menuItem29 = this.CreateMenuItem(29, this.OnTileVertical);
+        this.menuItem30 = this.CreateMenuItem(30, this.OnArrangeIcons);
         this.menuItem31 = this.CreateMenuItem(31, null);
-        this.toolStripButton1 = new ToolStripButton(null, null, this.OnCommand1, "toolStripButton1");
-        this.toolStripButton2 = new ToolStripButton(null, null, this.OnCommand2, "toolStripButton2");
-        this.toolStripButton3 = new ToolStripButton(null, null, this.OnCommand3, "toolStripButton3");
-        this.toolStripButton4 = new ToolStripButton(null, null, this.OnCommand6, "toolStripButton4");
-        this.toolStripButton5 = new ToolStripButton(null, null, this.OnCommand7, "toolStripButton5");
-        this.toolStripButton6 = new ToolStripButton(null, null, this.OnCommand8, "toolStripButton6");
+        this.toolStripButton1 = new ToolStripButton(null, null, this.OnNew, "toolStripButton1");
+        this.toolStripButton2 = new ToolStripButton(null, null, this.OnOpen, "toolStripButton2");
+        this.toolStripButton3 = new ToolStripButton(null, null, this.OnSave, "toolStripButton3");
+        this.toolStripButton4 = new ToolStripButton(null, null, this.OnReadRadio, "toolStripButton4");
+        this.toolStripButton5 = new ToolStripButton(null, null, this.OnWriteRadio, "toolStripButton5");
+        this.toolStripButton6 = new ToolStripButton(null, null, this.OnIdentify, "toolStripButton6");
         this.menuStrip.SuspendLayout();
         this.toolStrip.SuspendLayout();
         this.statusStrip.SuspendLayout();
@@ -692,7 +692,7 @@ public sealed class MainForm : Form
         this.ClientSize = new System.Drawing.Size(1024, 720);
         this.Name = "MainForm";
         this.StartPosition = FormStartPosition.CenterScreen;
-        this.MdiChildActivate += this.OnCommand26;
+        this.MdiChildActivate += this.OnEditorActivated;
         this.menuStrip.ResumeLayout(false);
         this.menuStrip.PerformLayout();
         this.toolStrip.ResumeLayout(false);

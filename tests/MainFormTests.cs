@@ -59,7 +59,7 @@ public class MainFormTests : Fixture
                     return selector != null;
                 }))
                 {
-                    Call(main, "OnCommand1", null, EventArgs.Empty);
+                    Call(main, "OnNew", null, EventArgs.Empty);
                 }
                 MainForm2 created = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
                 Assert.Same(selector.GetSelectedModel(), created.Device.GetRadioModel());
@@ -67,12 +67,12 @@ public class MainFormTests : Fixture
                 string file = created.GetFileName();
                 Assert.StartsWith(folder, file);
 
-                Call(main, "OnCommand3", null, EventArgs.Empty);
+                Call(main, "OnSave", null, EventArgs.Empty);
                 Assert.True(File.Exists(file));
 
                 using (new Boxes(FileDialog(file)))
                 {
-                    Call(main, "OnCommand2", null, EventArgs.Empty);
+                    Call(main, "OnOpen", null, EventArgs.Empty);
                 }
                 MainForm2 opened = Assert.IsType<MainForm2>(main.MdiChildren.Single(c => c != created));
                 Assert.Equal(file, opened.GetFileName());
@@ -92,7 +92,7 @@ public class MainFormTests : Fixture
                         return true;
                     }))
                     {
-                        Call(main, "OnCommand5", null, EventArgs.Empty);
+                        Call(main, "OnCloseEditor", null, EventArgs.Empty);
                         Application.DoEvents();
                     }
                     Assert.Equal(close.Item2 == DialogResult.Cancel, main.MdiChildren.Contains(close.Item1));
@@ -125,7 +125,7 @@ public class MainFormTests : Fixture
         using (MainForm main = new MainForm())
         {
             main.Show();
-            Call(main, "OnCommand6", null, EventArgs.Empty);
+            Call(main, "OnReadRadio", null, EventArgs.Empty);
             MainForm2 read = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
             Assert.Same(ModelCatalog.PresetModel03, read.Device.GetRadioModel());
         }
@@ -143,7 +143,7 @@ public class MainFormTests : Fixture
             RadioProgrammer programmer = (RadioProgrammer)Field(main, "radioProgrammer");
             Assert.True(programmer.IsUsbMode());
             string backup = Path.Combine(folder, "rf");
-            foreach (string[] handler in new[] { new[] { "OnCommand15", "MainForm_RebootDone" }, new[] { "OnCommand16", "MainForm_FactoryRestoreDone" }, new[] { "OnCommand12", "MainForm_RfRestoreDone" }, new[] { "OnCommand11", "MainForm_RfBackupDone" } })
+            foreach (string[] handler in new[] { new[] { "OnReboot", "MainForm_RebootDone" }, new[] { "OnRestoreFactoryData", "MainForm_FactoryRestoreDone" }, new[] { "OnRestoreRfData", "MainForm_RfRestoreDone" }, new[] { "OnBackupRfData", "MainForm_RfBackupDone" } })
             {
                 using (Boxes boxes = new Boxes(FileDialog(backup)))
                 {
@@ -173,7 +173,7 @@ public class MainFormTests : Fixture
             }))
             {
                 Assert.True(programmer.WriteFilesToDevice(main, new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true }, files, string.Empty, false), boxes.All);
-                Call(main, "OnCommand13", null, EventArgs.Empty);
+                Call(main, "OnReadFile", null, EventArgs.Empty);
             }
             Assert.Equal(File.ReadAllBytes(files[1].FullName), File.ReadAllBytes(read));
         }
