@@ -3,14 +3,14 @@ using System;
 using DM037_V2.Model;
 
 public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl {
-    protected override void Dispose(bool a) {
-        if (a && components != null) {
+    protected override void Dispose(bool disposing) {
+        if (disposing && components != null) {
             components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
-    private void HandleGroupEToggled(object a, EventArgs @as)
+    private void HandleGroupEToggled(object sender, EventArgs e)
     {
         if (!chkGroupE.Checked) {
             chkGroupEItem1.Enabled = false;
@@ -50,7 +50,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         HandleContactItemChanged(null, null);
     }
 
-    private void HandleContactItemChanged(object a, System.EventArgs @as)
+    private void HandleContactItemChanged(object sender, System.EventArgs e)
     {
         if (!chkContactList.Checked && !chkDial.Checked && !chkGroupE.Checked) {
             bool by = false;
@@ -67,7 +67,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupContactItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupContactItemChanged(object sender, System.EventArgs e)
     {
         if (!chkGroupContactItem1.Checked)
         {
@@ -76,7 +76,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleContactListItemChanged(object a, System.EventArgs @as)
+    private void HandleContactListItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkContactListItem1.Checked | chkContactListItem2.Checked | chkContactListItem3.Checked)) {
             if (!(chkContactListItem4.Checked | chkContactListItem5.Checked | chkContactListItem6.Checked)) {
@@ -86,7 +86,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleDialItemChanged(object a, System.EventArgs @as)
+    private void HandleDialItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkDialItem1.Checked | chkDialItem2.Checked))
         {
@@ -95,7 +95,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupEItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupEItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupEItem1.Checked | chkGroupEItem2.Checked | chkGroupEItem3.Checked | chkGroupEItem4.Checked | chkGroupEItem5.Checked)) {
             bool by = true;
@@ -112,7 +112,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupFToggled(object a, System.EventArgs @as)
+    private void HandleGroupFToggled(object sender, System.EventArgs e)
     {
         if (chkGroupF.Checked) {
             chkGroupFItem1.Enabled = true;
@@ -143,7 +143,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupCToggled(object a, EventArgs @as)
+    private void HandleGroupCToggled(object sender, EventArgs e)
     {
         if (chkGroupC.Checked) {
             chkGroupCItem1.Enabled = true;
@@ -162,7 +162,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupIToggled(object a, EventArgs @as)
+    private void HandleGroupIToggled(object sender, EventArgs e)
     {
         if (chkGroupI.Checked) {
             chkGroupIItem1.Enabled = true;
@@ -172,7 +172,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
             chkGroupIItem1.Checked = false;
         }
     }
-    private void HandleGroupDToggled(object a, EventArgs @as)
+    private void HandleGroupDToggled(object sender, EventArgs e)
     {
         if (chkGroupD.Checked)
         {
@@ -210,7 +210,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupAToggled(object a, System.EventArgs @as)
+    private void HandleGroupAToggled(object sender, System.EventArgs e)
     {
         if (chkGroupA.Checked)
         {
@@ -232,7 +232,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupAItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupAItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupAItem1.Checked | chkGroupAItem2.Checked | chkGroupAItem3.Checked)) {
             chkGroupA.Focus();
@@ -241,7 +241,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleScanItemChanged(object a, System.EventArgs @as)
+    private void HandleScanItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkScanItem1.Checked | chkScanItem2.Checked))
         {
@@ -250,7 +250,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleRoamItemChanged(object a, System.EventArgs @as)
+    private void HandleRoamItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkRoamItem1.Checked | chkRoamItem2.Checked))
         {
@@ -259,7 +259,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupFItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupFItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupFItem2.Checked | chkGroupFItem1.Checked | chkGroupFItem3.Checked | chkGroupFItem4.Checked | chkGroupFItem5.Checked)) {
             bool by = true;
@@ -273,7 +273,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupCItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupCItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupCItem1.Checked | chkGroupCItem2.Checked))
         {
@@ -284,7 +284,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupIItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupIItemChanged(object sender, System.EventArgs e)
     {
         if (!chkGroupIItem1.Checked)
         {
@@ -293,31 +293,30 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupDItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupDItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupDItem1.Checked | chkGroupDItem2.Checked | chkGroupDItem3.Checked | chkGroupDItem4.Checked | chkGroupDItem5.Checked | chkGroupDItem6.Checked | chkGroupDItem7.Checked)) {
             chkGroupD.Focus();
             chkGroupD.Checked = false;
         }
     }
-    private void HandleTimeoutKeyPress(object a, System.Windows.Forms.KeyPressEventArgs @as)
+    private void HandleTimeoutKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
     {
-        BFDX.Windows.Forms.ExNumericUpDown by = null;
-        by = a as BFDX.Windows.Forms.ExNumericUpDown;
-        if (by.Text.Length >= 10 | @as.KeyChar == '-')
+        BFDX.Windows.Forms.ExNumericUpDown upDown = sender as BFDX.Windows.Forms.ExNumericUpDown;
+        if (upDown.Text.Length >= 10 | e.KeyChar == '-')
         {
-            if (@as.KeyChar != 8)
+            if (e.KeyChar != 8)
             {
-                @as.Handled = true;
+                e.Handled = true;
             }
         }
         else
         {
-            @as.Handled = false;
+            e.Handled = false;
         }
     }
 
-    private void HandleGroupGToggled(object a, System.EventArgs @as)
+    private void HandleGroupGToggled(object sender, System.EventArgs e)
     {
         if (chkGroupG.Checked)
         {
@@ -340,7 +339,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         HandleGroupHToggled(null, null);
     }
 
-    private void HandleGroupGItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupGItemChanged(object sender, System.EventArgs e)
     {
         lblGroupG.Select();
         if (!(chkGroupH.Checked | chkGroupGItem1.Checked | chkGroupGItem2.Checked))
@@ -350,7 +349,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupHToggled(object a, System.EventArgs @as)
+    private void HandleGroupHToggled(object sender, System.EventArgs e)
     {
         if (chkGroupH.Checked)
         {
@@ -372,7 +371,7 @@ public sealed partial class MenuSettingsPanel2:System.Windows.Forms.UserControl 
         }
     }
 
-    private void HandleGroupHItemChanged(object a, System.EventArgs @as)
+    private void HandleGroupHItemChanged(object sender, System.EventArgs e)
     {
         if (!(chkGroupHItem1.Checked | chkGroupHItem3.Checked | chkGroupHItem2.Checked)) {
             chkGroupH.Select();
