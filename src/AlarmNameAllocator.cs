@@ -25,7 +25,7 @@ public sealed class AlarmNameAllocator
         byte freeId = 0;
         bool found;
         found = false;
-        for (id = 0; id < Limits.bid; id++)
+        for (id = 0; id < Limits.MaxAnalogAlarmCount; id++)
         {
             found = false;
             foreach (DBT_AALARM alarm in dataStore.GetAnalogAlarms())
@@ -43,8 +43,8 @@ public sealed class AlarmNameAllocator
             }
         }
 
-        // When every ID below Limits.bid is in use, this still returns 0, the same as when 0 is
-        // free.
+        // When every ID below Limits.MaxAnalogAlarmCount is in use, this still returns 0, the same
+        // as when 0 is free.
         return freeId;
     }
 
@@ -57,7 +57,7 @@ public sealed class AlarmNameAllocator
         int index;
         string prefix = ModelCatalog.LocalizedStrings[StringLookup.fix(778193919)];
         string name = string.Empty;
-        for (index = 0; index < Limits.bid; index++)
+        for (index = 0; index < Limits.MaxAnalogAlarmCount; index++)
         {
             name = prefix + (index + 1).ToString();
             // 0xFF is passed as the ID to skip, so every alarm except one whose ID is 0xFF counts
@@ -67,8 +67,8 @@ public sealed class AlarmNameAllocator
                 break;
             }
         }
-        // If every candidate is taken, the last one tried (prefix plus Limits.bid) is still
-        // returned.
+        // If every candidate is taken, the last one tried (prefix plus Limits.MaxAnalogAlarmCount)
+        // is still returned.
         return name;
     }
 

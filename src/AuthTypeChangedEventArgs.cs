@@ -12,7 +12,7 @@ public sealed class AuthTypeChangedEventArgs : EventArgs
         this.authType = authType;
     }
 
-    public byte dby()
+    public byte GetAuthType()
     {
         return authType;
     }

@@ -106,9 +106,10 @@ public sealed class ContactListControl : UserControl
             this.dgv_contact.DataSource = null;
             this.dgv_contact.AutoGenerateColumns = false;
             this.dgv_contact.DataSource = m_contactList;
-            // Add and import are switched off once the filtered list reaches Limits.bjk; the count
-            // is of call-type-1 contacts only, not of every contact on the device.
-            if (m_contactList.Count >= Limits.bjk)
+            // Add and import are switched off once the filtered list reaches
+            // Limits.MaxDmrContactsPerType; the count is of call-type-1 contacts only, not of every
+            // contact on the device.
+            if (m_contactList.Count >= Limits.MaxDmrContactsPerType)
             {
                 this.btn_add.Enabled = false;
                 this.btn_import.Enabled = false;
@@ -340,7 +341,7 @@ public sealed class ContactListControl : UserControl
     {
         // Example: with a limit of 100 and 97 listed contacts, the import form is offered 3 free
         // slots.
-        int freeCount = Limits.bjk - m_contactList.Count;
+        int freeCount = Limits.MaxDmrContactsPerType - m_contactList.Count;
         ContactImportForm importForm = new ContactImportForm(freeCount, ((MainForm2)this.ParentForm).Device, 0, RadioEnums.ImportMode.DmrContact);
         if (importForm.ShowDialog() == DialogResult.OK)
         {

@@ -14,27 +14,27 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeContactId(RadioDataStore contact)
 	{
-		var @int = ((ushort) 0);
-		var obj = false;
+		var freeId = ((ushort) 0);
+		var used = false;
 		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetDigitalContacts())
 			{
 				if (item.usContactId != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <summary>사용되지 않은 콜 ID 검색
@@ -759,29 +759,29 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeDmrContactId(RadioDataStore contact)
 	{
-		// Lowest ucContactID in 0..Limits.bjj-1 that is not used by a DMR entry. Returns 0 both
-		// when 0 is free and when all ids are taken.
-		var @int = ((ushort) 0);
-		var obj = false;
-		for (var i = 0; i < Limits.bjj; i++)
+		// Lowest ucContactID in 0..Limits.MaxDmrContactCount-1 that is not used by a DMR entry.
+		// Returns 0 both when 0 is free and when all ids are taken.
+		var freeId = ((ushort) 0);
+		var used = false;
+		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetCsDmrContactLists())
 			{
 				if (item.ucContactID != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <summary>사용되지 않은 DMR 연락처 ID 검색
@@ -789,27 +789,27 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeDmrId(RadioDataStore contact)
 	{
-		var @int = ((ushort) 0);
-		var obj = false;
-		for (var i = 0; i < Limits.bjj; i++)
+		var freeId = ((ushort) 0);
+		var used = false;
+		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetCsDmrContactLists())
 			{
 				if (item.ucContactID != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <summary>
@@ -818,28 +818,28 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeContactSortId(RadioDataStore contact)
 	{
-		var @int = ((ushort) 0);
-		var obj = false;
+		var freeId = ((ushort) 0);
+		var used = false;
 		// Same search as FindFreeContactId, but over usSortId.
 		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetDigitalContacts())
 			{
 				if (item.usSortId != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <summary>
@@ -848,28 +848,28 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeDmrNameSortId(RadioDataStore contact)
 	{
-		var @int = ((ushort) 0);
-		var obj = false;
+		var freeId = ((ushort) 0);
+		var used = false;
 		// Searches ucNameSortID, not ucContactID.
-		for (var i = 0; i < Limits.bjj; i++)
+		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetCsDmrContactLists())
 			{
 				if (item.ucNameSortID != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <summary>
@@ -878,27 +878,27 @@ public sealed class ContactManager
 	/// <param name="contact">연락처</param>
 	public ushort FindFreeDmrNameOrder(RadioDataStore contact)
 	{
-		var @int = ((ushort) 0);
-		var obj = false;
-		for (var i = 0; i < Limits.bjj; i++)
+		var freeId = ((ushort) 0);
+		var used = false;
+		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
-			obj = false;
+			used = false;
 			foreach (var item in contact.GetCsDmrContactLists())
 			{
 				if (item.ucNameSortID != i)
 				{
 					continue;
 				}
-				obj = true;
+				used = true;
 				break;
 			}
-			if (!obj)
+			if (!used)
 			{
-				@int = (ushort) i;
+				freeId = (ushort) i;
 				break;
 			}
 		}
-		return @int;
+		return freeId;
 	}
 
 	/// <param name="contact">컨텍트</param>
@@ -971,15 +971,15 @@ public sealed class ContactManager
 	public int FindFreeContactNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
 	{
 		// Candidates are compared against ucContactID + 1, so the result is a 1-based number that
-		// lines up with 0-based contact ids. Private numbers stop below Limits.bjj, group numbers
-		// below 16777215. Any other type, or no free number, gives 0.
+		// lines up with 0-based contact ids. Private numbers stop below Limits.MaxDmrContactCount,
+		// group numbers below 16777215. Any other type, or no free number, gives 0.
 		var num = 0;
 		int num3;
 		var num4 = 0;
 		num3 = 0;
 		if (callType == RadioEnums.ContactAction.Call_Type_Private)
 		{
-			for (var i = 1; i < Limits.bjj; i++)
+			for (var i = 1; i < Limits.MaxDmrContactCount; i++)
 			{
 				num = 0;
 				foreach (var item in contact.GetCsDmrContactLists())
@@ -1685,7 +1685,7 @@ public sealed class ContactManager
 		{
 			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200240)];
 			var num = 0;
-			while (num < Limits.bjj)
+			while (num < Limits.MaxDmrContactCount)
 			{
 				text2 = text + (num + 1);
 				if (!DmrNameTaken(text2, 65535, contact))
@@ -1699,7 +1699,7 @@ public sealed class ContactManager
 		{
 			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200239)];
 			var i = 0;
-			while (i < Limits.bjj)
+			while (i < Limits.MaxDmrContactCount)
 			{
 				text2 = text + (i + 1);
 				if (!DmrNameExists(text2, 65535, contact))
@@ -2175,7 +2175,7 @@ public sealed class ContactManager
 	                                                       RadioEnums.ContactAction callType)
 	{
 		List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> list;
-		var @int = 0;
+		var type = 0;
 		bool isContactVer;
 		byte callMode;
 		Comparison<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> comparison;
@@ -2185,16 +2185,16 @@ public sealed class ContactManager
 		list = new List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>();
 		foreach (var item in contact.GetCsDmrContactLists())
 		{
-			DecodeCallId(item.ucCallID, ref @int, ref n, isContactVer, callMode);
+			DecodeCallId(item.ucCallID, ref type, ref n, isContactVer, callMode);
 			if (callType == RadioEnums.ContactAction.Call_Type_Group)
 			{
-				if (@int == 1)
+				if (type == 1)
 				{
 					list.Add(item);
 				}
 				continue;
 			}
-			if (@int == 2)
+			if (type == 2)
 			{
 				list.Add(item);
 			}
@@ -2246,7 +2246,7 @@ public sealed class ContactManager
 			}
 
 			phoneId = (long.Parse(phoneId) + 1L).ToString();
-			for (num4 = 1; num4 <= Limits.bjj; num4++)
+			for (num4 = 1; num4 <= Limits.MaxDmrContactCount; num4++)
 			{
 				IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
 					enumerable = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
@@ -2265,7 +2265,7 @@ public sealed class ContactManager
 			{
 				phoneId = (long.Parse(phoneId) - 10000L).ToString();
 
-				for (num3 = 1; num3 <= Limits.bjj; num3++)
+				for (num3 = 1; num3 <= Limits.MaxDmrContactCount; num3++)
 				{
 					IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
 						enumerable2 = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
@@ -2380,8 +2380,8 @@ public sealed class ContactManager
 		num2 = 0;
 		isContactVer = bVer;
 		// Counts the group (type 1) and individual (type 2) entries. The candidate is allowed only
-		// when its own type is still under Limits.bjk. An entry of any other type is checked
-		// against the individual count.
+		// when its own type is still under Limits.MaxDmrContactsPerType. An entry of any other type
+		// is checked against the individual count.
 		foreach (var item in contactSorts)
 		{
 			DecodeCallId(item.ucCallID, ref n, ref n2, isContactVer, nCallMode);
@@ -2397,12 +2397,12 @@ public sealed class ContactManager
 		DecodeCallId(contactSort.ucCallID, ref n, ref n2, isContactVer, nCallMode);
 		if (n == 1)
 		{
-			if (num2 < Limits.bjk)
+			if (num2 < Limits.MaxDmrContactsPerType)
 			{
 				result = true;
 			}
 		}
-		else if (num < Limits.bjk)
+		else if (num < Limits.MaxDmrContactsPerType)
 		{
 			result = true;
 		}

@@ -8,11 +8,12 @@ public sealed class DcgHelper
     private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     /// <summary>
-    /// The lowest id below Limits.big that no DCG uses. When every id is in use the result stays 0.
+    /// The lowest id below Limits.MaxDcgCount that no DCG uses. When every id is in use the result
+    /// stays 0.
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDcgs(), dcg => dcg.ucDcgId, Limits.big);
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDcgs(), dcg => dcg.ucDcgId, Limits.MaxDcgCount);
     }
 
     /// <summary>
@@ -22,14 +23,14 @@ public sealed class DcgHelper
     public string getName(RadioDataStore dataStore)
     {
         // 0xFF excludes no DCG, so every existing name counts.
-        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DCG"], Limits.big, name => ts(name, 0xFF, dataStore));
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DCG"], Limits.MaxDcgCount, name => IsNameTaken(name, 0xFF, dataStore));
     }
 
     /// <summary>
     /// True when a DCG other than the one with this id already has the name, so a DCG may keep
     /// its own name.
     /// </summary>
-    public bool ts(string name, byte id, RadioDataStore dataStore)
+    public bool IsNameTaken(string name, byte id, RadioDataStore dataStore)
     {
         foreach (DBT_DCG dcg in dataStore.GetDcgs())
         {
@@ -44,7 +45,7 @@ public sealed class DcgHelper
     /// <summary>
     /// Deletes the first DCG with this id. No other table refers to a DCG.
     /// </summary>
-    public void ts(byte id, RadioDataStore dataStore)
+    public void Delete(byte id, RadioDataStore dataStore)
     {
         for (int index = 0; index < dataStore.GetDcgs().Count; index++)
         {

@@ -9,12 +9,12 @@ public sealed class DigitalAlarmHelper
     private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     /// <summary>
-    /// The lowest id below Limits.bic that no digital alarm uses. When every id is in use the
-    /// result stays 0.
+    /// The lowest id below Limits.MaxDigitalAlarmCount that no digital alarm uses. When every id is
+    /// in use the result stays 0.
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDigitalAlarms(), alarm => alarm.ucDAlarmId, Limits.bic);
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetDigitalAlarms(), alarm => alarm.ucDAlarmId, Limits.MaxDigitalAlarmCount);
     }
 
     /// <summary>
@@ -23,14 +23,14 @@ public sealed class DigitalAlarmHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DIGITAL_ALARM"], Limits.bic, name => IsNameTaken(name, dataStore));
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_DIGITAL_ALARM"], Limits.MaxDigitalAlarmCount, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>
     /// Deletes the first digital alarm with this id. Digital channels (every type but 1 and 3)
     /// that used it get 0xFF, no alarm.
     /// </summary>
-    public void gkw(byte id, RadioDataStore dataStore)
+    public void Delete(byte id, RadioDataStore dataStore)
     {
         for (int index = 0; index < dataStore.GetDigitalAlarms().Count; index++)
         {

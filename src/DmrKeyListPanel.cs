@@ -8,7 +8,7 @@ using DM037_V2.Model;
 /// alternates or the extras of the store) and the encryption switch (DBT_DMR_ENCRYPT_KEY). One
 /// row a key: its id and number as they are, its alias and, unless the key is hidden, its value
 /// to edit. The list is the store's own, so an edited key is stored back at its place; Add
-/// appends a key made by KeyFactory for the list's key table (at most Limits.bjp keys), and
+/// appends a key made by KeyFactory for the list's key table (at most Limits.MaxKeyCount keys), and
 /// Remove takes out the current key but never the last one, moving the channels that used it to
 /// the first key. The switch is stored with SetDmrEncryptKey.
 /// </summary>
@@ -127,7 +127,7 @@ public sealed class DmrKeyListPanel : UserControl
 
     private void OnAddClick(object sender, EventArgs e)
     {
-        if (keys.Count >= Limits.bjp)
+        if (keys.Count >= Limits.MaxKeyCount)
         {
             return;
         }

@@ -103,7 +103,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         }
 
         bool canAdd;
-        canAdd = keys.Count < Limits.bjp ? true : false;
+        canAdd = keys.Count < Limits.MaxKeyCount ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
         if (!canAdd)
         {
@@ -125,7 +125,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
 
         ((MainForm2)parent).Device.SetDmrEncryptKey(encryptKeySettings);
         ((MainForm2)parent).Device.SetDmrEncryptKeyEntries(keys);
-        canAdd = keys.Count < Limits.bjp ? true : false;
+        canAdd = keys.Count < Limits.MaxKeyCount ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
     }
 
@@ -139,7 +139,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         }
 
         bool canAdd;
-        canAdd = keys.Count < Limits.bjp ? true : false;
+        canAdd = keys.Count < Limits.MaxKeyCount ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
         if (!canAdd)
         {
@@ -167,7 +167,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
 
         ((MainForm2)parent).Device.SetDmrEncryptKey(encryptKeySettings);
         ((MainForm2)parent).Device.SetDmrEncryptKeyEntries(keys);
-        canAdd = keys.Count < Limits.bjp ? true : false;
+        canAdd = keys.Count < Limits.MaxKeyCount ? true : false;
         insertButton.Enabled = addButton.Enabled = canAdd;
     }
 
@@ -203,7 +203,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         keyGrid.DataSource = keys;
         keyGrid.AutoGenerateColumns = false;
         bool canAdd;
-        canAdd = keys.Count > Limits.bjp ? false : true;
+        canAdd = keys.Count > Limits.MaxKeyCount ? false : true;
         insertButton.Enabled = addButton.Enabled = canAdd;
         if (keys != null && (keys.Count == 1 || keyGrid.CurrentRow == null))
         {
@@ -267,7 +267,7 @@ public sealed class EncryptKeyPanel : System.Windows.Forms.UserControl
         {
             keyGrid.Enabled = true;
             bool canAdd;
-            canAdd = keys.Count < Limits.bjp ? true : false;
+            canAdd = keys.Count < Limits.MaxKeyCount ? true : false;
 
             insertButton.Enabled = addButton.Enabled = canAdd;
             deleteButton.Enabled = keys.Count > 1 ? true : false;

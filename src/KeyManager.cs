@@ -32,13 +32,13 @@ public sealed class KeyManager
     /// <param name="store"></param>
     public byte FindFreeDmrKeyId(RadioDataStore store)
     {
-        // 0xFF is what the caller gets when every id from 0 to Limits.bjp - 1 is already taken.
-        // Callers must check for it before storing the key.
+        // 0xFF is what the caller gets when every id from 0 to Limits.MaxKeyCount - 1 is already
+        // taken. Callers must check for it before storing the key.
         byte keyId = 0xFF;
-        for (int index = 0; index < Limits.bjp; index++)
+        for (int index = 0; index < Limits.MaxKeyCount; index++)
         {
-            // The store is scanned again for every candidate id, so the cost grows with Limits.bjp
-            // times the number of keys.
+            // The store is scanned again for every candidate id, so the cost grows with
+            // Limits.MaxKeyCount times the number of keys.
             IEnumerable<CS_DBT_DMR_ENCRYPT_KEY_T> matches = (from X in store.GetCsDmrEncryptKeyEntries()
                                                              where X.ucKeyId == index
                                                              select X).Cast<CS_DBT_DMR_ENCRYPT_KEY_T>();
@@ -58,12 +58,12 @@ public sealed class KeyManager
     /// <returns></returns>
     public string FindFreeDmrAlias(RadioDataStore store)
     {
-        // Candidate aliases are numbered from 1, so i = 0 gives the localized prefix plus
-        // separator plus "1". If every candidate up to Limits.bjp is taken, the last candidate
-        // built is returned.
+        // Candidate aliases are numbered from 1, so i = 0 gives the localized prefix plus separator
+        // plus "1". If every candidate up to Limits.MaxKeyCount is taken, the last candidate built
+        // is returned.
         string alias = string.Empty;
         int i = 0;
-        while (i < Limits.bjp)
+        while (i < Limits.MaxKeyCount)
         {
             bool found = false;
             alias = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);
@@ -295,7 +295,7 @@ public sealed class KeyManager
         // Unlike the basic id search, this returns 0 when no id is free, which looks the same as
         // finding id 0 free.
         byte keyId = 0;
-        for (int index = 0; index < Limits.bjp; index++)
+        for (int index = 0; index < Limits.MaxKeyCount; index++)
         {
             IEnumerable<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> matches = from CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 X in store.GetCsDmrArc4Keys()
                                                                  where X.ucKeyId == index
@@ -317,8 +317,8 @@ public sealed class KeyManager
     {
         byte keyCode = 0;
         // Codes start at 1, so 0 is never handed out as a free code. A return of 0 means every
-        // code up to Limits.bjq - 1 is taken.
-        for (int index = 1; index < Limits.bjq; index++)
+        // code up to Limits.MaxKeyCode - 1 is taken.
+        for (int index = 1; index < Limits.MaxKeyCode; index++)
         {
             IEnumerable<CS_DBT_DMR_ENCRYPT_KEY_T_ARC4> matches = from CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 X in store.GetCsDmrArc4Keys()
                                                                  where X.ucKeyCode == index
@@ -341,7 +341,7 @@ public sealed class KeyManager
     {
         string alias = string.Empty;
         int i = 0;
-        while (i < Limits.bjp)
+        while (i < Limits.MaxKeyCount)
         {
             bool found = false;
             alias = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);
@@ -565,7 +565,7 @@ public sealed class KeyManager
     {
         // This returns 0 when every id is taken, which looks the same as finding id 0 free.
         byte keyId = 0;
-        for (int index = 0; index < Limits.bjp; index++)
+        for (int index = 0; index < Limits.MaxKeyCount; index++)
         {
             IEnumerable<CS_DBT_DMR_ENCRYPT_KEY_T_AES> matches = from CS_DBT_DMR_ENCRYPT_KEY_T_AES X in store.GetCsDmrAesKeys()
                                                                 where X.ucKeyId == index
@@ -586,8 +586,8 @@ public sealed class KeyManager
     public byte FindFreeAesKeyCode(RadioDataStore store)
     {
         byte keyCode = 0;
-        // Codes start at 1, and 0 is returned when no code up to Limits.bjq - 1 is free.
-        for (int index = 1; index < Limits.bjq; index++)
+        // Codes start at 1, and 0 is returned when no code up to Limits.MaxKeyCode - 1 is free.
+        for (int index = 1; index < Limits.MaxKeyCode; index++)
         {
             IEnumerable<CS_DBT_DMR_ENCRYPT_KEY_T_AES> matches = from CS_DBT_DMR_ENCRYPT_KEY_T_AES X in store.GetCsDmrAesKeys()
                                                                 where X.ucKeyCode == index
@@ -610,7 +610,7 @@ public sealed class KeyManager
     {
         string alias = string.Empty;
         int i = 0;
-        while (i < Limits.bjp)
+        while (i < Limits.MaxKeyCount)
         {
             bool found = false;
             alias = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);

@@ -1,8 +1,7 @@
 /// <summary>
 /// Capacities of the code plug tables. Where the code shows a number (record layouts, array
 /// sizes, padding loops) it is used; the others are chosen to keep each id within the byte or
-/// word that stores it, and say so. The short names are the same constants under the names some
-/// files use.
+/// word that stores it, and say so.
 /// </summary>
 public static class Limits
 {
@@ -24,7 +23,7 @@ public static class Limits
     /// <summary>
     /// Digital alarms (chosen).
     /// </summary>
-    public const int bic = 32;
+    public const int MaxDigitalAlarmCount = 32;
 
     /// <summary>
     /// Scan lists (chosen).
@@ -34,17 +33,17 @@ public static class Limits
     /// <summary>
     /// Roam lists (chosen).
     /// </summary>
-    public const int bif = 32;
+    public const int MaxRoamCount = 32;
 
     /// <summary>
     /// Digital contact groups (chosen).
     /// </summary>
-    public const int big = 32;
+    public const int MaxDcgCount = 32;
 
     /// <summary>
     /// Contact slots of a DCG record: RadioConfigBuilder.BuildDcgEntry fills 128.
     /// </summary>
-    public const int bih = 128;
+    public const int DcgContactSlots = 128;
 
     /// <summary>
     /// Preset SMS: ReadConfiguration and GroupFileStore.Load pad the list to 10.
@@ -81,27 +80,27 @@ public static class Limits
     /// <summary>
     /// Channel slots of the 68-byte zone record: 1 + 1 + 2 * 16 + 34.
     /// </summary>
-    public const int bja = 16;
+    public const int LowZoneChannelSlots = 16;
 
     /// <summary>
     /// Channel slots reserved in the 164-byte zone record: 2 + 2 * 64 + 34.
     /// </summary>
-    public const int bjb = 64;
+    public const int HighZoneChannelSlots = 64;
 
     /// <summary>
     /// Site infos of the free networking table (chosen).
     /// </summary>
-    public const int bjg = 32;
+    public const int MaxSiteCount = 32;
 
     /// <summary>
     /// Cluster DMR contact ids and private numbers (chosen, like the largest ContactMaxCount).
     /// </summary>
-    public const int bjj = 1000;
+    public const int MaxDmrContactCount = 1000;
 
     /// <summary>
-    /// Cluster DMR contacts of one call type (chosen: half of bjj).
+    /// Cluster DMR contacts of one call type (chosen: half of MaxDmrContactCount).
     /// </summary>
-    public const int bjk = 500;
+    public const int MaxDmrContactsPerType = 500;
 
     /// <summary>
     /// Cluster groups: a group list holds 32 slots (GroupListEditor).
@@ -142,16 +141,4 @@ public static class Limits
     /// Keys of the alternate key table, the same limit as the other key tables.
     /// </summary>
     public const int MaxEncryptKeys = MaxKeyCount;
-
-    public const int bil = GroupCount;
-    public const int bim = HighGroupCount;
-    public const int bid = MaxAnalogAlarmCount;
-    public const int bie = MaxScanCount;
-    public const int bio = SmsCount;
-    public const int biz = MAX_ZONE;
-    public const int bjc = MAX_CHANNEL_NUM_PERZONE;
-    public const int bjd = MaxChannelCount;
-    public const int bjl = MaxGroupCount;
-    public const int bjp = MaxKeyCount;
-    public const int bjq = MaxKeyCode;
 }

@@ -6,13 +6,13 @@ using System.Collections.Generic;
 /// </summary>
 internal static class LookupCache
 {
-    internal static Dictionary<string, int> esi;
+    internal static Dictionary<string, int> ContextMenuKeys;
 
-    internal static Dictionary<string, int> esj;
+    internal static Dictionary<string, int> MenuItemKeys;
 
-    internal static Dictionary<string, int> esk;
+    internal static Dictionary<string, int> SelectedNodeKeys;
 
-    internal static Dictionary<string, int> esl;
+    internal static Dictionary<string, int> StatusBannerKeys;
 
-    internal static Dictionary<string, int> esm;
+    internal static Dictionary<string, int> NodeTagKeys;
 }

@@ -214,17 +214,17 @@ public sealed class MainForm2 : Form
         // combination gets the lower one.
         if (Device.GetRadioModel().IsR7F)
         {
-            MAX_ARC4_KEY = Limits.bil;
+            MAX_ARC4_KEY = Limits.GroupCount;
         }
         else
         {
             if (Device.GetRadioModel().HightVer)
             {
-                MAX_ARC4_KEY = Limits.bim;
+                MAX_ARC4_KEY = Limits.HighGroupCount;
             }
             else
             {
-                MAX_ARC4_KEY = Limits.bil;
+                MAX_ARC4_KEY = Limits.GroupCount;
             }
         }
 
@@ -1260,12 +1260,12 @@ public sealed class MainForm2 : Form
         {
             if (digital)
             {
-                if (Device.GetDigitalAlarms().Count >= Limits.bic)
+                if (Device.GetDigitalAlarms().Count >= Limits.MaxDigitalAlarmCount)
                 {
                     result = false;
                 }
             }
-            else if (Device.GetAnalogAlarms().Count >= Limits.bid)
+            else if (Device.GetAnalogAlarms().Count >= Limits.MaxAnalogAlarmCount)
             {
                 result = false;
             }
@@ -1302,7 +1302,7 @@ public sealed class MainForm2 : Form
         bool result = true;
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)] || text == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
         {
-            if (Device.GetScans().Count >= Limits.bie)
+            if (Device.GetScans().Count >= Limits.MaxScanCount)
             {
                 result = false;
             }
@@ -1328,7 +1328,7 @@ public sealed class MainForm2 : Form
         bool result = true;
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)] || text == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
         {
-            if (Device.GetRoams().Count >= Limits.bif)
+            if (Device.GetRoams().Count >= Limits.MaxRoamCount)
             {
                 result = false;
             }
@@ -1354,7 +1354,7 @@ public sealed class MainForm2 : Form
         bool result = true;
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)])
         {
-            if (Device.GetDcgs().Count >= Limits.big)
+            if (Device.GetDcgs().Count >= Limits.MaxDcgCount)
             {
                 result = false;
             }
@@ -1485,7 +1485,7 @@ public sealed class MainForm2 : Form
         bool result = true;
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)])
         {
-            if (Device.SiteInfos.Count >= Limits.bjg)
+            if (Device.SiteInfos.Count >= Limits.MaxSiteCount)
             {
                 result = false;
             }
@@ -1498,7 +1498,7 @@ public sealed class MainForm2 : Form
         bool result = true;
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)])
         {
-            if (Device.GetCsGroups().Count >= Limits.bjl || !Device.GetCsGeneralSettings().Part4.GroupTeam)
+            if (Device.GetCsGroups().Count >= Limits.MaxGroupCount || !Device.GetCsGeneralSettings().Part4.GroupTeam)
             {
                 result = false;
             }
@@ -1645,7 +1645,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            helper.gkw(alarm.ucDAlarmId, Device);
+            helper.Delete(alarm.ucDAlarmId, Device);
             node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
@@ -1699,7 +1699,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            helper.wi(siteId, Device);
+            helper.Delete(siteId, Device);
             node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
@@ -1808,7 +1808,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            helper.eiz(roam.ucRoamId, Device);
+            helper.Delete(roam.ucRoamId, Device);
             node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
@@ -1834,7 +1834,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            dcgHelper.ts(dcgId, Device);
+            dcgHelper.Delete(dcgId, Device);
             node.Remove();
             tvwMenu.SelectedNode = treeNode;
             return;
@@ -1892,7 +1892,7 @@ public sealed class MainForm2 : Form
         }
         if (text == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
         {
-            helper.gox(group.ucRglId, Device);
+            helper.Delete(group.ucRglId, Device);
             node.Remove();
             tvwMenu.SelectedNode = treeNode;
         }
@@ -2556,7 +2556,7 @@ public sealed class MainForm2 : Form
         {
             RoamHelper roamHelper = new RoamHelper();
             DBT_ROAM roam = (DBT_ROAM)args.Node.Tag;
-            roam = roamHelper.izz(roam.ucRoamId, Device);
+            roam = roamHelper.FindById(roam.ucRoamId, Device);
             if (curCtrl == null)
             {
                 RoamListPanel roamPanel = new RoamListPanel(roam);
@@ -3501,7 +3501,7 @@ public sealed class MainForm2 : Form
                 }
             }
             // A name already used by another DCG is refused with an alert.
-            if (helper.ts(label, dcg.ucDcgId, Device))
+            if (helper.IsNameTaken(label, dcg.ucDcgId, Device))
             {
                 RadioProgrammer.ShowAlert(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264465)]);
                 e.CancelEdit = true;
@@ -3597,7 +3597,7 @@ public sealed class MainForm2 : Form
     /// </summary>
     private void OnAuthTypeChanged(object sender, AuthTypeChangedEventArgs args)
     {
-        if (args.dby() == 1)
+        if (args.GetAuthType() == 1)
         {
             Device.GetCsDmrEncryptKey().ubEncryptEnable = 0;
             Device.GetCsDmrEncryptKey().ubStatus = false;

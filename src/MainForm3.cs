@@ -809,14 +809,14 @@ public sealed class MainForm3 : Form
 		{
 			if (digital)
 			{
-				if (Project.GetDigitalAlarms().Count >= Limits.bic)
+				if (Project.GetDigitalAlarms().Count >= Limits.MaxDigitalAlarmCount)
 				{
 					result = false;
 				}
 			}
 			else
 			{
-				if (Project.GetAnalogAlarms().Count >= Limits.bid)
+				if (Project.GetAnalogAlarms().Count >= Limits.MaxAnalogAlarmCount)
 				{
 					result = false;
 				}
@@ -855,7 +855,7 @@ public sealed class MainForm3 : Form
 		bool result = true;
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)] || command == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
 		{
-			if (Project.GetScans().Count >= Limits.bie)
+			if (Project.GetScans().Count >= Limits.MaxScanCount)
 			{
 				result = false;
 			}
@@ -881,7 +881,7 @@ public sealed class MainForm3 : Form
 		bool result = true;
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)] || command == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
 		{
-			if (Project.GetRxGroupLists().Count >= Limits.bil)
+			if (Project.GetRxGroupLists().Count >= Limits.GroupCount)
 			{
 				result = false;
 			}
@@ -907,7 +907,7 @@ public sealed class MainForm3 : Form
 		bool result = true;
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264246)])
 		{
-			if (Project.GetZones().Count >= Limits.biz || Project.GetChannels().Count >= Limits.bjd)
+			if (Project.GetZones().Count >= Limits.MAX_ZONE || Project.GetChannels().Count >= Limits.MaxChannelCount)
 			{
 				result = false;
 			}
@@ -918,7 +918,7 @@ public sealed class MainForm3 : Form
 			{
 				// Paste is enabled only when the clipboard state holds a zone and both the zone
 				// and channel limits have room.
-				if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ZoneCopied || Project.GetZones().Count >= Limits.biz || Project.GetChannels().Count >= Limits.bjd)
+				if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ZoneCopied || Project.GetZones().Count >= Limits.MAX_ZONE || Project.GetChannels().Count >= Limits.MaxChannelCount)
 				{
 					result = false;
 				}
@@ -945,7 +945,7 @@ public sealed class MainForm3 : Form
 			{
 				int count = Project.GetChannels().Count;
 				// The cap per zone is 32 channels, alongside the global channel limit.
-				if (count >= Limits.bjd || dBT_ZONE.LstChannel.Count >= 32)
+				if (count >= Limits.MaxChannelCount || dBT_ZONE.LstChannel.Count >= 32)
 				{
 					result = false;
 				}
@@ -956,7 +956,7 @@ public sealed class MainForm3 : Form
 				{
 					// Paste into a zone needs a copied channel, room in the zone (under 32) and
 					// room in the project.
-					if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ChannelCopied || dBT_ZONE.LstChannel.Count >= 32 || Project.GetChannels().Count >= Limits.bjd)
+					if (ModelCatalog.GetSessionState().GetCallback() != CallbackHandler.ChannelCopied || dBT_ZONE.LstChannel.Count >= 32 || Project.GetChannels().Count >= Limits.MaxChannelCount)
 					{
 						result = false;
 					}
@@ -1022,7 +1022,7 @@ public sealed class MainForm3 : Form
 		{
 			// Adding a group also requires the group feature flag to be set in the general
 			// settings.
-			if (Project.GetCsGroups().Count >= Limits.bjl || !Project.GetCsGeneralSettings().Part4.GroupTeam)
+			if (Project.GetCsGroups().Count >= Limits.MaxGroupCount || !Project.GetCsGeneralSettings().Part4.GroupTeam)
 			{
 				result = false;
 			}
@@ -1060,9 +1060,9 @@ public sealed class MainForm3 : Form
 			{
 				// The dispatch tables are built once on first use and cached, then shared by every
 				// call.
-				if (LookupCache.esi == null)
+				if (LookupCache.ContextMenuKeys == null)
 				{
-					LookupCache.esi = new Dictionary<string, int>(16)
+					LookupCache.ContextMenuKeys = new Dictionary<string, int>(16)
 					{
 						{ StringLookup.fix(778263951), 0 },
 						{ StringLookup.fix(778216849), 1 },
@@ -1084,7 +1084,7 @@ public sealed class MainForm3 : Form
 				}
 				int num;
 				// Keys not in the table leave every item in its current state.
-				if (LookupCache.esi.TryGetValue(text, out num))
+				if (LookupCache.ContextMenuKeys.TryGetValue(text, out num))
 				{
 					switch (num)
 					{
@@ -1161,7 +1161,7 @@ public sealed class MainForm3 : Form
 		}
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
 		{
-			helper.gkw(alarm.ucDAlarmId, Project);
+			helper.Delete(alarm.ucDAlarmId, Project);
 			treeView.Nodes.Remove(node);
 			treeView.SelectedNode = treeNode;
 		}
@@ -1234,7 +1234,7 @@ public sealed class MainForm3 : Form
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
 		{
 			// The import is limited to the number of group list slots still free.
-			int num = Limits.bil - Project.GetRxGroupLists().Count;
+			int num = Limits.GroupCount - Project.GetRxGroupLists().Count;
 			ContactImportForm importForm = new ContactImportForm(num, Project, 0, RadioEnums.ImportMode.RxGroupList);
 			if (importForm.ShowDialog() == DialogResult.OK)
 			{
@@ -1262,7 +1262,7 @@ public sealed class MainForm3 : Form
 		}
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778264237)])
 		{
-			helper.gox(groupList.ucRglId, Project);
+			helper.Delete(groupList.ucRglId, Project);
 			treeView.Nodes.Remove(node);
 			treeView.SelectedNode = treeNode;
 		}
@@ -1295,7 +1295,7 @@ public sealed class MainForm3 : Form
 				ZoneManager channelBuilder = new ZoneManager();
 				DBT_ZONE dBT_ZONE2 = channelBuilder.CloneZone((DBT_ZONE)ModelCatalog.GetSessionState().GetState(), true);
 				dBT_ZONE2.ucZoneId = channelBuilder.FindFreeZoneId(Project);
-				for (int i = 1; i < Limits.biz; i++)
+				for (int i = 1; i < Limits.MAX_ZONE; i++)
 				{
 					string text = dBT_ZONE2.strZoneName + StringLookup.fix(778264122) + i;
 					if (!channelBuilder.HasDuplicateZoneName(text, dBT_ZONE2.ucZoneId, Project))
@@ -1320,13 +1320,13 @@ public sealed class MainForm3 : Form
 				// may hold fewer channels than the source.
 				for (int j = 0; j < count; j++)
 				{
-					if (Project.GetChannels().Count >= Limits.bjd)
+					if (Project.GetChannels().Count >= Limits.MaxChannelCount)
 					{
 						break;
 					}
 					DBT_CHANNEL dBT_CHANNEL2 = channelFactory.CloneChannel(dBT_ZONE2.LstChannel[j]);
 					dBT_CHANNEL2.usChId = channelFactory.FindFreeChannelId(Project);
-					for (int k = 1; k < Limits.bjd; k++)
+					for (int k = 1; k < Limits.MaxChannelCount; k++)
 					{
 						string text2 = dBT_CHANNEL2.strChName + StringLookup.fix(778264122) + k;
 						if (!channelFactory.IsChannelNameTaken(text2, dBT_CHANNEL2.usChId, Project))
@@ -1546,7 +1546,7 @@ public sealed class MainForm3 : Form
 			// The import count is the smaller of the channels still free in the project and the
 			// room left in the zone, counted against 24. For example, 10 free globally with 20
 			// already in the zone allows 4.
-			int num = Limits.bjd - Project.GetChannels().Count;
+			int num = Limits.MaxChannelCount - Project.GetChannels().Count;
 			int num2 = 24 - zone.LstChannel.Count;
 			if (num > num2)
 			{
@@ -1577,7 +1577,7 @@ public sealed class MainForm3 : Form
 				ChannelListBuilder channelFactory = new ChannelListBuilder();
 				DBT_CHANNEL dBT_CHANNEL2 = channelFactory.CloneChannel((DBT_CHANNEL)ModelCatalog.GetSessionState().GetState());
 				dBT_CHANNEL2.usChId = channelFactory.FindFreeChannelId(Project);
-				for (int i = 1; i < Limits.bjd; i++)
+				for (int i = 1; i < Limits.MaxChannelCount; i++)
 				{
 					// Pasted channel: the same first-free-suffix naming as zone paste. If no free
 					// name is found within the limit, the name stays as copied and the length
@@ -1723,9 +1723,9 @@ public sealed class MainForm3 : Form
 		string text = GetNodeKey(selectedNode.Name);
 		if (text != null)
 		{
-			if (LookupCache.esj == null)
+			if (LookupCache.MenuItemKeys == null)
 			{
-				LookupCache.esj = new Dictionary<string, int>(15)
+				LookupCache.MenuItemKeys = new Dictionary<string, int>(15)
 				{
 					{ StringLookup.fix(778263951), 0 },
 					{ StringLookup.fix(778216849), 1 },
@@ -1745,7 +1745,7 @@ public sealed class MainForm3 : Form
 				};
 			}
 			int num;
-			if (LookupCache.esj.TryGetValue(text, out num))
+			if (LookupCache.MenuItemKeys.TryGetValue(text, out num))
 			{
 				switch (num)
 				{
@@ -1924,9 +1924,9 @@ public sealed class MainForm3 : Form
 		string text;
 		if ((text = GetNodeKey(args.Node.Name)) != null)
 		{
-			if (LookupCache.esk == null)
+			if (LookupCache.SelectedNodeKeys == null)
 			{
-				LookupCache.esk = new Dictionary<string, int>(74)
+				LookupCache.SelectedNodeKeys = new Dictionary<string, int>(74)
 				{
 					{ string.Empty, 0 },
 					{ StringLookup.fix(778264293), 1 },
@@ -2005,7 +2005,7 @@ public sealed class MainForm3 : Form
 				};
 			}
 			int num;
-			if (LookupCache.esk.TryGetValue(text, out num))
+			if (LookupCache.SelectedNodeKeys.TryGetValue(text, out num))
 			{
 				switch (num)
 				{
@@ -2854,7 +2854,7 @@ public sealed class MainForm3 : Form
 	/// </summary>
 	private void OnAuthTypeChanged(object sender, AuthTypeChangedEventArgs args)
 	{
-		if (args.dby() == 1)
+		if (args.GetAuthType() == 1)
 		{
 			Project.GetCsDmrEncryptKey().ubEncryptEnable = 0;
 			Project.GetCsDmrEncryptKey().ubStatus = false;
@@ -2981,9 +2981,9 @@ public sealed class MainForm3 : Form
 	{
 		if (name != null)
 		{
-			if (LookupCache.esl == null)
+			if (LookupCache.StatusBannerKeys == null)
 			{
-				LookupCache.esl = new Dictionary<string, int>(22)
+				LookupCache.StatusBannerKeys = new Dictionary<string, int>(22)
 				{
 					{ string.Empty, 0 },
 					{ StringLookup.fix(778264293), 1 },
@@ -3012,7 +3012,7 @@ public sealed class MainForm3 : Form
 			int num;
 			// The range check covers every value the table holds, so any key found in the table
 			// counts as a group header.
-			if (LookupCache.esl.TryGetValue(name, out num) && num >= 0 && num <= 21)
+			if (LookupCache.StatusBannerKeys.TryGetValue(name, out num) && num >= 0 && num <= 21)
 			{
 				return true;
 			}
@@ -3070,9 +3070,9 @@ public sealed class MainForm3 : Form
 		string key;
 		if ((key = GetNodeKey(nodeName)) != null)
 		{
-			if (LookupCache.esm == null)
+			if (LookupCache.NodeTagKeys == null)
 			{
-				LookupCache.esm = new Dictionary<string, int>(9)
+				LookupCache.NodeTagKeys = new Dictionary<string, int>(9)
 				{
 					{ StringLookup.fix(778218076), 0 },
 					{ StringLookup.fix(778216849), 1 },
@@ -3086,7 +3086,7 @@ public sealed class MainForm3 : Form
 				};
 			}
 			int num;
-			if (LookupCache.esm.TryGetValue(key, out num))
+			if (LookupCache.NodeTagKeys.TryGetValue(key, out num))
 			{
 				switch (num)
 				{

@@ -1518,10 +1518,10 @@ public sealed class ModelParser
         Array.Copy(data, offset, result.strName, 0, result.strName.Length);
 
         offset += 34;
-        // Limits.bih two-byte contact ids follow the 36-byte header.
-        result.usnContactArray = new ushort[Limits.bih];
+        // Limits.DcgContactSlots two-byte contact ids follow the 36-byte header.
+        result.usnContactArray = new ushort[Limits.DcgContactSlots];
         byte[] chunk = new byte[2];
-        for (int i = 0; i < Limits.bih; i++)
+        for (int i = 0; i < Limits.DcgContactSlots; i++)
         {
             chunk = new byte[2];
             Array.Copy(data, offset, chunk, 0, chunk.Length);
@@ -2157,9 +2157,10 @@ public sealed class ModelParser
         offset++;
         result.ucChNum = data[offset];
         offset++;//zone下的信道数量
-        result.usnChArray = new ushort[Limits.bja];
-        // Limits.bja two-byte channel ids are read, so the name starts at 2 + 2 * Limits.bja.
-        for (i = 0; i < Limits.bja; i++)
+        result.usnChArray = new ushort[Limits.LowZoneChannelSlots];
+        // Limits.LowZoneChannelSlots two-byte channel ids are read, so the name starts at 2 + 2 *
+        // Limits.LowZoneChannelSlots.
+        for (i = 0; i < Limits.LowZoneChannelSlots; i++)
         {
             buffer = new byte[2];
             Array.Copy(data, offset, buffer, 0, buffer.Length);
@@ -2206,8 +2207,8 @@ public sealed class ModelParser
         offset++;
         // The array is prefilled with 0xFFFF so that any slot the loop does not reach still reads
         // as empty.
-        result.usnChArray = Enumerable.Repeat<ushort>(0xFFFF, Limits.bjc).ToArray();
-        for (i = 0; i < Limits.bjc; i++)//zone下的信道数量
+        result.usnChArray = Enumerable.Repeat<ushort>(0xFFFF, Limits.MAX_CHANNEL_NUM_PERZONE).ToArray();
+        for (i = 0; i < Limits.MAX_CHANNEL_NUM_PERZONE; i++)//zone下的信道数量
         {
             buffer = new byte[2];
             Array.Copy(data, offset, buffer, 0, buffer.Length);
@@ -2229,9 +2230,10 @@ public sealed class ModelParser
             result.usnChArray[i] = channelId;
             offset += 2;
         }
-        // The record reserves 64 two-byte slots but only Limits.bjc are read. The unused slots are
-        // skipped so the name is read from its fixed position, 2 + 128 bytes in.
-        offset += 2*( 64- Limits.bjc);
+        // The record reserves 64 two-byte slots but only Limits.MAX_CHANNEL_NUM_PERZONE are read.
+        // The unused slots are skipped so the name is read from its fixed position, 2 + 128 bytes
+        // in.
+        offset += 2*( 64- Limits.MAX_CHANNEL_NUM_PERZONE);
 
         //去除名字后面的空格
         nameBytes = new byte[34];

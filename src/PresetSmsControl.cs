@@ -170,7 +170,7 @@ public sealed class PresetSmsControl : UserControl
 	{
 		// Re-encodes each used preset through decode then encode, trimming null padding and
 		// recomputing its length.
-		for (int rowId = 0; rowId < Limits.bio; rowId++) {
+		for (int rowId = 0; rowId < Limits.SmsCount; rowId++) {
 			if (((MainForm2)this.ParentForm).Device.GetPresetSms()[rowId].ucSmsId == 0xff) {
 				continue;
 			}

@@ -216,7 +216,7 @@ public sealed class RadioConfigSerializer
             // minute offsets. Two calls therefore produce different bytes. Year goes at 68..69 and
             // seconds at 74.
             TimeConverter timeConverter = new TimeConverter();
-            DateTime dtTemp = timeConverter.glr((int)gs.ucClockDiffenrence, (int)gs.ucMinuteDiffenrence, (int)gs.ucGMTStandard);
+            DateTime dtTemp = timeConverter.LocalNow((int)gs.ucClockDiffenrence, (int)gs.ucMinuteDiffenrence, (int)gs.ucGMTStandard);
 
             value = new byte[2];
             value = BitConverter.GetBytes(dtTemp.Year);
@@ -420,7 +420,7 @@ public sealed class RadioConfigSerializer
             // The time block starts at offset 60 here, against 68 in the 80-byte layout. The time
             // zone id ends up at 70 and bytes 71..75 stay zero.
             TimeConverter timeConverter = new TimeConverter();
-            DateTime dtTemp = timeConverter.glr((int)gs.ucClockDiffenrence, (int)gs.ucMinuteDiffenrence, (int)gs.ucGMTStandard);
+            DateTime dtTemp = timeConverter.LocalNow((int)gs.ucClockDiffenrence, (int)gs.ucMinuteDiffenrence, (int)gs.ucGMTStandard);
 
             value = new byte[2];
             value = BitConverter.GetBytes(dtTemp.Year);
@@ -1632,9 +1632,9 @@ public sealed class RadioConfigSerializer
     /// <returns></returns>
     public byte[] DcgBytes(DM037_V2.Model.DBT_DCG dcg)
     {
-        // The frame grows with Limits.bih: 36 header bytes (id, reserve, 34-byte name) plus 2
-        // bytes per contact. usnContactArray needs at least Limits.bih entries.
-        byte[] buff = new byte[36 + Limits.bih * 2];
+        // The frame grows with Limits.DcgContactSlots: 36 header bytes (id, reserve, 34-byte name)
+        // plus 2 bytes per contact. usnContactArray needs at least Limits.DcgContactSlots entries.
+        byte[] buff = new byte[36 + Limits.DcgContactSlots * 2];
 
         int start = 0;
         buff[start] = dcg.ucDcgId;
@@ -1647,7 +1647,7 @@ public sealed class RadioConfigSerializer
         start += 34;
 
         byte[] value = new byte[2];
-        for (int i = 0; i < Limits.bih; i++)
+        for (int i = 0; i < Limits.DcgContactSlots; i++)
         {
             value = BitConverter.GetBytes(dcg.usnContactArray[i]);
             value.CopyTo(buff, start);
@@ -2325,23 +2325,24 @@ public sealed class RadioConfigSerializer
     /// <returns></returns>
     public byte[] ZoneBytes(DM037_V2.Model.DBT_ZONE info)
     {
-        // 2 header bytes + 2 * Limits.bja + 34-byte name = 68 when Limits.bja is 16.
+        // 2 header bytes + 2 * Limits.LowZoneChannelSlots + 34-byte name = 68 when
+        // Limits.LowZoneChannelSlots is 16.
         byte[] buff = new byte[68];
 
         int start = 0;
         buff[start] = info.ucZoneId;
         start++;
         // The channel count is cast to byte, so more than 255 channels wraps. The channel array
-        // holds only Limits.bja entries.
+        // holds only Limits.LowZoneChannelSlots entries.
         buff[start] = (byte)info.LstChannel.Count;
         start++;
 
         ZoneManager tools = new ZoneManager();
         // The padded array is stored back into the zone model, so serialising changes
         // info.usnChArray.
-        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.bja);
+        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.LowZoneChannelSlots);
 
-        for (int i = 0; i < Limits.bja; i++)
+        for (int i = 0; i < Limits.LowZoneChannelSlots; i++)
         {
             byte[] value = BitConverter.GetBytes(info.usnChArray[i]);
             value.CopyTo(buff, start);
@@ -2371,18 +2372,20 @@ public sealed class RadioConfigSerializer
         start++;
 
         ZoneManager tools = new ZoneManager();
-        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.bjc);
+        info.usnChArray = tools.ToChannelArray(info.LstChannel, Limits.MAX_CHANNEL_NUM_PERZONE);
 
-        for (int i = 0; i < Limits.bjc; i++)
+        for (int i = 0; i < Limits.MAX_CHANNEL_NUM_PERZONE; i++)
         {
             byte[] value = BitConverter.GetBytes(info.usnChArray[i]);
             value.CopyTo(buff, start);
             start += 2;
         }
 
-        // Only Limits.bjc ids are written. The slots up to Limits.bjb stay zero, so the name sits
-        // after 2 + 2 * Limits.bjb bytes, and 2 + 2 * Limits.bjb + 34 must not exceed 164.
-        start += 2 * (Limits.bjb - Limits.bjc);
+        // Only Limits.MAX_CHANNEL_NUM_PERZONE ids are written. The slots up to
+        // Limits.HighZoneChannelSlots stay zero, so the name sits after 2 + 2 *
+        // Limits.HighZoneChannelSlots bytes, and 2 + 2 * Limits.HighZoneChannelSlots + 34 must not
+        // exceed 164.
+        start += 2 * (Limits.HighZoneChannelSlots - Limits.MAX_CHANNEL_NUM_PERZONE);
 
         byte[] sValue = catalog.EncodeUnicodeBytes(info.strZoneName, 34);
         sValue.CopyTo(buff, start);
@@ -3689,9 +3692,9 @@ public sealed class RadioConfigSerializer
         start++;
 
         ZoneManager tools = new ZoneManager();
-        value.usnChArray = tools.ToChannelArray(value.LstChannel, Limits.bja);
+        value.usnChArray = tools.ToChannelArray(value.LstChannel, Limits.LowZoneChannelSlots);
 
-        for (int i = 0; i < Limits.bja; i++)
+        for (int i = 0; i < Limits.LowZoneChannelSlots; i++)
         {
             byte[] vTemp = BitConverter.GetBytes(value.usnChArray[i]);
             vTemp.CopyTo(buff, start);

@@ -8,12 +8,12 @@ public sealed class RoamHelper
     private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     /// <summary>
-    /// The lowest id below Limits.bif that no roam list uses. When every id is in use the result
-    /// stays 0.
+    /// The lowest id below Limits.MaxRoamCount that no roam list uses. When every id is in use the
+    /// result stays 0.
     /// </summary>
     public byte getId(RadioDataStore dataStore)
     {
-        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetRoams(), roam => roam.ucRoamId, Limits.bif);
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.GetRoams(), roam => roam.ucRoamId, Limits.MaxRoamCount);
     }
 
     /// <summary>
@@ -22,14 +22,14 @@ public sealed class RoamHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_ROAM_LIST"], Limits.bif, name => IsNameTaken(name, dataStore));
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_ROAM_LIST"], Limits.MaxRoamCount, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>
     /// The roam list with this id; a new default DBT_ROAM when there is none, as
     /// ChannelScanManager.FindScanById does for scans.
     /// </summary>
-    public DBT_ROAM izz(byte id, RadioDataStore dataStore)
+    public DBT_ROAM FindById(byte id, RadioDataStore dataStore)
     {
         DBT_ROAM result = new DBT_ROAM();
         for (int i = 0; i < dataStore.GetRoams().Count; i++)
@@ -47,7 +47,7 @@ public sealed class RoamHelper
     /// Deletes the first roam list with this id. Type 0 channels that name it as their roam list
     /// (ucIsScanOrRoam not 0, see ChannelScanManager.RemoveScan) get 255, no list.
     /// </summary>
-    public void eiz(byte id, RadioDataStore dataStore)
+    public void Delete(byte id, RadioDataStore dataStore)
     {
         for (int index = 0; index < dataStore.GetRoams().Count; index++)
         {

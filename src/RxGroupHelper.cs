@@ -36,7 +36,7 @@ public sealed class RxGroupHelper
     /// Deletes the first RX group list with this id. Channels that used it get 255, the "none"
     /// entry of the channel's group list choice (ChannelListBuilder.GetRxGroupItems).
     /// </summary>
-    public void gox(ushort id, RadioDataStore dataStore)
+    public void Delete(ushort id, RadioDataStore dataStore)
     {
         for (int index = 0; index < dataStore.GetRxGroupLists().Count; index++)
         {

@@ -6,12 +6,12 @@ using DM037_V2.Model;
 public sealed class SiteHelper
 {
     /// <summary>
-    /// The lowest id below Limits.bjg that no site uses. When every id is in use the result stays
-    /// 0.
+    /// The lowest id below Limits.MaxSiteCount that no site uses. When every id is in use the
+    /// result stays 0.
     /// </summary>
     public byte GetId(RadioDataStore dataStore)
     {
-        return (byte)FreeIdSearch.LowestFreeId(dataStore.SiteInfos, site => site.usId, Limits.bjg);
+        return (byte)FreeIdSearch.LowestFreeId(dataStore.SiteInfos, site => site.usId, Limits.MaxSiteCount);
     }
 
     /// <summary>
@@ -20,14 +20,14 @@ public sealed class SiteHelper
     /// </summary>
     public string getName(RadioDataStore dataStore)
     {
-        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_SITE"], Limits.bjg, name => IsNameTaken(name, dataStore));
+        return FreeIdSearch.FirstFreeName(ModelCatalog.LocalizedStrings["STR_SITE"], Limits.MaxSiteCount, name => IsNameTaken(name, dataStore));
     }
 
     /// <summary>
     /// Deletes the first site with this id. Channels on that site get site 255, as MainForm2 does
     /// for a channel whose frequencies left its site.
     /// </summary>
-    public void wi(ushort siteId, RadioDataStore dataStore)
+    public void Delete(ushort siteId, RadioDataStore dataStore)
     {
         for (int index = 0; index < dataStore.SiteInfos.Count; index++)
         {

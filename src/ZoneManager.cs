@@ -413,16 +413,17 @@ public sealed class ZoneManager
 
     /// <summary>
     /// Channel slots of a new zone. A HightVer radio takes the extended zone record, which holds
-    /// Limits.bjc ids; every other radio the short record of Limits.bja ids.
+    /// Limits.MAX_CHANNEL_NUM_PERZONE ids; every other radio the short record of
+    /// Limits.LowZoneChannelSlots ids.
     /// </summary>
     public int getChCount(bool hightVer)
     {
         if (hightVer)
         {
-            return Limits.bjc;
+            return Limits.MAX_CHANNEL_NUM_PERZONE;
         }
 
-        return Limits.bja;
+        return Limits.LowZoneChannelSlots;
     }
 
 	public List<DBT_CHANNEL> NormalizeChannelOrder(List<DBT_CHANNEL> lstChannel) {

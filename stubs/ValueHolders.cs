@@ -1,7 +1,7 @@
-// Stand-in for the protector's value types: the base classes, kinds and marker types that the
-// first commit's support files (field.cs, StateMachines.cs, IntegerVariant in MainForm.cs,
-// SessionInfo.cs, DeviceSettings.cs, hi.cs and SystemSettings) derive from or name. Only the
-// members those files use or override are here.
+// Stand-in for the protector's value types: the base classes, kinds and marker types that the first
+// commit's support files (field.cs, StateMachines.cs, IntegerVariant in MainForm.cs,
+// SessionInfo.cs, DeviceSettings.cs, TypeMaskHelper.cs and SystemSettings) derive from or name.
+// Only the members those files use or override are here.
 
 using System;
 

@@ -239,7 +239,7 @@ public class EditorTests : Fixture
         {
             TreeView tree = (TreeView)Field(form, "tvwMenu");
             // The zone, scan list and RX group list roots of the cluster tree, each filled to its limit.
-            foreach (Tuple<int, System.Collections.IList, int> root in new[] { Tuple.Create(778217192, (System.Collections.IList)store.GetZones(), store.GetRadioModel().ZoneMaxCount), Tuple.Create(778263882, (System.Collections.IList)store.GetScans(), Limits.bie), Tuple.Create(778263851, (System.Collections.IList)store.GetRxGroupLists(), (int)Field(form, "MAX_ARC4_KEY")) })
+            foreach (Tuple<int, System.Collections.IList, int> root in new[] { Tuple.Create(778217192, (System.Collections.IList)store.GetZones(), store.GetRadioModel().ZoneMaxCount), Tuple.Create(778263882, (System.Collections.IList)store.GetScans(), Limits.MaxScanCount), Tuple.Create(778263851, (System.Collections.IList)store.GetRxGroupLists(), (int)Field(form, "MAX_ARC4_KEY")) })
             {
                 while (root.Item2.Count < root.Item3)
                 {

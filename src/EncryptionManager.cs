@@ -30,13 +30,13 @@ public sealed class EncryptionManager {
     }
 
     /// <summary>
-    /// Returns the lowest id in [0, Limits.bjp) that no primary entry uses. For example, used ids
-    /// {0, 1, 3} give 2. If every id is taken, the result is 255.
+    /// Returns the lowest id in [0, Limits.MaxKeyCount) that no primary entry uses. For example,
+    /// used ids {0, 1, 3} give 2. If every id is taken, the result is 255.
     /// </summary>
     public byte NextFreeKeyId(RadioDataStore a) {
         byte result = 255;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
             if (a.GetDmrEncryptKeyEntries().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
@@ -50,13 +50,13 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Builds candidate aliases from a localized label, a separator and a 1-based counter, and
     /// returns the first one no primary entry uses. For example, if candidates 1 and 2 are taken,
-    /// candidate 3 is returned. If all Limits.bjp candidates are taken, the last candidate is
-    /// returned anyway.
+    /// candidate 3 is returned. If all Limits.MaxKeyCount candidates are taken, the last candidate
+    /// is returned anyway.
     /// </summary>
     public string NextFreeKeyAlias(RadioDataStore a) {
         var str = string.Empty;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             bool found = false;
             str = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
@@ -203,7 +203,7 @@ public sealed class EncryptionManager {
     public byte NextFreeKeyIdSecondary(RadioDataStore a) {
         byte result = 0;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
             if (a.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
@@ -215,13 +215,13 @@ public sealed class EncryptionManager {
     }
 
     /// <summary>
-    /// Key numbers start at 1, so the search covers [1, Limits.bjq). If all are taken, the result
-    /// is 0.
+    /// Key numbers start at 1, so the search covers [1, Limits.MaxKeyCode). If all are taken, the
+    /// result is 0.
     /// </summary>
     public byte NextFreeKeyNumberSecondary(RadioDataStore a) {
         byte result = 0;
 
-        for (int i = 1; i < Limits.bjq; i++) {
+        for (int i = 1; i < Limits.MaxKeyCode; i++) {
             int number = i;
             if (a.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
                 result = (byte) i;
@@ -239,7 +239,7 @@ public sealed class EncryptionManager {
     public string NextFreeKeyAliasSecondary(RadioDataStore a) {
         var result = string.Empty;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             bool found = false;
             result = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
@@ -381,7 +381,7 @@ public sealed class EncryptionManager {
     public byte NextFreeKeyIdTertiary(RadioDataStore a) {
         byte result = 0;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
             if (a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
@@ -393,12 +393,13 @@ public sealed class EncryptionManager {
     }
 
     /// <summary>
-    /// Lowest free number among the extras, from 1 up to Limits.bjq - 1, with a fallback of 0.
+    /// Lowest free number among the extras, from 1 up to Limits.MaxKeyCode - 1, with a fallback of
+    /// 0.
     /// </summary>
     public byte NextFreeKeyNumberTertiary(RadioDataStore a) {
         byte result = 0;
 
-        for (int i = 1; i < Limits.bjq; i++) {
+        for (int i = 1; i < Limits.MaxKeyCode; i++) {
             int number = i;
             if (a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
                 result = (byte) i;
@@ -412,7 +413,7 @@ public sealed class EncryptionManager {
     public string NextFreeKeyAliasTertiary(RadioDataStore a) {
         var result = string.Empty;
 
-        for (int i = 0; i < Limits.bjp; i++) {
+        for (int i = 0; i < Limits.MaxKeyCount; i++) {
             bool found = false;
             result = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
