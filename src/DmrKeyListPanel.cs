@@ -104,7 +104,7 @@ public sealed class DmrKeyListPanel : UserControl
 
     /// <summary>
     /// The alias goes into its 34-byte field; the value is padded with 'F' to the length of the
-    /// key's value text and takes the key's value field, as the first-commit key panels store it.
+    /// key's value text and takes the key's value field, as the other key panels store it.
     /// </summary>
     private void OnCellValueChanged(object sender, DataGridViewCellEventArgs e)
     {

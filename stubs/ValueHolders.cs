@@ -1,5 +1,5 @@
-// Stand-in for the protector's value types: the base classes, kinds and marker types that the first
-// commit's support files (field.cs, StateMachines.cs, IntegerVariant in MainForm.cs,
+// Stand-in for the protector's value types: the base classes, kinds and marker types that the
+// program's support files (field.cs, StateMachines.cs, IntegerVariant in MainForm.cs,
 // SessionInfo.cs, DeviceSettings.cs, TypeMaskHelper.cs and SystemSettings) derive from or name.
 // Only the members those files use or override are here.
 
