@@ -727,8 +727,7 @@ public sealed partial class ChannelListBuilder
             {
                 // The digital part is copied out, changed and assigned back, then the channel is
                 // written back into the list, so value-type copies actually take effect.
-                DBT_CHANNEL_DIGITAL digital = new DBT_CHANNEL_DIGITAL();
-                digital = channel.tDigital;
+                DBT_CHANNEL_DIGITAL digital = channel.tDigital;
                 digital.ubEncrypt = isEnable;
                 channel.tDigital = digital;
                 conventionalDlRoot.GetChannels()[i] = channel;

@@ -2466,7 +2466,7 @@ public sealed class ContactManager
 			for (index = 0; index < cnew.GetDcgs().Count; index++)
 			{
 				var item = cnew.GetDcgs()[index];
-				item.usnContactArray = Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, 128));
+				item.usnContactArray = Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, Limits.DcgContactSlots));
 				cnew.GetDcgs()[index] = item;
 			}
 		}
@@ -2548,7 +2548,7 @@ public sealed class ContactManager
 		for (num7 = 0; num7 < cnew.GetRxGroupLists().Count; num7++)
 		{
 			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[num7];
-			cs_DBT_RX_GROUP_LIST.usnGroupArray = Enumerable.ToArray(Enumerable.Repeat((ushort) ushort.MaxValue, 16));
+			cs_DBT_RX_GROUP_LIST.usnGroupArray = Enumerable.ToArray(Enumerable.Repeat(ushort.MaxValue, 16));
 			cs_DBT_RX_GROUP_LIST.ucGroupNum = 0;
 			cnew.GetRxGroupLists()[num7] = cs_DBT_RX_GROUP_LIST;
 		}

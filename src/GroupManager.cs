@@ -112,7 +112,7 @@ public sealed class GroupManager
 
         for (int i = 0; i < data.GetCsGroups().Count; i++)
         {
-            if ((byte)data.GetCsGroups()[i].ucGroupID == groupId)
+            if (data.GetCsGroups()[i].ucGroupID == groupId)
             {
                 selectGroup = data.GetCsGroups()[i];
                 break;

@@ -30,7 +30,7 @@ public sealed class ListItemProvider
 
         if (ret.Count == 0)
         {
-            ret.Add(new ListItem(((int)255).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
+            ret.Add(new ListItem(255.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
         }
         return ret;
     }
@@ -77,7 +77,7 @@ public sealed class ListItemProvider
         }
         if (ret.Count == 0)
         {
-            ret.Add(new ListItem(((int)255).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
+            ret.Add(new ListItem(255.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
         }
         return ret;
     }
@@ -93,7 +93,7 @@ public sealed class ListItemProvider
         ContactManager ch = new ContactManager();
 
         ret = new List<ListItem>();
-        ret.Add(new ListItem(((int)65535).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
+        ret.Add(new ListItem(65535.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
         bool pc_contact_ver = cs.GetRadioModel().ContactVer;
 
         foreach (DBT_DCONTACT item in cs.GetDigitalContacts())
@@ -121,7 +121,7 @@ public sealed class ListItemProvider
         int nContactType = 0;
         int nCaller = 0;
         ret = new List<ListItem>();
-        ret.Add(new ListItem(((int)65535).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
+        ret.Add(new ListItem(65535.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
         bool pc_contact_ver = cs.GetRadioModel().ContactVer;
 
         // Skips id 65535, and entries whose decoded type is 1 while their call type is 2.
@@ -185,10 +185,10 @@ public sealed class ListItemProvider
     public IList<ListItem> GetSlotItems()
     {
         IList<ListItem> ret = new List<ListItem>();
-        ret.Add(new ListItem(((int)255).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
+        ret.Add(new ListItem(255.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778195308)]));
         for (int i = 0; i < 17; i++)
         {
-            ret.Add(new ListItem(((int)i).ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778262303)] + (i + 1).ToString()));
+            ret.Add(new ListItem(i.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778262303)] + (i + 1).ToString()));
         }
         return ret;
     }

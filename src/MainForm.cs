@@ -816,7 +816,7 @@ internal sealed class IntegerVariant : ValueHolder
                 break;
             // A null held object becomes 0. Objects that are not convertible make Convert throw.
             case StateKind.Object:
-                this.SetValue(Convert.ToInt32((object) ((ObjectHolder) a).GetValue()));
+                this.SetValue(Convert.ToInt32(((ObjectHolder) a).GetValue()));
                 break;
             // A char becomes its UTF-16 code, so 'A' gives 65.
             case StateKind.Char:

@@ -610,8 +610,7 @@ public sealed class ModelCatalog
         // Same 17 entries, ids 0 to 16, for the CS one-touch list.
         for (int i = 0; i <= 16; i = i + 1)
         {
-            var cs_oneTouch = new CS_DBT_ONECALL();
-            cs_oneTouch = convertTool.BuildCsOneCall();
+            var cs_oneTouch = convertTool.BuildCsOneCall();
             cs_oneTouch.usOneTouchID = (byte)i;
             list.GetCsOneCalls().Add(cs_oneTouch);
         }
@@ -1691,7 +1690,7 @@ public sealed class ModelCatalog
         data.SetRoams((IList<DBT_ROAM>)list_dbt_roam.OrderBy(f => f.ucRoamId).ToList());
 
         var list_dbt_rxgrplist = data.GetRxGroupLists().Cast<DBT_RX_GROUP_LIST>();
-        data.SetRxGroupLists((IList<DBT_RX_GROUP_LIST>)list_dbt_rxgrplist.OrderBy(f => (ushort)f.ucRglId).ToList());
+        data.SetRxGroupLists((IList<DBT_RX_GROUP_LIST>)list_dbt_rxgrplist.OrderBy(f => f.ucRglId).ToList());
 
         var list_dbt_scan = data.GetScans().Cast<DBT_SCAN>();
         data.SetScans((IList<DBT_SCAN>)list_dbt_scan.OrderBy(f => f.ucScanId).ToList());

@@ -733,9 +733,9 @@ public sealed class ModelParser
         DBT_MENU result =new DBT_MENU { };
         int offset = 0;
 
-        result.usMenuHoldTime = (byte)(data[offset]);
+        result.usMenuHoldTime = data[offset];
         offset++;
-        result.ucSettingVisible = (byte)(data[offset]);
+        result.ucSettingVisible = data[offset];
         offset++;
         result.menuPart1 = new MenuPart1().toModel(data[offset]);
         offset++;
@@ -855,9 +855,9 @@ public sealed class ModelParser
         DBT_MENU result = new DBT_MENU { };
         int offset = 0;
 
-        result.usMenuHoldTime = (byte)(data[offset]);
+        result.usMenuHoldTime = data[offset];
         offset++;
-        result.ucSettingVisible = (byte)(data[offset]);
+        result.ucSettingVisible = data[offset];
         offset++;
         result.menuPart1 = new MenuPart1().toModel(data[offset]);
         offset++;
@@ -3347,7 +3347,7 @@ public sealed class ModelParser
         DBT_MENU result;
         result = new DBT_MENU();
         int offset = 0;
-        result.ucSettingVisible = (byte)(data[offset]);
+        result.ucSettingVisible = data[offset];
         offset++;
         result.menuPart1 = new MenuPart1().toModel(data[offset]);
         offset++;

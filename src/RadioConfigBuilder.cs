@@ -1040,9 +1040,9 @@ public sealed class RadioConfigBuilder
         }
         dcg.ucReserve = 0x00;
         // All 128 contact slots start as 65535, so a new group contains no members.
-        dcg.usnContactArray = new ushort[128];
+        dcg.usnContactArray = new ushort[Limits.DcgContactSlots];
 
-        for (int i = 0; i < 128; i++)
+        for (int i = 0; i < Limits.DcgContactSlots; i++)
         {
             dcg.usnContactArray[i] = (ushort)65535;
         }

@@ -73,8 +73,8 @@ public sealed class SmsDataHelper
 	{
 		CS_DBT_STATUS status = new CS_DBT_STATUS();
 		// Id and code are each the lowest value not already used by a status.
-		status.ucStatusId = (byte)FindFreeStatusId(packet);
-		status.ucStatusCode = (byte)FindFreeStatusCode(packet);
+		status.ucStatusId = FindFreeStatusId(packet);
+		status.ucStatusCode = FindFreeStatusCode(packet);
 		status.usContentType = 0;
 		string data = MakeUniqueContent(packet, status);
 		// Length is in characters and stored through a byte, so over 255 characters wraps.

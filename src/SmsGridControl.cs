@@ -180,8 +180,7 @@ public sealed class SmsGridControl : UserControl
             // at least that many entries.
             for (int i = 0; i < Limits.MaxSmsCount; i++)
             {
-                CS_DBT_SMS sms = new CS_DBT_SMS();
-                sms = ((MainForm2)ParentForm).Device.GetCsSms()[i];
+                CS_DBT_SMS sms = ((MainForm2)ParentForm).Device.GetCsSms()[i];
                 if (sms.ucSmsId != 0xff)
                 {
                     string strTemp = dataHelper.DecodeText(sms.strContent).Replace("\0", string.Empty);
