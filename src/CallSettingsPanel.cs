@@ -90,13 +90,13 @@ public sealed class CallSettingsPanel : UserControl
     /// <summary>
     ///功率等级组合框绑定数据
     /// </summary>
-    /// <param name="flag">是否开启MPower功能</param>
+    /// <param name="mPowerEnabled">是否开启MPower功能</param>
     /// <returns>呼叫方式空间集合</returns>
-    private System.Collections.Generic.IList<ListItem> GetucPowerLevSource(bool flag)
+    private System.Collections.Generic.IList<ListItem> GetucPowerLevSource(bool mPowerEnabled)
     {
         System.Collections.Generic.IList<ListItem> source = new System.Collections.Generic.List<ListItem>();
         source.Add(new ListItem(StringLookup.fix(778195395), ModelCatalog.LocalizedStrings[StringLookup.fix(778195685)]));
-        if (flag)
+        if (mPowerEnabled)
         {
             source.Add(new ListItem(StringLookup.fix(778195382), ModelCatalog.LocalizedStrings[StringLookup.fix(778196692)]));
         }
@@ -784,8 +784,8 @@ public sealed class CallSettingsPanel : UserControl
         {
             // Key options apply only to encryption types other than 0 and 1. For types 0 and 1
             // they are also unchecked, so stale flags are not saved.
-            byte flag = byte.Parse(ucEncryptType.SelectedValue.ToString());
-            if (flag != 0 && flag != 1)
+            byte encryptType = byte.Parse(ucEncryptType.SelectedValue.ToString());
+            if (encryptType != 0 && encryptType != 1)
             {
                 cbbRandomkey.Enabled = cbAES.Checked;
                 cbbTestkey.Enabled = cbAES.Checked;
@@ -824,8 +824,8 @@ public sealed class CallSettingsPanel : UserControl
         {
             ucEncryptKeyID.SelectedIndex = 0;
         }
-        byte flag = byte.Parse(ucEncryptType.SelectedValue.ToString());
-        if (flag != 0 && flag != 1)
+        byte encryptType = byte.Parse(ucEncryptType.SelectedValue.ToString());
+        if (encryptType != 0 && encryptType != 1)
         {
             cbbRandomkey.Enabled = cbAES.Checked;
             cbbTestkey.Enabled = cbAES.Checked;

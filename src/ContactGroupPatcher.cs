@@ -125,11 +125,11 @@ public sealed class ContactGroupPatcher
 		// being iterated.
 		for (int i = 0; i < list.Count; i++)
 		{
-			CS_DBT_DMRCONTACT_LIST item2 = list[i];
-			contactManager.DeleteDmrContact(item2.ucContactID, store);
+			CS_DBT_DMRCONTACT_LIST contact = list[i];
+			contactManager.DeleteDmrContact(contact.ucContactID, store);
 		}
-		CS_DBT_DMRCONTACT_LIST item3 = builder.BuildCsDmrContactListA(store);
-		store.GetCsDmrContactLists().Add(item3);
+		CS_DBT_DMRCONTACT_LIST newContact = builder.BuildCsDmrContactListA(store);
+		store.GetCsDmrContactLists().Add(newContact);
 		for (int i = 0; i < store.GetCsGroups().Count; i++)
 		{
 			CS_DBT_GROUP cs_DBT_GROUP = store.GetCsGroups()[i];
@@ -137,7 +137,7 @@ public sealed class ContactGroupPatcher
 			cs_DBT_GROUP.usnContactArray = new ushort[16];
 			// Slot 0 takes the new contact's id and slots 1 to 15 are set to 65535, giving a
 			// member count of 1.
-			cs_DBT_GROUP.usnContactArray[0] = item3.ucContactID;
+			cs_DBT_GROUP.usnContactArray[0] = newContact.ucContactID;
 			for (int k = 1; k < 16; k++)
 			{
 				cs_DBT_GROUP.usnContactArray[k] = 65535;
@@ -167,21 +167,21 @@ public sealed class ContactGroupPatcher
 		}
 		if (keyType == 1)
 		{
-			foreach (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 item2 in store.GetCsDmrArc4Keys())
+			foreach (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 arc4Key in store.GetCsDmrArc4Keys())
 			{
-				if (item2.ucKeyId != byte.MaxValue && item2.ucKeyAlias != null)
+				if (arc4Key.ucKeyId != byte.MaxValue && arc4Key.ucKeyAlias != null)
 				{
-					list.Add(new ListItem(item2.ucKeyId.ToString(), catalog.DecodeUnicodeString(item2.ucKeyAlias)));
+					list.Add(new ListItem(arc4Key.ucKeyId.ToString(), catalog.DecodeUnicodeString(arc4Key.ucKeyAlias)));
 				}
 			}
 		}
 		if (keyType == 2)
 		{
-			foreach (CS_DBT_DMR_ENCRYPT_KEY_T_AES item3 in store.GetCsDmrAesKeys())
+			foreach (CS_DBT_DMR_ENCRYPT_KEY_T_AES aesKey in store.GetCsDmrAesKeys())
 			{
-				if (item3.ucKeyId != byte.MaxValue && item3.ucKeyAlias != null)
+				if (aesKey.ucKeyId != byte.MaxValue && aesKey.ucKeyAlias != null)
 				{
-					list.Add(new ListItem(item3.ucKeyId.ToString(), catalog.DecodeUnicodeString(item3.ucKeyAlias)));
+					list.Add(new ListItem(aesKey.ucKeyId.ToString(), catalog.DecodeUnicodeString(aesKey.ucKeyAlias)));
 				}
 			}
 		}

@@ -46,16 +46,16 @@ public sealed class ContactManager
 		// Scans call ids from 1 up to 16777214 (the 24-bit range) and returns the first one no
 		// contact uses. It returns 0 when all are used.
 		int i;
-		bool flag;
-		var num = 0;
-		flag = false;
+		bool used;
+		var freeId = 0;
+		used = false;
 		int callID;
 		int callerID = 0;
 		callID = 0;
 		var isContactVer = contact.GetRadioModel().ContactVer;
 		for (i = 1; i < 16777215; i++)
 		{
-			flag = false;
+			used = false;
 			foreach (var item in contact.GetDigitalContacts())
 			{
 				DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, contact.GetDmrBasic().ucCallMode);
@@ -67,22 +67,22 @@ public sealed class ContactManager
 					{
 						continue;
 					}
-					flag = true;
+					used = true;
 					break;
 				}
 				if (callerID == (int) callType && callID == i)
 				{
-					flag = true;
+					used = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!used)
 			{
-				num = i;
+				freeId = i;
 				break;
 			}
 		}
-		return num;
+		return freeId;
 	}
 
 	/// <param name="callType">콜 타입</param>
@@ -139,28 +139,28 @@ public sealed class ContactManager
 		// Reads the same 4-bit type and 28-bit id as the isCallerVer1 layout of DecodeCallId, bit
 		// by bit. The isCallerVer1 and mode arguments are not used. The bit indexes assume the
 		// little-endian order that BitConverter gives on the usual Windows hosts.
-		var array = new byte[4];
-		Array.Copy(BitConverter.GetBytes(unCallerId), 0, array, 0, 4);
-		var bitArray2 = new BitArray(array);
+		var callerIdBytes = new byte[4];
+		Array.Copy(BitConverter.GetBytes(unCallerId), 0, callerIdBytes, 0, 4);
+		var bitArray2 = new BitArray(callerIdBytes);
 		var bitArray3 = new BitArray(4);
 		bitArray3[3] = bitArray2[31];
 		bitArray3[2] = bitArray2[30];
 		bitArray3[1] = bitArray2[29];
 		bitArray3[0] = bitArray2[28];
-		var array2 = new byte[1];
+		var typeBytes = new byte[1];
 		// The four copied bits land in the low nibble of one byte, so n1 is 0..15.
-		bitArray3.CopyTo(array2, 0);
-		n1 = array2[0];
-		var bitArray4 = new BitArray(array);
+		bitArray3.CopyTo(typeBytes, 0);
+		n1 = typeBytes[0];
+		var bitArray4 = new BitArray(callerIdBytes);
 		// Clearing bits 28 to 31 before converting back leaves the 28-bit id. Bit 31 is cleared,
 		// so the result is never negative.
 		bitArray4[31] = false;
 		bitArray4[30] = false;
 		bitArray4[29] = false;
 		bitArray4[28] = false;
-		var array3 = new byte[4];
-		bitArray4.CopyTo(array3, 0);
-		n2 = BitConverter.ToInt32(array3, 0);
+		var idBytes = new byte[4];
+		bitArray4.CopyTo(idBytes, 0);
+		n2 = BitConverter.ToInt32(idBytes, 0);
 
 	}
 
@@ -190,30 +190,30 @@ public sealed class ContactManager
 		// past every consecutive taken id. Example: taken ids [1, 2, 4] give 3. Each step goes
 		// through ClampPhoneNumber, so running past a numbering limit pins the result instead of
 		// growing it.
-		var num = 1;
+		var freeId = 1;
 		var list = new List<int>();
 		var callerType = (int)callType;
-		var num2 = 0;
+		var decodedType = 0;
 		var callID = 0;
 		foreach (var item in contact.GetDigitalContacts())
 		{
-			DecodeCallIdFields(item.ulCallerId, ref num2, ref callID);
-			if (num2.Equals(callerType))
+			DecodeCallIdFields(item.ulCallerId, ref decodedType, ref callID);
+			if (decodedType.Equals(callerType))
 			{
 				list.Add(callID);
 			}
 		}
 		list.Sort();
-		list.IndexOf(num);
+		list.IndexOf(freeId);
 		for (var i = 0; i < list.Count; i++)
 		{
-			if (num != list[i])
+			if (freeId != list[i])
 			{
 				continue;
 			}
-			num = ClampPhoneNumber(num + 1);
+			freeId = ClampPhoneNumber(freeId + 1);
 		}
-		return num;
+		return freeId;
 	}
 
 	/// <param name="unCallerId">전체 Id</param>
@@ -362,20 +362,20 @@ public sealed class ContactManager
 		{
 			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200239)];
 		}
-		var text2 = string.Empty;
-		var num = 0;
-		while (num < contact.GetRadioModel().ContactMaxCount)
+		var name = string.Empty;
+		var i = 0;
+		while (i < contact.GetRadioModel().ContactMaxCount)
 		{
-			text2 = text + (num + 1);
+			name = text + (i + 1);
 			// 65535 is passed as the "own" contact id so that no existing contact is excluded from
 			// the name check.
-			if (!ContactNameExists(text2, 65535, contact))
+			if (!ContactNameExists(name, 65535, contact))
 			{
 				break;
 			}
-			num++;
+			i++;
 		}
-		return text2;
+		return name;
 	}
 
 	/// <summary>명칭 중복 체크
@@ -447,9 +447,9 @@ public sealed class ContactManager
 	/// </summary>
 	/// <param name="contactID">콘텍트 id</param>
 	/// <param name="contact">컨텍트</param>
-	/// <param name="flag">검색 여부</param>
+	/// <param name="found">검색 여부</param>
 	/// <returns>검색 후 아이템이 있으면 구조체 값 아니면 null 리턴</returns>
-	public DM037_V2.Model.CS_DBT_DMRCONTACT_LIST FindDmrContactById(ushort contactID, RadioDataStore contact, ref bool flag)
+	public DM037_V2.Model.CS_DBT_DMRCONTACT_LIST FindDmrContactById(ushort contactID, RadioDataStore contact, ref bool found)
 	{
 		// flag is only ever set to true here. The caller must reset it to false before the call
 		// for it to report a miss. The return value is null on a miss.
@@ -461,7 +461,7 @@ public sealed class ContactManager
 				continue;
 			}
 			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[i];
-			flag = true;
+			found = true;
 			break;
 		}
 		return cSDBT_DMRCONTACT_LIST;
@@ -542,13 +542,13 @@ public sealed class ContactManager
 	{
 		// Renumbers usSortId to match list position, 0..Count-1. It must run after any reorder or
 		// removal so that sort ids stay dense and unique.
-		var num = 0;
-		while (num < contact.GetDigitalContacts().Count)
+		var i = 0;
+		while (i < contact.GetDigitalContacts().Count)
 		{
-			var dBT_DCONTACT = contact.GetDigitalContacts()[num];
-			dBT_DCONTACT.usSortId = (ushort) num;
-			contact.GetDigitalContacts()[num] = dBT_DCONTACT;
-			num++;
+			var dBT_DCONTACT = contact.GetDigitalContacts()[i];
+			dBT_DCONTACT.usSortId = (ushort) i;
+			contact.GetDigitalContacts()[i] = dBT_DCONTACT;
+			i++;
 		}
 	}
 
@@ -559,14 +559,14 @@ public sealed class ContactManager
 		// Renumbers the given subset 0..Count-1 and copies each entry back into the store by
 		// ucContactID. The name sort ids of entries outside the subset are left as they were, so
 		// two subsets can share values.
-		var num = 0;
-		while (num < contactSorts.Count)
+		var i = 0;
+		while (i < contactSorts.Count)
 		{
-			var item = contactSorts[num];
-			item.ucNameSortID = (ushort) num;
-			contactSorts[num] = item;
+			var item = contactSorts[i];
+			item.ucNameSortID = (ushort) i;
+			contactSorts[i] = item;
 			ReplaceDmrContact(cnew, item);
-			num++;
+			i++;
 		}
 	}
 
@@ -905,26 +905,26 @@ public sealed class ContactManager
 	public void ReassignDmrContactSortIds(RadioDataStore contact)
 	{
 		// Renumbers every DMR entry's name sort id to its list position.
-		var num = 0;
-		while (num < contact.GetCsDmrContactLists().Count)
+		var i = 0;
+		while (i < contact.GetCsDmrContactLists().Count)
 		{
-			var item = contact.GetCsDmrContactLists()[num];
-			item.ucNameSortID = (ushort) num;
-			contact.GetCsDmrContactLists()[num] = item;
-			num++;
+			var item = contact.GetCsDmrContactLists()[i];
+			item.ucNameSortID = (ushort) i;
+			contact.GetCsDmrContactLists()[i] = item;
+			i++;
 		}
 	}
 
 	/// <param name="contact">컨텍트</param>
 	public void ReassignDmrNameOrder(RadioDataStore contact)
 	{
-		var num = 0;
-		while (num < contact.GetCsDmrContactLists().Count)
+		var i = 0;
+		while (i < contact.GetCsDmrContactLists().Count)
 		{
-			var item = contact.GetCsDmrContactLists()[num];
-			item.ucNameSortID = (ushort) num;
-			contact.GetCsDmrContactLists()[num] = item;
-			num++;
+			var item = contact.GetCsDmrContactLists()[i];
+			item.ucNameSortID = (ushort) i;
+			contact.GetCsDmrContactLists()[i] = item;
+			i++;
 		}
 	}
 
@@ -973,27 +973,27 @@ public sealed class ContactManager
 		// Candidates are compared against ucContactID + 1, so the result is a 1-based number that
 		// lines up with 0-based contact ids. Private numbers stop below Limits.MaxDmrContactCount,
 		// group numbers below 16777215. Any other type, or no free number, gives 0.
-		var num = 0;
-		int num3;
-		var num4 = 0;
-		num3 = 0;
+		var used = 0;
+		int contactNumber;
+		var freeNumber = 0;
+		contactNumber = 0;
 		if (callType == RadioEnums.ContactAction.Call_Type_Private)
 		{
 			for (var i = 1; i < Limits.MaxDmrContactCount; i++)
 			{
-				num = 0;
+				used = 0;
 				foreach (var item in contact.GetCsDmrContactLists())
 				{
-					num3 = item.ucContactID + 1;
-					if (num3 == i)
+					contactNumber = item.ucContactID + 1;
+					if (contactNumber == i)
 					{
-						num = 1;
+						used = 1;
 						break;
 					}
 				}
-				if (num == 0)
+				if (used == 0)
 				{
-					num4 = i;
+					freeNumber = i;
 					break;
 				}
 			}
@@ -1002,24 +1002,24 @@ public sealed class ContactManager
 		{
 			for (var j = 1; j < 16777215; j++)
 			{
-				num = 0;
+				used = 0;
 				foreach (var item in contact.GetCsDmrContactLists())
 				{
-					num3 = item.ucContactID + 1;
-					if (num3 == j)
+					contactNumber = item.ucContactID + 1;
+					if (contactNumber == j)
 					{
-						num = 1;
+						used = 1;
 						break;
 					}
 				}
-				if (num == 0)
+				if (used == 0)
 				{
-					num4 = j;
+					freeNumber = j;
 					break;
 				}
 			}
 		}
-		return num4;
+		return freeNumber;
 	}
 
 	/// <param name="contact">컨텍트</param>
@@ -1028,11 +1028,11 @@ public sealed class ContactManager
 		// Finds the next free individual (type 2) number in the AAA BB CCC layout. The search
 		// starts from the last type-2 entry in the list, but only when the list has at least two
 		// entries, and otherwise from 32820200.
-		var num2 = 328;
-		var num3 = 20;
+		var startPrefix = 328;
+		var startMiddle = 20;
 		var n2 = 200;
-		var num4 = num2 * 100000 + num3 * 1000 + n2;
-		int num5;
+		var candidateId = startPrefix * 100000 + startMiddle * 1000 + n2;
+		int callerType;
 		int n3;
 		bool isContactVer;
 		int result;
@@ -1042,22 +1042,22 @@ public sealed class ContactManager
 		int n7;
 		int n8;
 		int n9;
-		num5 = 0;
+		callerType = 0;
 		n3 = 0;
 		isContactVer = contact.GetRadioModel().ContactVer;
 		if (contact.GetCsDmrContactLists().Count >= 2)
 		{
 			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
 				// The list is scanned from the end, so the newest type-2 entry sets the starting
 				// point, not the largest one.
-				if (num5 == 2)
+				if (callerType == 2)
 				{
-					num4 = n3;
-					num2 = num4 / 100000;
-					num3 = num4 % 100000 / 1000;
-					n2 = num4 % 1000;
+					candidateId = n3;
+					startPrefix = candidateId / 100000;
+					startMiddle = candidateId % 100000 / 1000;
+					n2 = candidateId % 1000;
 					break;
 				}
 			}
@@ -1066,33 +1066,33 @@ public sealed class ContactManager
 		{
 			// In call mode 2 the valid range is BB 20..65 and CCC 200..899. A starting point
 			// outside 32820200..80665898 resets the search to the start.
-			if (num4 >= 80665899 || num4 < 32820200)
+			if (candidateId >= 80665899 || candidateId < 32820200)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 200;
 			}
-			for (result = num2; result <= 806; result++)
+			for (result = startPrefix; result <= 806; result++)
 			{
-				for (n6 = num3; n6 <= 65; n6++)
+				for (n6 = startMiddle; n6 <= 65; n6++)
 				{
 					for (n7 = n2; n7 <= 899; n7++)
 					{
-						num4 = result * 100000 + n6 * 1000 + n7;
-						var flag = false;
+						candidateId = result * 100000 + n6 * 1000 + n7;
+						var used = false;
 						foreach (var item in contact.GetCsDmrContactLists())
 						{
-							DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-							if (num5 != 2 || n3 != num4)
+							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							if (callerType != 2 || n3 != candidateId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num4;
+							return candidateId;
 						}
 						// Once a CCC run is exhausted, the start is set back so the next BB row
 						// begins at 200 instead of the seeded value. The BB reset below does the
@@ -1104,7 +1104,7 @@ public sealed class ContactManager
 					}
 					if (n6 >= 65)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
@@ -1113,35 +1113,35 @@ public sealed class ContactManager
 		{
 			// In other modes BB 20..41 allows CCC up to 899, and BB 42..89 up to 549. The upper
 			// bound 80689549 is the last valid number.
-			if (num4 >= 80689549 || num4 < 32820201)
+			if (candidateId >= 80689549 || candidateId < 32820201)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 200;
 			}
-			for (n4 = num2; n4 <= 806; n4++)
+			for (n4 = startPrefix; n4 <= 806; n4++)
 			{
-				for (n5 = num3; n5 <= 89; n5++)
+				for (n5 = startMiddle; n5 <= 89; n5++)
 				{
 					if (n5 < 42)
 					{
 						for (n8 = n2; n8 <= 899; n8++)
 						{
-							num4 = n4 * 100000 + n5 * 1000 + n8;
-							var flag = false;
+							candidateId = n4 * 100000 + n5 * 1000 + n8;
+							var used = false;
 							foreach (var item in contact.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-								if (num5 != 2 || n3 != num4)
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n8 >= 899)
 							{
@@ -1153,21 +1153,21 @@ public sealed class ContactManager
 					{
 						for (n9 = n2; n9 <= 549; n9++)
 						{
-							num4 = n4 * 100000 + n5 * 1000 + n9;
-							var flag = false;
+							candidateId = n4 * 100000 + n5 * 1000 + n9;
+							var used = false;
 							foreach (var item in contact.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-								if (num5 != 2 || n3 != num4)
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n9 >= 549)
 							{
@@ -1177,14 +1177,14 @@ public sealed class ContactManager
 					}
 					if (n5 >= 89)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
 		// When every number is taken, the last candidate tried is returned, and it is already in
 		// use.
-		return num4;
+		return candidateId;
 	}
 
 	/// <param name="contact">컨텍트</param>
@@ -1192,11 +1192,11 @@ public sealed class ContactManager
 	{
 		// Same search as FindNextDmrCallerId, run over the digital contacts using the DMR basic
 		// call mode.
-		var num2 = 328;
-		var num3 = 20;
+		var startPrefix = 328;
+		var startMiddle = 20;
 		var n2 = 200;
-		var num4 = num2 * 100000 + num3 * 1000 + n2;
-		int num5;
+		var candidateId = startPrefix * 100000 + startMiddle * 1000 + n2;
+		int callerType;
 		int n3;
 		bool isContactVer;
 		int result;
@@ -1206,53 +1206,53 @@ public sealed class ContactManager
 		int n7;
 		int n8;
 		int n9;
-		num5 = 0;
+		callerType = 0;
 		n3 = 0;
 		isContactVer = contact.GetRadioModel().ContactVer;
 		if (contact.GetDigitalContacts().Count >= 2)
 		{
 			for (result = contact.GetDigitalContacts().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-				if (num5 == 2)
+				DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				if (callerType == 2)
 				{
-					num4 = n3;
-					num2 = num4 / 100000;
-					num3 = num4 % 100000 / 1000;
-					n2 = num4 % 1000;
+					candidateId = n3;
+					startPrefix = candidateId / 100000;
+					startMiddle = candidateId % 100000 / 1000;
+					n2 = candidateId % 1000;
 					break;
 				}
 			}
 		}
 		if (contact.GetDmrBasic().ucCallMode == 2)
 		{
-			if (num4 >= 80665899 || num4 < 32820200)
+			if (candidateId >= 80665899 || candidateId < 32820200)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 200;
 			}
-			for (result = num2; result <= 806; result++)
+			for (result = startPrefix; result <= 806; result++)
 			{
-				for (n6 = num3; n6 <= 65; n6++)
+				for (n6 = startMiddle; n6 <= 65; n6++)
 				{
 					for (n7 = n2; n7 <= 899; n7++)
 					{
-						num4 = result * 100000 + n6 * 1000 + n7;
-						var flag = false;
+						candidateId = result * 100000 + n6 * 1000 + n7;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-							if (num5 != 2 || n3 != num4)
+							DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							if (callerType != 2 || n3 != candidateId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num4;
+							return candidateId;
 						}
 						if (n7 >= 899)
 						{
@@ -1261,7 +1261,7 @@ public sealed class ContactManager
 					}
 					if (n6 >= 65)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
@@ -1269,35 +1269,35 @@ public sealed class ContactManager
 		else
 		{
 			// The lower reset bound here is 32820200, while the DMR variant uses 32820201.
-			if (num4 >= 80689549 || num4 < 32820200)
+			if (candidateId >= 80689549 || candidateId < 32820200)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 200;
 			}
-			for (n4 = num2; n4 <= 806; n4++)
+			for (n4 = startPrefix; n4 <= 806; n4++)
 			{
-				for (n5 = num3; n5 <= 89; n5++)
+				for (n5 = startMiddle; n5 <= 89; n5++)
 				{
 					if (n5 < 42)
 					{
 						for (n8 = n2; n8 <= 899; n8++)
 						{
-							num4 = n4 * 100000 + n5 * 1000 + n8;
-							var flag = false;
+							candidateId = n4 * 100000 + n5 * 1000 + n8;
+							var used = false;
 							foreach (var item in contact.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-								if (num5 != 2 || n3 != num4)
+								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n8 >= 899)
 							{
@@ -1309,21 +1309,21 @@ public sealed class ContactManager
 					{
 						for (n9 = n2; n9 <= 549; n9++)
 						{
-							num4 = n4 * 100000 + n5 * 1000 + n9;
-							var flag = false;
+							candidateId = n4 * 100000 + n5 * 1000 + n9;
+							var used = false;
 							foreach (var item in contact.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref num5, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-								if (num5 != 2 || n3 != num4)
+								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n9 >= 549)
 							{
@@ -1333,12 +1333,12 @@ public sealed class ContactManager
 					}
 					if (n5 >= 89)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
-		return num4;
+		return candidateId;
 	}
 
 	/// <param name="contact">컨텍트</param>
@@ -1346,11 +1346,11 @@ public sealed class ContactManager
 	{
 		// Finds the next free group (type 1) number. Group numbers use CCC 900..999 instead of the
 		// individual range.
-		var num2 = 328;
-		var num3 = 20;
+		var startPrefix = 328;
+		var startMiddle = 20;
 		var n2 = 900;
-		var num4 = num2 * 100000 + num3 * 1000 + n2;
-		int num5;
+		var candidateId = startPrefix * 100000 + startMiddle * 1000 + n2;
+		int callerType;
 		int n3;
 		bool isContactVer;
 		int result;
@@ -1360,20 +1360,20 @@ public sealed class ContactManager
 		int n7;
 		int n8;
 		int n9;
-		num5 = 0;
+		callerType = 0;
 		n3 = 0;
 		isContactVer = contact.GetRadioModel().ContactVer;
 		if (contact.GetCsDmrContactLists().Count >= 2)
 		{
 			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-				if (num5 == 1)
+				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				if (callerType == 1)
 				{
-					num4 = n3;
-					num2 = num4 / 100000;
-					num3 = num4 % 100000 / 1000;
-					n2 = num4 % 1000;
+					candidateId = n3;
+					startPrefix = candidateId / 100000;
+					startMiddle = candidateId % 100000 / 1000;
+					n2 = candidateId % 1000;
 					break;
 				}
 			}
@@ -1381,33 +1381,33 @@ public sealed class ContactManager
 		if (contact.GetCsGeneralSettings().ucCallMode == 2)
 		{
 			// Call mode 2 allows BB 20..99 with CCC 900..999.
-			if (num4 >= 80699999 || num4 <= 32820900)
+			if (candidateId >= 80699999 || candidateId <= 32820900)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 900;
 			}
-			for (result = num2; result <= 806; result++)
+			for (result = startPrefix; result <= 806; result++)
 			{
-				for (n6 = num3; n6 <= 99; n6++)
+				for (n6 = startMiddle; n6 <= 99; n6++)
 				{
 					for (n7 = n2; n7 <= 999; n7++)
 					{
-						num4 = result * 100000 + n6 * 1000 + n7;
-						var flag = false;
+						candidateId = result * 100000 + n6 * 1000 + n7;
+						var used = false;
 						foreach (var item in contact.GetCsDmrContactLists())
 						{
-							DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-							if (num5 != 1 || n3 != num4)
+							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							if (callerType != 1 || n3 != candidateId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num4;
+							return candidateId;
 						}
 						if (n7 >= 999)
 						{
@@ -1416,7 +1416,7 @@ public sealed class ContactManager
 					}
 					if (n6 >= 99)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
@@ -1427,33 +1427,33 @@ public sealed class ContactManager
 			// 90 or 97..99 with CCC 0..999.
 			if (contact.GetCsGeneralSettings().ucGroupQueue == 2 || contact.GetCsGeneralSettings().ucGroupQueue == 0)
 			{
-				if (num4 >= 80689999 || num4 <= 32820900)
+				if (candidateId >= 80689999 || candidateId <= 32820900)
 				{
-					num2 = 328;
-					num3 = 20;
+					startPrefix = 328;
+					startMiddle = 20;
 					n2 = 900;
 				}
-				for (result = num2; result <= 806; result++)
+				for (result = startPrefix; result <= 806; result++)
 				{
-					for (n4 = num3; n4 <= 89; n4++)
+					for (n4 = startMiddle; n4 <= 89; n4++)
 					{
 						for (n8 = n2; n8 <= 999; n8++)
 						{
-							num4 = result * 100000 + n4 * 1000 + n8;
-							var flag = false;
+							candidateId = result * 100000 + n4 * 1000 + n8;
+							var used = false;
 							foreach (var item in contact.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-								if (num5 != 1 || n3 != num4)
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (callerType != 1 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n8 >= 999)
 							{
@@ -1462,22 +1462,22 @@ public sealed class ContactManager
 						}
 						if (n4 >= 89)
 						{
-							num3 = 20;
+							startMiddle = 20;
 						}
 					}
 				}
 			}
 			else
 			{
-				if (num4 >= 80699999 || num4 <= 32890000)
+				if (candidateId >= 80699999 || candidateId <= 32890000)
 				{
-					num2 = 328;
-					num3 = 90;
+					startPrefix = 328;
+					startMiddle = 90;
 					n2 = 0;
 				}
-				for (result = num2; result <= 806; result++)
+				for (result = startPrefix; result <= 806; result++)
 				{
-					for (n5 = num3; n5 <= 99; n5++)
+					for (n5 = startMiddle; n5 <= 99; n5++)
 					{
 						// Skips BB 91 to 96, which are not valid for this queue scheme.
 						if (n5 != 90 && n5 < 97)
@@ -1486,21 +1486,21 @@ public sealed class ContactManager
 						}
 						for (n9 = n2; n9 <= 999; n9++)
 						{
-							num4 = result * 100000 + n5 * 1000 + n9;
-							var flag = false;
+							candidateId = result * 100000 + n5 * 1000 + n9;
+							var used = false;
 							foreach (var item in contact.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref num5, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
-								if (num5 != 1 || n3 != num4)
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								if (callerType != 1 || n3 != candidateId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num4;
+								return candidateId;
 							}
 							if (n9 >= 999)
 							{
@@ -1509,13 +1509,13 @@ public sealed class ContactManager
 						}
 						if (n5 >= 99)
 						{
-							num3 = 90;
+							startMiddle = 90;
 						}
 					}
 				}
 			}
 		}
-		return num4;
+		return candidateId;
 	}
 
 	/// <param name="callType">콜 타입</param>
@@ -1524,15 +1524,15 @@ public sealed class ContactManager
 	{
 		// Same walk as FindFreeCallerSlot, over the DMR list: the first number at or above 1 that
 		// is not taken by an entry of this type, clamped by ClampPhoneNumber.
-		var num = 1;
+		var freeId = 1;
 		var list = new List<int>();
 		var callerType = (int) callType;
-		var num2 = 0;
+		var decodedType = 0;
 		var callID = 0;
 		foreach (var item in contact.GetCsDmrContactLists())
 		{
-			DecodeCallIdFields(item.ucCallID, ref num2, ref callID);
-			if (num2.Equals(callerType))
+			DecodeCallIdFields(item.ucCallID, ref decodedType, ref callID);
+			if (decodedType.Equals(callerType))
 			{
 				list.Add(callID);
 			}
@@ -1540,23 +1540,23 @@ public sealed class ContactManager
 		list.Sort();
 		for (var i = 0; i < list.Count; i++)
 		{
-			if (num != list[i])
+			if (freeId != list[i])
 			{
 				continue;
 			}
-			num = ClampPhoneNumber(num + 1);
+			freeId = ClampPhoneNumber(freeId + 1);
 		}
-		return num;
+		return freeId;
 	}
 
 	/// <param name="contact">컨텍트</param>
 	public int FindNextAnalogGroupCallerId(RadioDataStore contact)
 	{
-		var num2 = 328;
-		var num3 = 20;
+		var startPrefix = 328;
+		var startMiddle = 20;
 		var n2 = 900;
-		var num4 = num2 * 100000 + num3 * 1000 + n2;
-		int num5;
+		var candidateId = startPrefix * 100000 + startMiddle * 1000 + n2;
+		int i;
 		int n3 = 0;
 		var isContactVer = contact.GetRadioModel().ContactVer;
 		var n4 = 0;
@@ -1566,15 +1566,15 @@ public sealed class ContactManager
 		int n8;
 		if (contact.GetDigitalContacts().Count >= 2)
 		{
-			for (num5 = contact.GetDigitalContacts().Count - 1; num5 >= 0; num5--)
+			for (i = contact.GetDigitalContacts().Count - 1; i >= 0; i--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[num5].ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(contact.GetDigitalContacts()[i].ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
 				if (n4 == 1)
 				{
-					num4 = n3;
-					num2 = num4 / 100000;
-					num3 = num4 % 100000 / 1000;
-					n2 = num4 % 1000;
+					candidateId = n3;
+					startPrefix = candidateId / 100000;
+					startMiddle = candidateId % 100000 / 1000;
+					n2 = candidateId % 1000;
 					break;
 				}
 			}
@@ -1583,33 +1583,33 @@ public sealed class ContactManager
 		// 97..99 with CCC 0..999, as in the DMR group search.
 		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
 		{
-			if (num4 >= 80689999 || num4 <= 32820900)
+			if (candidateId >= 80689999 || candidateId <= 32820900)
 			{
-				num2 = 328;
-				num3 = 20;
+				startPrefix = 328;
+				startMiddle = 20;
 				n2 = 900;
 			}
-			for (num5 = num2; num5 <= 806; num5++)
+			for (i = startPrefix; i <= 806; i++)
 			{
-				for (n6 = num3; n6 <= 89; n6++)
+				for (n6 = startMiddle; n6 <= 89; n6++)
 				{
 					for (n7 = n2; n7 <= 999; n7++)
 					{
-						num4 = num5 * 100000 + n6 * 1000 + n7;
-						var flag = false;
+						candidateId = i * 100000 + n6 * 1000 + n7;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
 							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-							if (n4 != 1 || n3 != num4)
+							if (n4 != 1 || n3 != candidateId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num4;
+							return candidateId;
 						}
 						if (n7 >= 999)
 						{
@@ -1618,22 +1618,22 @@ public sealed class ContactManager
 					}
 					if (n6 >= 89)
 					{
-						num3 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
 		else
 		{
-			if (num4 >= 80699999 || num4 <= 32890000)
+			if (candidateId >= 80699999 || candidateId <= 32890000)
 			{
-				num2 = 328;
-				num3 = 90;
+				startPrefix = 328;
+				startMiddle = 90;
 				n2 = 0;
 			}
-			for (num5 = num2; num5 <= 806; num5++)
+			for (i = startPrefix; i <= 806; i++)
 			{
-				for (n5 = num3; n5 <= 99; n5++)
+				for (n5 = startMiddle; n5 <= 99; n5++)
 				{
 					if (n5 != 90 && n5 < 97)
 					{
@@ -1641,21 +1641,21 @@ public sealed class ContactManager
 					}
 					for (n8 = n2; n8 <= 999; n8++)
 					{
-						num4 = num5 * 100000 + n5 * 1000 + n8;
-						var flag = false;
+						candidateId = i * 100000 + n5 * 1000 + n8;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
 							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
-							if (n4 != 1 || n3 != num4)
+							if (n4 != 1 || n3 != candidateId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num4;
+							return candidateId;
 						}
 						if (n8 >= 999)
 						{
@@ -1664,12 +1664,12 @@ public sealed class ContactManager
 					}
 					if (n5 >= 99)
 					{
-						num3 = 90;
+						startMiddle = 90;
 					}
 				}
 			}
 		}
-		return num4;
+		return candidateId;
 	}
 
 	/// <param name="callType">콜 타입</param>
@@ -1680,19 +1680,19 @@ public sealed class ContactManager
 		// checks are identical. Other call types return an empty string.
 		FindFreeContactNumber(callType, contact);
 		var text = string.Empty;
-		var text2 = string.Empty;
+		var name = string.Empty;
 		if (callType == RadioEnums.ContactAction.Call_Type_Group)
 		{
 			text = ModelCatalog.LocalizedStrings[StringLookup.fix(778200240)];
-			var num = 0;
-			while (num < Limits.MaxDmrContactCount)
+			var index = 0;
+			while (index < Limits.MaxDmrContactCount)
 			{
-				text2 = text + (num + 1);
-				if (!DmrNameTaken(text2, 65535, contact))
+				name = text + (index + 1);
+				if (!DmrNameTaken(name, 65535, contact))
 				{
 					break;
 				}
-				num++;
+				index++;
 			}
 		}
 		else if (callType == RadioEnums.ContactAction.Call_Type_Private)
@@ -1701,27 +1701,27 @@ public sealed class ContactManager
 			var i = 0;
 			while (i < Limits.MaxDmrContactCount)
 			{
-				text2 = text + (i + 1);
-				if (!DmrNameExists(text2, 65535, contact))
+				name = text + (i + 1);
+				if (!DmrNameExists(name, 65535, contact))
 				{
 					break;
 				}
 				i++;
 			}
 		}
-		return text2;
+		return name;
 	}
 
 	/// <param name="contact">컨텍트</param>
 	public void MarkContactsInUse(RadioDataStore contact)
 	{
-		var flag = false;
+		var inUse = false;
 		// All flags are cleared first, so a contact that is no longer referenced drops its in-use
 		// mark.
 		ClearInUseFlags(contact);
 		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
 		{
-			flag = false;
+			inUse = false;
 			for (var j = 0; j < contact.GetChannels().Count; j++)
 			{
 				// A digital contact is in use if a channel whose type is not 1 has it as its
@@ -1735,10 +1735,10 @@ public sealed class ContactManager
 				var value = contact.GetDigitalContacts()[i];
 				value.ubInUse = 1;
 				contact.GetDigitalContacts()[i] = value;
-				flag = true;
+				inUse = true;
 				break;
 			}
-			if (flag)
+			if (inUse)
 			{
 				continue;
 			}
@@ -1757,7 +1757,7 @@ public sealed class ContactManager
 		}
 		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
 		{
-			flag = false;
+			inUse = false;
 			foreach (var item in contact.GetCsGroups())
 			{
 				// A DMR entry is in use if any group's contact array or any one-call entry refers
@@ -1772,11 +1772,11 @@ public sealed class ContactManager
 					var value = contact.GetCsDmrContactLists()[i];
 					value.ubInUse = 1;
 					contact.GetCsDmrContactLists()[i] = value;
-					flag = true;
+					inUse = true;
 					break;
 				}
 			}
-			if (flag)
+			if (inUse)
 			{
 				continue;
 			}
@@ -1798,19 +1798,19 @@ public sealed class ContactManager
 	/// <param name="contact">컨텍트</param>
 	public void ClearInUseFlags(RadioDataStore contact)
 	{
-		var num = 0;
-		while (num < contact.GetDigitalContacts().Count)
+		var contactIndex = 0;
+		while (contactIndex < contact.GetDigitalContacts().Count)
 		{
-			var value = contact.GetDigitalContacts()[num];
+			var value = contact.GetDigitalContacts()[contactIndex];
 			value.ubInUse = 0;
-			contact.GetDigitalContacts()[num] = value;
-			num++;
+			contact.GetDigitalContacts()[contactIndex] = value;
+			contactIndex++;
 		}
-		for (var num2 = 0; num2 < contact.GetCsDmrContactLists().Count; num2++)
+		for (var dmrIndex = 0; dmrIndex < contact.GetCsDmrContactLists().Count; dmrIndex++)
 		{
-			var value = contact.GetCsDmrContactLists()[num2];
+			var value = contact.GetCsDmrContactLists()[dmrIndex];
 			value.ubInUse = 0;
-			contact.GetCsDmrContactLists()[num2] = value;
+			contact.GetCsDmrContactLists()[dmrIndex] = value;
 		}
 	}
 
@@ -1858,15 +1858,15 @@ public sealed class ContactManager
 	/// <param name="contact">컨텍트</param>
 	public void ResetDmrCallTypes(RadioDataStore contact)
 	{
-		int num2;
+		int dmrIndex;
 		DM037_V2.Model.CS_DBT_DMRCONTACT_LIST cSDBT_DMRCONTACT_LIST;
 		var n = 0;
 		bool isContactVer;
 		var n2 = 0;
 		isContactVer = contact.GetRadioModel().ContactVer;
-		for (num2 = 0; num2 < contact.GetCsDmrContactLists().Count; num2++)
+		for (dmrIndex = 0; dmrIndex < contact.GetCsDmrContactLists().Count; dmrIndex++)
 		{
-			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[num2];
+			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[dmrIndex];
 			DecodeCallId(cSDBT_DMRCONTACT_LIST.ucCallID, ref n, ref n2, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
 			// Every DMR entry that decodes to type 1 has its ucCallType forced to 0.
 			if (n != 1)
@@ -1874,7 +1874,7 @@ public sealed class ContactManager
 				continue;
 			}
 			cSDBT_DMRCONTACT_LIST.ucCallType = 0;
-			contact.GetCsDmrContactLists()[num2] = cSDBT_DMRCONTACT_LIST;
+			contact.GetCsDmrContactLists()[dmrIndex] = cSDBT_DMRCONTACT_LIST;
 		}
 	}
 
@@ -1885,8 +1885,8 @@ public sealed class ContactManager
 	{
 		// Call mode 3 accepts any text. Otherwise the text must be exactly 8 characters in the
 		// form AAA BB CCC. int.Parse throws on characters that are not digits.
-		var flag = contact.GetCsGeneralSettings().ucCallMode == 3;
-		if (flag)
+		var isModularMode = contact.GetCsGeneralSettings().ucCallMode == 3;
+		if (isModularMode)
 		{
 			return true;
 		}
@@ -1897,25 +1897,25 @@ public sealed class ContactManager
 		}
 		if (callType == RadioEnums.ContactAction.Call_Type_Private)
 		{
-			var num2 = int.Parse(ctrlText.Substring(0, 3));
-			var num3 = int.Parse(ctrlText.Substring(3, 2));
-			var num4 = int.Parse(ctrlText.Substring(5, 3));
+			var privateFirstPart = int.Parse(ctrlText.Substring(0, 3));
+			var privateMiddlePart = int.Parse(ctrlText.Substring(3, 2));
+			var privateLastPart = int.Parse(ctrlText.Substring(5, 3));
 			if (contact.GetCsGeneralSettings().ucCallMode == 2)
 			{
 				// Private numbers in mode 2 follow BB 20..65 and CCC 200..899. In other modes they
 				// use the same split ranges as ClampFrequency.
-				if (num2 >= 328 && num2 <= 806 && num3 >= 20 && num3 <= 65 && num4 >= 200 && num4 <= 899)
+				if (privateFirstPart >= 328 && privateFirstPart <= 806 && privateMiddlePart >= 20 && privateMiddlePart <= 65 && privateLastPart >= 200 && privateLastPart <= 899)
 				{
 					result = true;
 				}
 			}
-			else if (num2 >= 328 && num2 <= 806)
+			else if (privateFirstPart >= 328 && privateFirstPart <= 806)
 			{
-				if (num3 >= 20 && num3 <= 41 && num4 >= 200 && num4 <= 899)
+				if (privateMiddlePart >= 20 && privateMiddlePart <= 41 && privateLastPart >= 200 && privateLastPart <= 899)
 				{
 					result = true;
 				}
-				else if (num3 >= 42 && num3 <= 89 && num4 >= 200 && num4 <= 549)
+				else if (privateMiddlePart >= 42 && privateMiddlePart <= 89 && privateLastPart >= 200 && privateLastPart <= 549)
 				{
 					result = true;
 				}
@@ -1923,13 +1923,13 @@ public sealed class ContactManager
 		}
 		else
 		{
-			var num5 = int.Parse(ctrlText.Substring(0, 3));
-			var num6 = int.Parse(ctrlText.Substring(3, 2));
-			var num7 = int.Parse(ctrlText.Substring(5, 3));
+			var groupFirstPart = int.Parse(ctrlText.Substring(0, 3));
+			var groupMiddlePart = int.Parse(ctrlText.Substring(3, 2));
+			var groupLastPart = int.Parse(ctrlText.Substring(5, 3));
 			if (contact.GetCsGeneralSettings().ucCallMode == 2)
 			{
-				if (num5 >= 328 && num5 <= 806 && num6 >= 20 && num6 <= 99 && num7 >= 900 &&
-				    num7 <= 999)
+				if (groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 20 && groupMiddlePart <= 99 && groupLastPart >= 900 &&
+				    groupLastPart <= 999)
 				{
 					result = true;
 				}
@@ -1939,14 +1939,14 @@ public sealed class ContactManager
 				// Queue value 2 accepts both group schemes: BB 20..89 with CCC 900..999, and BB 90
 				// or 97..99 with CCC 0..999.
 				if ((contact.GetCsGeneralSettings().ucGroupQueue == 0 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
-				    num5 >= 328 && num5 <= 806 &&
-				    num6 >= 20 && num6 <= 89 && num7 >= 900 && num7 <= 999)
+				    groupFirstPart >= 328 && groupFirstPart <= 806 &&
+				    groupMiddlePart >= 20 && groupMiddlePart <= 89 && groupLastPart >= 900 && groupLastPart <= 999)
 				{
 					result = true;
 				}
 				if ((contact.GetCsGeneralSettings().ucGroupQueue == 1 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
-				    num5 >= 328 && num5 <= 806 && num6 >= 90 && num6 <= 99 &&
-				    (num6 == 90 || num6 >= 97) && num7 >= 0 && num7 <= 999)
+				    groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 90 && groupMiddlePart <= 99 &&
+				    (groupMiddlePart == 90 || groupMiddlePart >= 97) && groupLastPart >= 0 && groupLastPart <= 999)
 				{
 					result = true;
 				}
@@ -1973,21 +1973,21 @@ public sealed class ContactManager
 		}
 		if (callType == RadioEnums.ContactAction.Call_Type_Group)
 		{
-			var num2 = int.Parse(ctrlText.Substring(0, 3));
-			var num3 = int.Parse(ctrlText.Substring(3, 2));
-			var num4 = int.Parse(ctrlText.Substring(5, 3));
+			var groupFirstPart = int.Parse(ctrlText.Substring(0, 3));
+			var groupMiddlePart = int.Parse(ctrlText.Substring(3, 2));
+			var groupLastPart = int.Parse(ctrlText.Substring(5, 3));
 			if (contactType == RadioEnums.CallMode2.Dmr_Contact_Digital)
 			{
 				if ((contact.GetDmrBasic().ucGroupQueue == 0 ||
-				     contact.GetDmrBasic().ucGroupQueue == 2) && num2 >= 328 &&
-				    num2 <= 806 && num3 >= 20 && num3 <= 89 && num4 >= 900 &&
-				    num4 <= 999)
+				     contact.GetDmrBasic().ucGroupQueue == 2) && groupFirstPart >= 328 &&
+				    groupFirstPart <= 806 && groupMiddlePart >= 20 && groupMiddlePart <= 89 && groupLastPart >= 900 &&
+				    groupLastPart <= 999)
 				{
 					result = true;
 				}
 				if ((contact.GetDmrBasic().ucGroupQueue == 1 || contact.GetDmrBasic().ucGroupQueue == 2) &&
-				    num2 >= 328 && num2 <= 806 && num3 >= 90 && num3 <= 99 &&
-				    (num3 == 90 || num3 >= 97) && num4 >= 0 && num4 <= 999)
+				    groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 90 && groupMiddlePart <= 99 &&
+				    (groupMiddlePart == 90 || groupMiddlePart >= 97) && groupLastPart >= 0 && groupLastPart <= 999)
 				{
 					result = true;
 				}
@@ -1999,21 +1999,21 @@ public sealed class ContactManager
 		}
 		else
 		{
-			var num5 = int.Parse(ctrlText.Substring(0, 3));
-			var num6 = int.Parse(ctrlText.Substring(3, 2));
-			var num7 = int.Parse(ctrlText.Substring(5, 3));
+			var privateFirstPart = int.Parse(ctrlText.Substring(0, 3));
+			var privateMiddlePart = int.Parse(ctrlText.Substring(3, 2));
+			var privateLastPart = int.Parse(ctrlText.Substring(5, 3));
 			if (contactType == RadioEnums.CallMode2.Dmr_Contact_Digital)
 			{
-				if (num5 >= 328 && num5 <= 806)
+				if (privateFirstPart >= 328 && privateFirstPart <= 806)
 				{
-					if (num6 >= 20 && num6 <= 41)
+					if (privateMiddlePart >= 20 && privateMiddlePart <= 41)
 					{
-						if (num7 >= 200 && num7 <= 899)
+						if (privateLastPart >= 200 && privateLastPart <= 899)
 						{
 							result = true;
 						}
 					}
-					else if (num6 >= 42 && num6 <= 89 && num7 >= 200 && num7 <= 549)
+					else if (privateMiddlePart >= 42 && privateMiddlePart <= 89 && privateLastPart >= 200 && privateLastPart <= 549)
 					{
 						result = true;
 					}
@@ -2038,35 +2038,35 @@ public sealed class ContactManager
 		{
 			return 0;
 		}
-		var num = int.Parse(ctrlText.Substring(0, 3));
-		var num2 = int.Parse(ctrlText.Substring(3, 2));
-		var num3 = int.Parse(ctrlText.Substring(5, 3));
+		var firstPart = int.Parse(ctrlText.Substring(0, 3));
+		var middlePart = int.Parse(ctrlText.Substring(3, 2));
+		var lastPart = int.Parse(ctrlText.Substring(5, 3));
 		if (aReflectionMode == RadioEnums.CallMode.Call_Type_Group)
 		{
-			if (num >= 328 && num <= 806 && num2 >= 20 && num2 <= 99)
+			if (firstPart >= 328 && firstPart <= 806 && middlePart >= 20 && middlePart <= 99)
 			{
-				if (num3 >= 200 && num3 <= 899)
+				if (lastPart >= 200 && lastPart <= 899)
 				{
-					if (num2 <= 65)
+					if (middlePart <= 65)
 					{
 						result = 2;
 					}
 				}
-				else if (num3 >= 900 && num3 <= 999)
+				else if (lastPart >= 900 && lastPart <= 999)
 				{
 					result = 1;
 				}
 			}
 		}
-		else if (num >= 328 && num <= 806)
+		else if (firstPart >= 328 && firstPart <= 806)
 		{
-			if (num2 >= 20 && num2 <= 89)
+			if (middlePart >= 20 && middlePart <= 89)
 			{
-				if (num3 >= 200 && num3 <= 899)
+				if (lastPart >= 200 && lastPart <= 899)
 				{
-					if (num2 > 41)
+					if (middlePart > 41)
 					{
-						if (num3 >= 200 && num3 <= 549)
+						if (lastPart >= 200 && lastPart <= 549)
 						{
 							result = 2;
 						}
@@ -2076,12 +2076,12 @@ public sealed class ContactManager
 						result = 2;
 					}
 				}
-				else if (num3 >= 900 && num3 <= 999)
+				else if (lastPart >= 900 && lastPart <= 999)
 				{
 					result = 1;
 				}
 			}
-			else if (num2 >= 90 && num2 <= 99 && (num2 == 90 || num2 >= 97))
+			else if (middlePart >= 90 && middlePart <= 99 && (middlePart == 90 || middlePart >= 97))
 			{
 				result = 1;
 			}
@@ -2103,29 +2103,29 @@ public sealed class ContactManager
 		{
 			return 0;
 		}
-		var num = int.Parse(ctrlText.Substring(0, 3));
-		var num2 = int.Parse(ctrlText.Substring(3, 2));
-		var num3 = int.Parse(ctrlText.Substring(5, 3));
+		var firstPart = int.Parse(ctrlText.Substring(0, 3));
+		var middlePart = int.Parse(ctrlText.Substring(3, 2));
+		var lastPart = int.Parse(ctrlText.Substring(5, 3));
 		if (aReflectionMode == RadioEnums.CallMode.Call_Type_Group)
 		{
-			if (num >= 328 && num <= 806 && num2 >= 20 && num2 <= 65 && num3 >= 200 &&
-			    num3 <= 899)
+			if (firstPart >= 328 && firstPart <= 806 && middlePart >= 20 && middlePart <= 65 && lastPart >= 200 &&
+			    lastPart <= 899)
 			{
 				result = 2;
 			}
 		}
-		else if (num >= 328 && num <= 806)
+		else if (firstPart >= 328 && firstPart <= 806)
 		{
-			if (num2 >= 20 && num2 <= 41)
+			if (middlePart >= 20 && middlePart <= 41)
 			{
-				if (num3 >= 200 && num3 <= 899)
+				if (lastPart >= 200 && lastPart <= 899)
 				{
 					result = 2;
 				}
 			}
-			else if (num2 >= 42 && num2 <= 89)
+			else if (middlePart >= 42 && middlePart <= 89)
 			{
-				if (num3 >= 200 && num3 <= 549)
+				if (lastPart >= 200 && lastPart <= 549)
 				{
 					result = 2;
 				}
@@ -2231,22 +2231,22 @@ public sealed class ContactManager
 		// 1 plus the attempt number, for example +1, then +2, then +3. The result must parse as a
 		// long.
 		var phoneId = StringLookup.fix(778260726);
-		int num;
-		int num3;
-		int num4;
+		int index;
+		int retryAttempt;
+		int attempt;
 		if (contactSort.Count > 1)
 		{
-			for (num = contactSort.Count - 1; num >= 0; num--)
+			for (index = contactSort.Count - 1; index >= 0; index--)
 			{
-				if (contactSort[num].strPhoneId != StringLookup.fix(778195395))
+				if (contactSort[index].strPhoneId != StringLookup.fix(778195395))
 				{
-					phoneId = contactSort[num].strPhoneId;
+					phoneId = contactSort[index].strPhoneId;
 					break;
 				}
 			}
 
 			phoneId = (long.Parse(phoneId) + 1L).ToString();
-			for (num4 = 1; num4 <= Limits.MaxDmrContactCount; num4++)
+			for (attempt = 1; attempt <= Limits.MaxDmrContactCount; attempt++)
 			{
 				IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
 					enumerable = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
@@ -2256,7 +2256,7 @@ public sealed class ContactManager
 				{
 					break;
 				}
-				phoneId = (long.Parse(phoneId) + 1L + num4).ToString();
+				phoneId = (long.Parse(phoneId) + 1L + attempt).ToString();
 			}
 
 			// An id longer than 16 digits is pulled back by 10000 and then searched again for a
@@ -2265,7 +2265,7 @@ public sealed class ContactManager
 			{
 				phoneId = (long.Parse(phoneId) - 10000L).ToString();
 
-				for (num3 = 1; num3 <= Limits.MaxDmrContactCount; num3++)
+				for (retryAttempt = 1; retryAttempt <= Limits.MaxDmrContactCount; retryAttempt++)
 				{
 					IEnumerable<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>
 						enumerable2 = from p in contactSort.Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>()
@@ -2275,7 +2275,7 @@ public sealed class ContactManager
 					{
 						break;
 					}
-					phoneId = (long.Parse(phoneId) + 1L + num3).ToString();
+					phoneId = (long.Parse(phoneId) + 1L + retryAttempt).ToString();
 				}
 			}
 		}
@@ -2302,48 +2302,48 @@ public sealed class ContactManager
 		{
 			throw new ArgumentException(StringLookup.fix(778264100));
 		}
-		var text1 = x.strDMRName;
-		var text2 = y.strDMRName;
-		var array = text1.ToCharArray();
-		var array2 = text2.ToCharArray();
+		var xName = x.strDMRName;
+		var yName = y.strDMRName;
+		var xChars = xName.ToCharArray();
+		var yChars = yName.ToCharArray();
 		var i = 0;
 		var j = 0;
 		// Natural order: runs of digits compare by numeric value, so "G2" sorts before "G10".
 		// Other characters compare by their char code. When one name is a prefix of the other, the
 		// longer name sorts after.
-		while (i < array.Length && j < array2.Length)
+		while (i < xChars.Length && j < yChars.Length)
 		{
-			if (char.IsDigit(array[i]) && char.IsDigit(array2[j]))
+			if (char.IsDigit(xChars[i]) && char.IsDigit(yChars[j]))
 			{
-				var text3 = string.Empty;
-				var text4 = string.Empty;
-				while (i < array.Length && char.IsDigit(array[i]))
+				var xDigits = string.Empty;
+				var yDigits = string.Empty;
+				while (i < xChars.Length && char.IsDigit(xChars[i]))
 				{
-					text3 = text3 + array[i];
+					xDigits = xDigits + xChars[i];
 					i++;
 				}
-				while (j < array2.Length && char.IsDigit(array2[j]))
+				while (j < yChars.Length && char.IsDigit(yChars[j]))
 				{
-					text4 = text4 + array2[j];
+					yDigits = yDigits + yChars[j];
 					j++;
 				}
 				// A run of more than 18 or 19 digits overflows long.Parse and throws.
-				if (long.Parse(text3) > long.Parse(text4))
+				if (long.Parse(xDigits) > long.Parse(yDigits))
 				{
 					return 1;
 				}
-				if (long.Parse(text3) < long.Parse(text4))
+				if (long.Parse(xDigits) < long.Parse(yDigits))
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (array[i] > array2[j])
+				if (xChars[i] > yChars[j])
 				{
 					return 1;
 				}
-				if (array[i] < array2[j])
+				if (xChars[i] < yChars[j])
 				{
 					return -1;
 				}
@@ -2352,11 +2352,11 @@ public sealed class ContactManager
 			}
 		}
 
-		if (array.Length == array2.Length)
+		if (xChars.Length == yChars.Length)
 		{
 			return 0;
 		}
-		if (array.Length > array2.Length)
+		if (xChars.Length > yChars.Length)
 		{
 			return 1;
 		}
@@ -2375,9 +2375,9 @@ public sealed class ContactManager
 		var n = 0;
 		var n2 = 0;
 		bool isContactVer;
-		int num2;
-		var num = 0;
-		num2 = 0;
+		int groupCount;
+		var individualCount = 0;
+		groupCount = 0;
 		isContactVer = bVer;
 		// Counts the group (type 1) and individual (type 2) entries. The candidate is allowed only
 		// when its own type is still under Limits.MaxDmrContactsPerType. An entry of any other type
@@ -2387,22 +2387,22 @@ public sealed class ContactManager
 			DecodeCallId(item.ucCallID, ref n, ref n2, isContactVer, nCallMode);
 			if (n == 1)
 			{
-				num2++;
+				groupCount++;
 			}
 			if (n == 2)
 			{
-				num++;
+				individualCount++;
 			}
 		}
 		DecodeCallId(contactSort.ucCallID, ref n, ref n2, isContactVer, nCallMode);
 		if (n == 1)
 		{
-			if (num2 < Limits.MaxDmrContactsPerType)
+			if (groupCount < Limits.MaxDmrContactsPerType)
 			{
 				result = true;
 			}
 		}
-		else if (num < Limits.MaxDmrContactsPerType)
+		else if (individualCount < Limits.MaxDmrContactsPerType)
 		{
 			result = true;
 		}
@@ -2415,51 +2415,51 @@ public sealed class ContactManager
 	/// </param>
 	public void ResetContactLinks(RadioDataStore cnew, bool bIsExternalModel)
 	{
-		int num2;
-		int num3;
+		int oneTouchIndex;
+		int i;
 		int index;
-		int num5;
-		int num6;
+		int j;
+		int channelIndex;
 		bool isContactVer;
 		List<ushort> list;
 		int callerID;
-		int num7;
-		bool flag;
-		List<DM037_V2.Model.DBT_DCONTACT> list2;
+		int k;
+		bool clearAll;
+		List<DM037_V2.Model.DBT_DCONTACT> removedContacts;
 		var cCreate = new RadioConfigBuilder();
 		// External models, and group queue 2, drop all digital contacts and clear every one-touch
 		// and channel link. Otherwise only group (type 1) contacts and the links to them are
 		// removed.
 		if (bIsExternalModel)
 		{
-			flag = true;
+			clearAll = true;
 		}
 		else
 		{
-			flag = cnew.GetDmrBasic().ucGroupQueue == 2;
+			clearAll = cnew.GetDmrBasic().ucGroupQueue == 2;
 		}
-		if (flag)
+		if (clearAll)
 		{
 			cnew.GetDigitalContacts().Clear();
-			for (num2 = 0; num2 < cnew.GetButtonSettings().tnOneTouch.Length; num2++)
+			for (oneTouchIndex = 0; oneTouchIndex < cnew.GetButtonSettings().tnOneTouch.Length; oneTouchIndex++)
 			{
-				var item = cnew.GetButtonSettings().tnOneTouch[num2];
+				var item = cnew.GetButtonSettings().tnOneTouch[oneTouchIndex];
 				if (item.usDstDContackId != 65535)
 				{
 					item.usDstDContackId = 65535;
 					item.ucCallType = 0;
 					item.ucPresetSmsId = 255;
-					cnew.GetButtonSettings().tnOneTouch[num2] = item;
+					cnew.GetButtonSettings().tnOneTouch[oneTouchIndex] = item;
 				}
 			}
 
-			for (num3 = 0; num3 < cnew.GetChannels().Count; num3++)
+			for (i = 0; i < cnew.GetChannels().Count; i++)
 			{
-				var item = cnew.GetChannels()[num3];
+				var item = cnew.GetChannels()[i];
 				if (item.tDigital.usDefContactId != 65535)
 				{
 					item.tDigital.usDefContactId = 65535;
-					cnew.GetChannels()[num3] = item;
+					cnew.GetChannels()[i] = item;
 				}
 			}
 
@@ -2474,69 +2474,69 @@ public sealed class ContactManager
 		{
 			var rContent = new ContactManager();
 			list = new List<ushort>();
-			list2 = new List<DM037_V2.Model.DBT_DCONTACT>();
+			removedContacts = new List<DM037_V2.Model.DBT_DCONTACT>();
 			// Always decodes with the 28-bit id layout here, whatever the model's ContactVer
 			// setting.
 			isContactVer = true;
-			for (num5 = 0; num5 < cnew.GetDigitalContacts().Count; num5++)
+			for (j = 0; j < cnew.GetDigitalContacts().Count; j++)
 			{
-				var dBT_DCONTACT = cnew.GetDigitalContacts()[num5];
+				var dBT_DCONTACT = cnew.GetDigitalContacts()[j];
 				callerID = 0;
-				num7 = 0;
-				rContent.DecodeCallId(dBT_DCONTACT.ulCallerId, ref callerID, ref num7, isContactVer,
+				k = 0;
+				rContent.DecodeCallId(dBT_DCONTACT.ulCallerId, ref callerID, ref k, isContactVer,
 				             cnew.GetDmrBasic().ucCallMode);
 				if (callerID != 1)
 				{
 					continue;
 				}
 				list.Add(dBT_DCONTACT.usContactId);
-				list2.Add(dBT_DCONTACT);
+				removedContacts.Add(dBT_DCONTACT);
 			}
 			// Removal happens after the scan so that the list being enumerated does not change
 			// during it.
-			foreach (var item in list2)
+			foreach (var item in removedContacts)
 			{
 				cnew.GetDigitalContacts().Remove(item);
 			}
-			for (num3 = 0; num3 < cnew.GetButtonSettings().tnOneTouch.Length; num3++)
+			for (i = 0; i < cnew.GetButtonSettings().tnOneTouch.Length; i++)
 			{
-				var dB_ONE_TOUCH_ACCESS_NUM = cnew.GetButtonSettings().tnOneTouch[num3];
-				foreach (var num8 in list)
+				var dB_ONE_TOUCH_ACCESS_NUM = cnew.GetButtonSettings().tnOneTouch[i];
+				foreach (var removedId in list)
 				{
-					if (dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId != num8)
+					if (dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId != removedId)
 					{
 						continue;
 					}
 					dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId = 65535;
 					dB_ONE_TOUCH_ACCESS_NUM.ucCallType = 0;
 					dB_ONE_TOUCH_ACCESS_NUM.ucPresetSmsId = 255;
-					cnew.GetButtonSettings().tnOneTouch[num3] = dB_ONE_TOUCH_ACCESS_NUM;
+					cnew.GetButtonSettings().tnOneTouch[i] = dB_ONE_TOUCH_ACCESS_NUM;
 				}
 			}
-			for (num6 = 0; num6 < cnew.GetChannels().Count; num6++)
+			for (channelIndex = 0; channelIndex < cnew.GetChannels().Count; channelIndex++)
 			{
-				var item = cnew.GetChannels()[num6];
-				foreach (var num9 in list)
+				var item = cnew.GetChannels()[channelIndex];
+				foreach (var removedId in list)
 				{
-					if (item.tDigital.usDefContactId != num9)
+					if (item.tDigital.usDefContactId != removedId)
 					{
 						continue;
 					}
 					item.tDigital.usDefContactId = 65535;
-					cnew.GetChannels()[num6] = item;
+					cnew.GetChannels()[channelIndex] = item;
 				}
 			}
 
 			for (index = 0; index < cnew.GetDcgs().Count; index++)
 			{
 				var dBT_DCG2 = cnew.GetDcgs()[index];
-				foreach (var num10 in list)
+				foreach (var removedId in list)
 				{
-					for (num5 = 0; num5 < dBT_DCG2.usnContactArray.Length; num5++)
+					for (j = 0; j < dBT_DCG2.usnContactArray.Length; j++)
 					{
-						if (num10.Equals(dBT_DCG2.usnContactArray[num5]))
+						if (removedId.Equals(dBT_DCG2.usnContactArray[j]))
 						{
-							dBT_DCG2.usnContactArray[num5] = ushort.MaxValue;
+							dBT_DCG2.usnContactArray[j] = ushort.MaxValue;
 						}
 					}
 				}
@@ -2545,50 +2545,50 @@ public sealed class ContactManager
 		// Every path ends by adding one fresh group contact, so the list is never left without a
 		// group.
 		cnew.GetDigitalContacts().Add(cCreate.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, cnew));
-		for (num7 = 0; num7 < cnew.GetRxGroupLists().Count; num7++)
+		for (k = 0; k < cnew.GetRxGroupLists().Count; k++)
 		{
-			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[num7];
+			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[k];
 			cs_DBT_RX_GROUP_LIST.usnGroupArray = Enumerable.ToArray(Enumerable.Repeat(ushort.MaxValue, 16));
 			cs_DBT_RX_GROUP_LIST.ucGroupNum = 0;
-			cnew.GetRxGroupLists()[num7] = cs_DBT_RX_GROUP_LIST;
+			cnew.GetRxGroupLists()[k] = cs_DBT_RX_GROUP_LIST;
 		}
 	}
 
 	/// <param name="contact">연락처</param>
 	public void RebuildContactList(RadioDataStore contact)
 	{
-		int num;
-		int num2;
+		int groupIndex;
+		int dcgIndex;
 		int index;
 		IList<DM037_V2.Model.DBT_DCONTACT> list;
 		var eContent = new ContactManager();
 		var contactInPlus = new RadioConfigBuilder();
-		var num4 = 0;
-		var flag = true;
+		var type = 0;
+		var isContactVer = true;
 		DM037_V2.Model.DBT_DCONTACT dBT_DCONTACT2;
 		DM037_V2.Model.DBT_DCG cs_DBT_GROUP;
-		var num5 = 0;
+		var id = 0;
 		list = new List<DM037_V2.Model.DBT_DCONTACT>();
 		// Decodes with the 28-bit layout. Every group contact is unlinked and removed through
 		// RemoveContactReferences before the new group contact is added.
 		foreach (var item in contact.GetDigitalContacts())
 		{
-			eContent.DecodeCallId(item.ulCallerId, ref num4, ref num5, flag, contact.GetDmrBasic().ucCallMode);
-			if (num4 == 1)
+			eContent.DecodeCallId(item.ulCallerId, ref type, ref id, isContactVer, contact.GetDmrBasic().ucCallMode);
+			if (type == 1)
 			{
 				list.Add(item);
 			}
 		}
-		for (num = 0; num < list.Count; num++)
+		for (groupIndex = 0; groupIndex < list.Count; groupIndex++)
 		{
-			var dBT_DCONTACT = list[num];
+			var dBT_DCONTACT = list[groupIndex];
 			eContent.RemoveContactReferences(dBT_DCONTACT.usContactId, contact);
 		}
 		dBT_DCONTACT2 = contactInPlus.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, contact);
 		contact.GetDigitalContacts().Add(dBT_DCONTACT2);
-		for (num2 = 0; num2 < contact.GetDcgs().Count; num2++)
+		for (dcgIndex = 0; dcgIndex < contact.GetDcgs().Count; dcgIndex++)
 		{
-			cs_DBT_GROUP = contact.GetDcgs()[num2];
+			cs_DBT_GROUP = contact.GetDcgs()[dcgIndex];
 			// Each group is rebuilt with 16 slots. Slot 0 is the new group contact and the rest
 			// are 65535.
 			cs_DBT_GROUP.usnContactArray = new ushort[16];
@@ -2597,7 +2597,7 @@ public sealed class ContactManager
 			{
 				cs_DBT_GROUP.usnContactArray[index] = ushort.MaxValue;
 			}
-			contact.GetDcgs()[num2] = cs_DBT_GROUP;
+			contact.GetDcgs()[dcgIndex] = cs_DBT_GROUP;
 		}
 	}
 
@@ -2616,129 +2616,129 @@ public sealed class ContactManager
 	public int FindNextGroupCallerId(RadioDataStore contact)
 	{
 		// Same as FindNextAnalogGroupCallerId, except the decoding always uses the 28-bit layout.
-		int num;
-		var num5 = 0;
-		var num6 = 0;
-		var num7 = 328;
-		var num8 = 20;
-		var num9 = 900;
-		num = num7 * 100000 + num8 * 1000 + num9;
+		int callerId;
+		var callType = 0;
+		var callNumber = 0;
+		var startPrefix = 328;
+		var startMiddle = 20;
+		var startSuffix = 900;
+		callerId = startPrefix * 100000 + startMiddle * 1000 + startSuffix;
 		var isContactVer = true;
-		int num10;
-		int num12;
-		int num14;
-		int num15;
-		int num17;
-		int num19;
-		int num20;
+		int index;
+		int middle;
+		int suffix;
+		int queueMiddle;
+		int queueSuffix;
+		int prefix;
+		int queuePrefix;
 		if (contact.GetDigitalContacts().Count >= 2)
 		{
-			for (num10 = contact.GetDigitalContacts().Count - 1; num10 >= 0; num10--)
+			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[num10].ulCallerId, ref num5, ref num6, isContactVer,
+				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
 				    contact.GetDmrBasic().ucCallMode);
-				if (num5 == 1)
+				if (callType == 1)
 				{
-					num = num6;
-					num7 = num / 100000;
-					num8 = num % 100000 / 1000;
-					num9 = num % 1000;
+					callerId = callNumber;
+					startPrefix = callerId / 100000;
+					startMiddle = callerId % 100000 / 1000;
+					startSuffix = callerId % 1000;
 					break;
 				}
 			}
 		}
 		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
 		{
-			if (num >= 80689999 || num <= 32820900)
+			if (callerId >= 80689999 || callerId <= 32820900)
 			{
-				num7 = 328;
-				num8 = 20;
-				num9 = 900;
+				startPrefix = 328;
+				startMiddle = 20;
+				startSuffix = 900;
 			}
-			for (num19 = num7; num19 <= 806; num19++)
+			for (prefix = startPrefix; prefix <= 806; prefix++)
 			{
-				for (num12 = num8; num12 <= 89; num12++)
+				for (middle = startMiddle; middle <= 89; middle++)
 				{
-					for (num14 = num9; num14 <= 999; num14++)
+					for (suffix = startSuffix; suffix <= 999; suffix++)
 					{
-						num = num19 * 100000 + num12 * 1000 + num14;
-						var flag = false;
+						callerId = prefix * 100000 + middle * 1000 + suffix;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
 							    contact.GetDmrBasic().ucCallMode);
-							if (num5 != 1 || num6 != num)
+							if (callType != 1 || callNumber != callerId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num;
+							return callerId;
 						}
-						if (num14 >= 999)
+						if (suffix >= 999)
 						{
-							num9 = 900;
+							startSuffix = 900;
 						}
 					}
-					if (num12 >= 89)
+					if (middle >= 89)
 					{
-						num8 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
 		else
 		{
-			if (num >= 80699999 || num <= 32890000)
+			if (callerId >= 80699999 || callerId <= 32890000)
 			{
-				num7 = 328;
-				num8 = 90;
-				num9 = 0;
+				startPrefix = 328;
+				startMiddle = 90;
+				startSuffix = 0;
 			}
 
-			for (num20 = num7; num20 <= 806; num20++)
+			for (queuePrefix = startPrefix; queuePrefix <= 806; queuePrefix++)
 			{
-				for (num15 = num8; num15 <= 99; num15++)
+				for (queueMiddle = startMiddle; queueMiddle <= 99; queueMiddle++)
 				{
-					if (num15 != 90 && num15 < 97)
+					if (queueMiddle != 90 && queueMiddle < 97)
 					{
 						continue;
 					}
-					for (num17 = num9; num17 <= 999; num17++)
+					for (queueSuffix = startSuffix; queueSuffix <= 999; queueSuffix++)
 					{
-						num = num20 * 100000 + num15 * 1000 + num17;
-						var flag = false;
+						callerId = queuePrefix * 100000 + queueMiddle * 1000 + queueSuffix;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
 							    contact.GetDmrBasic().ucCallMode);
-							if (num5 != 1 || num6 != num)
+							if (callType != 1 || callNumber != callerId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num;
+							return callerId;
 						}
-						if (num17 >= 999)
+						if (queueSuffix >= 999)
 						{
-							num9 = 0;
+							startSuffix = 0;
 						}
 					}
-					if (num15 >= 99)
+					if (queueMiddle >= 99)
 					{
-						num8 = 90;
+						startMiddle = 90;
 					}
 				}
 			}
 		}
-		return num;
+		return callerId;
 	}
 
 	/// <param name="contact">대상</param>
@@ -2746,155 +2746,155 @@ public sealed class ContactManager
 	{
 		// Individual search starting at 32820201. Call mode 1 uses the split BB ranges. Every
 		// other mode uses BB 20..65 with CCC 200..899.
-		int num;
-		var num5 = 0;
-		var num6 = 0;
-		var num7 = 328;
-		var num8 = 20;
-		var num9 = 201;
-		num = num7 * 100000 + num8 * 1000 + num9;
+		int callerId;
+		var callType = 0;
+		var callNumber = 0;
+		var startPrefix = 328;
+		var startMiddle = 20;
+		var startSuffix = 201;
+		callerId = startPrefix * 100000 + startMiddle * 1000 + startSuffix;
 		var isContactVer = true;
-		int num10;
-		int num12;
-		int num14;
-		int num15;
-		int num17;
-		int num18;
-		int num19;
-		int num20;
+		int index;
+		int middle;
+		int suffix;
+		int splitMiddle;
+		int longSuffix;
+		int shortSuffix;
+		int prefix;
+		int splitPrefix;
 		if (contact.GetDigitalContacts().Count >= 2)
 		{
-			for (num10 = contact.GetDigitalContacts().Count - 1; num10 >= 0; num10--)
+			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[num10].ulCallerId, ref num5, ref num6, isContactVer,
+				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
 				    contact.GetDmrBasic().ucCallMode);
-				if (num5 == 2)
+				if (callType == 2)
 				{
-					num = num6;
-					num7 = num / 100000;
-					num8 = num % 100000 / 1000;
-					num9 = num % 1000;
+					callerId = callNumber;
+					startPrefix = callerId / 100000;
+					startMiddle = callerId % 100000 / 1000;
+					startSuffix = callerId % 1000;
 					break;
 				}
 			}
 		}
 		if (contact.GetDmrBasic().ucCallMode != 1)
 		{
-			if (num >= 80665899 || num < 32820200)
+			if (callerId >= 80665899 || callerId < 32820200)
 			{
-				num7 = 328;
-				num8 = 20;
-				num9 = 200;
+				startPrefix = 328;
+				startMiddle = 20;
+				startSuffix = 200;
 			}
-			for (num19 = num7; num19 <= 806; num19++)
+			for (prefix = startPrefix; prefix <= 806; prefix++)
 			{
-				for (num12 = num8; num12 <= 65; num12++)
+				for (middle = startMiddle; middle <= 65; middle++)
 				{
-					for (num14 = num9; num14 <= 899; num14++)
+					for (suffix = startSuffix; suffix <= 899; suffix++)
 					{
-						num = num19 * 100000 + num12 * 1000 + num14;
-						var flag = false;
+						callerId = prefix * 100000 + middle * 1000 + suffix;
+						var used = false;
 						foreach (var item in contact.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
 							    contact.GetDmrBasic().ucCallMode);
-							if (num5 != 2 || num6 != num)
+							if (callType != 2 || callNumber != callerId)
 							{
 								continue;
 							}
-							flag = true;
+							used = true;
 							break;
 						}
-						if (!flag)
+						if (!used)
 						{
-							return num;
+							return callerId;
 						}
-						if (num14 >= 899)
+						if (suffix >= 899)
 						{
-							num9 = 200;
+							startSuffix = 200;
 						}
 					}
-					if (num12 >= 65)
+					if (middle >= 65)
 					{
-						num8 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
 		else
 		{
-			if (num >= 80689549 || num < 32820201)
+			if (callerId >= 80689549 || callerId < 32820201)
 			{
-				num7 = 328;
-				num8 = 20;
-				num9 = 201;
+				startPrefix = 328;
+				startMiddle = 20;
+				startSuffix = 201;
 			}
-			for (num20 = num7; num20 <= 806; num20++)
+			for (splitPrefix = startPrefix; splitPrefix <= 806; splitPrefix++)
 			{
-				for (num15 = num8; num15 <= 89; num15++)
+				for (splitMiddle = startMiddle; splitMiddle <= 89; splitMiddle++)
 				{
-					if (num15 < 42)
+					if (splitMiddle < 42)
 					{
-						for (num17 = num9; num17 <= 899; num17++)
+						for (longSuffix = startSuffix; longSuffix <= 899; longSuffix++)
 						{
-							num = num20 * 100000 + num15 * 1000 + num17;
-							var flag = false;
+							callerId = splitPrefix * 100000 + splitMiddle * 1000 + longSuffix;
+							var used = false;
 							foreach (var item in contact.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+								DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
 								    contact.GetDmrBasic().ucCallMode);
-								if (num5 != 2 || num6 != num)
+								if (callType != 2 || callNumber != callerId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num;
+								return callerId;
 							}
-							if (num17 >= 899)
+							if (longSuffix >= 899)
 							{
-								num9 = 200;
+								startSuffix = 200;
 							}
 						}
 					}
 					else
 					{
-						for (num18 = num9; num18 <= 549; num18++)
+						for (shortSuffix = startSuffix; shortSuffix <= 549; shortSuffix++)
 						{
-							num = num20 * 100000 + num15 * 1000 + num18;
-							var flag = false;
+							callerId = splitPrefix * 100000 + splitMiddle * 1000 + shortSuffix;
+							var used = false;
 							foreach (var item in contact.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref num5, ref num6, isContactVer,
+								DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
 								    contact.GetDmrBasic().ucCallMode);
-								if (num5 != 2 || num6 != num)
+								if (callType != 2 || callNumber != callerId)
 								{
 									continue;
 								}
-								flag = true;
+								used = true;
 								break;
 							}
-							if (!flag)
+							if (!used)
 							{
-								return num;
+								return callerId;
 							}
-							if (num18 >= 549)
+							if (shortSuffix >= 549)
 							{
-								num9 = 200;
+								startSuffix = 200;
 							}
 						}
 					}
-					if (num15 >= 89)
+					if (splitMiddle >= 89)
 					{
-						num8 = 20;
+						startMiddle = 20;
 					}
 				}
 			}
 		}
-		return num;
+		return callerId;
 	}
 
 	/// <param name="usID">usID</param>
@@ -2902,161 +2902,161 @@ public sealed class ContactManager
 	/// <param name="drawinMode">모드</param>
 	public int AdjustCallerId(int usID, bool isContactVer, byte drawinMode)
 	{
-		int num2;
-		int num3;
-		int num4;
-		int num5;
+		int middle;
+		int suffix;
+		int clampedSuffix;
+		int clampedMiddle;
 		// Breaks usID into AAA, BB and CCC. With isContactVer true it is clamped as an individual
 		// number, where a CCC out of range becomes 200 instead of the nearest end. Otherwise
 		// drawinMode picks the scheme: 0 for group, 1 for queue, anything else for mixed.
-		var num = usID / 100000;
-		num2 = usID % 100000 / 1000;
-		num3 = usID % 1000;
+		var prefix = usID / 100000;
+		middle = usID % 100000 / 1000;
+		suffix = usID % 1000;
 		if (isContactVer)
 		{
-			var num6 = ClampPrefix(num);
-			num5 = 20;
-			num4 = 200;
-			if (num2 < 20)
+			var clampedPrefix = ClampPrefix(prefix);
+			clampedMiddle = 20;
+			clampedSuffix = 200;
+			if (middle < 20)
 			{
-				num5 = 20;
-				num4 = 200;
+				clampedMiddle = 20;
+				clampedSuffix = 200;
 			}
-			else if (num2 > 89)
+			else if (middle > 89)
 			{
-				num5 = 89;
-				num4 = 549;
+				clampedMiddle = 89;
+				clampedSuffix = 549;
 			}
-			else if (num2 >= 20 && num2 <= 41)
+			else if (middle >= 20 && middle <= 41)
 			{
-				num5 = num2;
-				num4 = num3 < 200 || num3 > 899 ? 200 : num3;
+				clampedMiddle = middle;
+				clampedSuffix = suffix < 200 || suffix > 899 ? 200 : suffix;
 			}
-			else if (num2 >= 42 && num2 <= 89)
+			else if (middle >= 42 && middle <= 89)
 			{
-				num5 = num2;
-				num4 = num3 < 200 || num3 > 549 ? 200 : num3;
+				clampedMiddle = middle;
+				clampedSuffix = suffix < 200 || suffix > 549 ? 200 : suffix;
 			}
-			return num6 * 100000 + num5 * 1000 + num4;
+			return clampedPrefix * 100000 + clampedMiddle * 1000 + clampedSuffix;
 		}
 		if (drawinMode == 0)
 		{
-			return BuildGroupCallerId(num, num2, num3);
+			return BuildGroupCallerId(prefix, middle, suffix);
 		}
 		if (drawinMode == 1)
 		{
-			return BuildQueueCallerId(num, num2, num3);
+			return BuildQueueCallerId(prefix, middle, suffix);
 		}
-		return BuildMixedCallerId(num, num2, num3);
+		return BuildMixedCallerId(prefix, middle, suffix);
 	}
 
 	private int BuildGroupCallerId(int callerIDFirstBit, int callerIDSecondBit, int callerIDThirdBit)
 	{
-		var num = ClampPrefix(callerIDFirstBit);
-		int num3;
+		var prefix = ClampPrefix(callerIDFirstBit);
+		int middle;
 		if (callerIDSecondBit < 20)
 		{
-			num3 = 20;
+			middle = 20;
 		}
 		else if (callerIDSecondBit > 89)
 		{
-			num3 = 89;
+			middle = 89;
 		}
 		else
 		{
-			num3 = callerIDSecondBit;
+			middle = callerIDSecondBit;
 		}
-		int num4;
+		int suffix;
 		if (callerIDThirdBit < 900)
 		{
-			num4 = 900;
+			suffix = 900;
 		}
 		else if (callerIDThirdBit > 999)
 		{
-			num4 = 999;
+			suffix = 999;
 		}
 		else
 		{
-			num4 = callerIDThirdBit;
+			suffix = callerIDThirdBit;
 		}
-		return num * 100000 + num3 * 1000 + num4;
+		return prefix * 100000 + middle * 1000 + suffix;
 	}
 
 	private int BuildQueueCallerId(int callerIDFirstBit, int callerIDSecondBit, int callerIDThirdBit)
 	{
-		var num = ClampPrefix(callerIDFirstBit);
-		int num3;
+		var prefix = ClampPrefix(callerIDFirstBit);
+		int middle;
 		// Only BB values 90, 97, 98 and 99 are kept. Anything else becomes 90, while CCC keeps its
 		// value within 0..999.
 		if (callerIDSecondBit == 90 || callerIDSecondBit == 97 || callerIDSecondBit == 98 ||
 		    callerIDSecondBit == 99)
 		{
-			num3 = callerIDSecondBit;
+			middle = callerIDSecondBit;
 		}
 		else
 		{
-			num3 = 90;
+			middle = 90;
 		}
-		int num4;
+		int suffix;
 		if (callerIDThirdBit < 0)
 		{
-			num4 = 0;
+			suffix = 0;
 		}
 		else if (callerIDThirdBit > 999)
 		{
-			num4 = 999;
+			suffix = 999;
 		}
 		else
 		{
-			num4 = callerIDThirdBit;
+			suffix = callerIDThirdBit;
 		}
-		return num * 100000 + num3 * 1000 + num4;
+		return prefix * 100000 + middle * 1000 + suffix;
 	}
 
 	private int BuildMixedCallerId(int nCallerIDFirstBit, int nCallerIDSecondBit, int nCallerIDThirdBit)
 	{
-		var num = ClampPrefix(nCallerIDFirstBit);
-		int num3;
-		int num4;
+		var prefix = ClampPrefix(nCallerIDFirstBit);
+		int middle;
+		int suffix;
 		if (nCallerIDSecondBit == 90 || nCallerIDSecondBit == 97 || nCallerIDSecondBit == 98 ||
 		    nCallerIDSecondBit == 99)
 		{
-			num3 = nCallerIDSecondBit;
+			middle = nCallerIDSecondBit;
 			if (nCallerIDThirdBit < 0)
 			{
-				num4 = 0;
+				suffix = 0;
 			}
 			else if (nCallerIDThirdBit > 999)
 			{
-				num4 = 999;
+				suffix = 999;
 			}
 			else
 			{
-				num4 = nCallerIDThirdBit;
+				suffix = nCallerIDThirdBit;
 			}
 		}
 		else if (nCallerIDSecondBit >= 20 && nCallerIDSecondBit <= 89)
 		{
-			num3 = nCallerIDSecondBit;
+			middle = nCallerIDSecondBit;
 			if (nCallerIDThirdBit < 900)
 			{
-				num4 = 900;
+				suffix = 900;
 			}
 			else if (nCallerIDThirdBit > 999)
 			{
-				num4 = 999;
+				suffix = 999;
 			}
 			else
 			{
-				num4 = nCallerIDThirdBit;
+				suffix = nCallerIDThirdBit;
 			}
 		}
 		else
 		{
-			num3 = 20;
-			num4 = 900;
+			middle = 20;
+			suffix = 900;
 		}
-		return num * 100000 + num3 * 1000 + num4;
+		return prefix * 100000 + middle * 1000 + suffix;
 	}
 
 	private int ClampPrefix(int nCallerIDFirstBit)
@@ -3091,37 +3091,37 @@ public sealed class ContactManager
 		// Counts up from 1 until no contact of this type holds the number. Each step passes
 		// through ExpandCallerNumber, which clamps only in call mode 2. An empty list returns 1
 		// straight away.
-		int num;
-		int num2;
-		int num3;
-		int num4;
+		int index;
+		int nextNumber;
+		int callerNumber;
+		int found;
 		var n = 0;
 		var callId = 0;
-		num2 = 1;
+		nextNumber = 1;
 		var isContactVer = true;
-		num3 = 1;
+		callerNumber = 1;
 		if (contact.GetDigitalContacts().Count == 0)
 		{
 			return 1;
 		}
 		do
 		{
-			num4 = 0;
-			for (num = contact.GetDigitalContacts().Count - 1; num >= 0; num--)
+			found = 0;
+			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[num].ulCallerId, ref n, ref callId, isContactVer,
+				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref n, ref callId, isContactVer,
 				    contact.GetDmrBasic().ucCallMode);
-				if (n != (int) callType || callId != num3)
+				if (n != (int) callType || callId != callerNumber)
 				{
 					continue;
 				}
-				num4 = 1;
-				num2 = callId + 1;
-				num3 = ExpandCallerNumber(num2, contact.GetDmrBasic().ucCallMode == 2);
+				found = 1;
+				nextNumber = callId + 1;
+				callerNumber = ExpandCallerNumber(nextNumber, contact.GetDmrBasic().ucCallMode == 2);
 				break;
 			}
-		} while (num4 != 0);
-		return num3;
+		} while (found != 0);
+		return callerNumber;
 	}
 
 	/// <param name="Id">연락처 ID</param>
@@ -3134,9 +3134,9 @@ public sealed class ContactManager
 			// Prefixes outside 0..14 become 14. Prefixes 0..9 keep a 6-digit remainder of
 			// 1..999999. Prefixes 10..14 keep a remainder of 0..9999. Example: 15000000 gives
 			// prefix 14 with remainder 0, so 14000000.
-			var num2 = ClampWidePrefix(Id / 1000000);
-			var num3 = ClampWideSuffix(num2, Id % 1000000);
-			result = num2 * 1000000 + num3;
+			var prefix = ClampWidePrefix(Id / 1000000);
+			var remainder = ClampWideSuffix(prefix, Id % 1000000);
+			result = prefix * 1000000 + remainder;
 		}
 		else
 		{

@@ -74,22 +74,22 @@ public sealed class ContactSorter<T0> {
       }
       return List;
     }
-    private int QuickCompare(DBT_2TONE_CONTACT list1, DBT_2TONE_CONTACT list2) {
+    private int QuickCompare(DBT_2TONE_CONTACT contact1, DBT_2TONE_CONTACT contact2) {
       int retval = 0;
       switch (PropertyName) {
         case "Address":
           if (SortBy) {
-            retval = (list2.ucParaId).CompareTo(list1.ucParaId);
+            retval = (contact2.ucParaId).CompareTo(contact1.ucParaId);
           }
           else {
-            retval = (list1.ucParaId).CompareTo(list2.ucParaId);
+            retval = (contact1.ucParaId).CompareTo(contact2.ucParaId);
           }
           break;
         case "ContectName":
           // Names are decoded before comparing, so ordering follows the culture-sensitive string
           // comparison of the decoded text.
-          string name1 = modelCatalog.DecodeUnicodeString(list1.strName);
-          string name2 = modelCatalog.DecodeUnicodeString(list2.strName);
+          string name1 = modelCatalog.DecodeUnicodeString(contact1.strName);
+          string name2 = modelCatalog.DecodeUnicodeString(contact2.strName);
           if (SortBy) {
             retval = name2.CompareTo(name1);
           }

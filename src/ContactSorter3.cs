@@ -38,15 +38,15 @@ public sealed class ContactSorter3<T>
         for (int i = 1; i < this.List.Count; i++)
         {
             DM037_V2.Model.DBT_5TONE_CONTACT res = this.List[i];
-            int num3 = i;
+            int j = i;
             // Compare(prev, res) < 0 moves res up, so SortBy true gives ascending order and false
             // gives descending. The strict test leaves equal keys in their original order.
-            while ((num3 > 0) && (this.Compare(this.List[num3 - 1], res) < 0))
+            while ((j > 0) && (this.Compare(this.List[j - 1], res) < 0))
             {
-                this.List[num3] = this.List[num3 - 1];
-                num3--;
+                this.List[j] = this.List[j - 1];
+                j--;
             }
-            this.List[num3] = res;
+            this.List[j] = res;
         }
         return this.List;
     }
@@ -55,35 +55,35 @@ public sealed class ContactSorter3<T>
     {
         // A property name other than "ucParaId" or "strName" leaves 0, so every pair compares
         // equal and the list keeps its order.
-        int num = 0;
+        int result = 0;
         string str = this.PropertyName;
         if (str == "ucParaId")
         {
             if (this.SortBy)
             {
-                num = y.ucParaId.CompareTo(x.ucParaId);
+                result = y.ucParaId.CompareTo(x.ucParaId);
             }
             else
             {
-                num = x.ucParaId.CompareTo(y.ucParaId);
+                result = x.ucParaId.CompareTo(y.ucParaId);
             }
         }
         else if (str == "strName")
         {
             // Names are compared after StripInvalidChars, so names that differ only in stripped
             // characters count as equal.
-            string str2 = this.modelCatalog.StripInvalidChars(x.strName);
-            string str3 = this.modelCatalog.StripInvalidChars(y.strName);
+            string name1 = this.modelCatalog.StripInvalidChars(x.strName);
+            string name2 = this.modelCatalog.StripInvalidChars(y.strName);
             if (this.SortBy)
             {
-                num = str3.CompareTo(str2);
+                result = name2.CompareTo(name1);
             }
             else
             {
-                num = str2.CompareTo(str3);
+                result = name1.CompareTo(name2);
             }
         }
-        return num;
+        return result;
     }
 
     public IList<DM037_V2.Model.DBT_5TONE_CONTACT> List

@@ -173,13 +173,13 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         // Add and insert are disabled once the list reaches Limits.MaxKeyCount; the check runs
         // before the add and again afterwards so the buttons reflect the new count.
-        bool flag = this.keyList.Count < Limits.MaxKeyCount;
+        bool canAdd = this.keyList.Count < Limits.MaxKeyCount;
 
-        this.addButton.Enabled = flag;
+        this.addButton.Enabled = canAdd;
 
-        this.insertButton.Enabled = flag;
+        this.insertButton.Enabled = canAdd;
 
-        if (!flag)
+        if (!canAdd)
         {
             return;
         }
@@ -210,11 +210,11 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         ((MainForm2)parentForm).Device.SetDmrEncryptKeyExtras(this.keyList);
 
-        bool flag2 = this.keyList.Count < Limits.MaxKeyCount;
+        bool canAddMore = this.keyList.Count < Limits.MaxKeyCount;
 
-        this.addButton.Enabled = flag2;
+        this.addButton.Enabled = canAddMore;
 
-        this.insertButton.Enabled = flag2;
+        this.insertButton.Enabled = canAddMore;
     }
 
     private void insertButton_Click(object sender, EventArgs e)
@@ -228,31 +228,31 @@ public sealed class EncryptKeyPanel2 : UserControl
             return;
         }
 
-        bool flag = this.keyList.Count < Limits.MaxKeyCount;
+        bool canAdd = this.keyList.Count < Limits.MaxKeyCount;
 
-        this.addButton.Enabled = flag;
+        this.addButton.Enabled = canAdd;
 
-        this.insertButton.Enabled = flag;
+        this.insertButton.Enabled = canAdd;
 
-        if (!flag)
+        if (!canAdd)
         {
             return;
         }
 
         // With no current row the new key is inserted at the end; otherwise it goes before the
         // selected row.
-        int num = this.keyGrid.Rows.Count;
+        int insertIndex = this.keyGrid.Rows.Count;
 
         if (this.keyGrid.CurrentRow != null)
         {
-            num = this.keyGrid.CurrentRow.Index;
+            insertIndex = this.keyGrid.CurrentRow.Index;
         }
 
         DBT_DMR_ENCRYPT_KEY_T item = this.keyFactory.CreateKey(((MainForm2)parentForm).Device, 6);
 
         // The grid is rebound after the list changes because a plain IList raises no change
         // notifications.
-        this.keyList.Insert(num, item);
+        this.keyList.Insert(insertIndex, item);
 
         this.keyGrid.DataSource = null;
 
@@ -273,11 +273,11 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         ((MainForm2)parentForm).Device.SetDmrEncryptKeyExtras(this.keyList);
 
-        bool flag2 = this.keyList.Count < Limits.MaxKeyCount;
+        bool canAddMore = this.keyList.Count < Limits.MaxKeyCount;
 
-        this.addButton.Enabled = flag2;
+        this.addButton.Enabled = canAddMore;
 
-        this.insertButton.Enabled = flag2;
+        this.insertButton.Enabled = canAddMore;
     }
 
     private void deleteButton_Click(object sender, EventArgs e)
@@ -329,11 +329,11 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         this.keyGrid.AutoGenerateColumns = false;
 
-        bool flag = this.keyList.Count <= Limits.MaxKeyCount;
+        bool canAdd = this.keyList.Count <= Limits.MaxKeyCount;
 
-        this.addButton.Enabled = flag;
+        this.addButton.Enabled = canAdd;
 
-        this.insertButton.Enabled = flag;
+        this.insertButton.Enabled = canAdd;
 
         if (this.keyList != null && (this.keyList.Count == 1 || this.keyGrid.CurrentRow == null))
         {
@@ -409,11 +409,11 @@ public sealed class EncryptKeyPanel2 : UserControl
         {
             this.keyGrid.Enabled = true;
 
-            bool flag = this.keyList.Count < Limits.MaxKeyCount;
+            bool canAdd = this.keyList.Count < Limits.MaxKeyCount;
 
-            this.addButton.Enabled = flag;
+            this.addButton.Enabled = canAdd;
 
-            this.insertButton.Enabled = flag;
+            this.insertButton.Enabled = canAdd;
 
             this.deleteButton.Enabled = (this.keyList.Count > 1);
 
@@ -457,11 +457,11 @@ public sealed class EncryptKeyPanel2 : UserControl
 
             if (this.keyGrid[1, rowIndex].Value != null)
             {
-                int num = int.Parse(this.keyGrid[1, rowIndex].Value.ToString());
+                int keyNumber = int.Parse(this.keyGrid[1, rowIndex].Value.ToString());
 
                 // Key numbers are kept within 1..255 so the byte cast cannot wrap; out-of-range
                 // input keeps the old number in the key while the cell still shows what was typed.
-                if (num <= 255 && num > 0)
+                if (keyNumber <= 255 && keyNumber > 0)
                 {
                     byte ucKeyNumber = (byte)int.Parse(this.keyGrid[1, rowIndex].Value.ToString());
 

@@ -33,7 +33,7 @@ internal sealed class IconResources
 
 	internal static System.Drawing.Icon GetIcon()
 	{
-		object obj = GetResourceManager().GetObject(StringLookup.fix(778268037), resourceCulture);
-		return (System.Drawing.Icon)obj;
+		object icon = GetResourceManager().GetObject(StringLookup.fix(778268037), resourceCulture);
+		return (System.Drawing.Icon)icon;
 	}
 }

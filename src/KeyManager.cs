@@ -221,17 +221,17 @@ public sealed class KeyManager
         // Nullable works here only because the key type is a struct. The loop variable is copied
         // into it before each comparison.
         CS_DBT_DMR_ENCRYPT_KEY_T? current = null;
-        bool flag = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T item in store.GetCsDmrEncryptKeyEntries())
         {
             current = item;
             if (modelCatalog.DecodeUnicodeString(current.Value.ucKeyAlias) == modelCatalog.DecodeUnicodeString(keyAlias))
             {
-                flag = true;
+                found = true;
                 break;
             }
         }
-        return flag;
+        return found;
     }
 
     /// <summary>
@@ -497,17 +497,17 @@ public sealed class KeyManager
     public bool HasArc4KeyAlias(RadioDataStore store, byte[] keyAlias)
     {
         CS_DBT_DMR_ENCRYPT_KEY_T_ARC4? current = null;
-        bool flag = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 item in store.GetCsDmrArc4Keys())
         {
             current = item;
             if (modelCatalog.DecodeUnicodeString(current.Value.ucKeyAlias) == modelCatalog.DecodeUnicodeString(keyAlias))
             {
-                flag = true;
+                found = true;
                 break;
             }
         }
-        return flag;
+        return found;
     }
 
     /// <summary>
@@ -767,17 +767,17 @@ public sealed class KeyManager
     public bool HasAesKeyAlias(RadioDataStore store, byte[] keyAlias)
     {
         CS_DBT_DMR_ENCRYPT_KEY_T_AES? current = null;
-        bool flag = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T_AES item in store.GetCsDmrAesKeys())
         {
             current = item;
             if (modelCatalog.DecodeUnicodeString(current.Value.ucKeyAlias) == modelCatalog.DecodeUnicodeString(keyAlias))
             {
-                flag = true;
+                found = true;
                 break;
             }
         }
-        return flag;
+        return found;
     }
 
     /// <summary>

@@ -74,7 +74,7 @@ public sealed class KeyManager2
         // even though a key already uses it.
         for (int i = 0; i < Limits.MaxKeyCount; i++)
         {
-            bool find = false;
+            bool found = false;
             result = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);
             foreach (CS_DBT_DMR_ENCRYPT_KEY_T key_T in store.GetCsDmrEncryptKeyEntries())
             {
@@ -82,11 +82,11 @@ public sealed class KeyManager2
                 // the match.
                 if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == result)
                 {
-                    find = true;
+                    found = true;
                     break;
                 }
             }
-            if (!find)
+            if (!found)
             {
                 break;
             }
@@ -198,17 +198,17 @@ public sealed class KeyManager2
 
     public bool HasKeyAlias(RadioDataStore store, byte[] key)
     {
-        bool find = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T key_T in store.GetCsDmrEncryptKeyEntries())
         {
             if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == modelCatalog.DecodeUnicodeString(key))
             {
-                find = true;
+                found = true;
                 break;
             }
         }
 
-        return find;
+        return found;
     }
 
     /// <summary>
@@ -318,17 +318,17 @@ public sealed class KeyManager2
         string result = String.Empty;
         for (int i = 0; i < Limits.MaxKeyCount; i++)
         {
-            bool find = false;
+            bool found = false;
             result = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);
             foreach (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 key_T in store.GetCsDmrArc4Keys())
             {
                 if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == result)
                 {
-                    find = true;
+                    found = true;
                     break;
                 }
             }
-            if (!find)
+            if (!found)
             {
                 break;
             }
@@ -437,17 +437,17 @@ public sealed class KeyManager2
 
     public bool HasArc4KeyAlias(RadioDataStore store, byte[] key)
     {
-        bool find = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T_ARC4 key_T in store.GetCsDmrArc4Keys())
         {
             if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == modelCatalog.DecodeUnicodeString(key))
             {
-                find = true;
+                found = true;
                 break;
             }
         }
 
-        return find;
+        return found;
     }
 
     /// <summary>
@@ -546,17 +546,17 @@ public sealed class KeyManager2
         string result = String.Empty;
         for (int i = 0; i < Limits.MaxKeyCount; i++)
         {
-            bool find = false;
+            bool found = false;
             result = ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)] + StringLookup.fix(778223244) + (i + 1);
             foreach (CS_DBT_DMR_ENCRYPT_KEY_T_AES key_T in store.GetCsDmrAesKeys())
             {
                 if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == result)
                 {
-                    find = true;
+                    found = true;
                     break;
                 }
             }
-            if (!find)
+            if (!found)
             {
                 break;
             }
@@ -667,17 +667,17 @@ public sealed class KeyManager2
 
     public bool HasAesKeyAlias(RadioDataStore store, byte[] key)
     {
-        bool find = false;
+        bool found = false;
         foreach (CS_DBT_DMR_ENCRYPT_KEY_T_AES key_T in store.GetCsDmrAesKeys())
         {
             if (modelCatalog.DecodeUnicodeString(key_T.ucKeyAlias) == modelCatalog.DecodeUnicodeString(key))
             {
-                find = true;
+                found = true;
                 break;
             }
         }
 
-        return find;
+        return found;
     }
 
     /// <summary>

@@ -66,9 +66,9 @@ public sealed class ListItemProvider
         CS_DBT_STATUS item;
 
         ret = new List<ListItem>();
-        foreach (CS_DBT_STATUS item1 in cs.GetCsStatuses())
+        foreach (CS_DBT_STATUS status in cs.GetCsStatuses())
         {
-            item = item1;
+            item = status;
             if (item.ucStatusId == 255)
             {
                 continue;

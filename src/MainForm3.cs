@@ -635,20 +635,20 @@ public sealed class MainForm3 : Form
 		treeNode2.ImageIndex = 37;
 		treeNode2.SelectedImageIndex = 37;
 		treeNode.Nodes.Add(treeNode2);
-		NodeSpec[] array;
+		NodeSpec[] systemSpecs;
 		// Models with optional functions show GPS only if the option is enabled and never show
 		// Bluetooth. Other models show both.
 		if (Project.GetRadioModel().HasOptionFunction)
 		{
-			array = BuildSystemSpecs(Project.GetOptionalFeatures().GPSFunction, false);
+			systemSpecs = BuildSystemSpecs(Project.GetOptionalFeatures().GPSFunction, false);
 		}
 		else
 		{
-			array = BuildSystemSpecs(true, true);
+			systemSpecs = BuildSystemSpecs(true, true);
 		}
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < systemSpecs.Length; i++)
 		{
-			NodeSpec spec = array[i];
+			NodeSpec spec = systemSpecs[i];
 			AddSpecNode(treeNode2, spec);
 		}
 		treeNode2 = new TreeNode(ModelCatalog.LocalizedStrings[StringLookup.fix(778202246)]);
@@ -656,10 +656,10 @@ public sealed class MainForm3 : Form
 		treeNode2.ImageIndex = 36;
 		treeNode2.SelectedImageIndex = 36;
 		treeNode.Nodes.Add(treeNode2);
-		NodeSpec[] array2 = BuildCommonSpecs(Project.GetRadioModel().IsPDT);
-		for (int j = 0; j < array2.Length; j++)
+		NodeSpec[] commonSpecs = BuildCommonSpecs(Project.GetRadioModel().IsPDT);
+		for (int j = 0; j < commonSpecs.Length; j++)
 		{
-			NodeSpec spec = array2[j];
+			NodeSpec spec = commonSpecs[j];
 			AddSpecNode(treeNode2, spec);
 		}
 		treeNode2 = new TreeNode(ModelCatalog.LocalizedStrings[StringLookup.fix(778227183)]);
@@ -972,15 +972,15 @@ public sealed class MainForm3 : Form
 						{
 							result = false;
 						}
-						int num = dBT_ZONE.LstChannel.Count;
+						int copyableCount = dBT_ZONE.LstChannel.Count;
 						for (int i = 0; i < dBT_ZONE.LstChannel.Count; i++)
 						{
 							if (dBT_ZONE.LstChannel[i].strChName.Length >= 15)
 							{
-								num--;
+								copyableCount--;
 							}
 						}
-						if (num < 1)
+						if (copyableCount < 1)
 						{
 							result = false;
 						}
@@ -1082,11 +1082,11 @@ public sealed class MainForm3 : Form
 						{ StringLookup.fix(778208888), 15 }
 					};
 				}
-				int num;
+				int caseNumber;
 				// Keys not in the table leave every item in its current state.
-				if (LookupCache.ContextMenuKeys.TryGetValue(text, out num))
+				if (LookupCache.ContextMenuKeys.TryGetValue(text, out caseNumber))
 				{
-					switch (num)
+					switch (caseNumber)
 					{
 					case 0:
 						menuItem.Enabled = CanAddAlarm(menuItem.Text, true);
@@ -1234,8 +1234,8 @@ public sealed class MainForm3 : Form
 		if (command == ModelCatalog.LocalizedStrings[StringLookup.fix(778200394)])
 		{
 			// The import is limited to the number of group list slots still free.
-			int num = Limits.GroupCount - Project.GetRxGroupLists().Count;
-			ContactImportForm importForm = new ContactImportForm(num, Project, 0, RadioEnums.ImportMode.RxGroupList);
+			int importLimit = Limits.GroupCount - Project.GetRxGroupLists().Count;
+			ContactImportForm importForm = new ContactImportForm(importLimit, Project, 0, RadioEnums.ImportMode.RxGroupList);
 			if (importForm.ShowDialog() == DialogResult.OK)
 			{
 				if (ModelCatalog.RxGroupList.Count > 0)
@@ -1328,18 +1328,18 @@ public sealed class MainForm3 : Form
 					dBT_CHANNEL2.usChId = channelFactory.FindFreeChannelId(Project);
 					for (int k = 1; k < Limits.MaxChannelCount; k++)
 					{
-						string text2 = dBT_CHANNEL2.strChName + StringLookup.fix(778264122) + k;
-						if (!channelFactory.IsChannelNameTaken(text2, dBT_CHANNEL2.usChId, Project))
+						string channelName = dBT_CHANNEL2.strChName + StringLookup.fix(778264122) + k;
+						if (!channelFactory.IsChannelNameTaken(channelName, dBT_CHANNEL2.usChId, Project))
 						{
 							// A suffixed name over 16 characters aborts the whole paste. Channels
 							// already added to Project in this loop stay there, but no zone node
 							// is created.
-							if (text2.Length > 16)
+							if (channelName.Length > 16)
 							{
 								RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264105)]);
 								return;
 							}
-							dBT_CHANNEL2.strChName = text2;
+							dBT_CHANNEL2.strChName = channelName;
 							Project.GetChannels().Add(dBT_CHANNEL2);
 							list.Add(dBT_CHANNEL2);
 							break;
@@ -1435,58 +1435,58 @@ public sealed class MainForm3 : Form
 			throw new ArgumentException(StringLookup.fix(778264100));
 		}
 		string text = first.Text;
-		string text2 = second.Text;
-		char[] array = text.ToCharArray();
-		char[] array2 = text2.ToCharArray();
-		int num = 0;
-		int num2 = 0;
-		while (num < array.Length && num2 < array2.Length)
+		string secondText = second.Text;
+		char[] firstChars = text.ToCharArray();
+		char[] secondChars = secondText.ToCharArray();
+		int firstIndex = 0;
+		int secondIndex = 0;
+		while (firstIndex < firstChars.Length && secondIndex < secondChars.Length)
 		{
-			if (char.IsDigit(array[num]) && char.IsDigit(array2[num2]))
+			if (char.IsDigit(firstChars[firstIndex]) && char.IsDigit(secondChars[secondIndex]))
 			{
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				while (num < array.Length && char.IsDigit(array[num]))
+				string firstDigits = string.Empty;
+				string secondDigits = string.Empty;
+				while (firstIndex < firstChars.Length && char.IsDigit(firstChars[firstIndex]))
 				{
-					text3 += array[num];
-					num++;
+					firstDigits += firstChars[firstIndex];
+					firstIndex++;
 				}
-				while (num2 < array2.Length && char.IsDigit(array2[num2]))
+				while (secondIndex < secondChars.Length && char.IsDigit(secondChars[secondIndex]))
 				{
-					text4 += array2[num2];
-					num2++;
+					secondDigits += secondChars[secondIndex];
+					secondIndex++;
 				}
 				// Digit runs are parsed as long. A run longer than a long can hold throws an
 				// OverflowException. Runs of equal value such as "01" and "1" compare as equal and
 				// the scan moves on.
-				if (long.Parse(text3) > long.Parse(text4))
+				if (long.Parse(firstDigits) > long.Parse(secondDigits))
 				{
 					return 1;
 				}
-				if (long.Parse(text3) < long.Parse(text4))
+				if (long.Parse(firstDigits) < long.Parse(secondDigits))
 				{
 					return -1;
 				}
 			}
 			else
 			{
-				if (array[num] > array2[num2])
+				if (firstChars[firstIndex] > secondChars[secondIndex])
 				{
 					return 1;
 				}
-				if (array[num] < array2[num2])
+				if (firstChars[firstIndex] < secondChars[secondIndex])
 				{
 					return -1;
 				}
-				num++;
-				num2++;
+				firstIndex++;
+				secondIndex++;
 			}
 		}
-		if (array.Length == array2.Length)
+		if (firstChars.Length == secondChars.Length)
 		{
 			return 0;
 		}
-		if (array.Length < array2.Length)
+		if (firstChars.Length < secondChars.Length)
 		{
 			return -1;
 		}
@@ -1546,13 +1546,13 @@ public sealed class MainForm3 : Form
 			// The import count is the smaller of the channels still free in the project and the
 			// room left in the zone, counted against 24. For example, 10 free globally with 20
 			// already in the zone allows 4.
-			int num = Limits.MaxChannelCount - Project.GetChannels().Count;
-			int num2 = 24 - zone.LstChannel.Count;
-			if (num > num2)
+			int importLimit = Limits.MaxChannelCount - Project.GetChannels().Count;
+			int zoneRoom = 24 - zone.LstChannel.Count;
+			if (importLimit > zoneRoom)
 			{
-				num = num2;
+				importLimit = zoneRoom;
 			}
-			ContactImportForm importForm = new ContactImportForm(num, Project, 0, RadioEnums.ImportMode.Channel);
+			ContactImportForm importForm = new ContactImportForm(importLimit, Project, 0, RadioEnums.ImportMode.Channel);
 			if (importForm.ShowDialog() == DialogResult.OK && ModelCatalog.ChannelList.Count > 0)
 			{
 				AddImportedChannels(node, ModelCatalog.ChannelList, zone);
@@ -1744,10 +1744,10 @@ public sealed class MainForm3 : Form
 					{ StringLookup.fix(778208888), 14 }
 				};
 			}
-			int num;
-			if (LookupCache.MenuItemKeys.TryGetValue(text, out num))
+			int caseNumber;
+			if (LookupCache.MenuItemKeys.TryGetValue(text, out caseNumber))
 			{
-				switch (num)
+				switch (caseNumber)
 				{
 				case 0:
 					HandleDigitalAlarmListMenu(selectedNode, menuItem.Text);
@@ -1835,13 +1835,13 @@ public sealed class MainForm3 : Form
 			ushort[] usnChArray = current.usnChArray;
 			for (int i = 0; i < usnChArray.Length; i++)
 			{
-				ushort num = usnChArray[i];
+				ushort scanChannelId = usnChArray[i];
 				// 65535 ends the filled part of a scan's channel array. Later slots are not read.
-				if (num == 65535)
+				if (scanChannelId == 65535)
 				{
 					break;
 				}
-				if (num == channelId)
+				if (scanChannelId == channelId)
 				{
 					return true;
 				}
@@ -2004,10 +2004,10 @@ public sealed class MainForm3 : Form
 					{ StringLookup.fix(778208888), 73 }
 				};
 			}
-			int num;
-			if (LookupCache.SelectedNodeKeys.TryGetValue(text, out num))
+			int caseNumber;
+			if (LookupCache.SelectedNodeKeys.TryGetValue(text, out caseNumber))
 			{
-				switch (num)
+				switch (caseNumber)
 				{
 				case 0:
 				case 1:
@@ -2740,40 +2740,40 @@ public sealed class MainForm3 : Form
 				return;
 			}
 		}
-		string text2;
-		if ((text2 = GetNodeKey(args.Node.Name)) != null && (text2 == StringLookup.fix(778218354) || text2 == StringLookup.fix(778218125) || text2 == StringLookup.fix(778218413)))
+		string key;
+		if ((key = GetNodeKey(args.Node.Name)) != null && (key == StringLookup.fix(778218354) || key == StringLookup.fix(778218125) || key == StringLookup.fix(778218413)))
 		{
 			DBT_CHANNEL dBT_CHANNEL = (DBT_CHANNEL)args.Node.Tag;
 			DBT_ZONE dBT_ZONE = (DBT_ZONE)args.Node.Parent.Tag;
 			// The index of the channel in the global list and in the zone must both be found. If
 			// either is missing, the edit stops with a warning and the label is left as typed.
-			int num = -1;
+			int channelIndex = -1;
 			for (int i = 0; i < Project.GetChannels().Count; i++)
 			{
 				if (Project.GetChannels()[i].usChId == dBT_CHANNEL.usChId)
 				{
-					num = i;
+					channelIndex = i;
 				}
 			}
-			if (num == -1)
+			if (channelIndex == -1)
 			{
 				RadioProgrammer.ShowWarning(this, StringLookup.fix(778264532) + dBT_CHANNEL.usChId);
 				return;
 			}
-			int num2 = -1;
+			int zoneChannelIndex = -1;
 			for (int j = 0; j < dBT_ZONE.LstChannel.Count; j++)
 			{
 				if (dBT_ZONE.LstChannel[j].usChId == dBT_CHANNEL.usChId)
 				{
-					num2 = j;
+					zoneChannelIndex = j;
 				}
 			}
-			if (num2 == -1)
+			if (zoneChannelIndex == -1)
 			{
 				RadioProgrammer.ShowWarning(this, StringLookup.fix(778264496) + dBT_ZONE.ucZoneId);
 				return;
 			}
-			DBT_CHANNEL dBT_CHANNEL2 = Project.GetChannels()[num];
+			DBT_CHANNEL dBT_CHANNEL2 = Project.GetChannels()[channelIndex];
 			// Channel names must be unique across the whole project, excluding the channel itself.
 			if (channelListBuilder.IsChannelNameTaken(text, dBT_CHANNEL2.usChId, Project))
 			{
@@ -2782,24 +2782,24 @@ public sealed class MainForm3 : Form
 				return;
 			}
 			dBT_CHANNEL2.strChName = text;
-			Project.GetChannels()[num] = dBT_CHANNEL2;
+			Project.GetChannels()[channelIndex] = dBT_CHANNEL2;
 			args.Node.Tag = dBT_CHANNEL2;
 			args.Node.Text = text;
 			// The editor is refreshed before the zone's list entry is replaced, so it sees the new
 			// name through the node's Tag.
 			OnTreeAfterSelect(treeView, new TreeViewEventArgs(args.Node));
-			dBT_ZONE.LstChannel[num2] = dBT_CHANNEL2;
+			dBT_ZONE.LstChannel[zoneChannelIndex] = dBT_CHANNEL2;
 			args.Node.Parent.Tag = dBT_ZONE;
 			Control control = FindPanel(args.Node);
 			if (control != null)
 			{
-				if (text2 == StringLookup.fix(778218354))
+				if (key == StringLookup.fix(778218354))
 				{
 					((ClusterDigitalChannelPanel)control).ShowRenamed(text);
 				}
 				else
 				{
-					if (text2 == StringLookup.fix(778218125))
+					if (key == StringLookup.fix(778218125))
 					{
 						((ClusterAnalogChannelPanel)control).ShowRenamed(text);
 					}
@@ -2812,23 +2812,23 @@ public sealed class MainForm3 : Form
 		}
 		else
 		{
-			if (text2 != null && text2 == StringLookup.fix(778215659))
+			if (key != null && key == StringLookup.fix(778215659))
 			{
 				DBT_ZONE dBT_ZONE2 = (DBT_ZONE)args.Node.Tag;
-				int num3 = -1;
+				int zoneIndex = -1;
 				for (int k = 0; k < Project.GetZones().Count; k++)
 				{
 					if (Project.GetZones()[k].ucZoneId == dBT_ZONE2.ucZoneId)
 					{
-						num3 = k;
+						zoneIndex = k;
 					}
 				}
-				if (num3 == -1)
+				if (zoneIndex == -1)
 				{
 					RadioProgrammer.ShowWarning(this, StringLookup.fix(778264460) + dBT_ZONE2.ucZoneId);
 					return;
 				}
-				DBT_ZONE dBT_ZONE3 = Project.GetZones()[num3];
+				DBT_ZONE dBT_ZONE3 = Project.GetZones()[zoneIndex];
 				// Zone names must be unique across the project, excluding the zone itself.
 				if (zoneManager.HasDuplicateZoneName(text, dBT_ZONE3.ucZoneId, Project))
 				{
@@ -2837,7 +2837,7 @@ public sealed class MainForm3 : Form
 					return;
 				}
 				dBT_ZONE3.strZoneName = text;
-				Project.GetZones()[num3] = dBT_ZONE3;
+				Project.GetZones()[zoneIndex] = dBT_ZONE3;
 				args.Node.Tag = dBT_ZONE3;
 				args.Node.Text = text;
 			}
@@ -3009,10 +3009,10 @@ public sealed class MainForm3 : Form
 					{ StringLookup.fix(778263966), 21 }
 				};
 			}
-			int num;
+			int caseNumber;
 			// The range check covers every value the table holds, so any key found in the table
 			// counts as a group header.
-			if (LookupCache.StatusBannerKeys.TryGetValue(name, out num) && num >= 0 && num <= 21)
+			if (LookupCache.StatusBannerKeys.TryGetValue(name, out caseNumber) && caseNumber >= 0 && caseNumber <= 21)
 			{
 				return true;
 			}
@@ -3085,10 +3085,10 @@ public sealed class MainForm3 : Form
 					{ StringLookup.fix(778208888), 8 }
 				};
 			}
-			int num;
-			if (LookupCache.NodeTagKeys.TryGetValue(key, out num))
+			int caseNumber;
+			if (LookupCache.NodeTagKeys.TryGetValue(key, out caseNumber))
 			{
-				switch (num)
+				switch (caseNumber)
 				{
 				case 0:
 					treeNode.Tag = (DBT_AALARM)tag;
@@ -3132,10 +3132,10 @@ public sealed class MainForm3 : Form
 	{
 		string result = string.Empty;
 		// Ordinal search, so the split does not depend on the current culture.
-		int num = name.IndexOf(StringLookup.fix(778198394), StringComparison.Ordinal);
-		if (num >= 0)
+		int separatorIndex = name.IndexOf(StringLookup.fix(778198394), StringComparison.Ordinal);
+		if (separatorIndex >= 0)
 		{
-			result = name.Substring(0, num);
+			result = name.Substring(0, separatorIndex);
 		}
 		else
 		{

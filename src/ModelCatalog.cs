@@ -868,18 +868,18 @@ public sealed class ModelCatalog
     /// </summary>
     public IList<DBT_CHANNEL> GetChannelsByType(RadioDataStore list, bool bOnlyDMR)
     {
-        IList<DBT_CHANNEL> list2 = new List<DBT_CHANNEL>();
+        IList<DBT_CHANNEL> channels = new List<DBT_CHANNEL>();
         foreach (DBT_ZONE zone in list.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
                 if (zone.LstChannel[i].ucChType == 0 || zone.LstChannel[i].ucChType == 2)
                 {
-                    list2.Add(zone.LstChannel[i]);
+                    channels.Add(zone.LstChannel[i]);
                 }
             }
         }
-        return list2;
+        return channels;
     }
 
     /// <summary>
@@ -888,23 +888,23 @@ public sealed class ModelCatalog
     /// </summary>
     public IList<ListItem> BuildChannelListItems(RadioDataStore list, bool bAllChannel)
     {
-        IList<ListItem> list2 = new List<ListItem>();
+        IList<ListItem> items = new List<ListItem>();
         if (bAllChannel)
         {
-            list2.Add(new ListItem(65535.ToString(), LocalizedStrings[StringLookup.fix(778191230)]));
+            items.Add(new ListItem(65535.ToString(), LocalizedStrings[StringLookup.fix(778191230)]));
         }
-        list2.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
+        items.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
         foreach (DBT_ZONE zone in list.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
                 if (zone.LstChannel[i].ucChType == 0)
                 {
-                    list2.Add(new ListItem(zone.LstChannel[i].usChId.ToString(), zone.LstChannel[i].strChName));
+                    items.Add(new ListItem(zone.LstChannel[i].usChId.ToString(), zone.LstChannel[i].strChName));
                 }
             }
         }
-        return list2;
+        return items;
     }
 
     /// <summary>
@@ -913,7 +913,7 @@ public sealed class ModelCatalog
     /// </summary>
     public IList<DBT_CHANNEL> GetIpSiteChannels(RadioDataStore list, bool bConnect)
     {
-        IList<DBT_CHANNEL> list2 = new List<DBT_CHANNEL>();
+        IList<DBT_CHANNEL> channels = new List<DBT_CHANNEL>();
         foreach (DBT_ZONE zone in list.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
@@ -922,16 +922,16 @@ public sealed class ModelCatalog
                 {
                     if (zone.LstChannel[i].tDigital.ucIpSiteConnect)
                     {
-                        list2.Add(zone.LstChannel[i]);
+                        channels.Add(zone.LstChannel[i]);
                     }
                 }
                 else
                 {
-                    list2.Add(zone.LstChannel[i]);
+                    channels.Add(zone.LstChannel[i]);
                 }
             }
         }
-        return list2;
+        return channels;
     }
 
     public IList<ListItem> BuildContactListItems(RadioDataStore list)
@@ -939,13 +939,13 @@ public sealed class ModelCatalog
         int i = 0;
         // This instance is created and never used.
         new ContactManager();
-        IList<ListItem> list2 = new List<ListItem>();
-        list2.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
+        IList<ListItem> items = new List<ListItem>();
+        items.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
         for (i = 0; i < list.GetDigitalContacts().Count; i++)
         {
-            list2.Add(new ListItem(list.GetDigitalContacts()[i].usContactId.ToString(), DecodeUnicodeString(list.GetDigitalContacts()[i].strName)));
+            items.Add(new ListItem(list.GetDigitalContacts()[i].usContactId.ToString(), DecodeUnicodeString(list.GetDigitalContacts()[i].strName)));
         }
-        return list2;
+        return items;
     }
 
     /// <summary>
@@ -954,28 +954,28 @@ public sealed class ModelCatalog
     /// </summary>
     public int CountUsedBytes(byte[] bytValue)
     {
-        int num = 0;
+        int count = 0;
         for (int i = 0; i < bytValue.Length; i++)
         {
             if (bytValue[i] != byte.MaxValue)
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     public int CountUsedUShorts(ushort[] usrValue)
     {
-        int num = 0;
+        int count = 0;
         for (int i = 0; i < usrValue.Length; i++)
         {
             if (usrValue[i] != 65535)
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     public IList<ListItem> BuildTypeListItems(RadioEnums.ListKind kind)
@@ -1039,8 +1039,8 @@ public sealed class ModelCatalog
     /// </summary>
     public decimal RatioOf(int usValue, int Denominater)
     {
-        decimal num = (decimal)(((double)usValue) / ((double)Denominater));
-        return num;
+        decimal ratio = (decimal)(((double)usValue) / ((double)Denominater));
+        return ratio;
     }
 
     /// <summary>
@@ -1048,8 +1048,8 @@ public sealed class ModelCatalog
     /// </summary>
     public int ScaleToInt(decimal usValue, int Numerator)
     {
-        int num = (int)(usValue * Numerator);
-        return num;
+        int scaled = (int)(usValue * Numerator);
+        return scaled;
     }
 
     /// <summary>
@@ -1058,19 +1058,19 @@ public sealed class ModelCatalog
     /// </summary>
     public IList<ListItem> BuildCodeTelegramListItems(RadioDataStore list, bool bAllParaID)
     {
-        IList<ListItem> list2 = new List<ListItem>();
+        IList<ListItem> items = new List<ListItem>();
         if (bAllParaID)
         {
-            list2.Add(new ListItem(255.ToString(), LocalizedStrings[StringLookup.fix(778195308)]));
+            items.Add(new ListItem(255.ToString(), LocalizedStrings[StringLookup.fix(778195308)]));
         }
         foreach (DBT_5TONE_CODE_TELEGRAM dbt_5tone_code_telegram in list.GetFiveToneCodeTelegrams())
         {
             if (dbt_5tone_code_telegram.ucParaId != 255)
             {
-                list2.Add(new ListItem(dbt_5tone_code_telegram.ucParaId.ToString(), LocalizedStrings[StringLookup.fix(778181271)] + (dbt_5tone_code_telegram.ucParaId + 1).ToString()));
+                items.Add(new ListItem(dbt_5tone_code_telegram.ucParaId.ToString(), LocalizedStrings[StringLookup.fix(778181271)] + (dbt_5tone_code_telegram.ucParaId + 1).ToString()));
             }
         }
-        return list2;
+        return items;
     }
 
     /// <summary>
@@ -1149,7 +1149,7 @@ public sealed class ModelCatalog
     public Model FindModelByCode(string strModelCode, byte n)
     {
         Model model;
-        bool flag = false;
+        bool found = false;
         model = null;
         if (n >= 5)
         {
@@ -1158,16 +1158,16 @@ public sealed class ModelCatalog
             {
                 if (model2.ModelCode == strModelCode)
                 {
-                    flag = true;
+                    found = true;
                     model = model2;
                     break;
                 }
             }
         }
-        if (!flag)
+        if (!found)
         {
-            List<Model> list3 = GetAllModels();
-            foreach (Model model3 in list3)
+            List<Model> allModels = GetAllModels();
+            foreach (Model model3 in allModels)
             {
                 if (model3.ModelCode == strModelCode)
                 {
@@ -1323,7 +1323,7 @@ public sealed class ModelCatalog
         bool bHightVer = data.GetRadioModel().HightVer;
         bool hasCluster = data.GetRadioModel().HasCluster;
         bool isVer250 = data.GetRadioModel().IsVer250;
-        int num3 = 0;
+        int recordIndex = 0;
         int maxCpsId = data.GetRadioModel().MaxCPSID;
         // Table ids start at 1 and include MaxCPSID itself, so the loop runs MaxCPSID times; a
         // model with MaxCPSID 0 hashes an empty buffer.
@@ -1338,21 +1338,21 @@ public sealed class ModelCatalog
             if (buffer3 != null)
             {
                 buffer3 = builder.BuildWriteCommand((byte)j, 0, 0, 0, buffer3, bHightVer, hasCluster, isVer250);
-                int num5 = index;
+                int recordCount = index;
                 buffer2 = programmer.AesCipher.Encrypt(buffer3);
                 list.AddRange(buffer2);
                 // Records 1 to index-1 follow record 0; for example index 4 reads records 1, 2 and
                 // 3 after the first.
-                if (num5 != 1)
+                if (recordCount != 1)
                 {
-                    for (int k = 1; k < num5; k++)
+                    for (int k = 1; k < recordCount; k++)
                     {
                         // A failing record is skipped and adds no bytes, so the hash still comes
                         // out but without that record.
                         try
                         {
-                            num3 = k;
-                            buffer3 = builder.ReadDataByTableId((byte)j, data, num3, ref index);
+                            recordIndex = k;
+                            buffer3 = builder.ReadDataByTableId((byte)j, data, recordIndex, ref index);
                             buffer3 = builder.BuildWriteCommand((byte)j, 0, 0, 0, buffer3, bHightVer, hasCluster, isVer250);
                             buffer2 = programmer.AesCipher.Encrypt(buffer3);
                             list.AddRange(buffer2);
@@ -1374,7 +1374,7 @@ public sealed class ModelCatalog
     /// </summary>
     private string ComputeMd5Hex(byte[] encryptedBytes)
     {
-        string str2;
+        string hex;
         if (encryptedBytes != null)
         {
             MD5 md = MD5.Create();
@@ -1384,13 +1384,13 @@ public sealed class ModelCatalog
             {
                 builder.Append(buffer[i].ToString(StringLookup.fix(778268873)));
             }
-            str2 = builder.ToString();
+            hex = builder.ToString();
         }
         else
         {
-            str2 = string.Empty;
+            hex = string.Empty;
         }
-        return str2;
+        return hex;
     }
 
     /// <summary>
@@ -1400,11 +1400,11 @@ public sealed class ModelCatalog
     public string NextAvailableFilePath(Form frm, string itemDispName)
     {
         string str;
-        int num = 0;
+        int suffix = 0;
         while (true)
         {
-            num++;
-            str = GetDataFolder() + itemDispName + '-' + num + StringLookup.fix(778268870);
+            suffix++;
+            str = GetDataFolder() + itemDispName + '-' + suffix + StringLookup.fix(778268870);
             if (!File.Exists(str) && !IsFileOpenInMdi(frm, str))
             {
                 break;
@@ -1458,64 +1458,64 @@ public sealed class ModelCatalog
     public string GenerateRandomLetters(int passwordLength)
     {
         string str;
-        int num;
-        string str2 = null;
+        int i;
+        string password = null;
         str = string.Empty;
         str = str + StringLookup.fix(778268861);
         str = str + StringLookup.fix(778268834);
         using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
         {
             byte[] data = new byte[4];
-            for (num = 0; num < passwordLength; num++)
+            for (i = 0; i < passwordLength; i++)
             {
                 rng.GetBytes(data);
                 int index = (int)(BitConverter.ToUInt32(data, 0) % (uint)str.Length);
-                str2 = str2 + str.Substring(index, 1);
+                password = password + str.Substring(index, 1);
             }
         }
-        return str2;
+        return password;
     }
 
     public string GenerateRandomDigits(int passwordLength)
     {
         string str;
-        int num;
-        string str2 = null;
+        int i;
+        string password = null;
         str = string.Empty;
         str = str + StringLookup.fix(778268803);
         str = str + StringLookup.fix(778268787);
         using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
         {
             byte[] data = new byte[4];
-            for (num = 0; num < passwordLength; num++)
+            for (i = 0; i < passwordLength; i++)
             {
                 rng.GetBytes(data);
                 int index = (int)(BitConverter.ToUInt32(data, 0) % (uint)str.Length);
-                str2 = str2 + str.Substring(index, 1);
+                password = password + str.Substring(index, 1);
             }
         }
-        return str2;
+        return password;
     }
 
     public string GenerateRandomAlphaNumeric(int passwordLength)
     {
         string str;
-        int num;
-        string str2 = null;
+        int i;
+        string password = null;
         str = string.Empty;
         str = str + StringLookup.fix(778268861);
         str = str + StringLookup.fix(778268787);
         using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
         {
             byte[] data = new byte[4];
-            for (num = 0; num < passwordLength; num++)
+            for (i = 0; i < passwordLength; i++)
             {
                 rng.GetBytes(data);
                 int index = (int)(BitConverter.ToUInt32(data, 0) % (uint)str.Length);
-                str2 = str2 + str.Substring(index, 1);
+                password = password + str.Substring(index, 1);
             }
         }
-        return str2;
+        return password;
     }
 
     /// <summary>
@@ -1531,12 +1531,12 @@ public sealed class ModelCatalog
         string str = DecodeAsciiString(value);
         if (str != string.Empty && (str != StringLookup.fix(778268780) && str != StringLookup.fix(778268758)))
         {
-            string str2 = null;
+            string digits = null;
             for (int i = 0; i < value.Length; i++)
             {
-                str2 = str2 + value[i].ToString(StringLookup.fix(778268729));
+                digits = digits + value[i].ToString(StringLookup.fix(778268729));
             }
-            return str2;
+            return digits;
         }
         return string.Empty;
     }
@@ -1560,10 +1560,10 @@ public sealed class ModelCatalog
         value = new byte[str.Length / 2];
         for (int i = 0; i < (str.Length / 2); i++)
         {
-            byte num2;
-            if (byte.TryParse(str.Substring(i * 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out num2))
+            byte parsedByte;
+            if (byte.TryParse(str.Substring(i * 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out parsedByte))
             {
-                value.SetValue(num2, i);
+                value.SetValue(parsedByte, i);
                 continue;
             }
             value.SetValue((byte)0, i);
@@ -1621,10 +1621,10 @@ public sealed class ModelCatalog
         value = new byte[items.Length / 2];
         for (int i = 0; i < (items.Length / 2); i++)
         {
-            byte num2;
-            if (byte.TryParse(items.Substring(i * 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out num2))
+            byte parsedByte;
+            if (byte.TryParse(items.Substring(i * 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out parsedByte))
             {
-                value.SetValue(num2, i);
+                value.SetValue(parsedByte, i);
                 continue;
             }
             value.SetValue((byte)0, i);

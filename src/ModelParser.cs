@@ -3748,7 +3748,7 @@ public sealed class ModelParser
     /// <summary>
     /// zone解析
     /// </summary>
-    public DBT_ZONE ParseZoneFixed(byte[] data, int channelCount, bool flag)
+    public DBT_ZONE ParseZoneFixed(byte[] data, int channelCount, bool unusedFlag)
     {
         int offset, i;//offset用来遍历分析的数据，i用来遍历一个zone下的信道
         byte[] buffer, nameBytes;

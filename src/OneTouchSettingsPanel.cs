@@ -105,36 +105,36 @@ public sealed class OneTouchSettingsPanel : UserControl
 		// 0x11 = 17 rows, one per stored record. FillOneTouchGrid and ReadOneTouchGrid index the
 		// same 17 positions.
 		this.oneTouchGrid.RowCount = 0x11;
-		int num = 1;
+		int rowNumber = 1;
 		foreach (DataGridViewRow row in this.oneTouchGrid.Rows)
 		{
 			if (row.IsNewRow)
 			{
 				continue;
 			}
-			if (num <= 5)
+			if (rowNumber <= 5)
 			{
-				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191221)] + StringLookup.fix(778223244) + num.ToString();
+				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191221)] + StringLookup.fix(778223244) + rowNumber.ToString();
 			}
-			else if ((num > 5) && (num < 15))
+			else if ((rowNumber > 5) && (rowNumber < 15))
 			{
 				// Subtracting 5 restarts numbering for the second group. For example, num 6 gives
 				// 1.
-				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223244) + (num - 5);
+				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223244) + (rowNumber - 5);
 			}
-			else if (num == 15)
+			else if (rowNumber == 15)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223236);
 			}
-			else if (num == 0x10)
+			else if (rowNumber == 0x10)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223229);
 			}
-			else if (num == 0x11)
+			else if (rowNumber == 0x11)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223210);
 			}
-			num++;
+			rowNumber++;
 		}
 		this.oneTouchGrid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
 		this.messageColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -147,15 +147,15 @@ public sealed class OneTouchSettingsPanel : UserControl
 	private void InitSpeedDialRows()
 	{
 		this.oneTouchGrid.RowCount = 5;
-		int num = 1;
+		int rowNumber = 1;
 		foreach (DataGridViewRow row in this.oneTouchGrid.Rows)
 		{
 			if (row.IsNewRow)
 			{
 				continue;
 			}
-			row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191221)] + StringLookup.fix(778223244) + num.ToString();
-			num++;
+			row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191221)] + StringLookup.fix(778223244) + rowNumber.ToString();
+			rowNumber++;
 		}
 		this.oneTouchGrid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
 		this.messageColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -168,30 +168,30 @@ public sealed class OneTouchSettingsPanel : UserControl
 	private void InitSecondRows()
 	{
 		this.secondGrid.RowCount = 12;
-		int num = 1;
+		int rowNumber = 1;
 		foreach (DataGridViewRow row in this.secondGrid.Rows)
 		{
 			if (row.IsNewRow)
 			{
 				continue;
 			}
-			if (num < 10)
+			if (rowNumber < 10)
 			{
-				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223244) + num.ToString();
+				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223244) + rowNumber.ToString();
 			}
-			else if (num == 10)
+			else if (rowNumber == 10)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223236);
 			}
-			else if (num == 11)
+			else if (rowNumber == 11)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223229);
 			}
-			else if (num == 12)
+			else if (rowNumber == 12)
 			{
 				row.HeaderCell.Value = ModelCatalog.LocalizedStrings[StringLookup.fix(778191558)] + StringLookup.fix(778223210);
 			}
-			num++;
+			rowNumber++;
 		}
 		this.secondGrid.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
 		// This sets the first grid's message column, not the second grid's.
@@ -211,8 +211,8 @@ public sealed class OneTouchSettingsPanel : UserControl
 		{
 			// Only entry 0 is examined. This assumes the provider never returns an empty list.
 			string str = this.listItemProvider.GetSmsItems(((MainForm2)this.ParentForm).Device)[0].Key;
-			int num2 = 0xff;
-			if (str != num2.ToString())
+			int noneKey = 0xff;
+			if (str != noneKey.ToString())
 			{
 				list.Add(new ListItem(1.ToString(), ModelCatalog.LocalizedStrings[StringLookup.fix(778191785)]));
 			}
@@ -813,8 +813,8 @@ public sealed class OneTouchSettingsPanel : UserControl
 				if ((box != null) && (box.SelectedValue != null))
 				{
 					string str = box.SelectedValue.ToString();
-					int num2 = 1;
-					if (str == num2.ToString())
+					int menuType = 1;
+					if (str == menuType.ToString())
 					{
 						DataGridViewComboBoxCell cell2 = (DataGridViewComboBoxCell)this.activeGrid.Rows[editingControlRowIndex].Cells[1];
 						cell2.DisplayMember = StringLookup.fix(778196268);
@@ -894,8 +894,8 @@ public sealed class OneTouchSettingsPanel : UserControl
 				if ((box != null) && (box.SelectedValue != null))
 				{
 					string str = box.SelectedValue.ToString();
-					int num2 = 0xffff;
-					if (str == num2.ToString())
+					int noContactId = 0xffff;
+					if (str == noContactId.ToString())
 					{
 						DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)this.activeGrid.Rows[editingControlRowIndex].Cells[2];
 						cell.DisplayMember = StringLookup.fix(778196268);
@@ -952,12 +952,12 @@ public sealed class OneTouchSettingsPanel : UserControl
 		{
 			return false;
 		}
-		int num = 0;
+		int kind = 0;
 		int callCount = 0;
 		// The decoding depends on the model's contact version and the current call mode, so the
 		// same stored id can decode differently between models.
-		manager.DecodeCallId(cs_dmrc.ucCallID, ref num, ref callCount, ((MainForm2)this.ParentForm).Device.GetRadioModel().ContactVer, ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings().ucCallMode);
-		if ((num == 2) && (cs_dmrc.ucCallType != 0))
+		manager.DecodeCallId(cs_dmrc.ucCallID, ref kind, ref callCount, ((MainForm2)this.ParentForm).Device.GetRadioModel().ContactVer, ((MainForm2)this.ParentForm).Device.GetCsGeneralSettings().ucCallMode);
+		if ((kind == 2) && (cs_dmrc.ucCallType != 0))
 		{
 			return true;
 		}
@@ -1008,9 +1008,9 @@ public sealed class OneTouchSettingsPanel : UserControl
 						DataGridViewComboBoxCell cell3 = (DataGridViewComboBoxCell)this.activeGrid.Rows[editingControlRowIndex].Cells[3];
 						cell3.DisplayMember = StringLookup.fix(778196268);
 						cell3.ValueMember = StringLookup.fix(778196278);
-						IList<ListItem> list2 = this.listItemProvider.GetStatusItems(((MainForm2)this.ParentForm).Device);
-						cell3.DataSource = list2;
-						this.activeGrid.Rows[editingControlRowIndex].Cells[3].Value = list2[0].Key.ToString();
+						IList<ListItem> statusItems = this.listItemProvider.GetStatusItems(((MainForm2)this.ParentForm).Device);
+						cell3.DataSource = statusItems;
+						this.activeGrid.Rows[editingControlRowIndex].Cells[3].Value = statusItems[0].Key.ToString();
 					}
 				}
 			}

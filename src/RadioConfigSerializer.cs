@@ -104,12 +104,12 @@ public sealed class RadioConfigSerializer
     /// 全局参数设置封帧转换
     /// </summary>
     /// <param name="gs"></param>
-    /// <param name="flag"></param>
+    /// <param name="isCompact"></param>
     /// <returns></returns>
-    public byte[] GsSettingsBytesSelect(DM037_V2.Model.DBT_GS gs, bool flag)
+    public byte[] GsSettingsBytesSelect(DM037_V2.Model.DBT_GS gs, bool isCompact)
     {
         // true selects the 68-byte layout without the clock, false the 80-byte layout with it.
-        if (flag)
+        if (isCompact)
         {
             return GsSettingsCompactBytes(gs);
         }
@@ -462,9 +462,9 @@ public sealed class RadioConfigSerializer
     /// S2语音提示信息封帧转换
     /// </summary>
     /// <param name="prompt"></param>
-    /// <param name="flag"></param>
+    /// <param name="isR1"></param>
     /// <returns></returns>
-    public byte[] UiPromptBytesWithProfile(DM037_V2.Model.DBT_UI_PROMPT prompt, bool flag)
+    public byte[] UiPromptBytesWithProfile(DM037_V2.Model.DBT_UI_PROMPT prompt, bool isR1)
     {
         // The prompt fields fill offsets 0..27 one byte each, with UiPrompt7 at 27, so the 28-byte
         // buffer is exactly full.
@@ -552,7 +552,7 @@ public sealed class RadioConfigSerializer
 
         // flag picks the alternate bit packing of UiPrompt6 from toByteR; the byte position is the
         // same either way.
-        if (flag)
+        if (isR1)
         {
             buff[startIndex] = prompt.UiPrompt6.toByteR();
         }
@@ -617,11 +617,11 @@ public sealed class RadioConfigSerializer
     /// 按键设置封帧转换
     /// </summary>
     /// <param name="buttonInfo"></param>
-    /// <param name="flag"></param>
+    /// <param name="isExtended"></param>
     /// <returns></returns>
-    public byte[] ButtonBytesSelect(DM037_V2.Model.DBT_BUTTON buttonInfo, bool flag)
+    public byte[] ButtonBytesSelect(DM037_V2.Model.DBT_BUTTON buttonInfo, bool isExtended)
     {
-        if (flag)
+        if (isExtended)
         {
             return ButtonExtendedBytes(buttonInfo);
         }
@@ -1696,17 +1696,17 @@ public sealed class RadioConfigSerializer
     /// DMR接受组呼组列表封帧转换
     /// </summary>
     /// <param name="dmrRx"></param>
-    /// <param name="flag"></param>
+    /// <param name="isCompact"></param>
     /// <param name="isKNG"></param>
     /// <returns></returns>
-    public byte[] RxGroupListBytesSelect(DM037_V2.Model.DBT_RX_GROUP_LIST dmrRx, bool flag, bool isKNG)
+    public byte[] RxGroupListBytesSelect(DM037_V2.Model.DBT_RX_GROUP_LIST dmrRx, bool isCompact, bool isKNG)
     {
         // isKNG takes precedence over flag and always selects the 72-byte layout.
         if (isKNG)
         {
             return RxGroupListBytes(dmrRx);
         }
-        else if (flag)
+        else if (isCompact)
         {
             return RxGroupListCompactBytes(dmrRx);
         }
@@ -2304,11 +2304,11 @@ public sealed class RadioConfigSerializer
     /// 区域参数设置封帧转换
     /// </summary>
     /// <param name="value"></param>
-    /// <param name="flag"></param>
+    /// <param name="isExtended"></param>
     /// <returns></returns>
-    public byte[] ZoneBytesSelect(DM037_V2.Model.DBT_ZONE value, bool flag)
+    public byte[] ZoneBytesSelect(DM037_V2.Model.DBT_ZONE value, bool isExtended)
     {
-        if (flag)
+        if (isExtended)
         {
             return ZoneExtendedBytes(value);
         }
@@ -2398,12 +2398,12 @@ public sealed class RadioConfigSerializer
     /// 写信道参数封帧转换
     /// </summary>
     /// <param name="value"></param>
-    /// <param name="flag"></param>
+    /// <param name="isCompat"></param>
     /// <param name="isKNG"></param>
     /// <param name="isV2"></param>
     /// <param name="isNS"></param>
     /// <returns></returns>
-    public byte[] ChannelBytes(DM037_V2.Model.DBT_CHANNEL value, bool flag, bool isKNG, bool isV2, bool isNS)
+    public byte[] ChannelBytes(DM037_V2.Model.DBT_CHANNEL value, bool isCompat, bool isKNG, bool isV2, bool isNS)
     {
         // The frame is 100 bytes when isV2 and 96 otherwise. The 48-byte header and 8 bytes of
         // per-channel settings put the digital block at offset 56. The analog block follows it: 56
@@ -2482,7 +2482,7 @@ public sealed class RadioConfigSerializer
         {
             name = DigitalChannelExtendedBytes(value.tDigital, isV2);
         }
-        else if (flag)
+        else if (isCompat)
         {
             name = DigitalChannelCompatBytes(value.tDigital);
         }
@@ -2505,9 +2505,9 @@ public sealed class RadioConfigSerializer
     /// 写信道参数封帧转换
     /// </summary>
     /// <param name="value"></param>
-    /// <param name="flag"></param>
+    /// <param name="isNS"></param>
     /// <returns></returns>
-    public byte[] ChannelCompactBytes(DM037_V2.Model.DBT_CHANNEL value, bool flag)
+    public byte[] ChannelCompactBytes(DM037_V2.Model.DBT_CHANNEL value, bool isNS)
     {
         byte[] buff = new byte[96];
 
@@ -2564,7 +2564,7 @@ public sealed class RadioConfigSerializer
         buff[start] = value.ucDefTxChType;
         start++;
 
-        if (flag)
+        if (isNS)
         {
             name = DigitalChannelHopBytes(value.tDigital);
         }
@@ -3712,9 +3712,9 @@ public sealed class RadioConfigSerializer
     /// 级别再写信道参数封帧转换
     /// </summary>
     /// <param name="value"></param>
-    /// <param name="flag"></param>
+    /// <param name="isNS"></param>
     /// <returns></returns>
-    public byte[] ChannelAltBytes(DM037_V2.Model.DBT_CHANNEL value, bool flag)
+    public byte[] ChannelAltBytes(DM037_V2.Model.DBT_CHANNEL value, bool isNS)
     {
         byte[] buff = new byte[96];
 
@@ -3770,7 +3770,7 @@ public sealed class RadioConfigSerializer
         buff[start] = value.ucDefTxChType;
         start++;
 
-        if (flag)
+        if (isNS)
         {
             name = DigitalChannelHopBytes(value.tDigital);
         }

@@ -279,25 +279,25 @@ public sealed class ScanSettingsControl : UserControl
 	{
 		// The channel count is measured from the higher of the two base frequencies, so that both
 		// receive and send stay in band.
-		uint num = revFreq;
+		uint baseFreq = revFreq;
 		if (revFreq <= sendFreq)
 		{
-			num = sendFreq;
+			baseFreq = sendFreq;
 		}
 		int minimum = 1;
 		// This counts the 12.5 kHz steps from that base up to the band top, including both ends.
 		// For example, a base of 469 MHz and a top of 470 MHz give (1,000,000 + 12,500) / 12,500 =
 		// 81 channels. The result is capped at 4094.
-		uint num2 = (high - num + 12500) / 12500;
-		if (num2 > 4094)
+		uint maximum = (high - baseFreq + 12500) / 12500;
+		if (maximum > 4094)
 		{
-			num2 = 4094u;
+			maximum = 4094u;
 		}
 		_updating = true;
 		nudFullScanStartChannel.Minimum = minimum;
-		nudFullScanStartChannel.Maximum = num2;
+		nudFullScanStartChannel.Maximum = maximum;
 		nudFullScanEndChannel.Minimum = minimum;
-		nudFullScanEndChannel.Maximum = num2;
+		nudFullScanEndChannel.Maximum = maximum;
 		// The stored start and end channels are refitted into the new limits through
 		// SetClampedInt.
 		_catalog.SetClampedInt(nudFullScanStartChannel, (int)_scan.ucFullScanStartChannel);
@@ -335,8 +335,8 @@ public sealed class ScanSettingsControl : UserControl
 		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00##");
 		cboChannelSpacing.SelectedIndex = 0;
 		// A gap of exactly 8 MHz selects the second reserve item. Any other gap selects the first.
-		long num = Math.Abs((long)_revFreq - (long)_sendFreq);
-		if (num == 8000000)
+		long freqGap = Math.Abs((long)_revFreq - (long)_sendFreq);
+		if (freqGap == 8000000)
 		{
 			_catalog.SelectComboItem(cboReserveChannel, "分频点定频(道)");
 		}
@@ -403,29 +403,29 @@ public sealed class ScanSettingsControl : UserControl
 		{
 			return;
 		}
-		IList<CS_DBT_FIXED_CH_LIST> list2 = new List<CS_DBT_FIXED_CH_LIST>();
+		IList<CS_DBT_FIXED_CH_LIST> keptLists = new List<CS_DBT_FIXED_CH_LIST>();
 		for (int i = 0; i < list.Count; i++)
 		{
 			// Channel n lies (n - 1) × 12.5 kHz above the base. For example, with a base of 400
 			// MHz, channel 3 is at 400.025 MHz. A channel list is kept only if both its receive
 			// and send frequencies fall inside the band.
-			uint num = (uint)((long)_scan.ucRevBasicFre + (list[i].ucCHNum - 1) * 12500);
-			uint num2 = (uint)((long)_scan.ucSendBasicFre + (list[i].ucCHNum - 1) * 12500);
-			if (num >= _freqLow && num <= _freqHigh && num2 >= _freqLow && num2 <= _freqHigh)
+			uint channelRevFreq = (uint)((long)_scan.ucRevBasicFre + (list[i].ucCHNum - 1) * 12500);
+			uint channelSendFreq = (uint)((long)_scan.ucSendBasicFre + (list[i].ucCHNum - 1) * 12500);
+			if (channelRevFreq >= _freqLow && channelRevFreq <= _freqHigh && channelSendFreq >= _freqLow && channelSendFreq <= _freqHigh)
 			{
-				list2.Add(list[i]);
+				keptLists.Add(list[i]);
 			}
 		}
 		// If every list would be dropped, the first one is reset to channel 1 at the base
 		// frequencies. This ensures the device always keeps at least one fixed list.
-		if (list2.Count == 0)
+		if (keptLists.Count == 0)
 		{
 			list[0].ucCHNum = 1;
 			list[0].ucRevFre = _scan.ucRevBasicFre;
 			list[0].ucSendFre = _scan.ucSendBasicFre;
-			list2.Add(list[0]);
+			keptLists.Add(list[0]);
 		}
-		((MainForm2)base.ParentForm).Device.SetCsFixedChannelLists(list2);
+		((MainForm2)base.ParentForm).Device.SetCsFixedChannelLists(keptLists);
 	}
 
 	private void FrequencyTextBox_Validating(object sender, CancelEventArgs e)
@@ -437,12 +437,12 @@ public sealed class ScanSettingsControl : UserControl
 		}
 		// The text is rewritten with two to four decimals, and the channel range is recomputed
 		// from both boxes.
-		decimal num = ParseFrequency(textBox.Text);
-		textBox.Text = num.ToString("0.00##");
-		_revFreq = (uint)((double)num * 1000000.0);
-		uint num2 = (uint)((double)ParseFrequency(txtRevBasicFre.Text) * 1000000.0);
-		uint num3 = (uint)((double)ParseFrequency(txtSendBasicFre.Text) * 1000000.0);
-		UpdateChannelRange(_freqLow, _freqHigh, num2, num3);
+		decimal frequency = ParseFrequency(textBox.Text);
+		textBox.Text = frequency.ToString("0.00##");
+		_revFreq = (uint)((double)frequency * 1000000.0);
+		uint revFreq = (uint)((double)ParseFrequency(txtRevBasicFre.Text) * 1000000.0);
+		uint sendFreq = (uint)((double)ParseFrequency(txtSendBasicFre.Text) * 1000000.0);
+		UpdateChannelRange(_freqLow, _freqHigh, revFreq, sendFreq);
 	}
 
 	/// <summary>
@@ -474,9 +474,9 @@ public sealed class ScanSettingsControl : UserControl
 		// The receive and send frequencies are swapped, and the direction is flipped so that later
 		// offsets keep the new ordering.
 		_direction *= -1;
-		uint num = _revFreq;
+		uint oldRevFreq = _revFreq;
 		_revFreq = _sendFreq;
-		_sendFreq = num;
+		_sendFreq = oldRevFreq;
 		txtRevBasicFre.Text = _catalog.RatioOf((int)_revFreq, 1000000).ToString("0.00##");
 		txtSendBasicFre.Text = _catalog.RatioOf((int)_sendFreq, 1000000).ToString("0.00##");
 		_scanManager.ApplyFrequencies(_revFreq, _sendFreq, ((MainForm2)base.ParentForm).Device);
@@ -547,18 +547,18 @@ public sealed class ScanSettingsControl : UserControl
 	{
 		if (!_updating)
 		{
-			decimal num = nudFullScanStartChannel.Value;
-			decimal num2 = nudFullScanEndChannel.Value;
+			decimal startChannel = nudFullScanStartChannel.Value;
+			decimal endChannel = nudFullScanEndChannel.Value;
 			// Keeps the start channel at or below the end channel. The guard stops the corrective
 			// set from re-entering this handler.
-			if (num > num2)
+			if (startChannel > endChannel)
 			{
-				num = num2;
+				startChannel = endChannel;
 				_updating = true;
-				_catalog.SetClampedInt(nudFullScanStartChannel, (int)num);
+				_catalog.SetClampedInt(nudFullScanStartChannel, (int)startChannel);
 				_updating = false;
 			}
-			_scan.ucFullScanStartChannel = (ushort)num;
+			_scan.ucFullScanStartChannel = (ushort)startChannel;
 		}
 	}
 
@@ -566,18 +566,18 @@ public sealed class ScanSettingsControl : UserControl
 	{
 		if (!_updating)
 		{
-			decimal num = nudFullScanStartChannel.Value;
-			decimal num2 = nudFullScanEndChannel.Value;
+			decimal startChannel = nudFullScanStartChannel.Value;
+			decimal endChannel = nudFullScanEndChannel.Value;
 			// Keeps the end channel at or above the start channel, in the same way as the start
 			// handler.
-			if (num2 < num)
+			if (endChannel < startChannel)
 			{
-				num2 = num;
+				endChannel = startChannel;
 				_updating = true;
-				_catalog.SetClampedInt(nudFullScanEndChannel, (int)num2);
+				_catalog.SetClampedInt(nudFullScanEndChannel, (int)endChannel);
 				_updating = false;
 			}
-			_scan.ucFullScanEndChannel = (ushort)num2;
+			_scan.ucFullScanEndChannel = (ushort)endChannel;
 		}
 	}
 
@@ -591,9 +591,9 @@ public sealed class ScanSettingsControl : UserControl
 	/// </summary>
 	private void HandoffThreshold_Validated(object sender, EventArgs e)
 	{
-		byte num = (byte)nudHandoffThreshold.Value;
-		nudReceiveCrossoverThreshold.Minimum = (decimal)(int)num;
-		nudEmissionCrossoverThreshold.Minimum = (decimal)(int)num;
+		byte handoffThreshold = (byte)nudHandoffThreshold.Value;
+		nudReceiveCrossoverThreshold.Minimum = (decimal)(int)handoffThreshold;
+		nudEmissionCrossoverThreshold.Minimum = (decimal)(int)handoffThreshold;
 	}
 
 	protected override void Dispose(bool disposing)
