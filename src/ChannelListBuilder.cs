@@ -37,8 +37,8 @@ public sealed partial class ChannelListBuilder
     /// <summary>
     /// 获取一个未使用的信道Id
     /// </summary>
-    /// <param name="conventionalDlRoot"></param>
-    public ushort FindFreeChannelId(RadioDataStore conventionalDlRoot)
+    /// <param name="store"></param>
+    public ushort FindFreeChannelId(RadioDataStore store)
     {
         // If every id from 0 to MaxChannelCount - 1 is taken, the loop ends without a match and 0
         // is returned, the same result as when 0 is free.
@@ -50,7 +50,7 @@ public sealed partial class ChannelListBuilder
             bIsExist = false;
             // An id counts as taken if it is used either in the store or in
             // ModelCatalog.ChannelList; both are checked so a new id clashes with neither.
-            foreach (DBT_CHANNEL channel in conventionalDlRoot.GetChannels())
+            foreach (DBT_CHANNEL channel in store.GetChannels())
             {
                 if (channel.usChId == i)
                 {
@@ -88,9 +88,9 @@ public sealed partial class ChannelListBuilder
     /// <summary>
     /// 获取一个新的信道名称
     /// </summary>
-    /// <param name="conventionalDlRoot"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public string GenerateUniqueChannelName(RadioDataStore conventionalDlRoot, byte ucType)
+    public string GenerateUniqueChannelName(RadioDataStore store, byte ucType)
     {
         string strMsgTemp = ModelCatalog.LocalizedStrings[MultiStringMacro.MSG_M_CHANNEL];
         string strName = string.Empty;
@@ -102,7 +102,7 @@ public sealed partial class ChannelListBuilder
             strName = strMsgTemp + (i + 1).ToString();
 
             //名字是否重名 返回为真则重名
-            if (IsChannelNameTaken(strName, 65535, conventionalDlRoot))
+            if (IsChannelNameTaken(strName, 65535, store))
             {
                 continue;
             }
@@ -119,11 +119,11 @@ public sealed partial class ChannelListBuilder
     /// ucChIndex is the channel being edited. Its own current name is not a clash, so renaming a
     /// channel to the name it already has passes.
     /// </summary>
-    public bool IsChannelNameTaken(string name, ushort ucChIndex, RadioDataStore conventionalDlRoot)
+    public bool IsChannelNameTaken(string name, ushort ucChIndex, RadioDataStore store)
     {
         bool bIsExist = false;
 
-        foreach (DBT_CHANNEL channel in conventionalDlRoot.GetChannels())
+        foreach (DBT_CHANNEL channel in store.GetChannels())
         {
             // Names are compared exactly and case-sensitively.
             if (channel.strChName == name && channel.usChId != ucChIndex)
@@ -216,7 +216,7 @@ public sealed partial class ChannelListBuilder
     /// list for channel scan list
     /// </summary>
     /// <returns></returns>
-    public IList<SelectOption> GetScanListOptions(RadioDataStore conventionalDlRoot, byte ucType)
+    public IList<SelectOption> GetScanListOptions(RadioDataStore store, byte ucType)
     {
         // The list always starts with an N/A entry keyed 255. Scans whose id is 255 are skipped so
         // they do not duplicate that key.
@@ -226,7 +226,7 @@ public sealed partial class ChannelListBuilder
         ltScanId.Add(new SelectOption(index, id.ToString(), ModelCatalog.LocalizedStrings[MultiStringMacro.MSG_M_OperNA], true));
         index++;
 
-        foreach (DBT_SCAN scan in conventionalDlRoot.GetScans())
+        foreach (DBT_SCAN scan in store.GetScans())
         {
             if (scan.ucScanId != 255)
             {
@@ -240,7 +240,7 @@ public sealed partial class ChannelListBuilder
         return ltScanId;
     }
 
-    public IList<ListItem> GetAlarmItems(byte alarmType, RadioDataStore conventionalDlRoot)
+    public IList<ListItem> GetAlarmItems(byte alarmType, RadioDataStore store)
     {
         int iIndex = 255;
         IList<ListItem> lt = new List<ListItem>();
@@ -249,7 +249,7 @@ public sealed partial class ChannelListBuilder
         // Alarm types 1 and 3 list analog alarms; every other value lists digital alarms.
         if (alarmType == 1 || alarmType == 3)
         {
-            foreach (DBT_AALARM aAlarm in conventionalDlRoot.GetAnalogAlarms())
+            foreach (DBT_AALARM aAlarm in store.GetAnalogAlarms())
             {
                 // Id 255 is the N/A key added above, so alarms carrying it are left out.
                 if (aAlarm.ucAAlarmId != 255)
@@ -260,7 +260,7 @@ public sealed partial class ChannelListBuilder
         }
         else
         {
-            foreach (DBT_DALARM dAlarm in conventionalDlRoot.GetDigitalAlarms())
+            foreach (DBT_DALARM dAlarm in store.GetDigitalAlarms())
             {
                 if (dAlarm.ucDAlarmId != 255)
                 {
@@ -276,14 +276,14 @@ public sealed partial class ChannelListBuilder
     /// get the group list of channel entity for channel group dropdown list
     /// </summary>
     /// <returns></returns>
-    public IList<ListItem> GetRxGroupItems(RadioDataStore conventionalDlRoot)
+    public IList<ListItem> GetRxGroupItems(RadioDataStore store)
     {
         byte groupListID = 255;
         IList<ListItem> ltGroupList = new List<ListItem>();
 
         ltGroupList.Add(new ListItem(groupListID.ToString(), ModelCatalog.LocalizedStrings[MultiStringMacro.MSG_M_OperNA]));
 
-        foreach (DBT_RX_GROUP_LIST groupList in conventionalDlRoot.GetRxGroupLists())
+        foreach (DBT_RX_GROUP_LIST groupList in store.GetRxGroupLists())
         {
             if (groupList.ucRglId != 255)
             {
@@ -299,14 +299,14 @@ public sealed partial class ChannelListBuilder
     /// get the personal contact of channel entity for channel personal contact dropdown list
     /// </summary>
     /// <returns></returns>
-    public IList<ListItem> GetContactItems(RadioDataStore conventionalDlRoot)
+    public IList<ListItem> GetContactItems(RadioDataStore store)
     {
         // Contacts use 65535 as their N/A key, unlike the 255 used by the byte-sized lists.
         uint contactId = 65535;
         IList<ListItem> contactList = new List<ListItem>();
 
         contactList.Add(new ListItem(contactId.ToString(), ModelCatalog.LocalizedStrings[MultiStringMacro.MSG_M_OperNA]));
-        foreach (DBT_DCONTACT contact in conventionalDlRoot.GetDigitalContacts())
+        foreach (DBT_DCONTACT contact in store.GetDigitalContacts())
         {
             if (contact.usContactId != 65535)
             {
@@ -317,7 +317,7 @@ public sealed partial class ChannelListBuilder
         return contactList;
     }
 
-    public IList<ListItem> GetZoneItems(RadioEnums.ListKind channelType, RadioDataStore conventionalDlRoot, bool isReverseChannel)
+    public IList<ListItem> GetZoneItems(RadioEnums.ListKind channelType, RadioDataStore store, bool isReverseChannel)
     {
         ushort chContactId = 255;
 
@@ -384,7 +384,7 @@ public sealed partial class ChannelListBuilder
         return levelDic;
     }
 
-    public IList<ListItem> GetZoneOptions(RadioEnums.ListKind channelType, RadioDataStore conventionalDlRoot)
+    public IList<ListItem> GetZoneOptions(RadioEnums.ListKind channelType, RadioDataStore store)
     {
         int zoneId = 255;
         IList<ListItem> ltZone = new List<ListItem>();
@@ -396,17 +396,17 @@ public sealed partial class ChannelListBuilder
     /// <summary>
     /// remove the channel and clear or move every reference to it
     /// </summary>
-    public void RemoveChannelFromRadio(TreeNode selectedZoneNode, ushort usChId, RadioDataStore conventionalDlRoot, bool removeFromZones)
+    public void RemoveChannelFromRadio(TreeNode selectedZoneNode, ushort usChId, RadioDataStore store, bool removeFromZones)
     {
         // Removal runs in a fixed order: drop the channel, clear it from zones, repoint alarms,
         // clean scans, then move the preset channels. Later steps read the lists as they stand
         // after the earlier ones.
         PresetContext context = new PresetContext();
-        for (int i = 0; i < conventionalDlRoot.GetChannels().Count; i++)
+        for (int i = 0; i < store.GetChannels().Count; i++)
         {
-            if (conventionalDlRoot.GetChannels()[i].usChId == usChId)
+            if (store.GetChannels()[i].usChId == usChId)
             {
-                conventionalDlRoot.GetChannels().RemoveAt(i);
+                store.GetChannels().RemoveAt(i);
                 // Only the first channel with this id is removed.
                 break;
             }
@@ -415,9 +415,9 @@ public sealed partial class ChannelListBuilder
         ZoneManager zoneManager = new ZoneManager();
         if (removeFromZones)
         {
-            for (int i = 0; i < conventionalDlRoot.GetZones().Count; i++)
+            for (int i = 0; i < store.GetZones().Count; i++)
             {
-                DBT_ZONE zone = conventionalDlRoot.GetZones()[i];
+                DBT_ZONE zone = store.GetZones()[i];
                 for (int j = 0; j < zone.LstChannel.Count; j++)
                 {
                     if (zone.LstChannel[j].usChId == usChId)
@@ -433,7 +433,7 @@ public sealed partial class ChannelListBuilder
                         }
                         // The zone is written back into the list so the change lands whether the
                         // element type is a struct or a class.
-                        conventionalDlRoot.GetZones()[i] = zone;
+                        store.GetZones()[i] = zone;
                         break;
                     }
                 }
@@ -442,10 +442,10 @@ public sealed partial class ChannelListBuilder
 
         // This list is built after the channel was removed, so the first remaining channel can
         // never be the deleted one.
-        IList<DBT_CHANNEL> remainingChannels = modelCatalog.GetIpSiteChannels(conventionalDlRoot, false);
-        for (int i = 0; i < conventionalDlRoot.GetDigitalAlarms().Count; i++)
+        IList<DBT_CHANNEL> remainingChannels = modelCatalog.GetIpSiteChannels(store, false);
+        for (int i = 0; i < store.GetDigitalAlarms().Count; i++)
         {
-            DBT_DALARM dAlarm = conventionalDlRoot.GetDigitalAlarms()[i];
+            DBT_DALARM dAlarm = store.GetDigitalAlarms()[i];
             if (dAlarm.usRevertChId == usChId)
             {
                 // An alarm that reverted to the deleted channel moves to the first remaining
@@ -460,13 +460,13 @@ public sealed partial class ChannelListBuilder
                 }
                 // The changed copy is written back; without this a struct element would keep the
                 // old revert channel.
-                conventionalDlRoot.GetDigitalAlarms()[i] = dAlarm;
+                store.GetDigitalAlarms()[i] = dAlarm;
             }
         }
 
-        for (int i = 0; i < conventionalDlRoot.GetAnalogAlarms().Count; i++)
+        for (int i = 0; i < store.GetAnalogAlarms().Count; i++)
         {
-            DBT_AALARM aAlarm = conventionalDlRoot.GetAnalogAlarms()[i];
+            DBT_AALARM aAlarm = store.GetAnalogAlarms()[i];
             if (aAlarm.usRevertChId == usChId)
             {
                 if (remainingChannels.Count > 0)
@@ -477,13 +477,13 @@ public sealed partial class ChannelListBuilder
                 {
                     aAlarm.usRevertChId = 65535;
                 }
-                conventionalDlRoot.GetAnalogAlarms()[i] = aAlarm;
+                store.GetAnalogAlarms()[i] = aAlarm;
             }
         }
 
-        for (int i = 0; i < conventionalDlRoot.GetScans().Count; i++)
+        for (int i = 0; i < store.GetScans().Count; i++)
         {
-            DBT_SCAN scan = conventionalDlRoot.GetScans()[i];
+            DBT_SCAN scan = store.GetScans()[i];
             // Clearing the first priority channel also clears the second, so a scan never has a
             // second priority without a first.
             if (scan.usFirstPriChId == usChId)
@@ -515,18 +515,18 @@ public sealed partial class ChannelListBuilder
                 }
             }
             // Every scan is written back, changed or not.
-            conventionalDlRoot.GetScans()[i] = scan;
+            store.GetScans()[i] = scan;
         }
 
-        context.GlobalSettings = conventionalDlRoot.GetGeneralSettings();
+        context.GlobalSettings = store.GetGeneralSettings();
         // A preset channel that pointed at the deleted channel becomes the first channel of the
         // first zone that matches that preset's zone.
         if (context.GlobalSettings.ucPresetChannel1 == usChId)
         {
             try
             {
-                DBT_ZONE zone = conventionalDlRoot.GetZones().Where(context.MatchesPresetZone1).ToList()[0];
-                context.GlobalSettings.ucPresetChannel1 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, conventionalDlRoot)[0].Key);
+                DBT_ZONE zone = store.GetZones().Where(context.MatchesPresetZone1).ToList()[0];
+                context.GlobalSettings.ucPresetChannel1 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, store)[0].Key);
             }
             catch
             {
@@ -537,8 +537,8 @@ public sealed partial class ChannelListBuilder
         {
             try
             {
-                DBT_ZONE zone = conventionalDlRoot.GetZones().Where(context.MatchesPresetZone2).ToList()[0];
-                context.GlobalSettings.ucPresetChannel2 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, conventionalDlRoot)[0].Key);
+                DBT_ZONE zone = store.GetZones().Where(context.MatchesPresetZone2).ToList()[0];
+                context.GlobalSettings.ucPresetChannel2 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, store)[0].Key);
             }
             catch
             {
@@ -549,8 +549,8 @@ public sealed partial class ChannelListBuilder
         {
             try
             {
-                DBT_ZONE zone = conventionalDlRoot.GetZones().Where(context.MatchesPresetZone3).ToList()[0];
-                context.GlobalSettings.ucPresetChannel3 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, conventionalDlRoot)[0].Key);
+                DBT_ZONE zone = store.GetZones().Where(context.MatchesPresetZone3).ToList()[0];
+                context.GlobalSettings.ucPresetChannel3 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, store)[0].Key);
             }
             catch
             {
@@ -561,8 +561,8 @@ public sealed partial class ChannelListBuilder
         {
             try
             {
-                DBT_ZONE zone = conventionalDlRoot.GetZones().Where(context.MatchesPresetZone4).ToList()[0];
-                context.GlobalSettings.ucPresetChannel4 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, conventionalDlRoot)[0].Key);
+                DBT_ZONE zone = store.GetZones().Where(context.MatchesPresetZone4).ToList()[0];
+                context.GlobalSettings.ucPresetChannel4 = Convert.ToUInt16(zoneManager.GetZoneChannelItems(zone, store)[0].Key);
             }
             catch
             {
@@ -570,27 +570,27 @@ public sealed partial class ChannelListBuilder
         }
 
         // The general settings are copied out, edited and saved back as one value at the end.
-        conventionalDlRoot.SetGeneralSettings(context.GlobalSettings);
+        store.SetGeneralSettings(context.GlobalSettings);
     }
 
-    public void ClearChannelReference(ushort usChId, RadioDataStore conventionalDlRoot)
+    public void ClearChannelReference(ushort usChId, RadioDataStore store)
     {
     }
 
-    public void ClearDigitalAlarmRevertChannel(ushort usChId, RadioDataStore conventionalDlRoot)
+    public void ClearDigitalAlarmRevertChannel(ushort usChId, RadioDataStore store)
     {
         try
         {
-            for (int i = 0; i < conventionalDlRoot.GetDigitalAlarms().Count; i++)
+            for (int i = 0; i < store.GetDigitalAlarms().Count; i++)
             {
-                DBT_DALARM dAlarm = conventionalDlRoot.GetDigitalAlarms()[i];
+                DBT_DALARM dAlarm = store.GetDigitalAlarms()[i];
                 if (dAlarm.usRevertChId == usChId)
                 {
                     // The revert channel 65535 is the same "none" value RemoveChannelFromRadio
                     // uses when no channel is left.
                     dAlarm.usRevertChId = 65535;
                 }
-                conventionalDlRoot.GetDigitalAlarms()[i] = dAlarm;
+                store.GetDigitalAlarms()[i] = dAlarm;
             }
         }
         catch
@@ -602,22 +602,22 @@ public sealed partial class ChannelListBuilder
     /// Alarms pointing at usChId, or holding 65534, are moved to the first channel in the built
     /// item list. When that list is empty they are left unchanged.
     /// </summary>
-    public void ReassignDigitalAlarmRevert(ushort usChId, RadioDataStore conventionalDlRoot)
+    public void ReassignDigitalAlarmRevert(ushort usChId, RadioDataStore store)
     {
         try
         {
-            IList<DBT_CHANNEL> channels = modelCatalog.GetChannelsByType(conventionalDlRoot, false);
-            IList<ListItem> channelItems = listItemBuilder.BuildChannelItems(channels, false, conventionalDlRoot);
-            for (int i = 0; i < conventionalDlRoot.GetDigitalAlarms().Count; i++)
+            IList<DBT_CHANNEL> channels = modelCatalog.GetChannelsByType(store, false);
+            IList<ListItem> channelItems = listItemBuilder.BuildChannelItems(channels, false, store);
+            for (int i = 0; i < store.GetDigitalAlarms().Count; i++)
             {
-                DBT_DALARM dAlarm = conventionalDlRoot.GetDigitalAlarms()[i];
+                DBT_DALARM dAlarm = store.GetDigitalAlarms()[i];
                 if ((dAlarm.usRevertChId == usChId || dAlarm.usRevertChId == 65534) && channelItems.Count > 0)
                 {
                     // Parse errors and any other exception are swallowed, so alarms already
                     // written back keep their new value and later ones keep their old value.
                     dAlarm.usRevertChId = (ushort)int.Parse(channelItems[0].Key);
                 }
-                conventionalDlRoot.GetDigitalAlarms()[i] = dAlarm;
+                store.GetDigitalAlarms()[i] = dAlarm;
             }
         }
         catch
@@ -629,7 +629,7 @@ public sealed partial class ChannelListBuilder
     /// get the digital encrypt key for channel dropdown list
     /// </summary>
     /// <returns>List<ListItem></returns>
-    public IList<ListItem> GetEncryptKeyItems(RadioDataStore conventionalDlRoot, RadioEnums.EncryptionMode englishType)
+    public IList<ListItem> GetEncryptKeyItems(RadioDataStore store, RadioEnums.EncryptionMode englishType)
     {
         byte ucKeyId = 0;
 
@@ -638,7 +638,7 @@ public sealed partial class ChannelListBuilder
         // fallback entry.
         if (englishType == RadioEnums.EncryptionMode.all)
         {
-            foreach (DBT_DMR_ENCRYPT_KEY_T alkey in conventionalDlRoot.GetDmrEncryptKeyEntries())
+            foreach (DBT_DMR_ENCRYPT_KEY_T alkey in store.GetDmrEncryptKeyEntries())
             {
                 if (alkey.ucKeyId != 255)
                 {
@@ -654,7 +654,7 @@ public sealed partial class ChannelListBuilder
 
         if (englishType == RadioEnums.EncryptionMode.csm)
         {
-            foreach (DBT_DMR_ENCRYPT_KEY_T key in conventionalDlRoot.GetDmrEncryptKeyAlternates())
+            foreach (DBT_DMR_ENCRYPT_KEY_T key in store.GetDmrEncryptKeyAlternates())
             {
                 if (key.ucKeyId != 255)
                 {
@@ -668,7 +668,7 @@ public sealed partial class ChannelListBuilder
 
         if (englishType == RadioEnums.EncryptionMode.cai)
         {
-            foreach (DBT_DMR_ENCRYPT_KEY_T value in conventionalDlRoot.GetDmrEncryptKeyExtras())
+            foreach (DBT_DMR_ENCRYPT_KEY_T value in store.GetDmrEncryptKeyExtras())
             {
                 if (value.ucKeyId != 255)
                 {
@@ -691,21 +691,21 @@ public sealed partial class ChannelListBuilder
     }
 
     /// <summary>
-    /// get one channel entity by channelId from conventionalDlRoot
+    /// get one channel entity by channelId from store
     /// </summary>
     /// <param name="usChId"></param>
-    /// <param name="conventionalDlRoot"></param>
+    /// <param name="store"></param>
     /// <returns>DBT_CHANNEL</returns>
-    public DBT_CHANNEL FindChannelById(ushort usChId, RadioDataStore conventionalDlRoot)
+    public DBT_CHANNEL FindChannelById(ushort usChId, RadioDataStore store)
     {
         // When no channel has this id, a newly constructed default channel is returned instead of
         // null.
         DBT_CHANNEL chl= new DBT_CHANNEL();
-        for (int i = 0; i < conventionalDlRoot.GetChannels().Count; i++)
+        for (int i = 0; i < store.GetChannels().Count; i++)
         {
-            if (conventionalDlRoot.GetChannels()[i].usChId == usChId)
+            if (store.GetChannels()[i].usChId == usChId)
             {
-                chl = conventionalDlRoot.GetChannels()[i];
+                chl = store.GetChannels()[i];
                 break;
             }
         }
@@ -715,13 +715,13 @@ public sealed partial class ChannelListBuilder
     /// <summary>
     /// set the encryption switch of every non-analog channel
     /// </summary>
-    /// <param name="conventionalDlRoot"></param>
+    /// <param name="store"></param>
     /// <param name="isEnable"></param>
-    public void SetChannelEncryption(RadioDataStore conventionalDlRoot, bool isEnable)
+    public void SetChannelEncryption(RadioDataStore store, bool isEnable)
     {
-        for (int i = 0; i < conventionalDlRoot.GetChannels().Count; i++)
+        for (int i = 0; i < store.GetChannels().Count; i++)
         {
-            DBT_CHANNEL channel = conventionalDlRoot.GetChannels()[i];
+            DBT_CHANNEL channel = store.GetChannels()[i];
             // Type 1 channels are skipped; all other types get the encryption flag.
             if (channel.ucChType != 1)
             {
@@ -730,7 +730,7 @@ public sealed partial class ChannelListBuilder
                 DBT_CHANNEL_DIGITAL digital = channel.tDigital;
                 digital.ubEncrypt = isEnable;
                 channel.tDigital = digital;
-                conventionalDlRoot.GetChannels()[i] = channel;
+                store.GetChannels()[i] = channel;
             }
         }
     }
@@ -762,39 +762,39 @@ public sealed partial class ChannelListBuilder
         return displayDic;
     }
 
-    public int LookupContactId(ushort contactId, ref int callerNumber, RadioDataStore conventionalDlRoot)
+    public int LookupContactId(ushort contactId, ref int callerNumber, RadioDataStore store)
     {
-        DBT_DCONTACT contact = contactManager.FindContactById(contactId, conventionalDlRoot);
+        DBT_DCONTACT contact = contactManager.FindContactById(contactId, store);
         int secondPart = 0;
         // callerNumber is filled through the ref parameter and is also the return value.
-        contactManager.DecodeCallId(contact.ulCallerId, ref callerNumber, ref secondPart, conventionalDlRoot.GetRadioModel().ContactVer, conventionalDlRoot.GetDmrBasic().ucCallMode);
+        contactManager.DecodeCallId(contact.ulCallerId, ref callerNumber, ref secondPart, store.GetRadioModel().ContactVer, store.GetDmrBasic().ucCallMode);
         return callerNumber;
     }
 
-    public CS_DBT_FIXED_CH_LIST FindFixedChannelList(ushort listId, RadioDataStore conventionalDlRoot)
+    public CS_DBT_FIXED_CH_LIST FindFixedChannelList(ushort listId, RadioDataStore store)
     {
         // Returns null when no fixed list has this id.
         CS_DBT_FIXED_CH_LIST fixedList = null;
-        for (int i = 0; i < conventionalDlRoot.GetCsFixedChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFixedChannelLists().Count; i++)
         {
-            if (conventionalDlRoot.GetCsFixedChannelLists()[i].ucFixCHID == listId)
+            if (store.GetCsFixedChannelLists()[i].ucFixCHID == listId)
             {
-                fixedList = conventionalDlRoot.GetCsFixedChannelLists()[i];
+                fixedList = store.GetCsFixedChannelLists()[i];
                 break;
             }
         }
         return fixedList;
     }
 
-    public CS_DBT_FLEX_CH_LIST FindFlexChannelList(ushort listId, RadioDataStore conventionalDlRoot)
+    public CS_DBT_FLEX_CH_LIST FindFlexChannelList(ushort listId, RadioDataStore store)
     {
         // Returns null when no flex list has this id.
         CS_DBT_FLEX_CH_LIST flexList = null;
-        for (int i = 0; i < conventionalDlRoot.GetCsFlexChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFlexChannelLists().Count; i++)
         {
-            if (conventionalDlRoot.GetCsFlexChannelLists()[i].ucFlexCHID == listId)
+            if (store.GetCsFlexChannelLists()[i].ucFlexCHID == listId)
             {
-                flexList = conventionalDlRoot.GetCsFlexChannelLists()[i];
+                flexList = store.GetCsFlexChannelLists()[i];
                 break;
             }
         }
@@ -887,18 +887,18 @@ public sealed partial class ChannelListBuilder
     /// <summary>
     /// copy the channel, but with new channel type
     /// </summary>
-    /// <param name="conventionalDlRoot"></param>
+    /// <param name="store"></param>
     /// <param name="mergeChannel"></param>
     /// <param name="channelEnglishType"></param>
     /// <returns></returns>
-    public DBT_CHANNEL ApplyChannelType(RadioDataStore conventionalDlRoot, DBT_CHANNEL mergeChannel, RadioEnums.ChannelType channelEnglishType)
+    public DBT_CHANNEL ApplyChannelType(RadioDataStore store, DBT_CHANNEL mergeChannel, RadioEnums.ChannelType channelEnglishType)
     {
         new RadioConfigBuilder();
 
         // The stored channel with the same id is the base. Only type, frequencies, receive-only,
         // power, time-out and rekey delay are taken from mergeChannel; all other fields keep their
         // stored values.
-        DBT_CHANNEL channel = FindChannelById(mergeChannel.usChId, conventionalDlRoot);
+        DBT_CHANNEL channel = FindChannelById(mergeChannel.usChId, store);
         // The enum value is stored directly as the byte channel type.
         channel.ucChType = (byte)channelEnglishType;
         channel.ulRxFre = mergeChannel.ulRxFre;
@@ -917,9 +917,9 @@ public sealed partial class ChannelListBuilder
     /// </summary>
     /// <param name="selectedChannel"></param>
     /// <param name="channel"></param>
-    /// <param name="conventionalDlRoot"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public bool UpdateChannelInZone(TreeNode selectedChannel, DBT_CHANNEL channel, RadioDataStore conventionalDlRoot)
+    public bool UpdateChannelInZone(TreeNode selectedChannel, DBT_CHANNEL channel, RadioDataStore store)
     {
         /*found channel in conventinal and zonedatalists */
         int iChannelIndex_Conv = -1;
@@ -928,17 +928,17 @@ public sealed partial class ChannelListBuilder
         // anything is changed.
         DBT_ZONE selectedZone = (DBT_ZONE)selectedChannel.Tag;
         // No break here, so if an id appears twice the last match is the one replaced.
-        for (int i = 0; i < conventionalDlRoot.GetChannels().Count; i++)
+        for (int i = 0; i < store.GetChannels().Count; i++)
         {
-            if (conventionalDlRoot.GetChannels()[i].usChId == channel.usChId)
+            if (store.GetChannels()[i].usChId == channel.usChId)
             {
                 iChannelIndex_Conv = i;
             }
         }
 
-        for (int i = 0; i < conventionalDlRoot.GetZones().Count; i++)
+        for (int i = 0; i < store.GetZones().Count; i++)
         {
-            if (conventionalDlRoot.GetZones()[i].ucZoneId == selectedZone.ucZoneId)
+            if (store.GetZones()[i].ucZoneId == selectedZone.ucZoneId)
             {
                 iChannelIndex_Zone = i;
             }
@@ -967,10 +967,10 @@ public sealed partial class ChannelListBuilder
         // selected zone; a channel held only in the channel list is left as it was.
         if (bFound)
         {
-            conventionalDlRoot.GetChannels()[iChannelIndex_Conv] = channel;
+            store.GetChannels()[iChannelIndex_Conv] = channel;
             // The zone is written back by index and the node tag is refreshed so the tree and the
             // store keep showing the same zone contents.
-            conventionalDlRoot.GetZones()[iChannelIndex_Zone] = selectedZone;
+            store.GetZones()[iChannelIndex_Zone] = selectedZone;
             selectedChannel.Tag = selectedZone;
         }
         return bFound;

@@ -19,7 +19,7 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 获取扫描表编号
     /// </summary>
-    public byte FindFreeScanId(RadioDataStore _configObj)
+    public byte FindFreeScanId(RadioDataStore store)
     {
         // Returns the lowest scan id in 0 to MaxScanCount-1 not yet used; when every id is taken
         // it returns 0, which collides with the existing scan 0.
@@ -32,7 +32,7 @@ public sealed class ChannelScanManager
         for (i = 0; i < Limits.MaxScanCount; i++)
         {
             isFind = false;
-            foreach (DBT_SCAN dbtScan in _configObj.GetScans())
+            foreach (DBT_SCAN dbtScan in store.GetScans())
             {
                 if (dbtScan.ucScanId == i)
                 {     
@@ -54,7 +54,7 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 获取扫描表名称
     /// </summary>
-    public string GenerateScanName(RadioDataStore _configObj)
+    public string GenerateScanName(RadioDataStore store)
     {
         // Builds names as the localized prefix plus 1, 2, 3 and so on, taking the first not
         // already used; if all are taken the last candidate (prefix plus MaxScanCount) is returned
@@ -66,7 +66,7 @@ public sealed class ChannelScanManager
         {
             strName = strTemp + (i + 1);
             // Scan id 255 is passed so that no existing scan is excluded from the name check.
-            if (!IsScanNameTaken(strName, 255, _configObj))
+            if (!IsScanNameTaken(strName, 255, store))
             {
                 break;     
             }
@@ -77,13 +77,13 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 检测扫描表名称
     /// </summary>
-    public bool IsScanNameTaken(string _str, byte scanID, RadioDataStore _configObj)
+    public bool IsScanNameTaken(string _str, byte scanID, RadioDataStore store)
     {           
         // Names are compared after stripping invalid characters from the stored name, so a stored
         // name that differs only by such characters still counts as taken. A match on scanID
         // itself is ignored so a scan can keep its own name when edited.
         bool isExist = false;
-        foreach (DBT_SCAN dbtScan in _configObj.GetScans())
+        foreach (DBT_SCAN dbtScan in store.GetScans())
         {
             if (catalog.StripInvalidChars(dbtScan.strName) == _str)
             {
@@ -244,23 +244,23 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 删除全局扫描表
     /// </summary>
-    public void RemoveScan(byte _ucGCNum, RadioDataStore _configObj)
+    public void RemoveScan(byte _ucGCNum, RadioDataStore store)
     {
         // Removes only the first scan with this id, then clears references to it on every channel.
         int i;
-        for (i = 0; i < _configObj.GetScans().Count; i++)
+        for (i = 0; i < store.GetScans().Count; i++)
         {
-            if (_ucGCNum == _configObj.GetScans()[i].ucScanId)
+            if (_ucGCNum == store.GetScans()[i].ucScanId)
             {
-                _configObj.GetScans().RemoveAt(i);
+                store.GetScans().RemoveAt(i);
                 break;
             }
         }
 
         DBT_CHANNEL chInfo = new DBT_CHANNEL();
-        for (int j = 0; j < _configObj.GetChannels().Count; j++)
+        for (int j = 0; j < store.GetChannels().Count; j++)
         {
-            chInfo = _configObj.GetChannels()[j];
+            chInfo = store.GetChannels()[j];
             // Type 0 channels are cleared only when ucIsScanOrRoam is 0 (scan, not roam), so a
             // roam list with the same id survives; other types are cleared on id alone. 255 marks
             // "no list".
@@ -281,22 +281,22 @@ public sealed class ChannelScanManager
             }
             // The element is written back because DBT_CHANNEL is assigned as a copy when it is a
             // struct; this keeps the change in the store either way.
-            _configObj.GetChannels()[j] = chInfo;
+            store.GetChannels()[j] = chInfo;
         }
     }
 
     /// <summary>
     /// 获取选中的扫描表列表 
     /// </summary>
-    public DBT_SCAN FindScanById(byte _ucGCNum, RadioDataStore _configObj)
+    public DBT_SCAN FindScanById(byte _ucGCNum, RadioDataStore store)
     {
        // When no scan has this id, a new default DBT_SCAN is returned rather than null.
        DBT_SCAN _scanInfo = new DBT_SCAN(); 
-       for(int i=0;i< _configObj.GetScans().Count;i++)
+       for(int i=0;i< store.GetScans().Count;i++)
        {
-           if (_ucGCNum == _configObj.GetScans()[i].ucScanId)
+           if (_ucGCNum == store.GetScans()[i].ucScanId)
            {
-               _scanInfo = _configObj.GetScans()[i];
+               _scanInfo = store.GetScans()[i];
                break;
            }
        }
@@ -306,7 +306,7 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 获取未使用的通道号
     /// </summary>
-    public ushort FindFreeChannelNumber(RadioDataStore _configObj, RadioEnums.ChannelKind _cwMode)
+    public ushort FindFreeChannelNumber(RadioDataStore store, RadioEnums.ChannelKind _cwMode)
     {
         // Returns 0 when no number is free. Fixed numbers are searched from 1 to MaxChannelNumber
         // inclusive, flex numbers only to MaxChannelNumber-1.
@@ -318,7 +318,7 @@ public sealed class ChannelScanManager
             for (int _counter = 1; _counter <= Limits.MaxChannelNumber; _counter++)
             {
                 _bFind = false;
-                foreach (CS_DBT_FIXED_CH_LIST dbt_Channel in _configObj.GetCsFixedChannelLists())
+                foreach (CS_DBT_FIXED_CH_LIST dbt_Channel in store.GetCsFixedChannelLists())
                 {
                     if (dbt_Channel.ucCHNum == _counter)
                     {
@@ -339,7 +339,7 @@ public sealed class ChannelScanManager
             for (int _counter = 1; _counter < Limits.MaxChannelNumber; _counter++)
             {
                 _bFind = false;
-                foreach (CS_DBT_FLEX_CH_LIST dbt_Channel in _configObj.GetCsFlexChannelLists())
+                foreach (CS_DBT_FLEX_CH_LIST dbt_Channel in store.GetCsFlexChannelLists())
                 {
                     if (dbt_Channel.ucCHNum == _counter)
                     {
@@ -361,7 +361,7 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 获取定制列表固定通道ID
     /// </summary>
-    public ushort FindFreeFixedChannelId(RadioDataStore _configObj)
+    public ushort FindFreeFixedChannelId(RadioDataStore store)
     {       
         // Lowest unused fixed-list id in 0 to MaxFixedChannelCount-1; 0 when all are used.
         int i;
@@ -373,7 +373,7 @@ public sealed class ChannelScanManager
         for (i = 0; i < Limits.MaxFixedChannelCount; i++)
         {
             isFind = false;
-            foreach (CS_DBT_FIXED_CH_LIST dbtScan in _configObj.GetCsFixedChannelLists())
+            foreach (CS_DBT_FIXED_CH_LIST dbtScan in store.GetCsFixedChannelLists())
             {
                 if (dbtScan.ucFixCHID == i)
                 {
@@ -395,7 +395,7 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 获取定制列表漫游通道ID
     /// </summary>
-    public ushort FindFreeFlexChannelId(RadioDataStore _configObj)
+    public ushort FindFreeFlexChannelId(RadioDataStore store)
     {
         // Lowest unused flex-list id in 0 to MaxFlexChannelCount-1; 0 when all are used.
         int i;
@@ -407,7 +407,7 @@ public sealed class ChannelScanManager
         for (i = 0; i < Limits.MaxFlexChannelCount; i++)
         {
             isFind = false;
-            foreach (CS_DBT_FLEX_CH_LIST dbtScan in _configObj.GetCsFlexChannelLists())
+            foreach (CS_DBT_FLEX_CH_LIST dbtScan in store.GetCsFlexChannelLists())
             {
                 if (dbtScan.ucFlexCHID == i)
                 {
@@ -429,15 +429,15 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 展示选中的固定通道列表 
     /// </summary>
-    public CS_DBT_FIXED_CH_LIST FindFixedChannel(ushort _ucGCNum, RadioDataStore _configObj)
+    public CS_DBT_FIXED_CH_LIST FindFixedChannel(ushort _ucGCNum, RadioDataStore store)
     {
         // Returns null when no entry has this id.
         CS_DBT_FIXED_CH_LIST _scanInfo = null;
-        for (int i = 0; i < _configObj.GetCsFixedChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFixedChannelLists().Count; i++)
         {
-            if (_ucGCNum == _configObj.GetCsFixedChannelLists()[i].ucFixCHID)
+            if (_ucGCNum == store.GetCsFixedChannelLists()[i].ucFixCHID)
             {
-                _scanInfo = _configObj.GetCsFixedChannelLists()[i];
+                _scanInfo = store.GetCsFixedChannelLists()[i];
                 break;
             }
         }
@@ -447,14 +447,14 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 展示选中的漫游通道列表 
     /// </summary>
-    public CS_DBT_FLEX_CH_LIST FindFlexChannel(ushort _ucGCNum, RadioDataStore _configObj)
+    public CS_DBT_FLEX_CH_LIST FindFlexChannel(ushort _ucGCNum, RadioDataStore store)
     {
         CS_DBT_FLEX_CH_LIST _scanInfo = null;
-        for (int i = 0; i < _configObj.GetCsFlexChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFlexChannelLists().Count; i++)
         {
-            if (_ucGCNum == _configObj.GetCsFlexChannelLists()[i].ucFlexCHID)
+            if (_ucGCNum == store.GetCsFlexChannelLists()[i].ucFlexCHID)
             {
-                _scanInfo = _configObj.GetCsFlexChannelLists()[i];
+                _scanInfo = store.GetCsFlexChannelLists()[i];
                 break;
             }
         }
@@ -464,14 +464,14 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 删除固定通道列表
     /// </summary>
-    public void RemoveFixedChannel(ushort _ucGCNum, RadioDataStore _configObj)
+    public void RemoveFixedChannel(ushort _ucGCNum, RadioDataStore store)
     {
         int i;
-        for (i = 0; i < _configObj.GetCsFixedChannelLists().Count; i++)
+        for (i = 0; i < store.GetCsFixedChannelLists().Count; i++)
         {
-            if (_ucGCNum == _configObj.GetCsFixedChannelLists()[i].ucFixCHID)
+            if (_ucGCNum == store.GetCsFixedChannelLists()[i].ucFixCHID)
             {
-                _configObj.GetCsFixedChannelLists().RemoveAt(i);
+                store.GetCsFixedChannelLists().RemoveAt(i);
                 break;
             }
         }
@@ -480,14 +480,14 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 删除漫游通道列表
     /// </summary>
-    public void RemoveFlexChannel(ushort _ucGCNum, RadioDataStore _configObj)
+    public void RemoveFlexChannel(ushort _ucGCNum, RadioDataStore store)
     {
         int i;
-        for (i = 0; i < _configObj.GetCsFlexChannelLists().Count; i++)
+        for (i = 0; i < store.GetCsFlexChannelLists().Count; i++)
         {
-            if (_ucGCNum == _configObj.GetCsFlexChannelLists()[i].ucFlexCHID)
+            if (_ucGCNum == store.GetCsFlexChannelLists()[i].ucFlexCHID)
             {
-                _configObj.GetCsFlexChannelLists().RemoveAt(i);
+                store.GetCsFlexChannelLists().RemoveAt(i);
                 break;
             }
         }
@@ -496,17 +496,17 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 更新漫游通道列表
     /// </summary>
-    public void ReplaceFlexChannel(System.Windows.Forms.Form _pf, RadioDataStore _configObj, CS_DBT_FLEX_CH_LIST _fixInfoOrg, CS_DBT_FLEX_CH_LIST _fixInfo)
+    public void ReplaceFlexChannel(System.Windows.Forms.Form _pf, RadioDataStore store, CS_DBT_FLEX_CH_LIST _fixInfoOrg, CS_DBT_FLEX_CH_LIST _fixInfo)
     {
         // Matches on the original entry's id and swaps in the new object at the same position;
         // nothing happens if the id is absent. The form argument is not used.
         CS_DBT_FLEX_CH_LIST _channelInfo = null;
-        for (int i = 0; i < _configObj.GetCsFlexChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFlexChannelLists().Count; i++)
         {
-            _channelInfo = _configObj.GetCsFlexChannelLists()[i];
+            _channelInfo = store.GetCsFlexChannelLists()[i];
             if (_channelInfo.ucFlexCHID == _fixInfoOrg.ucFlexCHID)
             {
-                _configObj.GetCsFlexChannelLists()[i] = _fixInfo;
+                store.GetCsFlexChannelLists()[i] = _fixInfo;
                 break;
             }
         }
@@ -515,17 +515,17 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 更新固定通道列表
     /// </summary>
-    public void ReplaceFixedChannel(System.Windows.Forms.Form _pf, RadioDataStore _configObj, CS_DBT_FIXED_CH_LIST _fixInfoOrg, CS_DBT_FIXED_CH_LIST _fixInfo)
+    public void ReplaceFixedChannel(System.Windows.Forms.Form _pf, RadioDataStore store, CS_DBT_FIXED_CH_LIST _fixInfoOrg, CS_DBT_FIXED_CH_LIST _fixInfo)
     {
         // Same as the flex version: replaces in place by the original id, and does nothing when
         // there is no match.
         CS_DBT_FIXED_CH_LIST _channelInfo = null;
-        for (int i = 0; i < _configObj.GetCsFixedChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFixedChannelLists().Count; i++)
         {
-            _channelInfo = _configObj.GetCsFixedChannelLists()[i];
+            _channelInfo = store.GetCsFixedChannelLists()[i];
             if (_channelInfo.ucFixCHID == _fixInfoOrg.ucFixCHID)
             {
-                _configObj.GetCsFixedChannelLists()[i] = _fixInfo;
+                store.GetCsFixedChannelLists()[i] = _fixInfo;
                 break;
             }
         }
@@ -534,18 +534,18 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 固定通道 -- 根据基础频率重新计算所有通道频率
     /// </summary>
-    public void ApplyFrequencies(uint rfBase, uint feqBase, RadioDataStore _configObj)
+    public void ApplyFrequencies(uint rfBase, uint feqBase, RadioDataStore store)
     {
         // Channel n sits (n-1) steps of 12500 above each base, e.g. rfBase 400000000 and channel 3
         // give 400025000.
         int i = 0;
         
-        while (i < _configObj.GetCsFixedChannelLists().Count)
+        while (i < store.GetCsFixedChannelLists().Count)
         {
-            CS_DBT_FIXED_CH_LIST ch_info_temp = _configObj.GetCsFixedChannelLists()[i];
+            CS_DBT_FIXED_CH_LIST ch_info_temp = store.GetCsFixedChannelLists()[i];
             ch_info_temp.ucRevFre = (uint)(rfBase + (ch_info_temp.ucCHNum - 1) * 12500);
             ch_info_temp.ucSendFre = (uint)(feqBase + (ch_info_temp.ucCHNum - 1) * 12500);
-            _configObj.GetCsFixedChannelLists()[i] = ch_info_temp;
+            store.GetCsFixedChannelLists()[i] = ch_info_temp;
             i++;
         }
     }
@@ -553,16 +553,16 @@ public sealed class ChannelScanManager
     /// <summary>
     /// 固定通道 -- 根据基础频率重新计算所有通道的通道号
     /// </summary>
-    public void RecalculateChannelNumbers(RadioDataStore _configObj)
+    public void RecalculateChannelNumbers(RadioDataStore store)
     {
-        for (int i = 0; i < _configObj.GetCsFixedChannelLists().Count; i++)
+        for (int i = 0; i < store.GetCsFixedChannelLists().Count; i++)
         {
-            CS_DBT_FIXED_CH_LIST ch_info_temp = _configObj.GetCsFixedChannelLists()[i];
+            CS_DBT_FIXED_CH_LIST ch_info_temp = store.GetCsFixedChannelLists()[i];
             // Inverse of ApplyFrequencies: for a receive frequency 400030000 over base 400000000,
             // the offset is 30000, giving channel 3 with remainder 5000. A frequency below the
             // base gives a negative offset and a channel number of 0 or less, and the byte cast
             // wraps results beyond 255.
-            int iTempOffset = (int)(ch_info_temp.ucRevFre - _configObj.GetCsScan().ucRevBasicFre);
+            int iTempOffset = (int)(ch_info_temp.ucRevFre - store.GetCsScan().ucRevBasicFre);
             int iTempMod = iTempOffset % 12500;
             int iTempSub = iTempOffset / 12500;
 
@@ -571,25 +571,25 @@ public sealed class ChannelScanManager
             //频率值要重新计算
             if (iTempMod != 0)
             {
-                ch_info_temp.ucRevFre = (uint)(_configObj.GetCsScan().ucRevBasicFre + (ch_info_temp.ucCHNum - 1) *12500);
-                ch_info_temp.ucSendFre = (uint)(_configObj.GetCsScan().ucSendBasicFre + (ch_info_temp.ucCHNum - 1) * 12500);
+                ch_info_temp.ucRevFre = (uint)(store.GetCsScan().ucRevBasicFre + (ch_info_temp.ucCHNum - 1) *12500);
+                ch_info_temp.ucSendFre = (uint)(store.GetCsScan().ucSendBasicFre + (ch_info_temp.ucCHNum - 1) * 12500);
             }
 
-            _configObj.GetCsFixedChannelLists()[i] = ch_info_temp;
+            store.GetCsFixedChannelLists()[i] = ch_info_temp;
         }
     }
 
     /// <summary>
     /// 检测通道号是否重复
     /// </summary>
-    public bool HasDuplicateChannel(ushort chNum, ushort chFixID, RadioDataStore _configObj, RadioEnums.ChannelKind fwType)
+    public bool HasDuplicateChannel(ushort chNum, ushort chFixID, RadioDataStore store, RadioEnums.ChannelKind fwType)
     {
         // A number counts as duplicate only when another entry (a different id) uses it, so an
         // entry can keep its own number on edit.
         bool bResult = false;
         if (fwType == RadioEnums.ChannelKind.FIXED)
         {
-            foreach (CS_DBT_FIXED_CH_LIST _fixInfo in _configObj.GetCsFixedChannelLists())
+            foreach (CS_DBT_FIXED_CH_LIST _fixInfo in store.GetCsFixedChannelLists())
             {
                 if (_fixInfo.ucCHNum == chNum)
                 {
@@ -603,7 +603,7 @@ public sealed class ChannelScanManager
         }
         else
         {
-            foreach (CS_DBT_FLEX_CH_LIST _fixInfo in _configObj.GetCsFlexChannelLists())
+            foreach (CS_DBT_FLEX_CH_LIST _fixInfo in store.GetCsFlexChannelLists())
             {
                 if (_fixInfo.ucCHNum == chNum && _fixInfo.ucFlexCHID != chFixID)
                 {

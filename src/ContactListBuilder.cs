@@ -65,7 +65,7 @@ public sealed class ContactListBuilder
     }
 
     //Get contact list
-    public IList<ListItem> BuildContactItems(RadioDataStore manData)
+    public IList<ListItem> BuildContactItems(RadioDataStore store)
     {
         int noneId = 0xFFFF;
         ContactManager contactManager = new ContactManager();
@@ -78,7 +78,7 @@ public sealed class ContactListBuilder
         // contact slot.
         ret.Add(new ListItem(noneId.ToString(), Text(778195308)));
 
-        foreach(DBT_DCONTACT contact in manData.GetDigitalContacts())
+        foreach(DBT_DCONTACT contact in store.GetDigitalContacts())
         {
             // Slots with id 0xFFFF are unused and never listed.
             if(contact.usContactId == 0xFFFF) {
@@ -86,7 +86,7 @@ public sealed class ContactListBuilder
             }
             // DecodeCallId fills callmode through its ref argument; the result depends on both the
             // contact version and the radio's call mode.
-            contactManager.DecodeCallId(contact.ulCallerId, ref callmode, ref rm, manData.GetRadioModel().ContactVer, manData.GetDmrBasic().ucCallMode);
+            contactManager.DecodeCallId(contact.ulCallerId, ref callmode, ref rm, store.GetRadioModel().ContactVer, store.GetDmrBasic().ucCallMode);
             // Contacts whose decoded call mode is 3 are not offered.
             if(callmode == 3) {
                 continue;
@@ -113,11 +113,11 @@ public sealed class ContactListBuilder
         return retlist;
     }
 
-    public IList<ListItem> BuildPresetSmsItems(RadioDataStore manData)
+    public IList<ListItem> BuildPresetSmsItems(RadioDataStore store)
     {
         var smsHelper = new SmsDataHelper();
         var retlist = new List<ListItem>();
-        foreach(DBT_PRESET_SMS item in manData.GetPresetSms()) {
+        foreach(DBT_PRESET_SMS item in store.GetPresetSms()) {
             // Message slots with id 0xFF are empty and are skipped.
             if(item.ucSmsId != 0xFF) {
                 // The stored content is decoded by SmsDataHelper before it is used as the label.
@@ -476,17 +476,17 @@ public sealed class ContactListBuilder
     /// <summary>
     /// Clears the one-touch call entries that point at the given contact
     /// </summary>
-    public void ClearContactReference(ushort intContactId, RadioDataStore manData)
+    public void ClearContactReference(ushort intContactId, RadioDataStore store)
     {
         // An empty list means there are no one-touch entries to clear.
-        if(manData.GetCsOneCalls().Count <= 0x00) {
+        if(store.GetCsOneCalls().Count <= 0x00) {
             return;
         }
         // Expects at least 17 entries whenever the list is not empty; a shorter list makes the
         // indexer throw ArgumentOutOfRangeException.
         for(var i = 0x00; i < 0x11; i++) {
             CS_DBT_ONECALL CSOne;
-            CSOne = manData.GetCsOneCalls()[i];
+            CSOne = store.GetCsOneCalls()[i];
             if(CSOne.usDstDContackId == intContactId) {
                 // The reset values match the markers skipped elsewhere: contact id 0xFFFF is
                 // dropped by BuildContactItems and SMS id 0xFF by BuildPresetSmsItems.
@@ -495,7 +495,7 @@ public sealed class ContactListBuilder
                 CSOne.ucPresetSmsId = 0xFF;
                 // The entry is written back by index so the change reaches the stored list even if
                 // the element type is a value type.
-                manData.GetCsOneCalls()[i] = CSOne;
+                store.GetCsOneCalls()[i] = CSOne;
             }
         }
     }

@@ -11,15 +11,15 @@ public sealed class ContactManager
 
 	/// <summary>사용되지 않은 연락처 ID 검색
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeContactId(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeContactId(RadioDataStore store)
 	{
 		var freeId = ((ushort) 0);
 		var used = false;
-		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
+		for (var i = 0; i < store.GetRadioModel().ContactMaxCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetDigitalContacts())
+			foreach (var item in store.GetDigitalContacts())
 			{
 				if (item.usContactId != i)
 				{
@@ -40,8 +40,8 @@ public sealed class ContactManager
 	/// <summary>사용되지 않은 콜 ID 검색
 	/// </summary>
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public int FindFreeCallerId(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindFreeCallerId(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Scans call ids from 1 up to 16777214 (the 24-bit range) and returns the first one no
 		// contact uses. It returns 0 when all are used.
@@ -52,13 +52,13 @@ public sealed class ContactManager
 		int callID;
 		int callerID = 0;
 		callID = 0;
-		var isContactVer = contact.GetRadioModel().ContactVer;
+		var isContactVer = store.GetRadioModel().ContactVer;
 		for (i = 1; i < 16777215; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetDigitalContacts())
+			foreach (var item in store.GetDigitalContacts())
 			{
-				DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, store.GetDmrBasic().ucCallMode);
 				// A call type of 0 counts an id as used whatever type holds it. Any other call
 				// type only counts clashes with contacts of that same type.
 				if ((int) callType == 0)
@@ -86,16 +86,16 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public int NextCallerIdForType(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int NextCallerIdForType(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Every call type other than Group uses the individual-number search on the digital
 		// contact list.
 		if (callType != RadioEnums.ContactAction.Call_Type_Group)
 		{
-			return FindNextAnalogCallerId(contact);
+			return FindNextAnalogCallerId(store);
 		}
-		return FindNextAnalogGroupCallerId(contact);
+		return FindNextAnalogGroupCallerId(store);
 	}
 
 	/// <param name="unCallerId">전체 사용자 Id</param>
@@ -183,8 +183,8 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public int FindFreeCallerSlot(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindFreeCallerSlot(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Collects the ids of contacts of the given type in ascending order, then walks up from 1
 		// past every consecutive taken id. Example: taken ids [1, 2, 4] give 3. Each step goes
@@ -195,7 +195,7 @@ public sealed class ContactManager
 		var callerType = (int)callType;
 		var decodedType = 0;
 		var callID = 0;
-		foreach (var item in contact.GetDigitalContacts())
+		foreach (var item in store.GetDigitalContacts())
 		{
 			DecodeCallIdFields(item.ulCallerId, ref decodedType, ref callID);
 			if (decodedType.Equals(callerType))
@@ -345,10 +345,10 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public string GenerateDefaultContactName(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public string GenerateDefaultContactName(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
-		FindFreeCallerId(callType, contact);
+		FindFreeCallerId(callType, store);
 		var text = string.Empty;
 		if (callType == RadioEnums.ContactAction.Call_Type_AllCall)
 		{
@@ -364,12 +364,12 @@ public sealed class ContactManager
 		}
 		var name = string.Empty;
 		var i = 0;
-		while (i < contact.GetRadioModel().ContactMaxCount)
+		while (i < store.GetRadioModel().ContactMaxCount)
 		{
 			name = text + (i + 1);
 			// 65535 is passed as the "own" contact id so that no existing contact is excluded from
 			// the name check.
-			if (!ContactNameExists(name, 65535, contact))
+			if (!ContactNameExists(name, 65535, store))
 			{
 				break;
 			}
@@ -382,17 +382,17 @@ public sealed class ContactManager
 	/// </summary>
 	/// <param name="name">명칭</param>
 	/// <param name="currContactID">현재 연락처 ID</param>
-	/// <param name="contact">컨텍트</param>
-	public bool ContactNameExists(string name, ushort currContactID, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool ContactNameExists(string name, ushort currContactID, RadioDataStore store)
 	{
 		var result = false;
-		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		for (var i = 0; i < store.GetDigitalContacts().Count; i++)
 		{
 			// Stored names go through catalog.StripInvalidChars before they are compared. The name
 			// being tested does not, so it must already be in stripped form to match. The
 			// comparison is case-sensitive.
-			if (contact.GetDigitalContacts()[i].usContactId != currContactID &&
-			    catalog.StripInvalidChars(contact.GetDigitalContacts()[i].strName) == name)
+			if (store.GetDigitalContacts()[i].usContactId != currContactID &&
+			    catalog.StripInvalidChars(store.GetDigitalContacts()[i].strName) == name)
 			{
 				result = true;
 				break;
@@ -401,8 +401,8 @@ public sealed class ContactManager
 		return result;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindFirstAnalogContactId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindFirstAnalogContactId(RadioDataStore store)
 	{
 		// Returns the usContactId of the first digital contact whose decoded type is 1. Returns -1
 		// when there is none.
@@ -411,14 +411,14 @@ public sealed class ContactManager
 		var n2 = 0;
 		bool isContactVer;
 		var n3 = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		for (result = 0; result < contact.GetDigitalContacts().Count; result++)
+		isContactVer = store.GetRadioModel().ContactVer;
+		for (result = 0; result < store.GetDigitalContacts().Count; result++)
 		{
-			DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref n2, ref n3, isContactVer,
-			    contact.GetDmrBasic().ucCallMode);
+			DecodeCallId(store.GetDigitalContacts()[result].ulCallerId, ref n2, ref n3, isContactVer,
+			    store.GetDmrBasic().ucCallMode);
 			if (n2 == 1)
 			{
-				n = contact.GetDigitalContacts()[result].usContactId;
+				n = store.GetDigitalContacts()[result].usContactId;
 				break;
 			}
 		}
@@ -426,17 +426,17 @@ public sealed class ContactManager
 	}
 
 	/// <param name="contactID">컨텍트 ID</param>
-	/// <param name="contact">컨텍트</param>
-	public DM037_V2.Model.DBT_DCONTACT FindContactById(ushort contactID, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public DM037_V2.Model.DBT_DCONTACT FindContactById(ushort contactID, RadioDataStore store)
 	{
 		// When no contact has the id, a new default DBT_DCONTACT is returned instead of null.
 		// Callers cannot tell "not found" apart from a default entry.
 		var item = new DM037_V2.Model.DBT_DCONTACT();
-		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		for (var i = 0; i < store.GetDigitalContacts().Count; i++)
 		{
-			if (contact.GetDigitalContacts()[i].usContactId == contactID)
+			if (store.GetDigitalContacts()[i].usContactId == contactID)
 			{
-				item = contact.GetDigitalContacts()[i];
+				item = store.GetDigitalContacts()[i];
 				break;
 			}
 		}
@@ -446,21 +446,21 @@ public sealed class ContactManager
 	/// <summary>입력받은 ID에 해당하는 CS_DBT_DMRCONTACT_LIST 구조체 값
 	/// </summary>
 	/// <param name="contactID">콘텍트 id</param>
-	/// <param name="contact">컨텍트</param>
+	/// <param name="store">컨텍트</param>
 	/// <param name="found">검색 여부</param>
 	/// <returns>검색 후 아이템이 있으면 구조체 값 아니면 null 리턴</returns>
-	public DM037_V2.Model.CS_DBT_DMRCONTACT_LIST FindDmrContactById(ushort contactID, RadioDataStore contact, ref bool found)
+	public DM037_V2.Model.CS_DBT_DMRCONTACT_LIST FindDmrContactById(ushort contactID, RadioDataStore store, ref bool found)
 	{
 		// flag is only ever set to true here. The caller must reset it to false before the call
 		// for it to report a miss. The return value is null on a miss.
 		DM037_V2.Model.CS_DBT_DMRCONTACT_LIST cSDBT_DMRCONTACT_LIST = null;
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
-			if (contact.GetCsDmrContactLists()[i].ucContactID != contactID)
+			if (store.GetCsDmrContactLists()[i].ucContactID != contactID)
 			{
 				continue;
 			}
-			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[i];
+			cSDBT_DMRCONTACT_LIST = store.GetCsDmrContactLists()[i];
 			found = true;
 			break;
 		}
@@ -470,26 +470,26 @@ public sealed class ContactManager
 	/// <summary> 해당 연락처 삭제
 	/// </summary>
 	/// <param name="usContactId">컨텍트 id</param>
-	/// <param name="cnew">컨텍트 전체</param>
-	public void RemoveContactReferences(ushort usContactId, RadioDataStore cnew)
+	/// <param name="store">컨텍트 전체</param>
+	public void RemoveContactReferences(ushort usContactId, RadioDataStore store)
 	{
 		// 65535 marks an empty link throughout this store. One-touch entries that pointed at the
 		// contact also have their SMS preset and call type cleared, to 255.
-		for (var i = 0; i < cnew.GetNsOneCalls().Count; i++)
+		for (var i = 0; i < store.GetNsOneCalls().Count; i++)
 		{
-			var cSDBT_ONECALL = cnew.GetNsOneCalls()[i];
+			var cSDBT_ONECALL = store.GetNsOneCalls()[i];
 			if (cSDBT_ONECALL.usDstDContackId == usContactId)
 			{
 				cSDBT_ONECALL.usDstDContackId = 65535;
 				cSDBT_ONECALL.ucPresetSmsId = 255;
 				cSDBT_ONECALL.ucCallType = 255;
-				cnew.GetNsOneCalls()[i] = cSDBT_ONECALL;
+				store.GetNsOneCalls()[i] = cSDBT_ONECALL;
 			}
 		}
 
-		for (var i = 0; i < cnew.GetRxGroupLists().Count; i++)
+		for (var i = 0; i < store.GetRxGroupLists().Count; i++)
 		{
-			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[i];
+			var cs_DBT_RX_GROUP_LIST = store.GetRxGroupLists()[i];
 			for (var j = 0; j < cs_DBT_RX_GROUP_LIST.usnGroupArray.Length; j++)
 			{
 				if (cs_DBT_RX_GROUP_LIST.usnGroupArray[j] != usContactId)
@@ -502,22 +502,22 @@ public sealed class ContactManager
 				cs_DBT_RX_GROUP_LIST.usnGroupArray[j] = 65535;
 				cs_DBT_RX_GROUP_LIST.ucGroupNum -= 1;
 				cs_DBT_RX_GROUP_LIST.usnGroupArray = catalog.CompactUShorts(cs_DBT_RX_GROUP_LIST.usnGroupArray);
-				cnew.GetRxGroupLists()[i] = cs_DBT_RX_GROUP_LIST;
+				store.GetRxGroupLists()[i] = cs_DBT_RX_GROUP_LIST;
 			}
 		}
 
 		// References are cleared before the contact itself is taken out of the list.
-		for (var i = 0; i < cnew.GetDigitalContacts().Count; i++)
+		for (var i = 0; i < store.GetDigitalContacts().Count; i++)
 		{
-			if (cnew.GetDigitalContacts()[i].usContactId == usContactId)
+			if (store.GetDigitalContacts()[i].usContactId == usContactId)
 			{
-				cnew.GetDigitalContacts().RemoveAt(i);
+				store.GetDigitalContacts().RemoveAt(i);
 			}
 		}
 
-		for (var i = 0; i < cnew.GetChannels().Count; i++)
+		for (var i = 0; i < store.GetChannels().Count; i++)
 		{
-			var dBT_CHANNEL = cnew.GetChannels()[i];
+			var dBT_CHANNEL = store.GetChannels()[i];
 			// Channels of type 1 keep their default contact untouched. Only other channel types
 			// have tDigital.usDefContactId reset.
 			if (dBT_CHANNEL.ucChType == 1)
@@ -531,30 +531,30 @@ public sealed class ContactManager
 				dBT_CHANNEL.tDigital = dBT_CHANNEL_DIGITAL;
 				// The changed channel is pushed through catalog.ReplaceChannel, and then also
 				// written back into the list at its own index.
-				catalog.ReplaceChannel(dBT_CHANNEL, cnew);
+				catalog.ReplaceChannel(dBT_CHANNEL, store);
 			}
-			cnew.GetChannels()[i] = dBT_CHANNEL;
+			store.GetChannels()[i] = dBT_CHANNEL;
 		}
 	}
 
-	/// <param name="contact">연락처</param>
-	public void ReassignContactSortIds(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public void ReassignContactSortIds(RadioDataStore store)
 	{
 		// Renumbers usSortId to match list position, 0..Count-1. It must run after any reorder or
 		// removal so that sort ids stay dense and unique.
 		var i = 0;
-		while (i < contact.GetDigitalContacts().Count)
+		while (i < store.GetDigitalContacts().Count)
 		{
-			var dBT_DCONTACT = contact.GetDigitalContacts()[i];
+			var dBT_DCONTACT = store.GetDigitalContacts()[i];
 			dBT_DCONTACT.usSortId = (ushort) i;
-			contact.GetDigitalContacts()[i] = dBT_DCONTACT;
+			store.GetDigitalContacts()[i] = dBT_DCONTACT;
 			i++;
 		}
 	}
 
 	/// <param name="contactSorts">연락처 정보</param>
-	/// <param name="cnew">컨텍트</param>
-	public void ReassignDmrNameSortIds(List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> contactSorts, RadioDataStore cnew)
+	/// <param name="store">컨텍트</param>
+	public void ReassignDmrNameSortIds(List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> contactSorts, RadioDataStore store)
 	{
 		// Renumbers the given subset 0..Count-1 and copies each entry back into the store by
 		// ucContactID. The name sort ids of entries outside the subset are left as they were, so
@@ -565,42 +565,42 @@ public sealed class ContactManager
 			var item = contactSorts[i];
 			item.ucNameSortID = (ushort) i;
 			contactSorts[i] = item;
-			ReplaceDmrContact(cnew, item);
+			ReplaceDmrContact(store, item);
 			i++;
 		}
 	}
 
-	/// <param name="contact">컨텍트</param>
+	/// <param name="store">컨텍트</param>
 	/// <param name="contactSort">연락처 정보</param>
-	public void ReplaceDmrContact(RadioDataStore contact, DM037_V2.Model.CS_DBT_DMRCONTACT_LIST contactSort)
+	public void ReplaceDmrContact(RadioDataStore store, DM037_V2.Model.CS_DBT_DMRCONTACT_LIST contactSort)
 	{
 		// Every stored entry with a matching ucContactID is overwritten, not just the first one.
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
-			if (contact.GetCsDmrContactLists()[i].ucContactID == contactSort.ucContactID)
+			if (store.GetCsDmrContactLists()[i].ucContactID == contactSort.ucContactID)
 			{
-				contact.GetCsDmrContactLists()[i] = contactSort;
+				store.GetCsDmrContactLists()[i] = contactSort;
 			}
 		}
 	}
 
-	/// <param name="cnew">컨텍트</param>
-	public bool HasSpecialCaller(RadioDataStore cnew)
+	/// <param name="store">컨텍트</param>
+	public bool HasSpecialCaller(RadioDataStore store)
 	{
 		var result = false;
 		var n = 0;
 		// Any call mode other than 0 counts as special straight away. In mode 0, the answer is
 		// whether any contact decodes to type 3.
-		if (cnew.GetDmrBasic().ucCallMode != 0)
+		if (store.GetDmrBasic().ucCallMode != 0)
 		{
 			return true;
 		}
 		bool isContactVer;
 		var n2 = 0;
-		isContactVer = cnew.GetRadioModel().ContactVer;
-		foreach (var item in cnew.GetDigitalContacts())
+		isContactVer = store.GetRadioModel().ContactVer;
+		foreach (var item in store.GetDigitalContacts())
 		{
-			DecodeCallId(item.ulCallerId, ref n, ref n2, isContactVer, cnew.GetDmrBasic().ucCallMode);
+			DecodeCallId(item.ulCallerId, ref n, ref n2, isContactVer, store.GetDmrBasic().ucCallMode);
 			if (n != 3)
 			{
 				continue;
@@ -614,17 +614,17 @@ public sealed class ContactManager
 	/// <param name="usContactId">컨텍트Id</param>
 	/// <param name="callId">Id</param>
 	/// <param name="callType">콜 타입</param>
-	/// <param name="cnew">컨텍트</param>
-	public bool HasDuplicateCallerForContact(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore cnew)
+	/// <param name="store">컨텍트</param>
+	public bool HasDuplicateCallerForContact(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		var result = false;
 		var callerID = 0;
 		int callID;
 		callID = 0;
-		var isContactVer = cnew.GetRadioModel().ContactVer;
-		foreach (var item in cnew.GetDigitalContacts())
+		var isContactVer = store.GetRadioModel().ContactVer;
+		foreach (var item in store.GetDigitalContacts())
 		{
-			DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, cnew.GetDmrBasic().ucCallMode);
+			DecodeCallId(item.ulCallerId, ref callerID, ref callID, isContactVer, store.GetDmrBasic().ucCallMode);
 			// Same type rule as FindFreeCallerId: type 0 clashes with any contact type. The
 			// contact being edited (usContactId) is always skipped, so keeping its own number is
 			// not reported as a duplicate.
@@ -649,19 +649,19 @@ public sealed class ContactManager
 	/// <param name="contactId">연락처</param>
 	/// <param name="callId">id</param>
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public bool HasDuplicateDmrCaller(ushort contactId, int callId, RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool HasDuplicateDmrCaller(ushort contactId, int callId, RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		var result = false;
 		var callerID = 0;
 		int callID;
 		callID = 0;
-		var isContactVer = contact.GetRadioModel().ContactVer;
-		foreach (var item in contact.GetCsDmrContactLists())
+		var isContactVer = store.GetRadioModel().ContactVer;
+		foreach (var item in store.GetCsDmrContactLists())
 		{
 			// The DMR list is decoded with the call mode from the general settings, not the DMR
 			// basic block used for digital contacts.
-			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 			if ((int) callType == 0)
 			{
 				if (callID != callId || item.ucContactID == contactId)
@@ -683,17 +683,17 @@ public sealed class ContactManager
 	/// <param name="usContactId">연락처</param>
 	/// <param name="callId">id</param>
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public bool HasConflictingDmrCaller(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool HasConflictingDmrCaller(ushort usContactId, int callId, RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		var result = false;
 		var callerID = 0;
 		int callID;
 		callID = 0;
-		var isContactVer = contact.GetRadioModel().ContactVer;
-		foreach (var item in contact.GetCsDmrContactLists())
+		var isContactVer = store.GetRadioModel().ContactVer;
+		foreach (var item in store.GetCsDmrContactLists())
 		{
-			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			DecodeCallId(item.ucCallID, ref callerID, ref callID, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 			if ((int) callType == 0)
 			{
 				if (callID != callId || item.ucContactID == usContactId)
@@ -716,16 +716,16 @@ public sealed class ContactManager
 	/// </summary>
 	/// <param name="name">명칭</param>
 	/// <param name="currContactID">현재 컨텍트 Id</param>
-	/// <param name="contact">컨텍트</param>
-	public bool DmrNameExists(string name, ushort currContactID, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool DmrNameExists(string name, ushort currContactID, RadioDataStore store)
 	{
 		var result = false;
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
 			// The name match is exact and case-sensitive. Passing 65535 as currContactID checks
 			// against every entry.
-			if (contact.GetCsDmrContactLists()[i].ucContactID != currContactID &&
-			    contact.GetCsDmrContactLists()[i].strDMRName == name)
+			if (store.GetCsDmrContactLists()[i].ucContactID != currContactID &&
+			    store.GetCsDmrContactLists()[i].strDMRName == name)
 			{
 				result = true;
 				break;
@@ -738,14 +738,14 @@ public sealed class ContactManager
 	/// </summary>
 	/// <param name="name">명칭</param>
 	/// <param name="currContactID">현재 컨텍트 Id</param>
-	/// <param name="contact">컨텍트</param>
-	public bool DmrNameTaken(string name, ushort currContactID, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool DmrNameTaken(string name, ushort currContactID, RadioDataStore store)
 	{
 		var result = false;
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
-			if (contact.GetCsDmrContactLists()[i].ucContactID != currContactID &&
-			    contact.GetCsDmrContactLists()[i].strDMRName == name)
+			if (store.GetCsDmrContactLists()[i].ucContactID != currContactID &&
+			    store.GetCsDmrContactLists()[i].strDMRName == name)
 			{
 				result = true;
 				break;
@@ -756,8 +756,8 @@ public sealed class ContactManager
 
 	/// <summary>사용되지 않은 DMR 연락처 ID 검색
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeDmrContactId(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeDmrContactId(RadioDataStore store)
 	{
 		// Lowest ucContactID in 0..Limits.MaxDmrContactCount-1 that is not used by a DMR entry.
 		// Returns 0 both when 0 is free and when all ids are taken.
@@ -766,7 +766,7 @@ public sealed class ContactManager
 		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetCsDmrContactLists())
+			foreach (var item in store.GetCsDmrContactLists())
 			{
 				if (item.ucContactID != i)
 				{
@@ -786,15 +786,15 @@ public sealed class ContactManager
 
 	/// <summary>사용되지 않은 DMR 연락처 ID 검색
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeDmrId(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeDmrId(RadioDataStore store)
 	{
 		var freeId = ((ushort) 0);
 		var used = false;
 		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetCsDmrContactLists())
+			foreach (var item in store.GetCsDmrContactLists())
 			{
 				if (item.ucContactID != i)
 				{
@@ -815,16 +815,16 @@ public sealed class ContactManager
 	/// <summary>
 	/// 사용 가능한 아이디 가져오기
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeContactSortId(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeContactSortId(RadioDataStore store)
 	{
 		var freeId = ((ushort) 0);
 		var used = false;
 		// Same search as FindFreeContactId, but over usSortId.
-		for (var i = 0; i < contact.GetRadioModel().ContactMaxCount; i++)
+		for (var i = 0; i < store.GetRadioModel().ContactMaxCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetDigitalContacts())
+			foreach (var item in store.GetDigitalContacts())
 			{
 				if (item.usSortId != i)
 				{
@@ -845,8 +845,8 @@ public sealed class ContactManager
 	/// <summary>
 	/// 사용 가능한 아이디 가져오기
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeDmrNameSortId(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeDmrNameSortId(RadioDataStore store)
 	{
 		var freeId = ((ushort) 0);
 		var used = false;
@@ -854,7 +854,7 @@ public sealed class ContactManager
 		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetCsDmrContactLists())
+			foreach (var item in store.GetCsDmrContactLists())
 			{
 				if (item.ucNameSortID != i)
 				{
@@ -875,15 +875,15 @@ public sealed class ContactManager
 	/// <summary>
 	/// 사용 가능한 아이디 가져오기
 	/// </summary>
-	/// <param name="contact">연락처</param>
-	public ushort FindFreeDmrNameOrder(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public ushort FindFreeDmrNameOrder(RadioDataStore store)
 	{
 		var freeId = ((ushort) 0);
 		var used = false;
 		for (var i = 0; i < Limits.MaxDmrContactCount; i++)
 		{
 			used = false;
-			foreach (var item in contact.GetCsDmrContactLists())
+			foreach (var item in store.GetCsDmrContactLists())
 			{
 				if (item.ucNameSortID != i)
 				{
@@ -901,74 +901,74 @@ public sealed class ContactManager
 		return freeId;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void ReassignDmrContactSortIds(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void ReassignDmrContactSortIds(RadioDataStore store)
 	{
 		// Renumbers every DMR entry's name sort id to its list position.
 		var i = 0;
-		while (i < contact.GetCsDmrContactLists().Count)
+		while (i < store.GetCsDmrContactLists().Count)
 		{
-			var item = contact.GetCsDmrContactLists()[i];
+			var item = store.GetCsDmrContactLists()[i];
 			item.ucNameSortID = (ushort) i;
-			contact.GetCsDmrContactLists()[i] = item;
+			store.GetCsDmrContactLists()[i] = item;
 			i++;
 		}
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void ReassignDmrNameOrder(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void ReassignDmrNameOrder(RadioDataStore store)
 	{
 		var i = 0;
-		while (i < contact.GetCsDmrContactLists().Count)
+		while (i < store.GetCsDmrContactLists().Count)
 		{
-			var item = contact.GetCsDmrContactLists()[i];
+			var item = store.GetCsDmrContactLists()[i];
 			item.ucNameSortID = (ushort) i;
-			contact.GetCsDmrContactLists()[i] = item;
+			store.GetCsDmrContactLists()[i] = item;
 			i++;
 		}
 	}
 
 	/// <param name="dmrUsContactId">연락처</param>
-	/// <param name="contact">컨택트</param>
-	public void RemoveDmrContact(ushort dmrUsContactId, RadioDataStore contact)
+	/// <param name="store">컨택트</param>
+	public void RemoveDmrContact(ushort dmrUsContactId, RadioDataStore store)
 	{
 		// The loop removes while moving forward, so two matching entries next to each other can
 		// skip one. Contact ids are expected to be unique. References are cleared after the entry
 		// is gone.
 		var mVar = new ContactListBuilder();
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
-			var item = contact.GetCsDmrContactLists()[i];
+			var item = store.GetCsDmrContactLists()[i];
 			if (item.ucContactID == dmrUsContactId)
 			{
-				contact.GetCsDmrContactLists().Remove(item);
+				store.GetCsDmrContactLists().Remove(item);
 			}
 		}
-		mVar.ClearContactReference(dmrUsContactId, contact);
+		mVar.ClearContactReference(dmrUsContactId, store);
 	}
 
 	/// <param name="usContactId">컨텍ID</param>
-	/// <param name="contact">컨택트</param>
-	public void DeleteDmrContact(ushort usContactId, RadioDataStore contact)
+	/// <param name="store">컨택트</param>
+	public void DeleteDmrContact(ushort usContactId, RadioDataStore store)
 	{
 		var mVar = new ContactListBuilder();
 		var bbVar = new ContactGroupEditor();
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
-			var item = contact.GetCsDmrContactLists()[i];
+			var item = store.GetCsDmrContactLists()[i];
 			if (item.ucContactID == usContactId)
 			{
-				contact.GetCsDmrContactLists().Remove(item);
+				store.GetCsDmrContactLists().Remove(item);
 			}
 		}
 		// Reindexing runs before the references are cleared.
-		bbVar.RemoveContactFromGroups(usContactId, contact);
-		mVar.ClearContactReference(usContactId, contact);
+		bbVar.RemoveContactFromGroups(usContactId, store);
+		mVar.ClearContactReference(usContactId, store);
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public int FindFreeContactNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindFreeContactNumber(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Candidates are compared against ucContactID + 1, so the result is a 1-based number that
 		// lines up with 0-based contact ids. Private numbers stop below Limits.MaxDmrContactCount,
@@ -982,7 +982,7 @@ public sealed class ContactManager
 			for (var i = 1; i < Limits.MaxDmrContactCount; i++)
 			{
 				used = 0;
-				foreach (var item in contact.GetCsDmrContactLists())
+				foreach (var item in store.GetCsDmrContactLists())
 				{
 					contactNumber = item.ucContactID + 1;
 					if (contactNumber == i)
@@ -1003,7 +1003,7 @@ public sealed class ContactManager
 			for (var j = 1; j < 16777215; j++)
 			{
 				used = 0;
-				foreach (var item in contact.GetCsDmrContactLists())
+				foreach (var item in store.GetCsDmrContactLists())
 				{
 					contactNumber = item.ucContactID + 1;
 					if (contactNumber == j)
@@ -1022,8 +1022,8 @@ public sealed class ContactManager
 		return freeNumber;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindNextDmrCallerId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextDmrCallerId(RadioDataStore store)
 	{
 		// Finds the next free individual (type 2) number in the AAA BB CCC layout. The search
 		// starts from the last type-2 entry in the list, but only when the list has at least two
@@ -1044,12 +1044,12 @@ public sealed class ContactManager
 		int n9;
 		callerType = 0;
 		n3 = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		if (contact.GetCsDmrContactLists().Count >= 2)
+		isContactVer = store.GetRadioModel().ContactVer;
+		if (store.GetCsDmrContactLists().Count >= 2)
 		{
-			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
+			for (result = store.GetCsDmrContactLists().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				DecodeCallId(store.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 				// The list is scanned from the end, so the newest type-2 entry sets the starting
 				// point, not the largest one.
 				if (callerType == 2)
@@ -1062,7 +1062,7 @@ public sealed class ContactManager
 				}
 			}
 		}
-		if (contact.GetCsGeneralSettings().ucCallMode == 2)
+		if (store.GetCsGeneralSettings().ucCallMode == 2)
 		{
 			// In call mode 2 the valid range is BB 20..65 and CCC 200..899. A starting point
 			// outside 32820200..80665898 resets the search to the start.
@@ -1080,9 +1080,9 @@ public sealed class ContactManager
 					{
 						candidateId = result * 100000 + n6 * 1000 + n7;
 						var used = false;
-						foreach (var item in contact.GetCsDmrContactLists())
+						foreach (var item in store.GetCsDmrContactLists())
 						{
-							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 							if (callerType != 2 || n3 != candidateId)
 							{
 								continue;
@@ -1129,9 +1129,9 @@ public sealed class ContactManager
 						{
 							candidateId = n4 * 100000 + n5 * 1000 + n8;
 							var used = false;
-							foreach (var item in contact.GetCsDmrContactLists())
+							foreach (var item in store.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
@@ -1155,9 +1155,9 @@ public sealed class ContactManager
 						{
 							candidateId = n4 * 100000 + n5 * 1000 + n9;
 							var used = false;
-							foreach (var item in contact.GetCsDmrContactLists())
+							foreach (var item in store.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
@@ -1187,8 +1187,8 @@ public sealed class ContactManager
 		return candidateId;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindNextAnalogCallerId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextAnalogCallerId(RadioDataStore store)
 	{
 		// Same search as FindNextDmrCallerId, run over the digital contacts using the DMR basic
 		// call mode.
@@ -1208,12 +1208,12 @@ public sealed class ContactManager
 		int n9;
 		callerType = 0;
 		n3 = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		if (contact.GetDigitalContacts().Count >= 2)
+		isContactVer = store.GetRadioModel().ContactVer;
+		if (store.GetDigitalContacts().Count >= 2)
 		{
-			for (result = contact.GetDigitalContacts().Count - 1; result >= 0; result--)
+			for (result = store.GetDigitalContacts().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[result].ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(store.GetDigitalContacts()[result].ulCallerId, ref callerType, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 				if (callerType == 2)
 				{
 					candidateId = n3;
@@ -1224,7 +1224,7 @@ public sealed class ContactManager
 				}
 			}
 		}
-		if (contact.GetDmrBasic().ucCallMode == 2)
+		if (store.GetDmrBasic().ucCallMode == 2)
 		{
 			if (candidateId >= 80665899 || candidateId < 32820200)
 			{
@@ -1240,9 +1240,9 @@ public sealed class ContactManager
 					{
 						candidateId = result * 100000 + n6 * 1000 + n7;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 							if (callerType != 2 || n3 != candidateId)
 							{
 								continue;
@@ -1285,9 +1285,9 @@ public sealed class ContactManager
 						{
 							candidateId = n4 * 100000 + n5 * 1000 + n8;
 							var used = false;
-							foreach (var item in contact.GetDigitalContacts())
+							foreach (var item in store.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
@@ -1311,9 +1311,9 @@ public sealed class ContactManager
 						{
 							candidateId = n4 * 100000 + n5 * 1000 + n9;
 							var used = false;
-							foreach (var item in contact.GetDigitalContacts())
+							foreach (var item in store.GetDigitalContacts())
 							{
-								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+								DecodeCallId(item.ulCallerId, ref callerType, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 								if (callerType != 2 || n3 != candidateId)
 								{
 									continue;
@@ -1341,8 +1341,8 @@ public sealed class ContactManager
 		return candidateId;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindNextDmrGroupCallerId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextDmrGroupCallerId(RadioDataStore store)
 	{
 		// Finds the next free group (type 1) number. Group numbers use CCC 900..999 instead of the
 		// individual range.
@@ -1362,12 +1362,12 @@ public sealed class ContactManager
 		int n9;
 		callerType = 0;
 		n3 = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		if (contact.GetCsDmrContactLists().Count >= 2)
+		isContactVer = store.GetRadioModel().ContactVer;
+		if (store.GetCsDmrContactLists().Count >= 2)
 		{
-			for (result = contact.GetCsDmrContactLists().Count - 1; result >= 0; result--)
+			for (result = store.GetCsDmrContactLists().Count - 1; result >= 0; result--)
 			{
-				DecodeCallId(contact.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+				DecodeCallId(store.GetCsDmrContactLists()[result].ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 				if (callerType == 1)
 				{
 					candidateId = n3;
@@ -1378,7 +1378,7 @@ public sealed class ContactManager
 				}
 			}
 		}
-		if (contact.GetCsGeneralSettings().ucCallMode == 2)
+		if (store.GetCsGeneralSettings().ucCallMode == 2)
 		{
 			// Call mode 2 allows BB 20..99 with CCC 900..999.
 			if (candidateId >= 80699999 || candidateId <= 32820900)
@@ -1395,9 +1395,9 @@ public sealed class ContactManager
 					{
 						candidateId = result * 100000 + n6 * 1000 + n7;
 						var used = false;
-						foreach (var item in contact.GetCsDmrContactLists())
+						foreach (var item in store.GetCsDmrContactLists())
 						{
-							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+							DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 							if (callerType != 1 || n3 != candidateId)
 							{
 								continue;
@@ -1421,11 +1421,11 @@ public sealed class ContactManager
 				}
 			}
 		}
-		else if (contact.GetCsGeneralSettings().ucCallMode == 1)
+		else if (store.GetCsGeneralSettings().ucCallMode == 1)
 		{
 			// Group queue 0 or 2 uses BB 20..89 with CCC 900..999. Any other queue value uses BB
 			// 90 or 97..99 with CCC 0..999.
-			if (contact.GetCsGeneralSettings().ucGroupQueue == 2 || contact.GetCsGeneralSettings().ucGroupQueue == 0)
+			if (store.GetCsGeneralSettings().ucGroupQueue == 2 || store.GetCsGeneralSettings().ucGroupQueue == 0)
 			{
 				if (candidateId >= 80689999 || candidateId <= 32820900)
 				{
@@ -1441,9 +1441,9 @@ public sealed class ContactManager
 						{
 							candidateId = result * 100000 + n4 * 1000 + n8;
 							var used = false;
-							foreach (var item in contact.GetCsDmrContactLists())
+							foreach (var item in store.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 								if (callerType != 1 || n3 != candidateId)
 								{
 									continue;
@@ -1488,9 +1488,9 @@ public sealed class ContactManager
 						{
 							candidateId = result * 100000 + n5 * 1000 + n9;
 							var used = false;
-							foreach (var item in contact.GetCsDmrContactLists())
+							foreach (var item in store.GetCsDmrContactLists())
 							{
-								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+								DecodeCallId(item.ucCallID, ref callerType, ref n3, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 								if (callerType != 1 || n3 != candidateId)
 								{
 									continue;
@@ -1519,8 +1519,8 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">연락처</param>
-	public int FindFreeDmrCallerNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public int FindFreeDmrCallerNumber(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Same walk as FindFreeCallerSlot, over the DMR list: the first number at or above 1 that
 		// is not taken by an entry of this type, clamped by ClampPhoneNumber.
@@ -1529,7 +1529,7 @@ public sealed class ContactManager
 		var callerType = (int) callType;
 		var decodedType = 0;
 		var callID = 0;
-		foreach (var item in contact.GetCsDmrContactLists())
+		foreach (var item in store.GetCsDmrContactLists())
 		{
 			DecodeCallIdFields(item.ucCallID, ref decodedType, ref callID);
 			if (decodedType.Equals(callerType))
@@ -1549,8 +1549,8 @@ public sealed class ContactManager
 		return freeId;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindNextAnalogGroupCallerId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextAnalogGroupCallerId(RadioDataStore store)
 	{
 		var startPrefix = 328;
 		var startMiddle = 20;
@@ -1558,17 +1558,17 @@ public sealed class ContactManager
 		var candidateId = startPrefix * 100000 + startMiddle * 1000 + n2;
 		int i;
 		int n3 = 0;
-		var isContactVer = contact.GetRadioModel().ContactVer;
+		var isContactVer = store.GetRadioModel().ContactVer;
 		var n4 = 0;
 		int n5;
 		int n6;
 		int n7;
 		int n8;
-		if (contact.GetDigitalContacts().Count >= 2)
+		if (store.GetDigitalContacts().Count >= 2)
 		{
-			for (i = contact.GetDigitalContacts().Count - 1; i >= 0; i--)
+			for (i = store.GetDigitalContacts().Count - 1; i >= 0; i--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[i].ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(store.GetDigitalContacts()[i].ulCallerId, ref n4, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 				if (n4 == 1)
 				{
 					candidateId = n3;
@@ -1581,7 +1581,7 @@ public sealed class ContactManager
 		}
 		// Group queue 0 or 2 uses BB 20..89 and CCC 900..999. Other queue values use BB 90 or
 		// 97..99 with CCC 0..999, as in the DMR group search.
-		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
+		if (store.GetDmrBasic().ucGroupQueue == 2 || store.GetDmrBasic().ucGroupQueue == 0)
 		{
 			if (candidateId >= 80689999 || candidateId <= 32820900)
 			{
@@ -1597,9 +1597,9 @@ public sealed class ContactManager
 					{
 						candidateId = i * 100000 + n6 * 1000 + n7;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 							if (n4 != 1 || n3 != candidateId)
 							{
 								continue;
@@ -1643,9 +1643,9 @@ public sealed class ContactManager
 					{
 						candidateId = i * 100000 + n5 * 1000 + n8;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
-							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, contact.GetDmrBasic().ucCallMode);
+							DecodeCallId(item.ulCallerId, ref n4, ref n3, isContactVer, store.GetDmrBasic().ucCallMode);
 							if (n4 != 1 || n3 != candidateId)
 							{
 								continue;
@@ -1673,12 +1673,12 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public string GenerateUniqueContactName(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public string GenerateUniqueContactName(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		// Group names are checked with DmrNameTaken and private names with DmrNameExists; the two
 		// checks are identical. Other call types return an empty string.
-		FindFreeContactNumber(callType, contact);
+		FindFreeContactNumber(callType, store);
 		var text = string.Empty;
 		var name = string.Empty;
 		if (callType == RadioEnums.ContactAction.Call_Type_Group)
@@ -1688,7 +1688,7 @@ public sealed class ContactManager
 			while (index < Limits.MaxDmrContactCount)
 			{
 				name = text + (index + 1);
-				if (!DmrNameTaken(name, 65535, contact))
+				if (!DmrNameTaken(name, 65535, store))
 				{
 					break;
 				}
@@ -1702,7 +1702,7 @@ public sealed class ContactManager
 			while (i < Limits.MaxDmrContactCount)
 			{
 				name = text + (i + 1);
-				if (!DmrNameExists(name, 65535, contact))
+				if (!DmrNameExists(name, 65535, store))
 				{
 					break;
 				}
@@ -1712,29 +1712,29 @@ public sealed class ContactManager
 		return name;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void MarkContactsInUse(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void MarkContactsInUse(RadioDataStore store)
 	{
 		var inUse = false;
 		// All flags are cleared first, so a contact that is no longer referenced drops its in-use
 		// mark.
-		ClearInUseFlags(contact);
-		for (var i = 0; i < contact.GetDigitalContacts().Count; i++)
+		ClearInUseFlags(store);
+		for (var i = 0; i < store.GetDigitalContacts().Count; i++)
 		{
 			inUse = false;
-			for (var j = 0; j < contact.GetChannels().Count; j++)
+			for (var j = 0; j < store.GetChannels().Count; j++)
 			{
 				// A digital contact is in use if a channel whose type is not 1 has it as its
 				// default contact, or if a one-touch call targets it. 65535 slots are ignored.
-				if (contact.GetChannels()[j].ucChType == 1 ||
-				    contact.GetChannels()[j].tDigital.usDefContactId == 65535 ||
-				    contact.GetChannels()[j].tDigital.usDefContactId != contact.GetDigitalContacts()[i].usContactId)
+				if (store.GetChannels()[j].ucChType == 1 ||
+				    store.GetChannels()[j].tDigital.usDefContactId == 65535 ||
+				    store.GetChannels()[j].tDigital.usDefContactId != store.GetDigitalContacts()[i].usContactId)
 				{
 					continue;
 				}
-				var value = contact.GetDigitalContacts()[i];
+				var value = store.GetDigitalContacts()[i];
 				value.ubInUse = 1;
-				contact.GetDigitalContacts()[i] = value;
+				store.GetDigitalContacts()[i] = value;
 				inUse = true;
 				break;
 			}
@@ -1742,36 +1742,36 @@ public sealed class ContactManager
 			{
 				continue;
 			}
-			foreach (var item in contact.GetNsOneCalls())
+			foreach (var item in store.GetNsOneCalls())
 			{
 				if (item.usDstDContackId == 65535 ||
-				    item.usDstDContackId != contact.GetDigitalContacts()[i].usContactId)
+				    item.usDstDContackId != store.GetDigitalContacts()[i].usContactId)
 				{
 					continue;
 				}
-				var value = contact.GetDigitalContacts()[i];
+				var value = store.GetDigitalContacts()[i];
 				value.ubInUse = 1;
-				contact.GetDigitalContacts()[i] = value;
+				store.GetDigitalContacts()[i] = value;
 				break;
 			}
 		}
-		for (var i = 0; i < contact.GetCsDmrContactLists().Count; i++)
+		for (var i = 0; i < store.GetCsDmrContactLists().Count; i++)
 		{
 			inUse = false;
-			foreach (var item in contact.GetCsGroups())
+			foreach (var item in store.GetCsGroups())
 			{
 				// A DMR entry is in use if any group's contact array or any one-call entry refers
 				// to it.
 				foreach (var usContactId in item.usnContactArray)
 				{
 					if (usContactId == 65535 ||
-					    usContactId != contact.GetCsDmrContactLists()[i].ucContactID)
+					    usContactId != store.GetCsDmrContactLists()[i].ucContactID)
 					{
 						continue;
 					}
-					var value = contact.GetCsDmrContactLists()[i];
+					var value = store.GetCsDmrContactLists()[i];
 					value.ubInUse = 1;
-					contact.GetCsDmrContactLists()[i] = value;
+					store.GetCsDmrContactLists()[i] = value;
 					inUse = true;
 					break;
 				}
@@ -1780,37 +1780,37 @@ public sealed class ContactManager
 			{
 				continue;
 			}
-			foreach (var item in contact.GetCsOneCalls())
+			foreach (var item in store.GetCsOneCalls())
 			{
 				if (item.usDstDContackId == 65535 ||
-				    item.usDstDContackId != contact.GetCsDmrContactLists()[i].ucContactID)
+				    item.usDstDContackId != store.GetCsDmrContactLists()[i].ucContactID)
 				{
 					continue;
 				}
-				var value = contact.GetCsDmrContactLists()[i];
+				var value = store.GetCsDmrContactLists()[i];
 				value.ubInUse = 1;
-				contact.GetCsDmrContactLists()[i] = value;
+				store.GetCsDmrContactLists()[i] = value;
 				break;
 			}
 		}
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void ClearInUseFlags(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void ClearInUseFlags(RadioDataStore store)
 	{
 		var contactIndex = 0;
-		while (contactIndex < contact.GetDigitalContacts().Count)
+		while (contactIndex < store.GetDigitalContacts().Count)
 		{
-			var value = contact.GetDigitalContacts()[contactIndex];
+			var value = store.GetDigitalContacts()[contactIndex];
 			value.ubInUse = 0;
-			contact.GetDigitalContacts()[contactIndex] = value;
+			store.GetDigitalContacts()[contactIndex] = value;
 			contactIndex++;
 		}
-		for (var dmrIndex = 0; dmrIndex < contact.GetCsDmrContactLists().Count; dmrIndex++)
+		for (var dmrIndex = 0; dmrIndex < store.GetCsDmrContactLists().Count; dmrIndex++)
 		{
-			var value = contact.GetCsDmrContactLists()[dmrIndex];
+			var value = store.GetCsDmrContactLists()[dmrIndex];
 			value.ubInUse = 0;
-			contact.GetCsDmrContactLists()[dmrIndex] = value;
+			store.GetCsDmrContactLists()[dmrIndex] = value;
 		}
 	}
 
@@ -1855,37 +1855,37 @@ public sealed class ContactManager
 		return text;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void ResetDmrCallTypes(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void ResetDmrCallTypes(RadioDataStore store)
 	{
 		int dmrIndex;
 		DM037_V2.Model.CS_DBT_DMRCONTACT_LIST cSDBT_DMRCONTACT_LIST;
 		var n = 0;
 		bool isContactVer;
 		var n2 = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		for (dmrIndex = 0; dmrIndex < contact.GetCsDmrContactLists().Count; dmrIndex++)
+		isContactVer = store.GetRadioModel().ContactVer;
+		for (dmrIndex = 0; dmrIndex < store.GetCsDmrContactLists().Count; dmrIndex++)
 		{
-			cSDBT_DMRCONTACT_LIST = contact.GetCsDmrContactLists()[dmrIndex];
-			DecodeCallId(cSDBT_DMRCONTACT_LIST.ucCallID, ref n, ref n2, isContactVer, contact.GetCsGeneralSettings().ucCallMode);
+			cSDBT_DMRCONTACT_LIST = store.GetCsDmrContactLists()[dmrIndex];
+			DecodeCallId(cSDBT_DMRCONTACT_LIST.ucCallID, ref n, ref n2, isContactVer, store.GetCsGeneralSettings().ucCallMode);
 			// Every DMR entry that decodes to type 1 has its ucCallType forced to 0.
 			if (n != 1)
 			{
 				continue;
 			}
 			cSDBT_DMRCONTACT_LIST.ucCallType = 0;
-			contact.GetCsDmrContactLists()[dmrIndex] = cSDBT_DMRCONTACT_LIST;
+			store.GetCsDmrContactLists()[dmrIndex] = cSDBT_DMRCONTACT_LIST;
 		}
 	}
 
 	/// <param name="callType">콜 타입</param>
 	/// <param name="ctrlText">컨트롤 텍스트</param>
-	/// <param name="contact">컨텍트</param>
-	public bool IsValidCallerNumber(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool IsValidCallerNumber(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore store)
 	{
 		// Call mode 3 accepts any text. Otherwise the text must be exactly 8 characters in the
 		// form AAA BB CCC. int.Parse throws on characters that are not digits.
-		var isModularMode = contact.GetCsGeneralSettings().ucCallMode == 3;
+		var isModularMode = store.GetCsGeneralSettings().ucCallMode == 3;
 		if (isModularMode)
 		{
 			return true;
@@ -1900,7 +1900,7 @@ public sealed class ContactManager
 			var privateFirstPart = int.Parse(ctrlText.Substring(0, 3));
 			var privateMiddlePart = int.Parse(ctrlText.Substring(3, 2));
 			var privateLastPart = int.Parse(ctrlText.Substring(5, 3));
-			if (contact.GetCsGeneralSettings().ucCallMode == 2)
+			if (store.GetCsGeneralSettings().ucCallMode == 2)
 			{
 				// Private numbers in mode 2 follow BB 20..65 and CCC 200..899. In other modes they
 				// use the same split ranges as ClampFrequency.
@@ -1926,7 +1926,7 @@ public sealed class ContactManager
 			var groupFirstPart = int.Parse(ctrlText.Substring(0, 3));
 			var groupMiddlePart = int.Parse(ctrlText.Substring(3, 2));
 			var groupLastPart = int.Parse(ctrlText.Substring(5, 3));
-			if (contact.GetCsGeneralSettings().ucCallMode == 2)
+			if (store.GetCsGeneralSettings().ucCallMode == 2)
 			{
 				if (groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 20 && groupMiddlePart <= 99 && groupLastPart >= 900 &&
 				    groupLastPart <= 999)
@@ -1938,13 +1938,13 @@ public sealed class ContactManager
 			{
 				// Queue value 2 accepts both group schemes: BB 20..89 with CCC 900..999, and BB 90
 				// or 97..99 with CCC 0..999.
-				if ((contact.GetCsGeneralSettings().ucGroupQueue == 0 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
+				if ((store.GetCsGeneralSettings().ucGroupQueue == 0 || store.GetCsGeneralSettings().ucGroupQueue == 2) &&
 				    groupFirstPart >= 328 && groupFirstPart <= 806 &&
 				    groupMiddlePart >= 20 && groupMiddlePart <= 89 && groupLastPart >= 900 && groupLastPart <= 999)
 				{
 					result = true;
 				}
-				if ((contact.GetCsGeneralSettings().ucGroupQueue == 1 || contact.GetCsGeneralSettings().ucGroupQueue == 2) &&
+				if ((store.GetCsGeneralSettings().ucGroupQueue == 1 || store.GetCsGeneralSettings().ucGroupQueue == 2) &&
 				    groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 90 && groupMiddlePart <= 99 &&
 				    (groupMiddlePart == 90 || groupMiddlePart >= 97) && groupLastPart >= 0 && groupLastPart <= 999)
 				{
@@ -1957,8 +1957,8 @@ public sealed class ContactManager
 
 	/// <param name="callType">콜 타입</param>
 	/// <param name="ctrlText">컨트롤 텍스트</param>
-	/// <param name="contact">컨텍트</param>
-	public bool IsValidCallerNumberForMode(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool IsValidCallerNumberForMode(RadioEnums.ContactAction callType, string ctrlText, RadioDataStore store)
 	{
 		var result = false;
 		if (ctrlText.Length != 8)
@@ -1966,7 +1966,7 @@ public sealed class ContactManager
 			return false;
 		}
 		// Only the digital call mode is validated. Every other mode accepts any 8-character text.
-		var contactType = (RadioEnums.CallMode2) contact.GetDmrBasic().ucCallMode;
+		var contactType = (RadioEnums.CallMode2) store.GetDmrBasic().ucCallMode;
 		if (contactType != RadioEnums.CallMode2.Dmr_Contact_Digital)
 		{
 			return true;
@@ -1978,14 +1978,14 @@ public sealed class ContactManager
 			var groupLastPart = int.Parse(ctrlText.Substring(5, 3));
 			if (contactType == RadioEnums.CallMode2.Dmr_Contact_Digital)
 			{
-				if ((contact.GetDmrBasic().ucGroupQueue == 0 ||
-				     contact.GetDmrBasic().ucGroupQueue == 2) && groupFirstPart >= 328 &&
+				if ((store.GetDmrBasic().ucGroupQueue == 0 ||
+				     store.GetDmrBasic().ucGroupQueue == 2) && groupFirstPart >= 328 &&
 				    groupFirstPart <= 806 && groupMiddlePart >= 20 && groupMiddlePart <= 89 && groupLastPart >= 900 &&
 				    groupLastPart <= 999)
 				{
 					result = true;
 				}
-				if ((contact.GetDmrBasic().ucGroupQueue == 1 || contact.GetDmrBasic().ucGroupQueue == 2) &&
+				if ((store.GetDmrBasic().ucGroupQueue == 1 || store.GetDmrBasic().ucGroupQueue == 2) &&
 				    groupFirstPart >= 328 && groupFirstPart <= 806 && groupMiddlePart >= 90 && groupMiddlePart <= 99 &&
 				    (groupMiddlePart == 90 || groupMiddlePart >= 97) && groupLastPart >= 0 && groupLastPart <= 999)
 				{
@@ -2139,39 +2139,39 @@ public sealed class ContactManager
 	}
 
 	/// <param name="ctrlText">컨트롤 텍스트</param>
-	/// <param name="contact">컨텍트</param>
-	public void UpdateAlarmId(string ctrlText, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void UpdateAlarmId(string ctrlText, RadioDataStore store)
 	{
 		// The id is replaced only when the current alarm id has exactly six digits. uint.Parse
 		// throws on text that is not a valid number.
-		if (contact.GetCsAlarms().ucAlarmId.ToString().Length == 6)
+		if (store.GetCsAlarms().ucAlarmId.ToString().Length == 6)
 		{
-			var cs_DBT_ALARM = contact.GetCsAlarms();
+			var cs_DBT_ALARM = store.GetCsAlarms();
 			cs_DBT_ALARM.ucAlarmId = uint.Parse(ctrlText);
-			contact.SetCsAlarms(cs_DBT_ALARM);
+			store.SetCsAlarms(cs_DBT_ALARM);
 		}
 	}
 
-	/// <param name="contact">연락처</param>
-	public void SortContacts(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public void SortContacts(RadioDataStore store)
 	{
 		// Lists with fewer than two entries are already in order, so nothing is reordered or
 		// renumbered.
-		if (contact.GetDigitalContacts().Count <= 1)
+		if (store.GetDigitalContacts().Count <= 1)
 		{
 			return;
 		}
 		var list =
-			new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778224922)).Sort();
-		contact.SetDigitalContacts(list);
+			new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(store.GetDigitalContacts(), StringLookup.fix(778224922)).Sort();
+		store.SetDigitalContacts(list);
 		// The sorted list is stored first, and the sort ids are then renumbered to match the new
 		// order.
-		ReassignContactSortIds(contact);
+		ReassignContactSortIds(store);
 	}
 
-	/// <param name="contact">연락처</param>
+	/// <param name="store">연락처</param>
 	/// <param name="callType">콜 타입</param>
-	public List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> GetSortedDmrContacts(RadioDataStore contact,
+	public List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> GetSortedDmrContacts(RadioDataStore store,
 	                                                       RadioEnums.ContactAction callType)
 	{
 		List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> list;
@@ -2180,10 +2180,10 @@ public sealed class ContactManager
 		byte callMode;
 		Comparison<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST> comparison;
 		var n = 0;
-		isContactVer = contact.GetRadioModel().ContactVer;
-		callMode = contact.GetCsGeneralSettings().ucCallMode;
+		isContactVer = store.GetRadioModel().ContactVer;
+		callMode = store.GetCsGeneralSettings().ucCallMode;
 		list = new List<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>();
-		foreach (var item in contact.GetCsDmrContactLists())
+		foreach (var item in store.GetCsDmrContactLists())
 		{
 			DecodeCallId(item.ucCallID, ref type, ref n, isContactVer, callMode);
 			if (callType == RadioEnums.ContactAction.Call_Type_Group)
@@ -2205,22 +2205,22 @@ public sealed class ContactManager
 		{
 			comparison = CompareDmrNames;
 			list.Sort(comparison);
-			ReassignDmrNameSortIds(list, contact);
+			ReassignDmrNameSortIds(list, store);
 		}
 
 		return list;
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public void SortContactsByName(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public void SortContactsByName(RadioDataStore store)
 	{
-		if (contact.GetDigitalContacts().Count <= 1)
+		if (store.GetDigitalContacts().Count <= 1)
 		{
 			return;
 		}
-		var list = new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(contact.GetDigitalContacts(), StringLookup.fix(778262273)).Sort();
-		contact.SetDigitalContacts(list);
-		ReassignContactSortIds(contact);
+		var list = new ContactSorter2<DM037_V2.Model.DBT_DCONTACT>(store.GetDigitalContacts(), StringLookup.fix(778262273)).Sort();
+		store.SetDigitalContacts(list);
+		ReassignContactSortIds(store);
 	}
 
 	/// <param name="contactSort">연락처</param>
@@ -2284,10 +2284,10 @@ public sealed class ContactManager
 
 	/// <param name="id">ID</param>
 	/// <param name="phoneId">폰 ID</param>
-	/// <param name="contact">컨텍트</param>
-	public bool DmrNameUsedByOtherContact(ushort id, string phoneId, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public bool DmrNameUsedByOtherContact(ushort id, string phoneId, RadioDataStore store)
 	{
-		var list = contact.GetCsDmrContactLists().Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>().Where(p =>
+		var list = store.GetCsDmrContactLists().Cast<DM037_V2.Model.CS_DBT_DMRCONTACT_LIST>().Where(p =>
 			p.ucContactID != id && p.strPhoneId.Equals(phoneId));
 		return list.Count() > 0;
 	}
@@ -2409,11 +2409,11 @@ public sealed class ContactManager
 		return result;
 	}
 
-	/// <param name="cnew">컨텍트</param>
+	/// <param name="store">컨텍트</param>
 	/// <param name="bIsExternalModel">
 	/// 외부 모델 여부
 	/// </param>
-	public void ResetContactLinks(RadioDataStore cnew, bool bIsExternalModel)
+	public void ResetContactLinks(RadioDataStore store, bool bIsExternalModel)
 	{
 		int oneTouchIndex;
 		int i;
@@ -2436,38 +2436,38 @@ public sealed class ContactManager
 		}
 		else
 		{
-			clearAll = cnew.GetDmrBasic().ucGroupQueue == 2;
+			clearAll = store.GetDmrBasic().ucGroupQueue == 2;
 		}
 		if (clearAll)
 		{
-			cnew.GetDigitalContacts().Clear();
-			for (oneTouchIndex = 0; oneTouchIndex < cnew.GetButtonSettings().tnOneTouch.Length; oneTouchIndex++)
+			store.GetDigitalContacts().Clear();
+			for (oneTouchIndex = 0; oneTouchIndex < store.GetButtonSettings().tnOneTouch.Length; oneTouchIndex++)
 			{
-				var item = cnew.GetButtonSettings().tnOneTouch[oneTouchIndex];
+				var item = store.GetButtonSettings().tnOneTouch[oneTouchIndex];
 				if (item.usDstDContackId != 65535)
 				{
 					item.usDstDContackId = 65535;
 					item.ucCallType = 0;
 					item.ucPresetSmsId = 255;
-					cnew.GetButtonSettings().tnOneTouch[oneTouchIndex] = item;
+					store.GetButtonSettings().tnOneTouch[oneTouchIndex] = item;
 				}
 			}
 
-			for (i = 0; i < cnew.GetChannels().Count; i++)
+			for (i = 0; i < store.GetChannels().Count; i++)
 			{
-				var item = cnew.GetChannels()[i];
+				var item = store.GetChannels()[i];
 				if (item.tDigital.usDefContactId != 65535)
 				{
 					item.tDigital.usDefContactId = 65535;
-					cnew.GetChannels()[i] = item;
+					store.GetChannels()[i] = item;
 				}
 			}
 
-			for (index = 0; index < cnew.GetDcgs().Count; index++)
+			for (index = 0; index < store.GetDcgs().Count; index++)
 			{
-				var item = cnew.GetDcgs()[index];
+				var item = store.GetDcgs()[index];
 				item.usnContactArray = Enumerable.ToArray(Enumerable.Repeat((ushort) 65535, Limits.DcgContactSlots));
-				cnew.GetDcgs()[index] = item;
+				store.GetDcgs()[index] = item;
 			}
 		}
 		else
@@ -2478,13 +2478,13 @@ public sealed class ContactManager
 			// Always decodes with the 28-bit id layout here, whatever the model's ContactVer
 			// setting.
 			isContactVer = true;
-			for (j = 0; j < cnew.GetDigitalContacts().Count; j++)
+			for (j = 0; j < store.GetDigitalContacts().Count; j++)
 			{
-				var dBT_DCONTACT = cnew.GetDigitalContacts()[j];
+				var dBT_DCONTACT = store.GetDigitalContacts()[j];
 				callerID = 0;
 				k = 0;
 				rContent.DecodeCallId(dBT_DCONTACT.ulCallerId, ref callerID, ref k, isContactVer,
-				             cnew.GetDmrBasic().ucCallMode);
+				             store.GetDmrBasic().ucCallMode);
 				if (callerID != 1)
 				{
 					continue;
@@ -2496,11 +2496,11 @@ public sealed class ContactManager
 			// during it.
 			foreach (var item in removedContacts)
 			{
-				cnew.GetDigitalContacts().Remove(item);
+				store.GetDigitalContacts().Remove(item);
 			}
-			for (i = 0; i < cnew.GetButtonSettings().tnOneTouch.Length; i++)
+			for (i = 0; i < store.GetButtonSettings().tnOneTouch.Length; i++)
 			{
-				var dB_ONE_TOUCH_ACCESS_NUM = cnew.GetButtonSettings().tnOneTouch[i];
+				var dB_ONE_TOUCH_ACCESS_NUM = store.GetButtonSettings().tnOneTouch[i];
 				foreach (var removedId in list)
 				{
 					if (dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId != removedId)
@@ -2510,12 +2510,12 @@ public sealed class ContactManager
 					dB_ONE_TOUCH_ACCESS_NUM.usDstDContackId = 65535;
 					dB_ONE_TOUCH_ACCESS_NUM.ucCallType = 0;
 					dB_ONE_TOUCH_ACCESS_NUM.ucPresetSmsId = 255;
-					cnew.GetButtonSettings().tnOneTouch[i] = dB_ONE_TOUCH_ACCESS_NUM;
+					store.GetButtonSettings().tnOneTouch[i] = dB_ONE_TOUCH_ACCESS_NUM;
 				}
 			}
-			for (channelIndex = 0; channelIndex < cnew.GetChannels().Count; channelIndex++)
+			for (channelIndex = 0; channelIndex < store.GetChannels().Count; channelIndex++)
 			{
-				var item = cnew.GetChannels()[channelIndex];
+				var item = store.GetChannels()[channelIndex];
 				foreach (var removedId in list)
 				{
 					if (item.tDigital.usDefContactId != removedId)
@@ -2523,13 +2523,13 @@ public sealed class ContactManager
 						continue;
 					}
 					item.tDigital.usDefContactId = 65535;
-					cnew.GetChannels()[channelIndex] = item;
+					store.GetChannels()[channelIndex] = item;
 				}
 			}
 
-			for (index = 0; index < cnew.GetDcgs().Count; index++)
+			for (index = 0; index < store.GetDcgs().Count; index++)
 			{
-				var dBT_DCG2 = cnew.GetDcgs()[index];
+				var dBT_DCG2 = store.GetDcgs()[index];
 				foreach (var removedId in list)
 				{
 					for (j = 0; j < dBT_DCG2.usnContactArray.Length; j++)
@@ -2544,18 +2544,18 @@ public sealed class ContactManager
 		}
 		// Every path ends by adding one fresh group contact, so the list is never left without a
 		// group.
-		cnew.GetDigitalContacts().Add(cCreate.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, cnew));
-		for (k = 0; k < cnew.GetRxGroupLists().Count; k++)
+		store.GetDigitalContacts().Add(cCreate.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, store));
+		for (k = 0; k < store.GetRxGroupLists().Count; k++)
 		{
-			var cs_DBT_RX_GROUP_LIST = cnew.GetRxGroupLists()[k];
+			var cs_DBT_RX_GROUP_LIST = store.GetRxGroupLists()[k];
 			cs_DBT_RX_GROUP_LIST.usnGroupArray = Enumerable.ToArray(Enumerable.Repeat(ushort.MaxValue, 16));
 			cs_DBT_RX_GROUP_LIST.ucGroupNum = 0;
-			cnew.GetRxGroupLists()[k] = cs_DBT_RX_GROUP_LIST;
+			store.GetRxGroupLists()[k] = cs_DBT_RX_GROUP_LIST;
 		}
 	}
 
-	/// <param name="contact">연락처</param>
-	public void RebuildContactList(RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public void RebuildContactList(RadioDataStore store)
 	{
 		int groupIndex;
 		int dcgIndex;
@@ -2571,9 +2571,9 @@ public sealed class ContactManager
 		list = new List<DM037_V2.Model.DBT_DCONTACT>();
 		// Decodes with the 28-bit layout. Every group contact is unlinked and removed through
 		// RemoveContactReferences before the new group contact is added.
-		foreach (var item in contact.GetDigitalContacts())
+		foreach (var item in store.GetDigitalContacts())
 		{
-			eContent.DecodeCallId(item.ulCallerId, ref type, ref id, isContactVer, contact.GetDmrBasic().ucCallMode);
+			eContent.DecodeCallId(item.ulCallerId, ref type, ref id, isContactVer, store.GetDmrBasic().ucCallMode);
 			if (type == 1)
 			{
 				list.Add(item);
@@ -2582,13 +2582,13 @@ public sealed class ContactManager
 		for (groupIndex = 0; groupIndex < list.Count; groupIndex++)
 		{
 			var dBT_DCONTACT = list[groupIndex];
-			eContent.RemoveContactReferences(dBT_DCONTACT.usContactId, contact);
+			eContent.RemoveContactReferences(dBT_DCONTACT.usContactId, store);
 		}
-		dBT_DCONTACT2 = contactInPlus.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, contact);
-		contact.GetDigitalContacts().Add(dBT_DCONTACT2);
-		for (dcgIndex = 0; dcgIndex < contact.GetDcgs().Count; dcgIndex++)
+		dBT_DCONTACT2 = contactInPlus.BuildDContact(RadioEnums.ContactAction.Call_Type_Group, store);
+		store.GetDigitalContacts().Add(dBT_DCONTACT2);
+		for (dcgIndex = 0; dcgIndex < store.GetDcgs().Count; dcgIndex++)
 		{
-			cs_DBT_GROUP = contact.GetDcgs()[dcgIndex];
+			cs_DBT_GROUP = store.GetDcgs()[dcgIndex];
 			// Each group is rebuilt with 16 slots. Slot 0 is the new group contact and the rest
 			// are 65535.
 			cs_DBT_GROUP.usnContactArray = new ushort[16];
@@ -2597,23 +2597,23 @@ public sealed class ContactManager
 			{
 				cs_DBT_GROUP.usnContactArray[index] = ushort.MaxValue;
 			}
-			contact.GetDcgs()[dcgIndex] = cs_DBT_GROUP;
+			store.GetDcgs()[dcgIndex] = cs_DBT_GROUP;
 		}
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">컨텍트</param>
-	public int FindNextCallerNumber(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextCallerNumber(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
 		if (callType != RadioEnums.ContactAction.Call_Type_Group)
 		{
-			return FindNextDefaultCallerId(contact);
+			return FindNextDefaultCallerId(store);
 		}
-		return FindNextGroupCallerId(contact);
+		return FindNextGroupCallerId(store);
 	}
 
-	/// <param name="contact">컨텍트</param>
-	public int FindNextGroupCallerId(RadioDataStore contact)
+	/// <param name="store">컨텍트</param>
+	public int FindNextGroupCallerId(RadioDataStore store)
 	{
 		// Same as FindNextAnalogGroupCallerId, except the decoding always uses the 28-bit layout.
 		int callerId;
@@ -2631,12 +2631,12 @@ public sealed class ContactManager
 		int queueSuffix;
 		int prefix;
 		int queuePrefix;
-		if (contact.GetDigitalContacts().Count >= 2)
+		if (store.GetDigitalContacts().Count >= 2)
 		{
-			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
+			for (index = store.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
-				    contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(store.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
+				    store.GetDmrBasic().ucCallMode);
 				if (callType == 1)
 				{
 					callerId = callNumber;
@@ -2647,7 +2647,7 @@ public sealed class ContactManager
 				}
 			}
 		}
-		if (contact.GetDmrBasic().ucGroupQueue == 2 || contact.GetDmrBasic().ucGroupQueue == 0)
+		if (store.GetDmrBasic().ucGroupQueue == 2 || store.GetDmrBasic().ucGroupQueue == 0)
 		{
 			if (callerId >= 80689999 || callerId <= 32820900)
 			{
@@ -2663,10 +2663,10 @@ public sealed class ContactManager
 					{
 						callerId = prefix * 100000 + middle * 1000 + suffix;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
 							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
-							    contact.GetDmrBasic().ucCallMode);
+							    store.GetDmrBasic().ucCallMode);
 							if (callType != 1 || callNumber != callerId)
 							{
 								continue;
@@ -2711,10 +2711,10 @@ public sealed class ContactManager
 					{
 						callerId = queuePrefix * 100000 + queueMiddle * 1000 + queueSuffix;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
 							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
-							    contact.GetDmrBasic().ucCallMode);
+							    store.GetDmrBasic().ucCallMode);
 							if (callType != 1 || callNumber != callerId)
 							{
 								continue;
@@ -2741,8 +2741,8 @@ public sealed class ContactManager
 		return callerId;
 	}
 
-	/// <param name="contact">대상</param>
-	public int FindNextDefaultCallerId(RadioDataStore contact)
+	/// <param name="store">대상</param>
+	public int FindNextDefaultCallerId(RadioDataStore store)
 	{
 		// Individual search starting at 32820201. Call mode 1 uses the split BB ranges. Every
 		// other mode uses BB 20..65 with CCC 200..899.
@@ -2762,12 +2762,12 @@ public sealed class ContactManager
 		int shortSuffix;
 		int prefix;
 		int splitPrefix;
-		if (contact.GetDigitalContacts().Count >= 2)
+		if (store.GetDigitalContacts().Count >= 2)
 		{
-			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
+			for (index = store.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
-				    contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(store.GetDigitalContacts()[index].ulCallerId, ref callType, ref callNumber, isContactVer,
+				    store.GetDmrBasic().ucCallMode);
 				if (callType == 2)
 				{
 					callerId = callNumber;
@@ -2778,7 +2778,7 @@ public sealed class ContactManager
 				}
 			}
 		}
-		if (contact.GetDmrBasic().ucCallMode != 1)
+		if (store.GetDmrBasic().ucCallMode != 1)
 		{
 			if (callerId >= 80665899 || callerId < 32820200)
 			{
@@ -2794,10 +2794,10 @@ public sealed class ContactManager
 					{
 						callerId = prefix * 100000 + middle * 1000 + suffix;
 						var used = false;
-						foreach (var item in contact.GetDigitalContacts())
+						foreach (var item in store.GetDigitalContacts())
 						{
 							DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
-							    contact.GetDmrBasic().ucCallMode);
+							    store.GetDmrBasic().ucCallMode);
 							if (callType != 2 || callNumber != callerId)
 							{
 								continue;
@@ -2839,10 +2839,10 @@ public sealed class ContactManager
 						{
 							callerId = splitPrefix * 100000 + splitMiddle * 1000 + longSuffix;
 							var used = false;
-							foreach (var item in contact.GetDigitalContacts())
+							foreach (var item in store.GetDigitalContacts())
 							{
 								DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
-								    contact.GetDmrBasic().ucCallMode);
+								    store.GetDmrBasic().ucCallMode);
 								if (callType != 2 || callNumber != callerId)
 								{
 									continue;
@@ -2866,10 +2866,10 @@ public sealed class ContactManager
 						{
 							callerId = splitPrefix * 100000 + splitMiddle * 1000 + shortSuffix;
 							var used = false;
-							foreach (var item in contact.GetDigitalContacts())
+							foreach (var item in store.GetDigitalContacts())
 							{
 								DecodeCallId(item.ulCallerId, ref callType, ref callNumber, isContactVer,
-								    contact.GetDmrBasic().ucCallMode);
+								    store.GetDmrBasic().ucCallMode);
 								if (callType != 2 || callNumber != callerId)
 								{
 									continue;
@@ -3078,15 +3078,15 @@ public sealed class ContactManager
 	}
 
 	/// <param name="callType">콜 타입</param>
-	/// <param name="contact">연락처</param>
-	public int FindNextCallerIdFromList(RadioEnums.ContactAction callType, RadioDataStore contact)
+	/// <param name="store">연락처</param>
+	public int FindNextCallerIdFromList(RadioEnums.ContactAction callType, RadioDataStore store)
 	{
-		return FindUnusedCallerNumber(contact, callType);
+		return FindUnusedCallerNumber(store, callType);
 	}
 
-	/// <param name="contact">컨텍트</param>
+	/// <param name="store">컨텍트</param>
 	/// <param name="callType">콜 타입</param>
-	public int FindUnusedCallerNumber(RadioDataStore contact, RadioEnums.ContactAction callType)
+	public int FindUnusedCallerNumber(RadioDataStore store, RadioEnums.ContactAction callType)
 	{
 		// Counts up from 1 until no contact of this type holds the number. Each step passes
 		// through ExpandCallerNumber, which clamps only in call mode 2. An empty list returns 1
@@ -3100,24 +3100,24 @@ public sealed class ContactManager
 		nextNumber = 1;
 		var isContactVer = true;
 		callerNumber = 1;
-		if (contact.GetDigitalContacts().Count == 0)
+		if (store.GetDigitalContacts().Count == 0)
 		{
 			return 1;
 		}
 		do
 		{
 			found = 0;
-			for (index = contact.GetDigitalContacts().Count - 1; index >= 0; index--)
+			for (index = store.GetDigitalContacts().Count - 1; index >= 0; index--)
 			{
-				DecodeCallId(contact.GetDigitalContacts()[index].ulCallerId, ref n, ref callId, isContactVer,
-				    contact.GetDmrBasic().ucCallMode);
+				DecodeCallId(store.GetDigitalContacts()[index].ulCallerId, ref n, ref callId, isContactVer,
+				    store.GetDmrBasic().ucCallMode);
 				if (n != (int) callType || callId != callerNumber)
 				{
 					continue;
 				}
 				found = 1;
 				nextNumber = callId + 1;
-				callerNumber = ExpandCallerNumber(nextNumber, contact.GetDmrBasic().ucCallMode == 2);
+				callerNumber = ExpandCallerNumber(nextNumber, store.GetDmrBasic().ucCallMode == 2);
 				break;
 			}
 		} while (found != 0);

@@ -17,14 +17,14 @@ public sealed class EncryptionManager {
     /// Sets or clears the encrypt flag on every channel except those with ucChType 1. The key id
     /// and encrypt type are left as they are.
     /// </summary>
-    public void SetChannelEncryption(RadioDataStore a, bool encrypt) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public void SetChannelEncryption(RadioDataStore store, bool encrypt) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 channel.tDigital.ubEncrypt = encrypt;
                 // The changed copy is stored back at the same index so the list holds the new
                 // flag.
-                a.GetChannels()[i] = channel;
+                store.GetChannels()[i] = channel;
             }
         }
     }
@@ -33,12 +33,12 @@ public sealed class EncryptionManager {
     /// Returns the lowest id in [0, Limits.MaxKeyCount) that no primary entry uses. For example,
     /// used ids {0, 1, 3} give 2. If every id is taken, the result is 255.
     /// </summary>
-    public byte NextFreeKeyId(RadioDataStore a) {
+    public byte NextFreeKeyId(RadioDataStore store) {
         byte result = 255;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
-            if (a.GetDmrEncryptKeyEntries().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
+            if (store.GetDmrEncryptKeyEntries().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
                 break;
             }
@@ -53,7 +53,7 @@ public sealed class EncryptionManager {
     /// candidate 3 is returned. If all Limits.MaxKeyCount candidates are taken, the last candidate
     /// is returned anyway.
     /// </summary>
-    public string NextFreeKeyAlias(RadioDataStore a) {
+    public string NextFreeKeyAlias(RadioDataStore store) {
         var str = string.Empty;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
@@ -61,7 +61,7 @@ public sealed class EncryptionManager {
             str = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
 
-            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyEntries()) {
+            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyEntries()) {
                 // Aliases are compared as decoded text, not as raw bytes.
                 if (catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == str) {
                     found = true;
@@ -81,12 +81,12 @@ public sealed class EncryptionManager {
     /// letters in an 11-byte field, and its alias fills a 34-byte field. The key is not added to
     /// the table here; the caller must do that.
     /// </summary>
-    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKey(RadioDataStore a) {
+    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKey(RadioDataStore store) {
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T result = default(DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T);
-        result.ucKeyId = this.NextFreeKeyId(a);
+        result.ucKeyId = this.NextFreeKeyId(store);
         result.ucKeyNumber = result.ucKeyId;
         result.ucKeyValue = this.catalog.EncodeAsciiPadded(this.catalog.GenerateRandomLetters(10), 11);
-        result.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAlias(a), 34);
+        result.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAlias(store), 34);
         result.ucReserve = new byte[2];
         result.ifHide = false;
         return result;
@@ -95,10 +95,10 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Removes only the first entry with this id. An unknown id does nothing.
     /// </summary>
-    public void RemoveKey(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyEntries().Count; i++) {
-            if (a.GetDmrEncryptKeyEntries()[i].ucKeyId == keyId) {
-                a.GetDmrEncryptKeyEntries().RemoveAt(i);
+    public void RemoveKey(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyEntries().Count; i++) {
+            if (store.GetDmrEncryptKeyEntries()[i].ucKeyId == keyId) {
+                store.GetDmrEncryptKeyEntries().RemoveAt(i);
                 return;
             }
         }
@@ -108,11 +108,11 @@ public sealed class EncryptionManager {
     /// Finds the slot by the old key's id and puts the new key there, so the new key may carry a
     /// different id or number. If no entry matches, nothing changes.
     /// </summary>
-    public void ReplaceKey(System.Windows.Forms.Form par1, RadioDataStore a,
+    public void ReplaceKey(System.Windows.Forms.Form par1, RadioDataStore store,
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_old, DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_new) {
-        for (int i = 0; i < a.GetDmrEncryptKeyEntries().Count; i++) {
-            if (a.GetDmrEncryptKeyEntries()[i].ucKeyId == key_old.ucKeyId) {
-                a.GetDmrEncryptKeyEntries()[i] = key_new;
+        for (int i = 0; i < store.GetDmrEncryptKeyEntries().Count; i++) {
+            if (store.GetDmrEncryptKeyEntries()[i].ucKeyId == key_old.ucKeyId) {
+                store.GetDmrEncryptKeyEntries()[i] = key_new;
                 return;
             }
         }
@@ -122,35 +122,35 @@ public sealed class EncryptionManager {
     /// Gives the matching key a fresh random value and clears ifHide. The id, number and alias are
     /// kept. An unknown id does nothing.
     /// </summary>
-    public void RegenerateKeyValue(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyEntries().Count; i++) {
-            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = a.GetDmrEncryptKeyEntries()[i];
+    public void RegenerateKeyValue(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyEntries().Count; i++) {
+            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = store.GetDmrEncryptKeyEntries()[i];
             if (dbt_dmr_encrypt_key_t.ucKeyId == keyId) {
                 dbt_dmr_encrypt_key_t.ucKeyValue = new byte[11];
                 dbt_dmr_encrypt_key_t.ucKeyValue =
                     this.catalog.EncodeAsciiPadded(this.catalog.GenerateRandomLetters(10), 11);
                 dbt_dmr_encrypt_key_t.ifHide = false;
-                a.GetDmrEncryptKeyEntries()[i] = dbt_dmr_encrypt_key_t;
+                store.GetDmrEncryptKeyEntries()[i] = dbt_dmr_encrypt_key_t;
                 return;
             }
         }
     }
 
-    public bool ContainsKeyId(RadioDataStore a, byte keyId) {
-        return a.GetDmrEncryptKeyEntries().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
+    public bool ContainsKeyId(RadioDataStore store, byte keyId) {
+        return store.GetDmrEncryptKeyEntries().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
     }
 
-    public bool IsKeyIdReserved(RadioDataStore a, byte keyId) {
+    public bool IsKeyIdReserved(RadioDataStore store, byte keyId) {
         return false;
     }
 
     /// <summary>
     /// Compares decoded text, so two byte arrays that decode to the same string count as a match.
     /// </summary>
-    public bool ContainsKeyAlias(RadioDataStore a, byte[] alias) {
+    public bool ContainsKeyAlias(RadioDataStore store, byte[] alias) {
         bool result = false;
 
-        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyEntries()) {
+        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyEntries()) {
             if (this.catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == this.catalog.DecodeUnicodeString(alias)) {
                 result = true;
                 break;
@@ -164,15 +164,15 @@ public sealed class EncryptionManager {
     /// Moves primary-table channels from the old key id to the new one. Encrypt is switched off on
     /// each moved channel, so it must be turned back on on purpose.
     /// </summary>
-    public void ReassignChannelKeyId(RadioDataStore a, byte oldKeyId, byte newKeyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public void ReassignChannelKeyId(RadioDataStore store, byte oldKeyId, byte newKeyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (5 != channel.tDigital.ueEncryptType && 6 != channel.tDigital.ueEncryptType &&
                     oldKeyId == channel.tDigital.ucEncryptKeyId) {
                     channel.tDigital.ucEncryptKeyId = newKeyId;
                     channel.tDigital.ubEncrypt = false;
-                    a.GetChannels()[i] = channel;
+                    store.GetChannels()[i] = channel;
                 }
             }
         }
@@ -182,9 +182,9 @@ public sealed class EncryptionManager {
     /// Only counts channels whose encrypt type is neither 5 nor 6, because those point into the
     /// other two tables.
     /// </summary>
-    public bool IsKeyIdInUse(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public bool IsKeyIdInUse(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (5 != channel.tDigital.ueEncryptType && 6 != channel.tDigital.ueEncryptType &&
                     keyId == channel.tDigital.ucEncryptKeyId) {
@@ -200,12 +200,12 @@ public sealed class EncryptionManager {
     /// Same search as NextFreeKeyId but on the alternates. Here the result falls back to 0 when
     /// every id in range is taken.
     /// </summary>
-    public byte NextFreeKeyIdSecondary(RadioDataStore a) {
+    public byte NextFreeKeyIdSecondary(RadioDataStore store) {
         byte result = 0;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
-            if (a.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
+            if (store.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
                 break;
             }
@@ -218,12 +218,12 @@ public sealed class EncryptionManager {
     /// Key numbers start at 1, so the search covers [1, Limits.MaxKeyCode). If all are taken, the
     /// result is 0.
     /// </summary>
-    public byte NextFreeKeyNumberSecondary(RadioDataStore a) {
+    public byte NextFreeKeyNumberSecondary(RadioDataStore store) {
         byte result = 0;
 
         for (int i = 1; i < Limits.MaxKeyCode; i++) {
             int number = i;
-            if (a.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
+            if (store.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
                 result = (byte) i;
                 break;
             }
@@ -236,7 +236,7 @@ public sealed class EncryptionManager {
     /// Same alias scheme as NextFreeKeyAlias, checked against the alternates only, so both tables
     /// can hold the same alias text.
     /// </summary>
-    public string NextFreeKeyAliasSecondary(RadioDataStore a) {
+    public string NextFreeKeyAliasSecondary(RadioDataStore store) {
         var result = string.Empty;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
@@ -244,7 +244,7 @@ public sealed class EncryptionManager {
             result = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
 
-            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyAlternates()) {
+            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyAlternates()) {
                 if (this.catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == result) {
                     found = true;
                     break;
@@ -262,7 +262,7 @@ public sealed class EncryptionManager {
     /// Unlike the primary table, this key gets its id and number from separate searches, so the two
     /// can differ.
     /// </summary>
-    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKeySecondary(RadioDataStore a) {
+    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKeySecondary(RadioDataStore store) {
         byte[] numArray = new byte[11];
         // PadRight keeps the text at least 10 characters long even if the generator returns fewer,
         // before the suffix is added.
@@ -271,18 +271,18 @@ public sealed class EncryptionManager {
         // not from the 11 given there.
         this.catalog.TryParseHexBytes(text, out numArray);
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = default(DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T);
-        dbt_dmr_encrypt_key_t.ucKeyId = this.NextFreeKeyIdSecondary(a);
-        dbt_dmr_encrypt_key_t.ucKeyNumber = this.NextFreeKeyNumberSecondary(a);
+        dbt_dmr_encrypt_key_t.ucKeyId = this.NextFreeKeyIdSecondary(store);
+        dbt_dmr_encrypt_key_t.ucKeyNumber = this.NextFreeKeyNumberSecondary(store);
         dbt_dmr_encrypt_key_t.ucKeyValue = numArray;
-        dbt_dmr_encrypt_key_t.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAliasSecondary(a), 34);
+        dbt_dmr_encrypt_key_t.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAliasSecondary(store), 34);
         dbt_dmr_encrypt_key_t.ifHide = false;
         return dbt_dmr_encrypt_key_t;
     }
 
-    public void RemoveKeySecondary(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyAlternates().Count; i++) {
-            if (a.GetDmrEncryptKeyAlternates()[i].ucKeyId == keyId) {
-                a.GetDmrEncryptKeyAlternates().RemoveAt(i);
+    public void RemoveKeySecondary(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyAlternates().Count; i++) {
+            if (store.GetDmrEncryptKeyAlternates()[i].ucKeyId == keyId) {
+                store.GetDmrEncryptKeyAlternates().RemoveAt(i);
                 return;
             }
         }
@@ -291,11 +291,11 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Matches by the old key's id in the alternates. The new key is stored unchanged.
     /// </summary>
-    public void ReplaceKeySecondary(System.Windows.Forms.Form par1, RadioDataStore a,
+    public void ReplaceKeySecondary(System.Windows.Forms.Form par1, RadioDataStore store,
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_old, DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_new) {
-        for (int i = 0; i < a.GetDmrEncryptKeyAlternates().Count; i++) {
-            if (a.GetDmrEncryptKeyAlternates()[i].ucKeyId == key_old.ucKeyId) {
-                a.GetDmrEncryptKeyAlternates()[i] = key_new;
+        for (int i = 0; i < store.GetDmrEncryptKeyAlternates().Count; i++) {
+            if (store.GetDmrEncryptKeyAlternates()[i].ucKeyId == key_old.ucKeyId) {
+                store.GetDmrEncryptKeyAlternates()[i] = key_new;
                 return;
             }
         }
@@ -304,9 +304,9 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Replaces only the value and clears ifHide. The id, number and alias are kept.
     /// </summary>
-    public void RegenerateKeyValueSecondary(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyAlternates().Count; i++) {
-            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = a.GetDmrEncryptKeyAlternates()[i];
+    public void RegenerateKeyValueSecondary(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyAlternates().Count; i++) {
+            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = store.GetDmrEncryptKeyAlternates()[i];
             if (dbt_dmr_encrypt_key_t.ucKeyId == keyId) {
                 byte[] b = new byte[11];
                 string str = this.catalog.GenerateRandomAlphaNumeric(10).PadRight(10, 'F') + StringLookup.fix(778209611);
@@ -316,24 +316,24 @@ public sealed class EncryptionManager {
                 // whatever the parse produced.
                 dbt_dmr_encrypt_key_t.ucKeyValue = b;
                 dbt_dmr_encrypt_key_t.ifHide = false;
-                a.GetDmrEncryptKeyAlternates()[i] = dbt_dmr_encrypt_key_t;
+                store.GetDmrEncryptKeyAlternates()[i] = dbt_dmr_encrypt_key_t;
                 return;
             }
         }
     }
 
-    public bool ContainsKeyIdSecondary(RadioDataStore a, byte keyId) {
-        return a.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
+    public bool ContainsKeyIdSecondary(RadioDataStore store, byte keyId) {
+        return store.GetDmrEncryptKeyAlternates().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
     }
 
-    public bool IsKeyIdReservedSecondary(RadioDataStore a, byte keyId) {
+    public bool IsKeyIdReservedSecondary(RadioDataStore store, byte keyId) {
         return false;
     }
 
-    public bool ContainsKeyAliasSecondary(RadioDataStore a, byte[] alias) {
+    public bool ContainsKeyAliasSecondary(RadioDataStore store, byte[] alias) {
         bool result = false;
 
-        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyAlternates()) {
+        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyAlternates()) {
             if (this.catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == this.catalog.DecodeUnicodeString(alias)) {
                 result = true;
                 break;
@@ -346,14 +346,14 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Only type-5 channels are moved, and encrypt is switched off on each one.
     /// </summary>
-    public void ReassignType5KeyId(RadioDataStore a, byte oldKeyId, byte newKeyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public void ReassignType5KeyId(RadioDataStore store, byte oldKeyId, byte newKeyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (5 == channel.tDigital.ueEncryptType && oldKeyId == channel.tDigital.ucEncryptKeyId) {
                     channel.tDigital.ucEncryptKeyId = newKeyId;
                     channel.tDigital.ubEncrypt = false;
-                    a.GetChannels()[i] = channel;
+                    store.GetChannels()[i] = channel;
                 }
             }
         }
@@ -362,9 +362,9 @@ public sealed class EncryptionManager {
     /// <summary>
     /// True when any type-5 channel, other than ucChType 1, points at this id.
     /// </summary>
-    public bool IsKeyIdInUseByType5(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public bool IsKeyIdInUseByType5(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (5 == channel.tDigital.ueEncryptType && keyId == channel.tDigital.ucEncryptKeyId) {
                     return true;
@@ -378,12 +378,12 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Lowest free id among the extras, with a fallback of 0.
     /// </summary>
-    public byte NextFreeKeyIdTertiary(RadioDataStore a) {
+    public byte NextFreeKeyIdTertiary(RadioDataStore store) {
         byte result = 0;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
             int index = i;
-            if (a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
+            if (store.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyId == index) <= 0) {
                 result = (byte) i;
                 break;
             }
@@ -396,12 +396,12 @@ public sealed class EncryptionManager {
     /// Lowest free number among the extras, from 1 up to Limits.MaxKeyCode - 1, with a fallback of
     /// 0.
     /// </summary>
-    public byte NextFreeKeyNumberTertiary(RadioDataStore a) {
+    public byte NextFreeKeyNumberTertiary(RadioDataStore store) {
         byte result = 0;
 
         for (int i = 1; i < Limits.MaxKeyCode; i++) {
             int number = i;
-            if (a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
+            if (store.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Count(a1 => a1.ucKeyNumber == number) <= 0) {
                 result = (byte) i;
                 break;
             }
@@ -410,7 +410,7 @@ public sealed class EncryptionManager {
         return result;
     }
 
-    public string NextFreeKeyAliasTertiary(RadioDataStore a) {
+    public string NextFreeKeyAliasTertiary(RadioDataStore store) {
         var result = string.Empty;
 
         for (int i = 0; i < Limits.MaxKeyCount; i++) {
@@ -418,7 +418,7 @@ public sealed class EncryptionManager {
             result = string.Concat(ModelCatalog.LocalizedStrings[StringLookup.fix(778205463)], StringLookup.fix(778223244),
                 Convert.ToString(i + 1));
 
-            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyExtras()) {
+            foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyExtras()) {
                 if (this.catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == result) {
                     found = true;
                     break;
@@ -436,23 +436,23 @@ public sealed class EncryptionManager {
     /// The extras use a longer value: 64 random characters padded with 'F', plus the suffix, then
     /// parsed. The id and number come from separate searches.
     /// </summary>
-    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKeyTertiary(RadioDataStore a) {
+    public DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T CreateKeyTertiary(RadioDataStore store) {
         byte[] numArray = new byte[33];
         string text = this.catalog.GenerateRandomAlphaNumeric(64).PadRight(64, 'F') + StringLookup.fix(778209611);
         this.catalog.TryParseHexBytes(text, out numArray);
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = default(DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T);
-        dbt_dmr_encrypt_key_t.ucKeyId = this.NextFreeKeyIdTertiary(a);
-        dbt_dmr_encrypt_key_t.ucKeyNumber = this.NextFreeKeyNumberTertiary(a);
+        dbt_dmr_encrypt_key_t.ucKeyId = this.NextFreeKeyIdTertiary(store);
+        dbt_dmr_encrypt_key_t.ucKeyNumber = this.NextFreeKeyNumberTertiary(store);
         dbt_dmr_encrypt_key_t.ucKeyValue = numArray;
-        dbt_dmr_encrypt_key_t.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAliasTertiary(a), 34);
+        dbt_dmr_encrypt_key_t.ucKeyAlias = this.catalog.EncodeUnicodeBytes(this.NextFreeKeyAliasTertiary(store), 34);
         dbt_dmr_encrypt_key_t.ifHide = false;
         return dbt_dmr_encrypt_key_t;
     }
 
-    public void RemoveKeyTertiary(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyExtras().Count; i++) {
-            if (a.GetDmrEncryptKeyExtras()[i].ucKeyId == keyId) {
-                a.GetDmrEncryptKeyExtras().RemoveAt(i);
+    public void RemoveKeyTertiary(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyExtras().Count; i++) {
+            if (store.GetDmrEncryptKeyExtras()[i].ucKeyId == keyId) {
+                store.GetDmrEncryptKeyExtras().RemoveAt(i);
                 return;
             }
         }
@@ -461,11 +461,11 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Matches by the old key's id in the extras and stores the new key unchanged.
     /// </summary>
-    public void ReplaceKeyTertiary(System.Windows.Forms.Form par1, RadioDataStore a,
+    public void ReplaceKeyTertiary(System.Windows.Forms.Form par1, RadioDataStore store,
         DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_old, DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T key_new) {
-        for (int i = 0; i < a.GetDmrEncryptKeyExtras().Count; i++) {
-            if (a.GetDmrEncryptKeyExtras()[i].ucKeyId == key_old.ucKeyId) {
-                a.GetDmrEncryptKeyExtras()[i] = key_new;
+        for (int i = 0; i < store.GetDmrEncryptKeyExtras().Count; i++) {
+            if (store.GetDmrEncryptKeyExtras()[i].ucKeyId == key_old.ucKeyId) {
+                store.GetDmrEncryptKeyExtras()[i] = key_new;
                 return;
             }
         }
@@ -475,9 +475,9 @@ public sealed class EncryptionManager {
     /// Same regeneration as the alternates but with the 64-character source. The id, number and
     /// alias are kept.
     /// </summary>
-    public void RegenerateKeyValueTertiary(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetDmrEncryptKeyExtras().Count; i++) {
-            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = a.GetDmrEncryptKeyExtras()[i];
+    public void RegenerateKeyValueTertiary(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetDmrEncryptKeyExtras().Count; i++) {
+            DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t = store.GetDmrEncryptKeyExtras()[i];
             if (dbt_dmr_encrypt_key_t.ucKeyId == keyId) {
                 byte[] b = new byte[33];
                 string str = this.catalog.GenerateRandomAlphaNumeric(64).PadRight(64, 'F') + StringLookup.fix(778209611);
@@ -485,27 +485,27 @@ public sealed class EncryptionManager {
                 dbt_dmr_encrypt_key_t.ucKeyValue = new byte[33];
                 dbt_dmr_encrypt_key_t.ucKeyValue = b;
                 dbt_dmr_encrypt_key_t.ifHide = false;
-                a.GetDmrEncryptKeyExtras()[i] = dbt_dmr_encrypt_key_t;
+                store.GetDmrEncryptKeyExtras()[i] = dbt_dmr_encrypt_key_t;
                 return;
             }
         }
     }
 
-    public bool ContainsKeyIdTertiary(RadioDataStore a, byte keyId) {
-        return a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
+    public bool ContainsKeyIdTertiary(RadioDataStore store, byte keyId) {
+        return store.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyId == keyId);
     }
 
     /// <summary>
     /// Only the extras table offers a lookup by key number.
     /// </summary>
-    public bool ContainsKeyNumberTertiary(RadioDataStore a, byte keyNumber) {
-        return a.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyNumber == keyNumber);
+    public bool ContainsKeyNumberTertiary(RadioDataStore store, byte keyNumber) {
+        return store.GetDmrEncryptKeyExtras().Cast<DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T>().Any(a1 => a1.ucKeyNumber == keyNumber);
     }
 
-    public bool ContainsKeyAliasTertiary(RadioDataStore a, byte[] alias) {
+    public bool ContainsKeyAliasTertiary(RadioDataStore store, byte[] alias) {
         bool result = false;
 
-        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in a.GetDmrEncryptKeyExtras()) {
+        foreach (DM037_V2.Model.DBT_DMR_ENCRYPT_KEY_T dbt_dmr_encrypt_key_t in store.GetDmrEncryptKeyExtras()) {
             if (this.catalog.DecodeUnicodeString(dbt_dmr_encrypt_key_t.ucKeyAlias) == this.catalog.DecodeUnicodeString(alias)) {
                 result = true;
                 break;
@@ -518,14 +518,14 @@ public sealed class EncryptionManager {
     /// <summary>
     /// Only type-6 channels are moved, and encrypt is switched off on each one.
     /// </summary>
-    public void ReassignType6KeyId(RadioDataStore a, byte oldKeyId, byte newKeyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public void ReassignType6KeyId(RadioDataStore store, byte oldKeyId, byte newKeyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (6 == channel.tDigital.ueEncryptType && oldKeyId == channel.tDigital.ucEncryptKeyId) {
                     channel.tDigital.ucEncryptKeyId = newKeyId;
                     channel.tDigital.ubEncrypt = false;
-                    a.GetChannels()[i] = channel;
+                    store.GetChannels()[i] = channel;
                 }
             }
         }
@@ -534,9 +534,9 @@ public sealed class EncryptionManager {
     /// <summary>
     /// True when any type-6 channel, other than ucChType 1, points at this id.
     /// </summary>
-    public bool IsKeyIdInUseByType6(RadioDataStore a, byte keyId) {
-        for (int i = 0; i < a.GetChannels().Count; i++) {
-            DM037_V2.Model.DBT_CHANNEL channel = a.GetChannels()[i];
+    public bool IsKeyIdInUseByType6(RadioDataStore store, byte keyId) {
+        for (int i = 0; i < store.GetChannels().Count; i++) {
+            DM037_V2.Model.DBT_CHANNEL channel = store.GetChannels()[i];
             if (channel.ucChType != 1) {
                 if (6 == channel.tDigital.ueEncryptType && keyId == channel.tDigital.ucEncryptKeyId) {
                     return true;

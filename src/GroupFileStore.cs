@@ -18,10 +18,10 @@ public sealed class GroupFileStore
     private static string RF_DATA_DT_CRYPT_HEAD = "0A010C00010012200A0E0000000000000000";
     /// <summary>
     /// Writes only when there is at least one line; an existing file at MdePath is deleted first.
-    /// With DevInfo null, only the RF section is written, and the first line of the file is then
+    /// With store null, only the RF section is written, and the first line of the file is then
     /// the separator.
     /// </summary>
-    public static void Save(string MdePath, RadioDataStore DevInfo, IList<DBT_COMMData> RfList, IList<DBT_RF_DATA_DT> DTList)
+    public static void Save(string MdePath, RadioDataStore store, IList<DBT_COMMData> RfList, IList<DBT_RF_DATA_DT> DTList)
     {
         byte[] StreamBuff;
         byte[] CryptBuff;
@@ -39,20 +39,20 @@ public sealed class GroupFileStore
         // With no device, this falls back to whether DTList is non-null, which picks DTList over
         // RfList.
         bool hvrSeries = false;
-        if (DevInfo != null)
+        if (store != null)
         {
-            hvrSeries = DevInfo.GetRadioModel().HightVer;
-            bool hasCluster = DevInfo.GetRadioModel().HasCluster;
-            bool ver250 = DevInfo.GetRadioModel().IsVer250;
-            int maxZones = DevInfo.GetRadioModel().MaxCPSID;
-            if (DevInfo != null)
+            hvrSeries = store.GetRadioModel().HightVer;
+            bool hasCluster = store.GetRadioModel().HasCluster;
+            bool ver250 = store.GetRadioModel().IsVer250;
+            int maxZones = store.GetRadioModel().MaxCPSID;
+            if (store != null)
             {
                 // Table ids run from 1 to MaxCPSID inclusive. A table whose first read returns
                 // null is skipped entirely.
                 for (int i = 1; i <= maxZones; i++)
                 {
                     int n=1;
-                    byte[] source = lType.ReadDataByTableId((byte)i, DevInfo, 0, ref n);
+                    byte[] source = lType.ReadDataByTableId((byte)i, store, 0, ref n);
                     if (source != null)
                     {
                         source = lType.BuildWriteCommand((byte)i, 0, 0, 0, source, hvrSeries, hasCluster, ver250);
@@ -66,7 +66,7 @@ public sealed class GroupFileStore
                             for (int j = 1; j < pageNum; j++)
                             {
                                 PageNum = j;
-                                source = lType.ReadDataByTableId((byte)i, DevInfo, PageNum, ref n);
+                                source = lType.ReadDataByTableId((byte)i, store, PageNum, ref n);
                                 if (source != null)
                                 {
                                     source = lType.BuildWriteCommand((byte)i, 0, 0, 0, source, hvrSeries, hasCluster, ver250);

@@ -39,9 +39,9 @@ public sealed class MainForm3 : Form
 	private ChannelListBuilder channelListBuilder = new ChannelListBuilder();
 	private ZoneManager zoneManager = new ZoneManager();
 
-	public MainForm3(RadioDataStore project, string path)
+	public MainForm3(RadioDataStore store, string path)
 	{
-		Project = project;
+		Project = store;
 		InitializeComponent();
 		SetFilePath(path);
 		BuildTree();

@@ -206,9 +206,9 @@ public sealed partial class MenuSettingsPanel2 : UserControl
     /// Only stores the session and the menu record. Controls are filled in HandleLoad, once the
     /// control is on a form.
     /// </summary>
-    public MenuSettingsPanel2(RadioDataStore htTuner, DBT_MENU menuMode)
+    public MenuSettingsPanel2(RadioDataStore store, DBT_MENU menuMode)
     {
-        radioSession = htTuner;
+        radioSession = store;
         menuData = menuMode;
         InitializeComponent();
     }

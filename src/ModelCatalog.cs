@@ -866,10 +866,10 @@ public sealed class ModelCatalog
     /// bOnlyDMR is not read; channel types 0 and 2 are always returned. A channel in several zones
     /// appears more than once.
     /// </summary>
-    public IList<DBT_CHANNEL> GetChannelsByType(RadioDataStore list, bool bOnlyDMR)
+    public IList<DBT_CHANNEL> GetChannelsByType(RadioDataStore store, bool bOnlyDMR)
     {
         IList<DBT_CHANNEL> channels = new List<DBT_CHANNEL>();
-        foreach (DBT_ZONE zone in list.GetZones())
+        foreach (DBT_ZONE zone in store.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
@@ -886,7 +886,7 @@ public sealed class ModelCatalog
     /// Value 65535 stands for all channels and 65534 for none; only type 0 channels are listed.
     /// LocalizedStrings must be loaded first or this throws.
     /// </summary>
-    public IList<ListItem> BuildChannelListItems(RadioDataStore list, bool bAllChannel)
+    public IList<ListItem> BuildChannelListItems(RadioDataStore store, bool bAllChannel)
     {
         IList<ListItem> items = new List<ListItem>();
         if (bAllChannel)
@@ -894,7 +894,7 @@ public sealed class ModelCatalog
             items.Add(new ListItem(65535.ToString(), LocalizedStrings[StringLookup.fix(778191230)]));
         }
         items.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
-        foreach (DBT_ZONE zone in list.GetZones())
+        foreach (DBT_ZONE zone in store.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
@@ -911,10 +911,10 @@ public sealed class ModelCatalog
     /// With bConnect false every channel is returned; otherwise only those with IP site connect
     /// set.
     /// </summary>
-    public IList<DBT_CHANNEL> GetIpSiteChannels(RadioDataStore list, bool bConnect)
+    public IList<DBT_CHANNEL> GetIpSiteChannels(RadioDataStore store, bool bConnect)
     {
         IList<DBT_CHANNEL> channels = new List<DBT_CHANNEL>();
-        foreach (DBT_ZONE zone in list.GetZones())
+        foreach (DBT_ZONE zone in store.GetZones())
         {
             for (int i = 0; i < zone.LstChannel.Count; i++)
             {
@@ -934,16 +934,16 @@ public sealed class ModelCatalog
         return channels;
     }
 
-    public IList<ListItem> BuildContactListItems(RadioDataStore list)
+    public IList<ListItem> BuildContactListItems(RadioDataStore store)
     {
         int i = 0;
         // This instance is created and never used.
         new ContactManager();
         IList<ListItem> items = new List<ListItem>();
         items.Add(new ListItem(65534.ToString(), LocalizedStrings[StringLookup.fix(778262304)]));
-        for (i = 0; i < list.GetDigitalContacts().Count; i++)
+        for (i = 0; i < store.GetDigitalContacts().Count; i++)
         {
-            items.Add(new ListItem(list.GetDigitalContacts()[i].usContactId.ToString(), DecodeUnicodeString(list.GetDigitalContacts()[i].strName)));
+            items.Add(new ListItem(store.GetDigitalContacts()[i].usContactId.ToString(), DecodeUnicodeString(store.GetDigitalContacts()[i].strName)));
         }
         return items;
     }
@@ -1056,14 +1056,14 @@ public sealed class ModelCatalog
     /// Telegrams with ucParaId 255 are unused slots and are skipped; display numbers are one-based,
     /// so ucParaId 0 shows as 1.
     /// </summary>
-    public IList<ListItem> BuildCodeTelegramListItems(RadioDataStore list, bool bAllParaID)
+    public IList<ListItem> BuildCodeTelegramListItems(RadioDataStore store, bool bAllParaID)
     {
         IList<ListItem> items = new List<ListItem>();
         if (bAllParaID)
         {
             items.Add(new ListItem(255.ToString(), LocalizedStrings[StringLookup.fix(778195308)]));
         }
-        foreach (DBT_5TONE_CODE_TELEGRAM dbt_5tone_code_telegram in list.GetFiveToneCodeTelegrams())
+        foreach (DBT_5TONE_CODE_TELEGRAM dbt_5tone_code_telegram in store.GetFiveToneCodeTelegrams())
         {
             if (dbt_5tone_code_telegram.ucParaId != 255)
             {

@@ -15,34 +15,34 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// 产品信息生成函数.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_PRODUCT_INFO BuildProductInfo(RadioDataStore parms)
+    public DBT_PRODUCT_INFO BuildProductInfo(RadioDataStore store)
     {
         DBT_PRODUCT_INFO productInfo = new DBT_PRODUCT_INFO();
 
         // The model code is encoded into a fixed 8-byte ASCII field.
-        productInfo.ucnDeviceInfo = m_ByteDispose.EncodeAsciiBytes(parms.GetRadioModel().ModelCode, 8);
-        if (parms.GetRadioModel().HasOptionFunction)
+        productInfo.ucnDeviceInfo = m_ByteDispose.EncodeAsciiBytes(store.GetRadioModel().ModelCode, 8);
+        if (store.GetRadioModel().HasOptionFunction)
         {
             // This overwrites the last of the 8 encoded model-code bytes with the option code
             // number. It must run after EncodeAsciiBytes, or the encoding would replace it.
-            productInfo.ucnDeviceInfo[7] = (byte)parms.GetOptionalFeatures().CodeNumber;
+            productInfo.ucnDeviceInfo[7] = (byte)store.GetOptionalFeatures().CodeNumber;
         }
         // Frequency limits are cast to ushort, so values above 65535 would wrap.
-        productInfo.usRfFreqLow = (ushort)parms.GetRadioModel().Frequency.Minimum;
-        productInfo.usRfFreqHigh = (ushort)parms.GetRadioModel().Frequency.Maximum;
+        productInfo.usRfFreqLow = (ushort)store.GetRadioModel().Frequency.Minimum;
+        productInfo.usRfFreqHigh = (ushort)store.GetRadioModel().Frequency.Maximum;
 
         FwVer fwVer = new FwVer();
 
         // IsVer250 is tested before IsR7F, so a model flagged as both gets firmware 1.5. Any model
         // flagged as neither falls back to 1.3.
-        if (parms.GetRadioModel().IsVer250)
+        if (store.GetRadioModel().IsVer250)
         {
             fwVer.usFwMainVer = 1;
             fwVer.usFwSubVer = 5;
         }
-        else if (parms.GetRadioModel().IsR7F)
+        else if (store.GetRadioModel().IsR7F)
         {
             fwVer.usFwMainVer = 2;
             fwVer.usFwSubVer = 3;
@@ -783,14 +783,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_DALARM.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_DALARM BuildDigitalAlarm(RadioDataStore parms)
+    public DBT_DALARM BuildDigitalAlarm(RadioDataStore store)
     {
         DigitalAlarmHelper dalarmBll = new DigitalAlarmHelper();
 
         DBT_DALARM dalarm = new DBT_DALARM();
-        dalarm.ucDAlarmId = dalarmBll.getId(parms);
+        dalarm.ucDAlarmId = dalarmBll.getId(store);
         dalarm.ucAlarmType = 0;
         dalarm.ucAlarmMode = 0;
         dalarm.ucAutoCallEnable = 0;
@@ -799,7 +799,7 @@ public sealed class RadioConfigBuilder
         dalarm.ucHotMicDuration = 10;
         // The protocol flag selects the alarm retry counts: 2 impolite and 1 polite when set, 15
         // and 5 otherwise. The analog alarm always uses 15 and 5.
-        if (parms.GetGeneralSettings().GsPart2.ucProtocolType)
+        if (store.GetGeneralSettings().GsPart2.ucProtocolType)
         {
             dalarm.ucImpoliteTryNum = 2;
             dalarm.ucPoliteTryNum = 1;
@@ -813,7 +813,7 @@ public sealed class RadioConfigBuilder
         dalarm.usRevertChId = 65534;
         // The name is generated from the current data so it stays distinct, then encoded to 34
         // bytes.
-        dalarm.strName = m_ByteDispose.EncodeUnicodeBytes(dalarmBll.getName(parms), 34);
+        dalarm.strName = m_ByteDispose.EncodeUnicodeBytes(dalarmBll.getName(store), 34);
         dalarm.bPriorityAlarmCall = 0;
         dalarm.ucReserve1 = new byte[3];
         return dalarm;
@@ -822,14 +822,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_AALARM.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_AALARM BuildAnalogAlarm(RadioDataStore parms)
+    public DBT_AALARM BuildAnalogAlarm(RadioDataStore store)
     {
         AlarmNameAllocator aalarmBll = new AlarmNameAllocator();
 
         DBT_AALARM aalarm = new DBT_AALARM();
-        aalarm.ucAAlarmId = aalarmBll.FindFreeAlarmId(parms);
+        aalarm.ucAAlarmId = aalarmBll.FindFreeAlarmId(store);
         aalarm.ucAlarmType = 1;
         aalarm.ucAlarmMode = 0;
         aalarm.ucAutoCallEnable = 0;
@@ -840,7 +840,7 @@ public sealed class RadioConfigBuilder
         aalarm.ucPoliteTryNum = 5;
         aalarm.ucReversed = new byte[3];
         aalarm.usRevertChId = 65534;
-        aalarm.strName = m_ByteDispose.EncodeUnicodeBytes(aalarmBll.GenerateAlarmName(parms), 34);
+        aalarm.strName = m_ByteDispose.EncodeUnicodeBytes(aalarmBll.GenerateAlarmName(store), 34);
         aalarm.ucAlarmSignalType = 0;
         aalarm.ucAlarmTelegram = 255;
         aalarm.ucAlarmDuration = 10;
@@ -869,14 +869,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_SCAN.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_SCAN BuildScanList(RadioDataStore parms)
+    public DBT_SCAN BuildScanList(RadioDataStore store)
     {
         ChannelScanManager scanBll= new ChannelScanManager();
 
         DBT_SCAN scan = new DBT_SCAN();
-        scan.ucScanId = scanBll.FindFreeScanId(parms);
+        scan.ucScanId = scanBll.FindFreeScanId(store);
         scan.ucBeAck = 1;
         scan.usScanHoldTime = 4000;
         scan.usFirstPriChId = 65535;
@@ -887,7 +887,7 @@ public sealed class RadioConfigBuilder
         scan.usnChArray = new ushort[] { 
             65534, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 
             65535, 65535, 65535, 65535, 65535, 65535, };
-        scan.strName = m_ByteDispose.EncodeUnicodeBytes(scanBll.GenerateScanName(parms), 34);
+        scan.strName = m_ByteDispose.EncodeUnicodeBytes(scanBll.GenerateScanName(store), 34);
         scan.ucChNum = 1;
         scan.ucReserve = new byte[3];
         return scan;
@@ -896,25 +896,25 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_SITE_INFO.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_SITE_INFO BuildSiteInfo(RadioDataStore parms)
+    public DBT_SITE_INFO BuildSiteInfo(RadioDataStore store)
     {
         SiteHelper siteBll = new SiteHelper();
 
-        string siteName = siteBll.getName(parms);
+        string siteName = siteBll.getName(store);
         byte[] bytes = m_ByteDispose.EncodeUnicodeBytes(siteName, 34);
 
-        byte nId = siteBll.GetId(parms);
+        byte nId = siteBll.GetId(store);
 
         DBT_SITE_INFO siteInfo = new DBT_SITE_INFO((ushort)nId, siteName);
         DBT_SITE_FREQ freq = new DBT_SITE_FREQ();
         // usRfFreqLow is in MHz and the record holds Hz, so it is multiplied by 1000000. The uint
         // product fits only while the low edge is at most 4294 MHz.
-        freq.RxFre = parms.GetProductInfo().usRfFreqLow * 1000000u;
+        freq.RxFre = store.GetProductInfo().usRfFreqLow * 1000000u;
         // Transmit is offset 10 MHz above receive. With usRfFreqLow = 400 this gives Rx 400000000
         // Hz and Tx 410000000 Hz.
-        freq.TxFre = (parms.GetProductInfo().usRfFreqLow + 10u) * 1000000u;
+        freq.TxFre = (store.GetProductInfo().usRfFreqLow + 10u) * 1000000u;
         siteInfo.lstSiteFreq.Add(freq);
         return siteInfo;
     }
@@ -938,14 +938,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_ROAM.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_ROAM BuildRoamList(RadioDataStore parms)
+    public DBT_ROAM BuildRoamList(RadioDataStore store)
     {
         RoamHelper roamBll = new RoamHelper();
 
         DBT_ROAM roam = new DBT_ROAM();
-        roam.ucRoamId = roamBll.getId(parms);
+        roam.ucRoamId = roamBll.getId(store);
         roam.ucRssiThreshold = 0x00;
         roam.ucChNum = 1;
         roam.ucReserve = 0x00;
@@ -953,7 +953,7 @@ public sealed class RadioConfigBuilder
         roam.usnChArray = new ushort[] { 
             65534, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 
             65535, 65535, 65535, 65535, 65535, 65535, };
-        roam.strName = m_ByteDispose.EncodeUnicodeBytes(roamBll.getName(parms), 34);
+        roam.strName = m_ByteDispose.EncodeUnicodeBytes(roamBll.getName(store), 34);
         roam.ucReserve2 = new byte[2];
         return roam;
     }
@@ -1004,9 +1004,9 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_DMR_ENCRYPT_KEY.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_DMR_ENCRYPT_KEY BuildDmrEncryptKey(RadioDataStore parms)
+    public DBT_DMR_ENCRYPT_KEY BuildDmrEncryptKey(RadioDataStore store)
     {
         KeyFactory dmrEncryptKeyBll = new KeyFactory();
 
@@ -1019,14 +1019,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_DCG.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_DCG BuildDcgEntry(RadioDataStore parms)
+    public DBT_DCG BuildDcgEntry(RadioDataStore store)
     {
         DcgHelper dcgBll = new DcgHelper();
 
         DBT_DCG dcg = new DBT_DCG();
-        dcg.ucDcgId = dcgBll.getId(parms);
+        dcg.ucDcgId = dcgBll.getId(store);
         // Id 0 takes the localized "AsSmart" string as its name, and every other id takes a
         // generated name.
         if (dcg.ucDcgId == 0)
@@ -1036,7 +1036,7 @@ public sealed class RadioConfigBuilder
         }
         else
         {
-            dcg.strName = m_ByteDispose.EncodeUnicodeBytes(dcgBll.getName(parms), 34);
+            dcg.strName = m_ByteDispose.EncodeUnicodeBytes(dcgBll.getName(store), 34);
         }
         dcg.ucReserve = 0x00;
         // All 128 contact slots start as 65535, so a new group contains no members.
@@ -1053,15 +1053,15 @@ public sealed class RadioConfigBuilder
     /// DBT_DCONTACT.
     /// </summary>
     /// <returns></returns>
-    public DBT_DCONTACT BuildDContact(RadioEnums.ContactAction type, RadioDataStore parms)
+    public DBT_DCONTACT BuildDContact(RadioEnums.ContactAction type, RadioDataStore store)
     {
         ContactManager dmrBll = new ContactManager();
 
         int nGroupID;
         uint uiCallerID;
         // The contact id is found before the name, and both come from the current data.
-        ushort usId = dmrBll.FindFreeContactId(parms);
-        string name = dmrBll.GenerateDefaultContactName(type, parms);
+        ushort usId = dmrBll.FindFreeContactId(store);
+        string name = dmrBll.GenerateDefaultContactName(type, store);
 
         byte[] bytes = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
@@ -1069,27 +1069,27 @@ public sealed class RadioConfigBuilder
         // Call mode 0 encodes a free id, except for AllCall, which always uses 0xFFFFFF. Mode 1
         // takes the next sequential number, and every other mode takes the next id from the list.
         // All three paths replace the initial caller id of 1.
-        if (parms.GetDmrBasic().ucCallMode == 0)
+        if (store.GetDmrBasic().ucCallMode == 0)
         {
             nGroupID = 0xFFFFFF;
             if (type != RadioEnums.ContactAction.AllCall)
             {
                 // AllCall keeps 0xFFFFFF, and every other type takes a free id.
-                nGroupID = dmrBll.FindFreeCallerId(type, parms);
+                nGroupID = dmrBll.FindFreeCallerId(type, store);
             }
             // The encoding depends on the model's ContactVer, so the same type and id can give
             // different caller ids on different models.
-            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, parms.GetRadioModel().ContactVer);
+            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, store.GetRadioModel().ContactVer);
         }
-        else if (parms.GetDmrBasic().ucCallMode == 1)
+        else if (store.GetDmrBasic().ucCallMode == 1)
         {
-            nGroupID = dmrBll.FindNextCallerNumber(type, parms);
-            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, parms.GetRadioModel().ContactVer);
+            nGroupID = dmrBll.FindNextCallerNumber(type, store);
+            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, store.GetRadioModel().ContactVer);
         }
         else
         {
-            nGroupID = dmrBll.FindNextCallerIdFromList(type, parms);
-            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, parms.GetRadioModel().ContactVer);
+            nGroupID = dmrBll.FindNextCallerIdFromList(type, store);
+            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, store.GetRadioModel().ContactVer);
         }
 
         DBT_DCONTACT dcontact = new DBT_DCONTACT()
@@ -1105,13 +1105,13 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_DCG.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_DCG BuildDcgStub(RadioDataStore parms)
+    public DBT_DCG BuildDcgStub(RadioDataStore store)
     {
         DcgHelper dcgBll = new DcgHelper();
 
-        byte nId = dcgBll.getId(parms);
+        byte nId = dcgBll.getId(store);
         string name = "";
         
         if (nId == 0)
@@ -1121,7 +1121,7 @@ public sealed class RadioConfigBuilder
         }
         else
         {
-            name = dcgBll.getName(parms);
+            name = dcgBll.getName(store);
         }
         byte[] bytes = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
@@ -1132,18 +1132,18 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_RX_GROUP_LIST.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_RX_GROUP_LIST BuildRxGroupList(RadioDataStore parms)
+    public DBT_RX_GROUP_LIST BuildRxGroupList(RadioDataStore store)
     {
         // IsR7F is checked first, so an R7F model uses GroupCount even when HightVer is also set.
         // Only non-R7F models with HightVer get HighGroupCount.
         int groupCount = 0;
-        if (parms.GetRadioModel().IsR7F)
+        if (store.GetRadioModel().IsR7F)
         {
             groupCount = Limits.GroupCount;
         }
-        else if (parms.GetRadioModel().HightVer)
+        else if (store.GetRadioModel().HightVer)
         {
             groupCount = Limits.HighGroupCount;
         }
@@ -1155,11 +1155,11 @@ public sealed class RadioConfigBuilder
         RxGroupHelper rxGroupListBll = new RxGroupHelper(groupCount);
         
         DBT_RX_GROUP_LIST list = new DBT_RX_GROUP_LIST();
-        list.ucRglId = rxGroupListBll.getId(parms);
+        list.ucRglId = rxGroupListBll.getId(store);
         list.ucGroupNum = 1;
         // A new ContactManager searches for the first analog contact id and returns -1 when there
         // is none.
-        int contactId =new ContactManager().FindFirstAnalogContactId(parms);
+        int contactId =new ContactManager().FindFirstAnalogContactId(store);
         ushort contactID = 0;
         // -1 means no analog contact was found. In that case the first group slot gets 65535, the
         // same value that fills every unused slot in the array.
@@ -1177,7 +1177,7 @@ public sealed class RadioConfigBuilder
         // Only the first of the 16 slots is filled, which matches ucGroupNum = 1 above.
         usnGroupArray[0] = contactID;
         list.usnGroupArray = usnGroupArray;
-        list.strName = m_ByteDispose.EncodeUnicodeBytes(rxGroupListBll.getName(parms), 34);
+        list.strName = m_ByteDispose.EncodeUnicodeBytes(rxGroupListBll.getName(store), 34);
         
         return list;
     }
@@ -1207,21 +1207,21 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_2TONE_SYS.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_2TONE_SYS Build2ToneSys(RadioDataStore parms)
+    public DBT_2TONE_SYS Build2ToneSys(RadioDataStore store)
     {
         TwoToneSysHelper sysBll = new TwoToneSysHelper();
 
         DBT_2TONE_SYS sys = new DBT_2TONE_SYS();
-        sys.ucParaId = sysBll.GetId(parms);
+        sys.ucParaId = sysBll.GetId(store);
         sys.ucReversed1 = 0x00;
         sys.ucPreCarrierDuration = 1000;
         sys.ucFirstToneHoldTime = 1000;
         sys.ucSecondToneHoldTime = 3000;
         sys.ucLongToneHoldTime = 5000;
         sys.ucSpaceToneInterval = 0;
-        sys.strName = m_ByteDispose.EncodeUnicodeBytes(sysBll.GetName(parms), 34);
+        sys.strName = m_ByteDispose.EncodeUnicodeBytes(sysBll.GetName(store), 34);
         sys.ucPoliteWaitTime = 0;
         sys.ucIdleAckEnable = 0;
         sys.ucReversed2 = 0;
@@ -1240,21 +1240,21 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_2TONE_CONTACT.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_2TONE_CONTACT Build2ToneContact(RadioDataStore parms)
+    public DBT_2TONE_CONTACT Build2ToneContact(RadioDataStore store)
     {
         SortHelper contactBll = new SortHelper();
 
         DBT_2TONE_CONTACT contact = new DBT_2TONE_CONTACT();
-        contact.ucParaId = contactBll.GetId(parms);
+        contact.ucParaId = contactBll.GetId(store);
         // The sort id is obtained separately from the parameter id.
-        contact.ucSortId = contactBll.GetSortId(parms);
+        contact.ucSortId = contactBll.GetSortId(store);
         contact.ucTransitType = 1;
         contact.uc2ToneSysId = 0x00;
         contact.usFirstToneFre = 5000;
         contact.usSecondToneFre = 5000;
-        string name = contactBll.GetName(parms);
+        string name = contactBll.GetName(store);
         contact.strName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
         contact.ucReversed = new byte[2];
         return contact;
@@ -1263,20 +1263,20 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_2TONE_PROPERTY.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_2TONE_PROPERTY Build2ToneProperty(RadioDataStore parms)
+    public DBT_2TONE_PROPERTY Build2ToneProperty(RadioDataStore store)
     {
         TwoToneHelper ptyBll = new TwoToneHelper();
 
         DBT_2TONE_PROPERTY pty = new DBT_2TONE_PROPERTY();
-        pty.ucParaId = ptyBll.GetId(parms);
+        pty.ucParaId = ptyBll.GetId(store);
         pty.ucReversed1 = new byte[3];
         pty.ucSignalingType = new byte[5];
 
         // Index 0 requires at least one two-tone contact to exist already. All five call-list
         // entries point at that first contact's id.
-        byte bTemp = parms.GetTwoToneContacts()[0].ucParaId;
+        byte bTemp = store.GetTwoToneContacts()[0].ucParaId;
         pty.ucCallList = new byte[5] { bTemp, bTemp, bTemp, bTemp, bTemp };
         pty.ucReversed2 = new byte[2];
 
@@ -1286,14 +1286,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_CODE_SEQ.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_CODE_SEQ Build5ToneCodeSeq(RadioDataStore parms)
+    public DBT_5TONE_CODE_SEQ Build5ToneCodeSeq(RadioDataStore store)
     {
         FiveToneSeqHelper sysBll = new FiveToneSeqHelper();
 
         DBT_5TONE_CODE_SEQ seq = new DBT_5TONE_CODE_SEQ();
-        seq.ucParaId = sysBll.GetId(parms);
+        seq.ucParaId = sysBll.GetId(store);
         seq.ucReversed1 = 0x00;
         seq.usPreCarrierDuration = 140;
         seq.usFirstToneExt = 0;
@@ -1321,14 +1321,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_CODE_TELEGRAM.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_CODE_TELEGRAM Build5ToneCodeTelegram(RadioDataStore parms)
+    public DBT_5TONE_CODE_TELEGRAM Build5ToneCodeTelegram(RadioDataStore store)
     {
         FiveToneTelegramHelper telegramBll = new FiveToneTelegramHelper();
 
         DBT_5TONE_CODE_TELEGRAM telegram = new DBT_5TONE_CODE_TELEGRAM();
-        telegram.ucParaId = telegramBll.GetId(parms);
+        telegram.ucParaId = telegramBll.GetId(store);
         telegram.uc5toneSysId = 0xFF;
         telegram.ucFirstSeq = 0xFF;
         telegram.ucSecondSeq = 0xFF;
@@ -1344,14 +1344,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_DECODE_DEF.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_DECODE_DEF Build5ToneDecodeDef(RadioDataStore parms)
+    public DBT_5TONE_DECODE_DEF Build5ToneDecodeDef(RadioDataStore store)
     {
         FiveToneDecodeHelper defBll = new FiveToneDecodeHelper();
 
         DBT_5TONE_DECODE_DEF def = new DBT_5TONE_DECODE_DEF();
-        def.ucParaId = defBll.GetId(parms);
+        def.ucParaId = defBll.GetId(store);
         def.ucDecodeType = 0x00;
         def.ucAutoAckId = 0xFF;
         def.ucAutoResetEnable = 0x01;
@@ -1379,14 +1379,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_AUTO_ACK.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_AUTO_ACK Build5ToneAutoAck(RadioDataStore parms)
+    public DBT_5TONE_AUTO_ACK Build5ToneAutoAck(RadioDataStore store)
     {
         FiveToneAckHelper autoAckBll = new FiveToneAckHelper();
 
         DBT_5TONE_AUTO_ACK autoAck = new DBT_5TONE_AUTO_ACK();
-        autoAck.ucParaId = autoAckBll.GetId(parms);
+        autoAck.ucParaId = autoAckBll.GetId(store);
         // The acknowledge telegram id is fixed at 0xfe.
         autoAck.ucAckTelegramId = 0xfe;
         autoAck.usAckDelayTime = 0;
@@ -1398,14 +1398,14 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_SYS.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_SYS Build5ToneSys(RadioDataStore parms)
+    public DBT_5TONE_SYS Build5ToneSys(RadioDataStore store)
     {
         FiveToneSysHelper sysBll = new FiveToneSysHelper();
 
         DBT_5TONE_SYS sys = new DBT_5TONE_SYS();
-        sys.ucParaId = sysBll.GetId(parms);
+        sys.ucParaId = sysBll.GetId(store);
         sys.ucNormalType = 0x00;
         sys.ucRepeatCode = 0x41;
         sys.ucGroupCallCode = 0x42;
@@ -1423,21 +1423,21 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_CONTACT.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_CONTACT Build5ToneContact(RadioDataStore parms)
+    public DBT_5TONE_CONTACT Build5ToneContact(RadioDataStore store)
     {
         FiveToneContactHelper contactBll = new FiveToneContactHelper();
 
         DBT_5TONE_CONTACT contact = new DBT_5TONE_CONTACT();
-        contact.ucParaId = contactBll.GetId(parms);
+        contact.ucParaId = contactBll.GetId(store);
         // Same split between parameter id and sort id as in the two-tone contact.
-        contact.ucSortId = contactBll.GetSortId(parms);
+        contact.ucSortId = contactBll.GetSortId(store);
         // The address code is the contact's id plus one, written as text. Id 4 becomes "5",
         // encoded into 8 ASCII bytes.
-        contact.ucnAddrCode = m_ByteDispose.EncodeAsciiBytes((contactBll.GetId(parms) + 1).ToString(), 8);
+        contact.ucnAddrCode = m_ByteDispose.EncodeAsciiBytes((contactBll.GetId(store) + 1).ToString(), 8);
 
-        string name = contactBll.GetName(parms);
+        string name = contactBll.GetName(store);
         contact.strName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
         return contact;
     }
@@ -1445,21 +1445,21 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_5TONE_PROPERTY.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_5TONE_PROPERTY Build5ToneProperty(RadioDataStore parms)
+    public DBT_5TONE_PROPERTY Build5ToneProperty(RadioDataStore store)
     {
         FiveTonePropertyHelper ptyBll = new FiveTonePropertyHelper();
 
         DBT_5TONE_PROPERTY pty = new DBT_5TONE_PROPERTY();
-        pty.ucParaId = ptyBll.GetId(parms);
+        pty.ucParaId = ptyBll.GetId(store);
         pty.ucOnlineCodeMode = 0x01;
 
         // Unlike the two-tone property, this one checks for an empty list and stores 255 when
         // there are no telegrams.
-        if (parms.GetFiveToneCodeTelegrams().Count > 0)
+        if (store.GetFiveToneCodeTelegrams().Count > 0)
         {
-            pty.ucOnlineCodeTelegram = parms.GetFiveToneCodeTelegrams()[0].ucParaId;
+            pty.ucOnlineCodeTelegram = store.GetFiveToneCodeTelegrams()[0].ucParaId;
         }
         else
         {
@@ -1480,27 +1480,27 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_ZONE.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_ZONE BuildZone(RadioDataStore parms)
+    public DBT_ZONE BuildZone(RadioDataStore store)
     {
         ZoneManager zoneBll = new ZoneManager();
 
         DBT_ZONE zone = new DBT_ZONE();
         // The zone id comes from the free-id search, and Position below is derived from it.
-        zone.ucZoneId = zoneBll.FindFreeZoneId(parms);
+        zone.ucZoneId = zoneBll.FindFreeZoneId(store);
         zone.ucChNum = 0x00;
 
         // The slot count depends on HightVer. Every slot starts as 65535, and ucChNum stays 0
         // because the zone holds no channels yet.
-        int nChannelCount = zoneBll.getChCount(parms.GetRadioModel().HightVer);
+        int nChannelCount = zoneBll.getChCount(store.GetRadioModel().HightVer);
         zone.usnChArray = new ushort[nChannelCount];
         for (int i = 0; i < nChannelCount; i++)
         {
             zone.usnChArray[i] = 65535;
         }
         zone.LstChannel = new List<DBT_CHANNEL>();
-        zone.strZoneName = zoneBll.FindFreeZoneName(parms);
+        zone.strZoneName = zoneBll.FindFreeZoneName(store);
         // Position is one-based while ucZoneId starts at 0, so zone id 0 is shown at position 1.
         zone.Position = zone.ucZoneId + 1;
         return zone;
@@ -1509,16 +1509,16 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// 生成DBT_CHANNEL.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <param name="mode"></param>
     /// <returns></returns>
-    public DBT_CHANNEL BuildChannel(RadioDataStore parms, byte mode)
+    public DBT_CHANNEL BuildChannel(RadioDataStore store, byte mode)
     {
         ChannelListBuilder channel = new ChannelListBuilder();
         
         DBT_CHANNEL dbChannel = new DBT_CHANNEL();
         // The channel id is the next free one in the current data.
-        dbChannel.usChId = channel.FindFreeChannelId(parms);
+        dbChannel.usChId = channel.FindFreeChannelId(store);
         // The mode byte is stored as the channel type, and the power and name choices below depend
         // on it.
         dbChannel.ucChType = mode;
@@ -1526,13 +1526,13 @@ public sealed class RadioConfigBuilder
         dbChannel.uloffSet = 0;
         // A new channel listens on the lowest frequency of the radio's band, converted from MHz to
         // Hz. For example, 136 becomes 136000000.
-        dbChannel.ulRxFre = parms.GetProductInfo().usRfFreqLow * 1000000u;  
+        dbChannel.ulRxFre = store.GetProductInfo().usRfFreqLow * 1000000u;  
         // Transmit matches receive, which is consistent with the zero offset set just above.
-        dbChannel.ulTxFre = parms.GetProductInfo().usRfFreqLow * 1000000u;  
+        dbChannel.ulTxFre = store.GetProductInfo().usRfFreqLow * 1000000u;  
         dbChannel.ucIsScanOrRoam = 0xff;
         dbChannel.ucScanOrRoamId = 0xff;
         // The generated channel name depends on the mode as well as the current data.
-        dbChannel.strChName = channel.GenerateUniqueChannelName(parms,mode);
+        dbChannel.strChName = channel.GenerateUniqueChannelName(store,mode);
         dbChannel.channelPart1 = new ChannelPart1()
         {
             ubAutoScan = false, 
@@ -1548,10 +1548,10 @@ public sealed class RadioConfigBuilder
 
         // bPower is computed whether or not the model has a middle power level, but it is only
         // consulted inside the branch below.
-        bool bPower = m_ByteDispose.HasMPowerFunction(parms.GetRadioModel(), parms.GetRadioModel().ModelFunction.DigitCh.MiddlePower, parms.GetOptionalFeatures());
+        bool bPower = m_ByteDispose.HasMPowerFunction(store.GetRadioModel(), store.GetRadioModel().ModelFunction.DigitCh.MiddlePower, store.GetOptionalFeatures());
         // Models without middle power always get High. With middle power, High is chosen when
         // bPower is true, otherwise Medium for digital channels and Low for all others.
-        if (parms.GetRadioModel().ModelFunction.DigitCh.MiddlePower)
+        if (store.GetRadioModel().ModelFunction.DigitCh.MiddlePower)
         {
             if (bPower)
             {
@@ -1574,8 +1574,8 @@ public sealed class RadioConfigBuilder
         // The analog and digital sub-records are built before the compatible mode is set in the
         // digital one.
         dbChannel.tAnalog = BuildAnalogChannel();
-        dbChannel.tDigital = this.BuildDigitalChannel(parms);
-        if (parms.GetGeneralSettings().GsPart2.ucProtocolType)
+        dbChannel.tDigital = this.BuildDigitalChannel(store);
+        if (store.GetGeneralSettings().GsPart2.ucProtocolType)
         {
             dbChannel.tDigital.ueChCompatibleMode = (byte)CompatibleMode.FFTS;
         }
@@ -1635,9 +1635,9 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// DBT_CHANNEL_DIGITAL.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DBT_CHANNEL_DIGITAL BuildDigitalChannel(RadioDataStore parms)
+    public DBT_CHANNEL_DIGITAL BuildDigitalChannel(RadioDataStore store)
     {
         DBT_CHANNEL_DIGITAL digital = new DBT_CHANNEL_DIGITAL();
         digital.usDefContactId = 0x00;
@@ -1647,9 +1647,9 @@ public sealed class RadioConfigBuilder
         digital.ucCallTransAccess = 0x00;
         // The digital channel points at the first existing RX group list. When none exists, it
         // gets the all-ones empty marker.
-        if (parms.GetRxGroupLists().Count > 0)
+        if (store.GetRxGroupLists().Count > 0)
         {
-            digital.ucRxGroupListId = parms.GetRxGroupLists()[0].ucRglId;
+            digital.ucRxGroupListId = store.GetRxGroupLists()[0].ucRglId;
         }
         else
         {
@@ -1667,8 +1667,8 @@ public sealed class RadioConfigBuilder
         digital.ucPrivateCallConfirm = false;
         // Only these two preset models default to private call confirmation. All other models keep
         // it off.
-        if (parms.GetRadioModel().ModelCode.Equals(ModelCatalog.PresetModel14.ModelCode)
-            || parms.GetRadioModel().ModelCode.Equals(ModelCatalog.PresetModel15.ModelCode))
+        if (store.GetRadioModel().ModelCode.Equals(ModelCatalog.PresetModel14.ModelCode)
+            || store.GetRadioModel().ModelCode.Equals(ModelCatalog.PresetModel15.ModelCode))
         {
             digital.ucPrivateCallConfirm = true;
         }
@@ -1693,18 +1693,18 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// Phone Contact.
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public DM037_V2.Model.DBT_PCONTACT BuildPhoneContact(RadioDataStore parms)
+    public DM037_V2.Model.DBT_PCONTACT BuildPhoneContact(RadioDataStore store)
     {
         PhoneContactHelper phoneContactBll = new PhoneContactHelper();
 
         DM037_V2.Model.DBT_PCONTACT pcontact = new DM037_V2.Model.DBT_PCONTACT()
         {
-            usContactId = phoneContactBll.getId(parms),
-            usSortId = phoneContactBll.getSortId(parms),
-            ucnPhoneID = phoneContactBll.getCallNum(parms),
-            strName = phoneContactBll.getName(parms),
+            usContactId = phoneContactBll.getId(store),
+            usSortId = phoneContactBll.getSortId(store),
+            ucnPhoneID = phoneContactBll.getCallNum(store),
+            strName = phoneContactBll.getName(store),
         };
         return pcontact;
     }
@@ -1831,17 +1831,17 @@ public sealed class RadioConfigBuilder
      /// <summary>
     ///   CS_DBT_SCAN
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_SCAN BuildCsScan(RadioDataStore parms)
+    public CS_DBT_SCAN BuildCsScan(RadioDataStore store)
     {
         #region 通道起始值和调谐步进
 
         // Receive here starts 10 MHz above the low band edge, and transmit stays on the edge. With
         // usRfFreqLow = 400, receive is 410000000 Hz and transmit is 400000000 Hz. This is the
         // reverse of the site default further up, where transmit is the higher one.
-        uint rxFrequency = parms.GetProductInfo().usRfFreqLow * 1000000u + 10000000u;
-        uint txFrequency = parms.GetProductInfo().usRfFreqLow * 1000000u;
+        uint rxFrequency = store.GetProductInfo().usRfFreqLow * 1000000u + 10000000u;
+        uint txFrequency = store.GetProductInfo().usRfFreqLow * 1000000u;
         #endregion
         // The scan record is built from the receive and transmit frequencies worked out above, in
         // Hz.
@@ -1852,24 +1852,24 @@ public sealed class RadioConfigBuilder
      /// <summary>
     ///   CS_DBT_FIXED_CH_LIST
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_FIXED_CH_LIST BuildCsFixedChList(RadioDataStore parms)
+    public CS_DBT_FIXED_CH_LIST BuildCsFixedChList(RadioDataStore store)
     {
         #region 通道起始值和调谐步进
         ChannelScanManager chBll = new ChannelScanManager();
-        ushort dbId = chBll.FindFreeFixedChannelId(parms);
+        ushort dbId = chBll.FindFreeFixedChannelId(store);
         // The channel number is one-based in the frequency step below, so number 1 lands on the
         // base frequency.
-        ushort wtypeId = chBll.FindFreeChannelNumber(parms, RadioEnums.ChannelKind.Fixed);
+        ushort wtypeId = chBll.FindFreeChannelNumber(store, RadioEnums.ChannelKind.Fixed);
 
         // Each fixed channel sits one 12.5 kHz step per channel number above the scan base
         // frequency, and channel number 1 sits exactly on the base. For example, a base of
         // 400000000 with channel number 3 gives 400000000 + 2 * 12500 = 400025000.
-        uint rxFrequency = (uint)((parms.GetCsScan().ucRevBasicFre) + (wtypeId - 1) * 12500);
+        uint rxFrequency = (uint)((store.GetCsScan().ucRevBasicFre) + (wtypeId - 1) * 12500);
         // The transmit side uses the same step rule against the transmit base, so receive and
         // transmit keep the same spacing for every channel number.
-        uint txFrequency = (uint)((parms.GetCsScan().ucSendBasicFre) + (wtypeId - 1) * 12500);
+        uint txFrequency = (uint)((store.GetCsScan().ucSendBasicFre) + (wtypeId - 1) * 12500);
         #endregion
         CS_DBT_FIXED_CH_LIST dbt_fixedChList = new CS_DBT_FIXED_CH_LIST(dbId, wtypeId, rxFrequency, txFrequency);
 
@@ -1878,20 +1878,20 @@ public sealed class RadioConfigBuilder
      /// <summary>
     ///   CS_DBT_FLEX_CH_LIST
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_FLEX_CH_LIST BuildCsFlexChList(RadioDataStore parms)
+    public CS_DBT_FLEX_CH_LIST BuildCsFlexChList(RadioDataStore store)
     {
         #region 通道起始值和调谐步进
         ChannelScanManager chBll = new ChannelScanManager();
         ushort dbId = 0;
 
-        dbId = chBll.FindFreeFlexChannelId(parms);
-        ushort stypeId = chBll.FindFreeChannelNumber(parms, RadioEnums.ChannelKind.Flex);
+        dbId = chBll.FindFreeFlexChannelId(store);
+        ushort stypeId = chBll.FindFreeChannelNumber(store, RadioEnums.ChannelKind.Flex);
         // Flex channels start with both frequencies on the low band edge in Hz, unlike the stepped
         // fixed channels.
-        uint rxFrequency = parms.GetProductInfo().usRfFreqLow * 1000000u;
-        uint txFrequency = parms.GetProductInfo().usRfFreqLow * 1000000u;
+        uint rxFrequency = store.GetProductInfo().usRfFreqLow * 1000000u;
+        uint txFrequency = store.GetProductInfo().usRfFreqLow * 1000000u;
         #endregion
         // The database id and the channel number come from separate free-value searches.
         CS_DBT_FLEX_CH_LIST dbt_flexChList = new CS_DBT_FLEX_CH_LIST(dbId, stypeId, rxFrequency, txFrequency);
@@ -1911,9 +1911,9 @@ public sealed class RadioConfigBuilder
      /// <summary>
     /// CS_DBT_DMRCONTACT_LIST
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_DMRCONTACT_LIST BuildCsDmrContactListB(RadioDataStore parms)
+    public CS_DBT_DMRCONTACT_LIST BuildCsDmrContactListB(RadioDataStore store)
     {
         ContactManager contactBll = new ContactManager();
         ushort dbId;
@@ -1922,22 +1922,22 @@ public sealed class RadioConfigBuilder
         uint nCallId;
 
         // The database id and the sort id come from separate free-value searches.
-        dbId = contactBll.FindFreeDmrContactId(parms);
-        sortId = contactBll.FindFreeDmrNameSortId(parms);
+        dbId = contactBll.FindFreeDmrContactId(store);
+        sortId = contactBll.FindFreeDmrNameSortId(store);
 
         // Call mode 3 packs the call id without a contact version. Every other mode encodes it
         // with the model's ContactVer.
-        if (parms.GetCsGeneralSettings().ucCallMode == 3)
+        if (store.GetCsGeneralSettings().ucCallMode == 3)
         {
-            nGroupId = contactBll.FindFreeDmrCallerNumber(RadioEnums.ContactAction.GroupCall, parms);
+            nGroupId = contactBll.FindFreeDmrCallerNumber(RadioEnums.ContactAction.GroupCall, store);
             nCallId = contactBll.PackCallId((int)RadioEnums.ContactAction.GroupCall, nGroupId);
         }
         else
         {
-            nGroupId = contactBll.FindNextDmrCallerId(parms);
-            nCallId = contactBll.EncodeCallId((int)RadioEnums.ContactAction.GroupCall, nGroupId, parms.GetRadioModel().ContactVer);
+            nGroupId = contactBll.FindNextDmrCallerId(store);
+            nCallId = contactBll.EncodeCallId((int)RadioEnums.ContactAction.GroupCall, nGroupId, store.GetRadioModel().ContactVer);
         }
-        string name = contactBll.GenerateUniqueContactName(RadioEnums.ContactAction.GroupCall, parms);
+        string name = contactBll.GenerateUniqueContactName(RadioEnums.ContactAction.GroupCall, store);
         byte[] tempName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
         // The encoded name goes into the constructor, and the plain string is stored separately in
@@ -1952,9 +1952,9 @@ public sealed class RadioConfigBuilder
     /// <summary>
     /// CS_DBT_DMRCONTACT_LIST Private
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_DMRCONTACT_LIST BuildCsDmrContactListA(RadioDataStore parms)
+    public CS_DBT_DMRCONTACT_LIST BuildCsDmrContactListA(RadioDataStore store)
     {
         ContactManager contactBll = new ContactManager();
         ushort dbId;
@@ -1964,21 +1964,21 @@ public sealed class RadioConfigBuilder
 
         // The private-call builder uses its own id and order searches, separate from the
         // group-call ones.
-        dbId = contactBll.FindFreeDmrId(parms);
-        sortId = contactBll.FindFreeDmrNameOrder(parms);
+        dbId = contactBll.FindFreeDmrId(store);
+        sortId = contactBll.FindFreeDmrNameOrder(store);
 
         // Same mode 3 rule as the group builder, applied to private calls.
-        if (parms.GetCsGeneralSettings().ucCallMode == 3)
+        if (store.GetCsGeneralSettings().ucCallMode == 3)
         {
-            nGroupId = contactBll.FindFreeDmrCallerNumber(RadioEnums.ContactAction.PrivateCall, parms);
+            nGroupId = contactBll.FindFreeDmrCallerNumber(RadioEnums.ContactAction.PrivateCall, store);
             nCallId = contactBll.PackCallId((int)RadioEnums.ContactAction.PrivateCall, nGroupId);
         }
         else
         {
-            nGroupId = contactBll.FindNextDmrGroupCallerId(parms);
-            nCallId = contactBll.EncodeCallId((int)RadioEnums.ContactAction.PrivateCall, nGroupId, parms.GetRadioModel().ContactVer);
+            nGroupId = contactBll.FindNextDmrGroupCallerId(store);
+            nCallId = contactBll.EncodeCallId((int)RadioEnums.ContactAction.PrivateCall, nGroupId, store.GetRadioModel().ContactVer);
         }
-        string name = contactBll.GenerateUniqueContactName(RadioEnums.ContactAction.PrivateCall, parms);
+        string name = contactBll.GenerateUniqueContactName(RadioEnums.ContactAction.PrivateCall, store);
         byte[] tempName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
         CS_DBT_DMRCONTACT_LIST dbt_dmrCList = new CS_DBT_DMRCONTACT_LIST(dbId, sortId, nCallId, tempName);
@@ -1990,17 +1990,17 @@ public sealed class RadioConfigBuilder
      /// <summary>
     /// CS_DBT_GROUP
     /// </summary>
-    /// <param name="parms"></param>
+    /// <param name="store"></param>
     /// <returns></returns>
-    public CS_DBT_GROUP BuildCsGroup(RadioDataStore parms)
+    public CS_DBT_GROUP BuildCsGroup(RadioDataStore store)
     {
         // The CS group id and name come from GroupManager, which searches the CS groups.
         GroupManager rxGroupListBll = new GroupManager();
         string name ;
 
         // The free group id is looked up before the name is generated.
-        byte nId = rxGroupListBll.FindFreeGroupId(parms);
-        name = rxGroupListBll.FindFreeGroupName(parms);
+        byte nId = rxGroupListBll.FindFreeGroupId(store);
+        name = rxGroupListBll.FindFreeGroupName(store);
         byte[] tempName = m_ByteDispose.EncodeUnicodeBytes(name, 34);
 
         // The plain group name is kept next to its 34-byte encoding.
@@ -2050,42 +2050,42 @@ public sealed class RadioConfigBuilder
     /// DBT_DCONTACT.
     /// </summary>
     /// <returns></returns>
-    public DBT_DCONTACT BuildDContactDetailed(RadioEnums.ContactAction type, RadioDataStore parms)
+    public DBT_DCONTACT BuildDContactDetailed(RadioEnums.ContactAction type, RadioDataStore store)
     {
         ContactManager dmrBll = new ContactManager();
 
         int nGroupID;
         uint uiCallerID;
-        ushort usId = dmrBll.FindFreeContactId(parms);
-        string name = dmrBll.GenerateDefaultContactName(type, parms);
+        ushort usId = dmrBll.FindFreeContactId(store);
+        string name = dmrBll.GenerateDefaultContactName(type, store);
 
         byte[] bytes = m_ByteDispose.EncodeUnicodeBytes(name, 34);
         // This builder also assigns a free sort id, which the shorter contact builder leaves
         // unset.
-        ushort usSortId = dmrBll.FindFreeContactSortId(parms);//增加SortId
+        ushort usSortId = dmrBll.FindFreeContactSortId(store);//增加SortId
 
         uiCallerID = 1;
         // Same call-mode split as the shorter contact builder, except that mode 3 here packs the
         // id without ContactVer.
-        if (parms.GetDmrBasic().ucCallMode == 0)
+        if (store.GetDmrBasic().ucCallMode == 0)
         {
             nGroupID = 0xFFFFFF;
             if (type != RadioEnums.ContactAction.AllCall)
             {
-                nGroupID = dmrBll.FindFreeCallerId(type, parms);
+                nGroupID = dmrBll.FindFreeCallerId(type, store);
             }
-            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, parms.GetRadioModel().ContactVer);
+            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, store.GetRadioModel().ContactVer);
         }
-        else if (parms.GetDmrBasic().ucCallMode == 3)
+        else if (store.GetDmrBasic().ucCallMode == 3)
         {
             // Mode 3 finds a free caller slot for the type.
-            nGroupID = dmrBll.FindFreeCallerSlot(type, parms);
+            nGroupID = dmrBll.FindFreeCallerSlot(type, store);
             uiCallerID = dmrBll.PackCallId((int)type, nGroupID);
         }
         else
         {
-            nGroupID = dmrBll.NextCallerIdForType(type, parms);
-            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, parms.GetRadioModel().ContactVer);
+            nGroupID = dmrBll.NextCallerIdForType(type, store);
+            uiCallerID = dmrBll.EncodeCallId((int)type, nGroupID, store.GetRadioModel().ContactVer);
         }
 
         DBT_DCONTACT dcontact = new DBT_DCONTACT()

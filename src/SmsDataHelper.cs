@@ -41,11 +41,11 @@ public sealed class SmsDataHelper
 		return stunt;
 	}
 
-	public IList<DBT_PRESET_SMS> CollectPresets(RadioDataStore packet)
+	public IList<DBT_PRESET_SMS> CollectPresets(RadioDataStore store)
 	{
 		DBT_PRESET_SMS subScene = new DBT_PRESET_SMS();
 		IList<DBT_PRESET_SMS> list = new List<DBT_PRESET_SMS>();
-		foreach (DBT_PRESET_SMS item in packet.GetPresetSms()) {
+		foreach (DBT_PRESET_SMS item in store.GetPresetSms()) {
 			subScene = item;
 			if (subScene.ucSmsId == 0xff) {
 				continue;
@@ -55,11 +55,11 @@ public sealed class SmsDataHelper
 		return list;
 	}
 
-	public IList<CS_DBT_SMS> CollectSmsList(RadioDataStore packet)
+	public IList<CS_DBT_SMS> CollectSmsList(RadioDataStore store)
 	{
 		CS_DBT_SMS subScene = new CS_DBT_SMS();
 		IList<CS_DBT_SMS> list = new List<CS_DBT_SMS>();
-		foreach (CS_DBT_SMS item in packet.GetCsSms()) {
+		foreach (CS_DBT_SMS item in store.GetCsSms()) {
 			subScene = item;
 			if (subScene.ucSmsId == 0xff) {
 				continue;
@@ -69,14 +69,14 @@ public sealed class SmsDataHelper
 		return list;
 	}
 
-	public CS_DBT_STATUS BuildStatus(RadioDataStore packet)
+	public CS_DBT_STATUS BuildStatus(RadioDataStore store)
 	{
 		CS_DBT_STATUS status = new CS_DBT_STATUS();
 		// Id and code are each the lowest value not already used by a status.
-		status.ucStatusId = FindFreeStatusId(packet);
-		status.ucStatusCode = FindFreeStatusCode(packet);
+		status.ucStatusId = FindFreeStatusId(store);
+		status.ucStatusCode = FindFreeStatusCode(store);
 		status.usContentType = 0;
-		string data = MakeUniqueContent(packet, status);
+		string data = MakeUniqueContent(store, status);
 		// Length is in characters and stored through a byte, so over 255 characters wraps.
 		status.usContentLen = (byte)(data.Length);
 		status.strContent = (data);
@@ -98,7 +98,7 @@ public sealed class SmsDataHelper
 	/// Returns the lowest unused id in 0 to 93; when all are taken it returns 0, which is already
 	/// in use.
 	/// </summary>
-	public byte FindFreeStatusId(RadioDataStore packet)
+	public byte FindFreeStatusId(RadioDataStore store)
 	{
 		int id;
 		bool check;
@@ -106,7 +106,7 @@ public sealed class SmsDataHelper
 		check = false;
 		for (id = 0; id < 94; id++) {
 			check = false;
-			foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+			foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 				if (item.ucStatusId == (byte)id) {
 					check = true;
 					break;
@@ -124,7 +124,7 @@ public sealed class SmsDataHelper
 	/// Returns the lowest unused code in 32 to 126, the printable ASCII range; when all are taken
 	/// it returns 0.
 	/// </summary>
-	public byte FindFreeStatusCode(RadioDataStore packet)
+	public byte FindFreeStatusCode(RadioDataStore store)
 	{
 		int code;
 		bool check;
@@ -132,7 +132,7 @@ public sealed class SmsDataHelper
 		check = false;
 		for (code = 32; code < 127; code++) {
 			check = false;
-			foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+			foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 				if (item.ucStatusCode == (byte)code) {
 					check = true;
 					break;
@@ -150,14 +150,14 @@ public sealed class SmsDataHelper
 	/// Builds prefix plus a number starting one above the status code, e.g. code 32 gives
 	/// prefix+"33", and counts up until no status has that content.
 	/// </summary>
-	public string MakeUniqueContent(RadioDataStore packet, CS_DBT_STATUS status)
+	public string MakeUniqueContent(RadioDataStore store, CS_DBT_STATUS status)
 	{
 		string data = string.Empty;
 		bool check = false;
 		int count = status.ucStatusCode;
 		do {
 			data = ModelCatalog.LocalizedStrings["UIGT_TR_STATUS_PREFIX"] + (++count).ToString();
-			foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+			foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 				if (item.strContent == data) {
 					check = true;
 					break;
@@ -173,24 +173,24 @@ public sealed class SmsDataHelper
 	/// Removes the first status with the id, then relinks each type-2 call to the first remaining
 	/// status, or resets it to type 0 and 0xFF when none remain.
 	/// </summary>
-	public void RemoveStatus(RadioDataStore packet, byte statusId)
+	public void RemoveStatus(RadioDataStore store, byte statusId)
 	{
 		CS_DBT_ONECALL data = new CS_DBT_ONECALL();
-		for (int i = 0; i < packet.GetCsStatuses().Count; i++) {
-			if (packet.GetCsStatuses()[i].ucStatusId == statusId) {
-				packet.GetCsStatuses().RemoveAt(i);
+		for (int i = 0; i < store.GetCsStatuses().Count; i++) {
+			if (store.GetCsStatuses()[i].ucStatusId == statusId) {
+				store.GetCsStatuses().RemoveAt(i);
 				break;
 			}
 		}
 		data = new CS_DBT_ONECALL();
-		for (int j = 0; j < packet.GetCsOneCalls().Count; j++) {
+		for (int j = 0; j < store.GetCsOneCalls().Count; j++) {
 			bool check = true;
-			data = packet.GetCsOneCalls()[j];
+			data = store.GetCsOneCalls()[j];
 			// Relinking ignores which status the call held before; any linked call moves to the
 			// first status.
 			if (data.ucCallType == 2) {
 				if (data.ucPresetSmsId != 0xff) {
-					foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+					foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 						if (item.ucStatusId != 0xff) {
 							data.ucPresetSmsId = item.ucStatusId;
 							check = false;
@@ -202,7 +202,7 @@ public sealed class SmsDataHelper
 					data.ucPresetSmsId = 0xff;
 					data.ucCallType = 0;
 				}
-				packet.GetCsOneCalls()[j] = data;
+				store.GetCsOneCalls()[j] = data;
 			}
 		}
 	}
@@ -210,11 +210,11 @@ public sealed class SmsDataHelper
 	/// <summary>
 	/// 檢查status資料是否有重複
 	/// </summary>
-	public bool HasStatusWithCode(RadioDataStore packet, CS_DBT_STATUS status, string code)
+	public bool HasStatusWithCode(RadioDataStore store, CS_DBT_STATUS status, string code)
 	{
 		CS_DBT_STATUS data = new CS_DBT_STATUS();
 		bool check = false;
-		foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+		foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 			data = item;
 			if (data.ucStatusId == status.ucStatusId) {
 				continue;
@@ -230,11 +230,11 @@ public sealed class SmsDataHelper
 	/// <summary>
 	/// 檢查StatusString資料是否有重複
 	/// </summary>
-	public bool HasStatusWithContent(RadioDataStore packet, CS_DBT_STATUS status, string data)
+	public bool HasStatusWithContent(RadioDataStore store, CS_DBT_STATUS status, string data)
 	{
 		CS_DBT_STATUS d = new CS_DBT_STATUS();
 		bool check = false;
-		foreach (CS_DBT_STATUS item in packet.GetCsStatuses()) {
+		foreach (CS_DBT_STATUS item in store.GetCsStatuses()) {
 			d = item;
 			if (d.ucStatusId == status.ucStatusId) {
 				continue;
@@ -250,13 +250,13 @@ public sealed class SmsDataHelper
 	/// <summary>
 	/// Replaces only the first status with the old id; nothing changes when no status matches.
 	/// </summary>
-	public void ReplaceStatus(Form form, RadioDataStore packet, CS_DBT_STATUS oldStatus, CS_DBT_STATUS newStatus)
+	public void ReplaceStatus(Form form, RadioDataStore store, CS_DBT_STATUS oldStatus, CS_DBT_STATUS newStatus)
 	{
 		CS_DBT_STATUS tmep = new CS_DBT_STATUS();
-		for (int i = 0; i < packet.GetCsStatuses().Count; i++) {
-			tmep = packet.GetCsStatuses()[i];
+		for (int i = 0; i < store.GetCsStatuses().Count; i++) {
+			tmep = store.GetCsStatuses()[i];
 			if (tmep.ucStatusId == oldStatus.ucStatusId) {
-				packet.GetCsStatuses()[i] = newStatus;
+				store.GetCsStatuses()[i] = newStatus;
 				break;
 			}
 		}
@@ -265,15 +265,15 @@ public sealed class SmsDataHelper
 	/// <summary>
 	/// 重置DBT_ONECALL與SMS的關係
 	/// </summary>
-	public void UpdateOneCallPresets(RadioDataStore packet)
+	public void UpdateOneCallPresets(RadioDataStore store)
 	{
 		NS_DBT_ONECALL oneCall = new NS_DBT_ONECALL();
 		ListItemProvider resolver = new ListItemProvider();
-		for (int i = 0; i < packet.GetNsOneCalls().Count; i++) {
-			if (packet.GetNsOneCalls()[i].ucPresetSmsId == 0xff) {
-				oneCall = packet.GetNsOneCalls()[i];
+		for (int i = 0; i < store.GetNsOneCalls().Count; i++) {
+			if (store.GetNsOneCalls()[i].ucPresetSmsId == 0xff) {
+				oneCall = store.GetNsOneCalls()[i];
 				int count = 0;
-				resolver.GetCallOptions(oneCall.usDstDContackId, ref count, packet);
+				resolver.GetCallOptions(oneCall.usDstDContackId, ref count, store);
 				if (oneCall.ucCallType == 2) {
 					if (count == 2) {
 						oneCall.ucCallType = 1;
@@ -282,7 +282,7 @@ public sealed class SmsDataHelper
 						oneCall.ucCallType = 0;
 					}
 				}
-				packet.GetNsOneCalls()[i] = oneCall;
+				store.GetNsOneCalls()[i] = oneCall;
 			}
 		}
 	}
@@ -291,15 +291,15 @@ public sealed class SmsDataHelper
 	/// Relinks each type-1 call with a preset to the first used message, or resets it to type 0 and
 	/// 0xFF when there is none.
 	/// </summary>
-	public void ResetCallPresetLinks(RadioDataStore packet)
+	public void ResetCallPresetLinks(RadioDataStore store)
 	{
 		CS_DBT_ONECALL cs_DBt_ONECALL = new CS_DBT_ONECALL();
-		for (int i = 0; i < packet.GetCsOneCalls().Count; i++) {
+		for (int i = 0; i < store.GetCsOneCalls().Count; i++) {
 			bool check = true;
-			cs_DBt_ONECALL = packet.GetCsOneCalls()[i];
+			cs_DBt_ONECALL = store.GetCsOneCalls()[i];
 			if (cs_DBt_ONECALL.ucCallType == 1) {
 				if (cs_DBt_ONECALL.ucPresetSmsId != 0xff) {
-					foreach (CS_DBT_SMS item in packet.GetCsSms()) {
+					foreach (CS_DBT_SMS item in store.GetCsSms()) {
 						if (item.ucSmsId != 0xff) {
 							cs_DBt_ONECALL.ucPresetSmsId = item.ucSmsId;
 							check = false;
@@ -311,7 +311,7 @@ public sealed class SmsDataHelper
 					cs_DBt_ONECALL.ucPresetSmsId = 0xff;
 					cs_DBt_ONECALL.ucCallType = 0;
 				}
-				packet.GetCsOneCalls()[i] = cs_DBt_ONECALL;
+				store.GetCsOneCalls()[i] = cs_DBt_ONECALL;
 			}
 		}
 	}

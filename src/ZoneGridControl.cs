@@ -50,14 +50,14 @@ public sealed class ZoneGridControl : UserControl
 		zoneLabel.Text = ModelCatalog.LocalizedStrings ["UIGT_TR_SMS_ZONE_NAME"];
 		zoneColumn.HeaderText = ModelCatalog.LocalizedStrings ["UIGT_TR_SMS_ZONE_NAME"];
 	}
-	public void BindZones(TreeNode node, RadioDataStore packet)
+	public void BindZones(TreeNode node, RadioDataStore store)
 	{
 		currentNode = node;
 		// Clearing the source first makes the grid rebind even when the same list comes back;
 		// AutoGenerateColumns is off so only zoneColumn is shown.
 		zones.DataSource = null;
 		zones.AutoGenerateColumns = false;
-		zones.DataSource = packet.GetZones();
+		zones.DataSource = store.GetZones();
 	}
 	private void ZonesRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 	{

@@ -11,7 +11,7 @@ public sealed class ZoneManager
     private readonly ModelCatalog modelCatalog = new ModelCatalog();
 
     #region 获得一个新添加的Zone的ID
-    public byte FindFreeZoneId(RadioDataStore program)
+    public byte FindFreeZoneId(RadioDataStore store)
     {
         bool isMatch;
         byte res = 0;
@@ -23,7 +23,7 @@ public sealed class ZoneManager
         {
             isMatch = false;
 
-            foreach (DBT_ZONE d in program.GetZones())
+            foreach (DBT_ZONE d in store.GetZones())
             {
                 if (d.ucZoneId == i)
                 {
@@ -44,7 +44,7 @@ public sealed class ZoneManager
     #endregion
 
     #region 获得一个新添加Zone Name
-    public string FindFreeZoneName(RadioDataStore program)
+    public string FindFreeZoneName(RadioDataStore store)
     {
         string zoneName = ConstantString.DefaultCreateZoneNameStr;
 
@@ -55,7 +55,7 @@ public sealed class ZoneManager
             // Passing 255 as the id means no zone is excluded, so any zone that already uses the
             // name counts as a duplicate. If every candidate is taken, the last one tried is
             // returned.
-            if (!HasDuplicateZoneName(res, 255, program))
+            if (!HasDuplicateZoneName(res, 255, store))
             {
                 break;
             }
@@ -64,12 +64,12 @@ public sealed class ZoneManager
         return res;
     }
 
-    public bool HasDuplicateZoneName(string value, byte id, RadioDataStore program)
+    public bool HasDuplicateZoneName(string value, byte id, RadioDataStore store)
     {
         bool isMatch = false;
         DBT_ZONE tmpZone;
 
-        foreach (DBT_ZONE item in program.GetZones())
+        foreach (DBT_ZONE item in store.GetZones())
         {
             tmpZone = item;
             if (tmpZone.strZoneName == value)
@@ -89,7 +89,7 @@ public sealed class ZoneManager
     #endregion
 
     #region 根据Zone获得该Zone中的所有的Channel对象，生成一个链表的对象
-    public IList<ListItem> GetZoneChannelItems(DBT_ZONE zone, RadioDataStore program)
+    public IList<ListItem> GetZoneChannelItems(DBT_ZONE zone, RadioDataStore store)
     {
         IList<ListItem> lis = new List<ListItem>();
 
@@ -99,7 +99,7 @@ public sealed class ZoneManager
             // can be shorter than the zone's used slots.
             if (zone.usnChArray[i] != 65535)
             {
-                foreach (DBT_CHANNEL chan in program.GetChannels())
+                foreach (DBT_CHANNEL chan in store.GetChannels())
                 {
                     if (chan.usChId == zone.usnChArray[i])
                     {
@@ -113,13 +113,13 @@ public sealed class ZoneManager
         return lis;
     }
 
-	public IList<ListItem> GetAvailableChannelItems(DBT_ZONE zone, RadioDataStore program) 
+	public IList<ListItem> GetAvailableChannelItems(DBT_ZONE zone, RadioDataStore store) 
     {
 		bool isMatch;
 		IList<ListItem> lis = new List<ListItem>();
 		ListItem li = null;
 		isMatch = false;
-		IList<DBT_CHANNEL> tmpChannelLst = program.GetChannels();
+		IList<DBT_CHANNEL> tmpChannelLst = store.GetChannels();
 
         // Available channels are listed grouped by ucChType. Channels already in this zone and
         // 65535 ids are left out.
@@ -152,28 +152,28 @@ public sealed class ZoneManager
     #endregion
 
     #region 判断某个Zone Name和Channel是否是Preseted Zone Name和Chanel
-    public bool IsPresetChannel(byte zoneId, ushort ch, RadioDataStore program)
+    public bool IsPresetChannel(byte zoneId, ushort ch, RadioDataStore store)
     {
         bool isMatch = false;
 
         // A match on any one of the four zone and channel preset pairs makes the channel a preset.
-        if (program.GetGeneralSettings().ucPresetZone1 == zoneId)
+        if (store.GetGeneralSettings().ucPresetZone1 == zoneId)
         {
-            if (program.GetGeneralSettings().ucPresetChannel1 == ch)
+            if (store.GetGeneralSettings().ucPresetChannel1 == ch)
             {
                 return true;
             }
         }
 
-        if (program.GetGeneralSettings().ucPresetZone2 == zoneId && program.GetGeneralSettings().ucPresetChannel2 == ch)
+        if (store.GetGeneralSettings().ucPresetZone2 == zoneId && store.GetGeneralSettings().ucPresetChannel2 == ch)
         {
             isMatch = true;
         }
-        else if (program.GetGeneralSettings().ucPresetZone3 == zoneId && program.GetGeneralSettings().ucPresetChannel3 == ch)
+        else if (store.GetGeneralSettings().ucPresetZone3 == zoneId && store.GetGeneralSettings().ucPresetChannel3 == ch)
         {
             isMatch = true;
         }
-        else if (program.GetGeneralSettings().ucPresetZone4 == zoneId && program.GetGeneralSettings().ucPresetChannel4 == ch)
+        else if (store.GetGeneralSettings().ucPresetZone4 == zoneId && store.GetGeneralSettings().ucPresetChannel4 == ch)
         {
             isMatch = true;
         }
@@ -181,17 +181,17 @@ public sealed class ZoneManager
         return isMatch;
     }
 
-    private bool IsChannelInOtherZone(byte zoneId, ushort ch, RadioDataStore program)
+    private bool IsChannelInOtherZone(byte zoneId, ushort ch, RadioDataStore store)
     {
         bool isMatch = false;
 
-        for (int i = 0; i < program.GetZones().Count; ++i)
+        for (int i = 0; i < store.GetZones().Count; ++i)
         {
-            if (program.GetZones()[i].ucZoneId != zoneId)
+            if (store.GetZones()[i].ucZoneId != zoneId)
             {
-                for (int j = 0; j < program.GetZones()[i].usnChArray.Length; ++j)
+                for (int j = 0; j < store.GetZones()[i].usnChArray.Length; ++j)
                 {
-                    if (program.GetZones()[i].usnChArray[j] == ch)
+                    if (store.GetZones()[i].usnChArray[j] == ch)
                     {
                         isMatch = true;
                         break;
@@ -211,17 +211,17 @@ public sealed class ZoneManager
 
     #region 初始化zone name，检查该ZONEname对应的channel是否还存在？
 
-    public void RemoveChannelFromScans(byte zoneId, ushort ch, RadioDataStore program)
+    public void RemoveChannelFromScans(byte zoneId, ushort ch, RadioDataStore store)
     {
         // The channel stays in scan lists while any other zone still holds it. Only the last zone
         // to drop it clears it from the scans.
-        bool isExist = IsChannelInOtherZone(zoneId, ch, program);
+        bool isExist = IsChannelInOtherZone(zoneId, ch, store);
 
         if (!isExist)
         {
-            for (int k = 0; k < program.GetScans().Count; ++k)
+            for (int k = 0; k < store.GetScans().Count; ++k)
             {
-                DBT_SCAN d = program.GetScans()[k];
+                DBT_SCAN d = store.GetScans()[k];
                 for (int i = 0; i < d.usnChArray.Length; ++i)
                 {
                     if (d.usnChArray[i] == ch)
@@ -238,14 +238,14 @@ public sealed class ZoneManager
                 // the array.
                 d.usnChArray = modelCatalog.CompactUShorts(d.usnChArray);
                 // The changed d is written back so the list entry matches it.
-                program.GetScans()[k] = d;
+                store.GetScans()[k] = d;
             }
         }
     }
 
     #endregion
 
-    public IList<DBT_CHANNEL> GetChannelsById(RadioDataStore program, ushort[] usnChArr)
+    public IList<DBT_CHANNEL> GetChannelsById(RadioDataStore store, ushort[] usnChArr)
     {
         // A null array gives a null result rather than an empty list.
         if (usnChArr != null)
@@ -257,7 +257,7 @@ public sealed class ZoneManager
             {
                 if (65535 != usnChArr[i])
                 {
-                    DBT_CHANNEL channel = stChannel.FindChannelById(usnChArr[i], program);
+                    DBT_CHANNEL channel = stChannel.FindChannelById(usnChArr[i], store);
                     lstChannel.Add(channel);
                 }
             }
@@ -270,16 +270,16 @@ public sealed class ZoneManager
         }
     }
 
-    public DBT_ZONE FindZone(byte zoneId, RadioDataStore program)
+    public DBT_ZONE FindZone(byte zoneId, RadioDataStore store)
     {
         // If no zone has this id, a default DBT_ZONE is returned instead of null.
         DBT_ZONE res = new DBT_ZONE();
 
-        for (int i = 0; i < program.GetZones().Count; ++i)
+        for (int i = 0; i < store.GetZones().Count; ++i)
         {
-            if (program.GetZones()[i].ucZoneId == zoneId)
+            if (store.GetZones()[i].ucZoneId == zoneId)
             {
-                res = program.GetZones()[i];
+                res = store.GetZones()[i];
                 break;
             }
         }
@@ -287,32 +287,32 @@ public sealed class ZoneManager
         return res;
     }
 
-    public void DeleteZone(byte zoneId, RadioDataStore program)
+    public void DeleteZone(byte zoneId, RadioDataStore store)
     {
         //删除改ZONE下面所有的CHANNEL信息
         ChannelListBuilder stChannel = new ChannelListBuilder();
 
-        for (int i = 0; i < program.GetZones().Count; ++i)
+        for (int i = 0; i < store.GetZones().Count; ++i)
         {
-            if (program.GetZones()[i].ucZoneId == zoneId)
+            if (store.GetZones()[i].ucZoneId == zoneId)
             {
-                for (int j = 0; j < program.GetZones()[i].LstChannel.Count; ++j)
+                for (int j = 0; j < store.GetZones()[i].LstChannel.Count; ++j)
                 {
                     // Each channel listed in the zone is removed from the radio before the zone
                     // entry itself is removed, because the loop still reads the zone through index
                     // i.
-                    stChannel.RemoveChannelFromRadio((TreeNode)null, program.GetZones()[i].LstChannel[j].usChId, program, false);
+                    stChannel.RemoveChannelFromRadio((TreeNode)null, store.GetZones()[i].LstChannel[j].usChId, store, false);
                 }
 
                 //1.从ZONE表中删除ZONE
-                program.GetZones().RemoveAt(i);
+                store.GetZones().RemoveAt(i);
 
                 break;
             }
         }
 
         //2.如果GS中把该ZONE设置为开机ZONE，那么退出开机ZONE和开机CHANNEL设置为FREE，保证手台开始状态OK！
-        DBT_GS gs = program.GetGeneralSettings();
+        DBT_GS gs = store.GetGeneralSettings();
 
         // Each of the four power-on presets that pointed at the deleted zone is reset to 255 for
         // the zone and 65535 for the channel, the same "none" values used elsewhere. Without this
@@ -343,7 +343,7 @@ public sealed class ZoneManager
 
         // The settings are read into gs and changed there, so they must be written back for the
         // reset to take effect.
-        program.SetGeneralSettings(gs);
+        store.SetGeneralSettings(gs);
     }
 
     public DBT_ZONE CloneZone(DBT_ZONE zone, bool isProject)
@@ -370,16 +370,16 @@ public sealed class ZoneManager
         return tmp;
     }
 
-    public void UpdateZone(DBT_ZONE zone, RadioDataStore program)
+    public void UpdateZone(DBT_ZONE zone, RadioDataStore store)
     {
-        for (int i = 0; i < program.GetZones().Count; ++i)
+        for (int i = 0; i < store.GetZones().Count; ++i)
         {
-            if (program.GetZones()[i].ucZoneId == zone.ucZoneId)
+            if (store.GetZones()[i].ucZoneId == zone.ucZoneId)
             {
                 // The channel count is taken from LstChannel on every update. If no zone has this
                 // id, nothing is stored.
                 zone.ucChNum = (byte)(zone.LstChannel.Count);
-                program.GetZones()[i] = zone;
+                store.GetZones()[i] = zone;
 
                 break;
             }
