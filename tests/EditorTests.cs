@@ -422,13 +422,8 @@ public class EditorTests : Fixture
             }
             Assert.Equal(1, queue.SelectedIndex);
 
-            // A confirmed change drops such contacts and every link to them.
-            using (new Boxes(f =>
-            {
-                f.DialogResult = DialogResult.OK;
-                f.Close();
-                return true;
-            }))
+            // A confirmed change (Boxes answers OK) drops such contacts and every link to them.
+            using (new Boxes())
             {
                 queue.SelectedIndex = 0;
             }
