@@ -148,7 +148,7 @@ public sealed class RadioConfigBuilder
         gs.GsPart2 = gsPart2;
         gs.ucReserve6 = 0;
         gs.ucTimeYear = 2020;
-        gs.ucTimeYear = 1;
+        gs.ucTimeMonth = 1;
         gs.ucTimeDate = 1;
         gs.ucTimeClock = 0;
         gs.ucTimeMinute = 0;
@@ -538,6 +538,7 @@ public sealed class RadioConfigBuilder
         menuPart20.ubNewContactVisible = true;
         menuPart20.ubDeletContactVisible = true;
         menuPart20.ubCallNumVisible = true;
+        menu.menuPart20 = menuPart20;
 
         MenuPart21 menuPart21 = new MenuPart21();
         menuPart21.ubBluetoothVisible = false;

@@ -33,6 +33,9 @@ public class CodePlugTests : Fixture
         Assert.Single(store.GetRxGroupLists());
         Assert.Single(store.GetScans());
         Assert.Equal(17, store.GetNsOneCalls().Count);
+        // The default date is 1 January 2020, and the phone book's menu entries are shown.
+        Assert.Equal(new[] { 2020, 1, 1 }, new int[] { store.GetGeneralSettings().ucTimeYear, store.GetGeneralSettings().ucTimeMonth, store.GetGeneralSettings().ucTimeDate });
+        Assert.True(store.GetMenuSettings().menuPart20.ubPhoneBookVisible);
     }
 
     [Fact]
