@@ -370,15 +370,16 @@ public sealed class CallSettingsPanel : UserControl
             // new mode. The order matters because ResetGroupsAndCalls reads the saved
             // configuration.
             _reindexer.ResetGroupsAndCalls(((MainForm2)(ParentForm)).Device);
+            // The new mode's caller ID range resets the caller ID to its minimum, which becomes
+            // the baseline of the next step. A cancelled change keeps the range and the caller ID.
+            SetCallerIDMaximumMinimum((RadioEnums.CallMode)_ucCallMode);
+            _ucCallerID = ucCallerID.Value;
         }
         else
         {
             ucCallMode.SelectedValue = _ucCallMode.ToString();
         }
         ucCallModeEnabledSetting();
-        // The caller ID range is re-applied using the accepted mode, which resets the caller ID to
-        // that mode's minimum even when the change was cancelled.
-        SetCallerIDMaximumMinimum((RadioEnums.CallMode)_ucCallMode);
         _flag = false;
     }
     /// <summary>
