@@ -1332,11 +1332,15 @@ public sealed class MainForm3 : Form
 						if (!channelFactory.IsChannelNameTaken(channelName, dBT_CHANNEL2.usChId, Project))
 						{
 							// A suffixed name over 16 characters aborts the whole paste. Channels
-							// already added to Project in this loop stay there, but no zone node
-							// is created.
+							// already added to Project in this loop go again, and no zone node is
+							// created.
 							if (channelName.Length > 16)
 							{
 								RadioProgrammer.ShowWarning(this, ModelCatalog.LocalizedStrings[StringLookup.fix(778264105)]);
+								foreach (DBT_CHANNEL copy in list)
+								{
+									Project.GetChannels().Remove(copy);
+								}
 								return;
 							}
 							dBT_CHANNEL2.strChName = channelName;
