@@ -103,11 +103,11 @@ public sealed class EncryptKeyPanel2 : UserControl
 
         if (this.keyList.Count > 0)
         {
-            this.keyGrid.DataSource = this.keyList;
-
-            // AutoGenerateColumns is switched off after each rebind so only the four designer
+            // AutoGenerateColumns is switched off before the first bind so only the four designer
             // columns are shown.
             this.keyGrid.AutoGenerateColumns = false;
+
+            this.keyGrid.DataSource = this.keyList;
         }
 
         this.encryptEnableCheckBox_CheckedChanged(this.encryptEnableCheckBox, null);
